@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core.Attributes;
+using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.GD;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.GD.Troops;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.Users;
+using I2.Loc;
+using MelteLio.StrategyX.Client.Api.Lifetimes;
+using MelteLio.StrategyX.Common.Api;
+using MelteLio.StrategyX.Common.GD;
+using MelteLio.StrategyX.Common.GD.City;
+using MelteLio.StrategyX.Common.GD.Troops;
+using MelteLio.StrategyX.Common.GD.Levels;
+using MelteLio.StrategyX.Common.ResourceSystem;
+using LokiBuildings = AgeOfPhoenix.Client.Assets.System.Core.Game.GD.Buildings.LokiBuildings;
+using Utils;
+
+namespace AgeOfPhoenix.Client.Assets.System.Core
+{
+    public class ClientCityManager : CityManager
+    {
+        private readonly Signal<CityCellId, CityCell> _listeners;
+
+        public ClientCityManager(Lifetime lifetime)
+        {
+            _listeners = new Signal<CityCellId, CityCell>(lifetime);
+        }
+
+        public void ListenCityCellChange(Lifetime lifetime, Action<CityCellId, CityCell> action)
+        {
+            _listeners.Subscribe(lifetime, action);
+        }
+
+        public void SetCell(CityCellId cellId, CityCell cell, BuildAction action)
+        {
+            // The cell is stored before FireUpdate, so Destroy and ClearTask change the stored
+            // object itself.
+            Cells[cellId.Id] = cell;
+            FireUpdate(cellId, cell, action);
+        }
+
+        public void SetState(CityBuildings buildings)
+        {
+            // Every cell is reset to Clear first, so cells absent from the list end up empty.
+            for (int i = 0; i < Cells.Length; i++)
+            {
+                Cells[i] = new CityCell() {State = BuildingCellState.Clear};
+            }
+
+            foreach (var bInfo in buildings.Buildings)
+            {
+                Cells[bInfo.CellId.Id] = bInfo.Cell;
+            }
+
+            // Listeners fire only after all cells are stored, so each callback sees the full city;
+            // reset cells fire no event.
+            foreach (var bInfo in buildings.Buildings)
+            {
+                FireUpdate(bInfo.CellId, bInfo.Cell, BuildAction.Update);
+
+            }
+        }
+
+        public CityCell GetCellWithTimer(TimerId timerId)
+        {
+            return Cells.FirstOrDefault(c => timerId.Equals(c.TimerId));
+        }
+
+        public CityCellId GetCellId(CityCell cityCell)
+        {
+            for (int i = 0; i < Cells.Length; i++)
+            {
+                // Compares references, so only the stored instance matches, not an equal copy.
+                if (Cells[i] == cityCell)
+                {
+                    return new CityCellId(i);
+                }
+            }
+
+            return null;
+        }
+        public CityCellId GetCellId(BuildingType buildingType)
+        {
+            for (int i = 0; i < Cells.Length; i++)
+            {
+                var cell = Cells[i];
+                if (cell.Building != null && cell.Building.BuildingType == buildingType)
+                {
+                    // Only Locked or Busy cells count; a cell holding the building in another
+                    // state is skipped.
+                    if (cell.State == BuildingCellState.Locked || cell.State == BuildingCellState.Busy)
+                    {
+                        return new CityCellId(i);
+                    }
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Returns the first cell by index where CanBuildThere succeeds, or null if none.
+        /// </summary>
+        public CityCellId GetCellforBuilding(BuildingType buildingType)
+        {
+            for (int i = 0; i < Cells.Length; i++)
+            {
+                var cityCellId = new CityCellId() { Id = i };
+                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Success)
+                {
+                    continue;
+                }
+
+                return cityCellId;
+            }
+
+            return null;
+        }
+
+        public List<CityCellId> GetAllCellsforBuilding(BuildingType buildingType)
+        {
+            var cells = new List<CityCellId>();
+
+            for (int i = 0; i < Cells.Length; i++)
+            {
+                var cityCellId = new CityCellId() { Id = i };
+                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Success)
+                {
+                    continue;
+                }
+
+                cells.Add(cityCellId);
+            }
+
+            return cells;
+        }
+        
+        /// <summary>
+        /// Tries only the given places, in list order, rather than every cell.
+        /// </summary>
+        public CityCellId GetCellforBuildingTutorial(BuildingType buildingType, List<int> availablePlaces)
+        {
+            foreach (var place in availablePlaces)
+            {
+                var cityCellId = new CityCellId() { Id = place };
+                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Success)
+                {
+                    continue;
+                }
+
+                return cityCellId;
+            }
+
+            return null;
+        }
+
+        public int GetBuildinsCountWithLevel(BuildingWithLevel buildingWithLevel)
+        {
+            // Counts Busy cells whose building has this type at the given level or higher.
+            return Cells.Where(b => b != null && b.State == BuildingCellState.Busy && b.Building.BuildingType == buildingWithLevel.BuildingType && b.Building.Level >= buildingWithLevel.Level).ToList().Count;
+        }
+
+        private void FireUpdate(CityCellId cellId, CityCell cell, BuildAction action)
+        {
+            switch (action)
+            {
+                case BuildAction.Destroy:
+                    cell.State = BuildingCellState.Clear;
+                    cell.Building = null;
+                    break;
+                case BuildAction.ClearTask:
+                    // On ClearTask a level 0 building leaves the cell Clear and any higher level
+                    // makes it Busy; this reads Building, so it must not be null.
+                    cell.State = cell.Building.Level == 0 ? BuildingCellState.Clear : BuildingCellState.Busy;
+                    break;
+            }
+
+            // Listeners always fire, after any state change above.
+            _listeners.Fire(cellId, cell);
+        }
+
+        public List<CityCell> GetEmptyCityCells()
+        {
+            return Cells.Where(cell => cell.State == BuildingCellState.Clear).ToList();
+        }
+    }
+}

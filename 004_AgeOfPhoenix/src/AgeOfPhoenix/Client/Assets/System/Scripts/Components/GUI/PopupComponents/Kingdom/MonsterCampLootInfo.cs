@@ -1,0 +1,76 @@
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
+using AgeOfPhoenix.Client.System.Core.Extensions;
+using Binding;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
+using Collection = Binding.Collection;
+using MelteLio.StrategyX.Client.Api.Lifetimes;
+
+namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom
+{
+    public class MonsterCampLootInfo : APropertyBindableBehaviour, IMapObjectContent
+    {
+        [UnityEngine.SerializeField]
+        private GenericItemHint _hintPrefab;
+
+        private KingdomLocation _location;
+
+        public MonsterCampLootInfo()
+        {
+        }
+
+        [Bindable]
+        public Collection Loot
+        {
+            get
+            {
+                // Each null step, whether no location, no cell, no object or no descriptor, yields
+                // the default collection rather than failing.
+                if (ReferenceEquals(_location, null))
+                {
+                    return Collection.Default;
+                }
+                var cell = Game.State.MapManager.Context.CurrentKingdom.Grid.Get(_location);
+                if (ReferenceEquals(cell, null))
+                {
+                    return Collection.Default;
+                }
+                var objectRpc = cell.Data;
+                if (ReferenceEquals(objectRpc, null))
+                {
+                    return Collection.Default;
+                }
+                var monsterDescriptor = Game.Data.GetMonsterDescriptor(objectRpc.MonsterKindId, objectRpc.ObjectLevel);
+                return ReferenceEquals(monsterDescriptor, null) ? Collection.Default : new Collection(monsterDescriptor.MaterialsToShow);
+            }
+        }
+
+        public void Init(KingdomLocation location, Lifetime lifetime)
+        {
+            _location = location;
+            MakeBindReadyAndRebindAll();
+        }
+
+        public void SetupLoot(GameObject gObj, object data, bool isNew)
+        {
+            // Only freshly created widgets are wired up; reused ones would otherwise stack further
+            // Click handlers.
+            if (!isNew)
+            {
+                return;
+            }
+            var item = data.ToString();
+            var widget = gObj.GetComponent<GenericItemWidget>();
+            widget.Init(item);
+            widget.Click += () =>
+            {
+                // A new hint instance is made on every click, anchored to the clicked widget.
+                var itemInfoPopUp = Instantiate(_hintPrefab);
+                itemInfoPopUp.Show(new ItemId(item), widget.transform, 1f);
+            };
+            widget.MakeBindReadyAndRebindAll();
+        }
+    }
+}

@@ -1,0 +1,484 @@
+using System;
+using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
+using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
+using SmartMax.Promises;
+using MelteLio.StrategyX.Common.Api;
+using I2.Loc;
+using UnityEngine;
+using AgeOfPhoenix.Client.System.Scripts;
+using AgeOfPhoenix.Client.System.Scripts.Navigation;
+
+namespace AgeOfPhoenix.Client.System.Core.Extensions
+{
+    /// <summary>
+    /// Builds the display text, icon and button action for a campaign quest from its descriptor.
+    /// Every text is an I2 localization key put together from the quest kind and descriptor fields,
+    /// so renaming an enum member or a descriptor id changes which key is looked up.
+    /// </summary>
+    public static class CampaignQuestStateEx
+    {
+        /// <summary>
+        /// Short task title. Most kinds use "&lt;Kind&gt;_Name", and some add a descriptor id to
+        /// the key or pass values into placeholders.
+        /// </summary>
+        public static string GetTask(this CampaignQuestState state)
+        {
+            // An undefined QuestKind value still casts, and its enum text is then the number, so
+            // it falls into the default cases with keys like "<number>_Name".
+            var kind = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
+
+            switch (kind)
+            {
+                case CampaignQuestKindEnum.ProduceItem:
+                {
+                    var format = "<color=#DFB961FF>{0}</color>";
+                    var done = string.Format(format, "(" + state.CurrentPoints + "/" + state.Goal + ")");
+                    // The key is "<Kind>_<itemId>_Name", because kind is concatenated and {1}
+                    // takes the id. Its text must hold {0}, which gets the tinted progress. For
+                    // example, CurrentPoints 3 and Goal 10 give "(3/10)".
+                    return string.Format(ScriptLocalization.Get(string.Format(kind + "_{1}_Name", kind, state.Descriptor.InventoryItemId.Id)), done);
+                }
+                case CampaignQuestKindEnum.ProduceResource:
+                case CampaignQuestKindEnum.GetVictory:
+                    return ScriptLocalization.Get(string.Format(kind + "_{0}_Name", state.Descriptor.InventoryItemId.Id));
+                case CampaignQuestKindEnum.KillCombatUnit:
+                {
+                    // The combat unit key ends in lowercase "_name", unlike the "_Name" keys
+                    // elsewhere.
+                    var combat = ScriptLocalization.Get(((CombatUnitKind)state.Descriptor.CombatUnitKind).ToString() + "_name");
+                    return string.Format(ScriptLocalization.Get(kind + "_Name"), combat);
+                }
+                case CampaignQuestKindEnum.BuildNewBuilding:
+                case CampaignQuestKindEnum.BuildBuilding:
+                case CampaignQuestKindEnum.BuildingUpgrade:
+                case CampaignQuestKindEnum.InventoryBuildingUpgrade:
+                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                case CampaignQuestKindEnum.GetUnit:
+                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.BuildingOrItemUpgrade:
+                    return ScriptLocalization.Get(kind + "_Name");
+                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
+                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
+                case CampaignQuestKindEnum.ResearchUnitSkill:
+                case CampaignQuestKindEnum.ResearchUnitEffect:
+                    return string.Format(ScriptLocalization.Get(kind + "_Name"), state.Descriptor.Value);
+                case CampaignQuestKindEnum.ItemCrafted:
+                {
+                    var id = InventoryItemEx.GetLocalizedName(new InventoryItem(state.Descriptor.InventoryItemId.Id, 1));
+                    return string.Format(ScriptLocalization.Get(kind + "_Name"), id);
+                }
+                case CampaignQuestKindEnum.UniqueAreaScan:
+                    // This key comes from the descriptor's OptionalLocalization, not from the
+                    // kind. The icon below uses the same field.
+                    return ScriptLocalization.Get(state.Descriptor.OptionalLocalization + "_Name");
+                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                    // The text gets the building name in {0} and the level in {1}.
+                    return string.Format(ScriptLocalization.Get(kind + "_Name"),
+                        ScriptLocalization.Get(state.Descriptor.Building.BuildingType + "_Name"), state.Descriptor.Building.Level);
+                case CampaignQuestKindEnum.ResearchUpgrade:
+                    return string.Format(ScriptLocalization.Get(kind + "_Name"), new ItemId(state.Descriptor.Research.ResearchId).GetLocalizedName());
+                case CampaignQuestKindEnum.SpendResource:
+                    // The key carries the resource id, and the amount is filled in with comma
+                    // grouping.
+                    return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Name", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
+                default:
+                    return ScriptLocalization.Get(kind + "_Name");
+            }
+        }
+
+        /// <summary>
+        /// Longer description. Key shapes match GetTask but end in "_Desc", and placeholder order
+        /// differs per kind.
+        /// </summary>
+        public static string GetDetailedTask(this CampaignQuestState state)
+        {
+            var kind = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
+
+            switch (kind)
+            {
+                case CampaignQuestKindEnum.ProduceItem:
+                {   
+                    return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
+                }
+                case CampaignQuestKindEnum.ProduceResource:
+                    return ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id));
+                case CampaignQuestKindEnum.GetVictory:
+                    return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
+                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                {
+                    // Placeholders are the building name, then the amount, then the level.
+                    return string.Format(ScriptLocalization.Get(kind + "_Desc"),
+                        ScriptLocalization.Get(state.Descriptor.Building.BuildingType + "_Name"), state.Descriptor.Value.ToCommaString(), state.Descriptor.Building.Level);
+                }
+                case CampaignQuestKindEnum.ResearchUpgrade:
+                {
+                    return string.Format(ScriptLocalization.Get(kind + "_Desc"), new ItemId(state.Descriptor.Research.ResearchId).GetLocalizedName(), state.Descriptor.Research.Level);
+                }
+                case CampaignQuestKindEnum.SpendResource:
+                    return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
+                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.BuildingOrItemUpgrade:
+                case CampaignQuestKindEnum.SpendResourceForNpc:
+                case CampaignQuestKindEnum.SpendArmyForNpc:
+                    return string.Format(ScriptLocalization.Get(kind + "_Desc"), state.Descriptor.Value.ToCommaString());
+                case CampaignQuestKindEnum.GetUnit:                
+                case CampaignQuestKindEnum.KillCombatUnit:
+                    // GetUnit shares this case, so its text also gets the combat unit name in {1},
+                    // with the amount in {0}.
+                    string unit = ScriptLocalization.Get(((CombatUnitKind)state.Descriptor.CombatUnitKind) + "_name");
+                    return string.Format(ScriptLocalization.Get(kind + "_Desc"), state.Descriptor.Value.ToCommaString(), unit);
+                case CampaignQuestKindEnum.BuildNewBuilding:
+                case CampaignQuestKindEnum.BuildBuilding:
+                case CampaignQuestKindEnum.BuildingUpgrade:
+                case CampaignQuestKindEnum.InventoryBuildingUpgrade:
+                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                    return ScriptLocalization.Get(kind + "_Desc");
+                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
+                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
+                case CampaignQuestKindEnum.ResearchUnitSkill:
+                case CampaignQuestKindEnum.ResearchUnitEffect:
+                    // Value is passed raw here, without comma grouping, unlike the cases above.
+                    return string.Format(ScriptLocalization.Get(kind + "_Desc"), state.Descriptor.Value);
+                case CampaignQuestKindEnum.ItemCrafted:
+                {
+                    var id = InventoryItemEx.GetLocalizedName(new InventoryItem(state.Descriptor.InventoryItemId.Id, 1));
+                    return string.Format(ScriptLocalization.Get(kind + "_Desc"), id);
+                }
+                case CampaignQuestKindEnum.UniqueAreaScan:
+                    return ScriptLocalization.Get(state.Descriptor.OptionalLocalization + "_Desc");
+                default:
+                    return ScriptLocalization.Get(kind + "_Desc"); 
+            }
+        }
+
+        /// <summary>
+        /// The localized "C_QuestReward_Text" must contain {0}. That slot gets ProgressDelta, comma
+        /// grouped, tinted and at size 36, with a trailing space.
+        /// </summary>
+        public static string GetRewardText(this CampaignQuestState state)
+        {
+            var amount = "<color=#F1E2B4FF><size=36>{0} </size></color>";
+            return string.Format(ScriptLocalization.Get("C_QuestReward_Text"),
+                (string.Format(amount, state.Descriptor.ProgressDelta.ToCommaString())));
+        }
+
+        /// <summary>
+        /// Sprite names all start with "cq_". Kinds with a dedicated case return the loader result
+        /// as is, with no fallback.
+        /// </summary>
+        public static AsyncSprite GetIcon(this CampaignQuestState state)
+        {
+            var suffix = "cq_";
+
+            var kind = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
+            switch (kind)
+            {
+                case CampaignQuestKindEnum.ProduceItem:
+                case CampaignQuestKindEnum.ProduceResource:
+                case CampaignQuestKindEnum.GetVictory:
+                    // The icon is named by item id, for example "cq_" plus the id.
+                    return IconPreloader.LoadExternalSprite(suffix + state.Descriptor.InventoryItemId.Id);
+                case CampaignQuestKindEnum.SpendResource:
+                    return IconPreloader.LoadExternalSprite(suffix + "Spend_" + state.Descriptor.InventoryItemId.Id);
+                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                    return IconPreloader.LoadExternalSprite(suffix + state.Descriptor.Building.BuildingType);
+                case CampaignQuestKindEnum.ResearchUpgrade:
+                    return IconPreloader.LoadExternalSprite(suffix + "q_optional_localization_3");
+                case CampaignQuestKindEnum.GetUnit:
+                case CampaignQuestKindEnum.KillCombatUnit:
+                    // The CombatUnitKind enum name gives the icon name, for example "cq_" plus the
+                    // unit kind.
+                    return IconPreloader.LoadExternalSprite(suffix + (CombatUnitKind)state.Descriptor.CombatUnitKind);
+                case CampaignQuestKindEnum.UniqueAreaScan:
+                    return IconPreloader.LoadExternalSprite(suffix + state.Descriptor.OptionalLocalization);
+                case CampaignQuestKindEnum.BuildNewBuilding:
+                case CampaignQuestKindEnum.BuildBuilding:
+                case CampaignQuestKindEnum.BuildingUpgrade:
+                case CampaignQuestKindEnum.InventoryBuildingUpgrade:
+                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.BuildingOrItemUpgrade:
+                    // The kind name is passed through ToUnderscore, so the icon name follows that
+                    // helper's form of the enum name.
+                    return IconPreloader.LoadExternalSprite(suffix + kind.ToString().ToUnderscore());
+                default:
+                    // The raw QuestKind field is used here, not the enum. A null result falls back
+                    // to the generic army bonus icon.
+                    var res = IconPreloader.LoadExternalSprite(suffix + state.Descriptor.QuestKind.ToString().ToUnderscore());
+                    if (res == null)
+                    {
+                        res = IconPreloader.LoadExternalSprite("cq_army_bonus");
+                    }
+                    return res;
+            }
+        }
+
+        /// <summary>
+        /// The key is "&lt;Kind&gt;_ActionButtonText" for every kind, so each kind with a button
+        /// needs that key.
+        /// </summary>
+        public static string GetActionButtonText(this CampaignQuestState state)
+        {
+            var kind = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
+            const String suffix = "_ActionButtonText";
+            return ScriptLocalization.Get(kind + suffix);
+        }
+
+        /// <summary>
+        /// This must stay in step with InternalAction. Every kind that returns true here has a case
+        /// there, so the button never gets a null action. A kind added here without a case there
+        /// would get null.
+        /// </summary>
+        public static bool NeedInternalAction(this CampaignQuestState state)
+        {
+            var type = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
+
+            // While the tutorial runs, only these four kinds get a button, even though more kinds
+            // have actions below.
+            if (CampaignManager.IsTutorialEnabled())
+            {
+                switch (type)
+                {
+                    case CampaignQuestKindEnum.KillCombatUnit:
+                    case CampaignQuestKindEnum.SpendResource:
+                    case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                    case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                        return true;
+                }
+
+                return false;
+            }
+
+            switch (type)
+            {
+                case CampaignQuestKindEnum.KillCombatUnit:
+                case CampaignQuestKindEnum.SpendResource:
+                case CampaignQuestKindEnum.ItemCrafted:
+                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.ResearchUpgrade:
+                case CampaignQuestKindEnum.ShareProtectionToAlliance:
+                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
+                case CampaignQuestKindEnum.SeekNewPlayer:
+                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
+                case CampaignQuestKindEnum.GetPopulationFromTown:
+                case CampaignQuestKindEnum.GetResourcesFromPlayer:
+                case CampaignQuestKindEnum.CraftEquipment:
+                case CampaignQuestKindEnum.GetNPCSeekResource:
+                case CampaignQuestKindEnum.GetNPCBuildingBoost:
+                case CampaignQuestKindEnum.GetNPCDiscountForResearch:
+                case CampaignQuestKindEnum.GetNPCDiscountForGameFeature:
+                case CampaignQuestKindEnum.ResearchUnitSkill:
+                case CampaignQuestKindEnum.ResearchUnitEffect:
+                case CampaignQuestKindEnum.SpendResourceForNpc:
+                case CampaignQuestKindEnum.SpendArmyForNpc:
+                case CampaignQuestKindEnum.GetPopulation:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The returned delegate is built now and run later. Checks made outside the lambdas, such
+        /// as the tutorial flag and the recipe lookup, are fixed when this is called, not when the
+        /// button is clicked. It returns null for kinds with no case.
+        /// </summary>
+        public static Action InternalAction(this CampaignQuestState state)
+        {
+            var type = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
+            // One request instance is built per call and captured by every lambda below, so
+            // repeated clicks send the same object.
+            var request = new CampaignActOrQuestRequest {QuestId = state.QuestId};
+            switch (type)
+            {
+                case CampaignQuestKindEnum.GetNPCSeekResource:
+                case CampaignQuestKindEnum.GetNPCBuildingBoost:
+                case CampaignQuestKindEnum.GetNPCDiscountForResearch:
+                case CampaignQuestKindEnum.GetNPCDiscountForGameFeature:
+                case CampaignQuestKindEnum.ResearchUnitSkill:
+                case CampaignQuestKindEnum.ResearchUnitEffect:
+                    return () => Game.UI.OpenPopup(PopupId.AllianceHallPopUp);
+                case CampaignQuestKindEnum.CraftEquipment:
+                    // The recipe is looked up once, when the action is created, from QuestTarget.
+                    var recipe = Game.Data.GetCraftRecipeDescriptor(state.Descriptor.QuestTarget);                   
+                    return () => Game.UI.GetTab<Forge_CraftItemTab>(WindowId.CraftEquipmentItem).Open(recipe);
+                case CampaignQuestKindEnum.ItemCrafted:                  
+                    return () =>
+                    {
+                        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, 1)
+                            .Open(ELocationType.Invader);
+                    };
+                case CampaignQuestKindEnum.ShareProtectionToAlliance:
+                    // A method group, not a lambda. GetTab runs now and binds that tab instance,
+                    // and only Open waits for the click. The same holds for the other ".Open"
+                    // returns.
+                    return Game.UI.GetTab<Alliance_ListTab>(WindowId.AllianceCreate, 1).Open;
+                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
+                    return Game.UI.Manager.GetTab(WindowId.AllianceHelpUpgrade, 0).Open;
+                case CampaignQuestKindEnum.SeekNewPlayer:
+                    return () =>
+                    {                       
+                        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, 1)
+                            .Open(ELocationType.Satellite);
+                    };
+                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
+                case CampaignQuestKindEnum.GetPopulationFromTown:
+                case CampaignQuestKindEnum.GetResourcesFromPlayer:
+                    return () =>
+                    {
+                        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, 1)
+                            .Open(ELocationType.Town);
+                    };
+                case CampaignQuestKindEnum.ResearchUpgrade:
+                    return Game.UI.Manager.GetTab(WindowId.Academy, 1).Open;
+                case CampaignQuestKindEnum.SpendResourceForNpc:
+                    return () =>
+                    {
+                        Game.Rpc.GetNpcLocationForQuest(request).Then(result =>
+                        {
+                            // When the server finds no NPC location for the quest, the player is
+                            // sent to the kingdom view instead of a screen.
+                            if (!result.Result.Result)
+                            {
+                                GoToKingdom();
+                            }
+                            else
+                            {
+                                // This passes the full Goal, not what is left. Compare
+                                // SpendArmyForNpc below.
+                                Game.UI.GetTab<Market_ResourcesHelpTab>(WindowId.MarketResourcesHelp).OpenForNpc(result.Location, (ulong)state.Goal);
+                            }
+                        });
+                    };
+                case CampaignQuestKindEnum.SpendArmyForNpc:
+                    return () =>
+                    {
+                        Game.Rpc.GetNpcLocationForQuest(request).Then(result =>
+                        {
+                            if (!result.Result.Result)
+                            {
+                                GoToKingdom();
+                            }
+                            else
+                            {
+                                // Only the remainder is requested. For example, Goal 10 and
+                                // CurrentPoints 4 give 6.
+                                Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy).OpenCampaignSpendArmy(result.Location, request, (ulong)(state.Goal - state.CurrentPoints));
+                            }
+                        });
+                    };
+                case CampaignQuestKindEnum.SpendResource:
+                    return () =>
+                    {
+                        Game.Rpc.DoCampaignAction(request).Then(
+                            result =>
+                            {
+                                // A failed action is always reported as not enough resources. A
+                                // successful one shows nothing here.
+                                if (!result.Result)
+                                {
+                                    Game.UI.OpenPopup(PopupId.OkDialogPopUp, new OkContent.Data()
+                                    {
+                                        Content = I2.Loc.ScriptLocalization.ErrorMessages.NotEnoughResources
+                                    });
+                                }
+                            });
+                    };
+                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                case CampaignQuestKindEnum.GetPopulation:
+                    return () =>
+                    {
+                        Game.Rpc.GetNpcLocationForQuest(request).Then(result =>
+                        {
+                            if (!result.Result.Result)
+                            {
+                                GoToKingdom();
+                            }
+                            else
+                            {
+                                result.Location.Open();
+                            }
+                        });
+                    };
+                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                    {
+                        // The tutorial flag is read when the action is built. A tutorial ending
+                        // before the click does not switch this to the quest tutorial.
+                        if (CampaignManager.IsTutorialEnabled())
+                        {
+                            return () =>
+                            {
+                                // The order is: switch to the city, then notify the tutorial, then
+                                // close all windows.
+                                GoToCity();
+                                Game.UI.Manager.NotifyOnTutorialAction(state);
+                                Game.UI.Manager.CloseAll();
+                            };
+                        }
+
+                        return Game.TutorialManager.StartCampaignQuestTutorial(state);
+                    }
+                case CampaignQuestKindEnum.KillCombatUnit:
+                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                    {
+                        if (CampaignManager.IsTutorialEnabled())
+                        {
+                            // Here windows are closed before the tutorial is notified, unlike the
+                            // building case above.
+                            return () =>
+                            {
+                                Game.UI.Manager.CloseAll();
+                                Game.UI.Manager.NotifyOnTutorialAction(state);
+                            };
+                        }
+
+                        return Game.UI.Manager.GetTab(WindowId.BarracksWide, 1).Open;
+                    }
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// From the city it switches state. In the kingdom it only closes windows. Any other state
+        /// is left unchanged.
+        /// </summary>
+        private static void GoToKingdom()
+        {
+            if (Game.Manager.CurrentState == GameState.City)
+            {
+                Game.Manager.SwitchState(GameState.Kingdom);
+            }
+            else if (Game.Manager.CurrentState == GameState.Kingdom)
+            {
+                Game.UI.Manager.CloseAll();
+            }
+        }
+
+        /// <summary>
+        /// This mirrors GoToKingdom. Any state other than Kingdom or City is left unchanged.
+        /// </summary>
+        private static void GoToCity()
+        {
+            if (Game.Manager.CurrentState == GameState.Kingdom)
+            {
+                Game.Manager.SwitchState(GameState.City);
+            }
+            else if (Game.Manager.CurrentState == GameState.City)
+            {
+                Game.UI.Manager.CloseAll();
+            }
+        }
+
+        public static int GetId(this CampaignQuestState state)
+        {
+            return (int) state.QuestId.Id;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using AssetsBundle.Scripts.Components.Timers;
+using AssetsBundle.Scripts.UI.News;
+using Client.IMP;
+using Client.IMP.Command;
+using Client.IMP.Extention;
+using GameLogic.Map;
+using GameLogic.Social;
+using GameLogic.Timers.Common;
+using GameLogic.Timers.PreComputed;
+using GameLogic.Window.Model;
+using StrategyX.Client.Api;
+using UnityEngine;
+
+
+namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
+{
+    public class NewsArchiveTab : AnItemsTab
+    {
+        [SerializeField]
+        private NewsItem _itemPrefab;
+
+        private List<NewsEntry> _allNews = new List<NewsEntry>();
+
+        /// <summary>
+        /// Archived entries are all marked read before the items are built, so every entry shows as
+        /// read.
+        /// </summary>
+        protected override void ActivateCore(object data)
+        {
+            Game.State.SocialManager.GetArchivedNews().Then(res =>
+            {
+                _allNews = res;
+                _allNews.ForEach(n => n.IsRead = true);
+                RefillItems(_itemsContainer, _itemPrefab, _allNews, (item, entry) =>
+                    item.Init(entry, _allNews.Contains(entry)));
+                MakeBindReadyAndRebindAll();
+            });
+        }
+
+        /// <summary>
+        /// Compares titles by position, so the same entries in a different order count as
+        /// different.
+        /// </summary>
+        public bool Equals(List<NewsEntry> list1, List<NewsEntry> list2)
+        {
+            if (list1.Count != list2.Count)
+            {
+                return false;
+            }
+
+            return !list1.Where((t, i) => t.Title != list2[i].Title).Any();
+        }
+    }
+}

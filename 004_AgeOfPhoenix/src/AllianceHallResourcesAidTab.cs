@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using Binding;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
+using System.Linq;
+
+/// <summary>
+/// Online alliance members grouped under rank headers, used to send resources to a hall.
+/// </summary>
+public class AllianceHallResourcesAidTab : AnItemsTab
+{
+	[SerializeField]
+	private GenericAllianceMemberWidget MemberPrefab;
+	[SerializeField]
+	private AllianceRankItem RankPrefab;
+
+	private List<UserInfoOnlineStatus> _list;
+	private AllianceHallId _hallId;
+
+	public AllianceHallResourcesAidTab()
+	{ }
+
+	#region Bindable
+	[Bindable]
+	private string SearchText { get; set; }
+	#endregion
+
+	/// <summary>
+	/// The hall id must be set before opening, because the activation fills rows with it.
+	/// </summary>
+	public void Open(object data, AllianceHallId hallId)
+	{
+		_hallId = hallId;
+		OpenWindow(data);
+	}
+
+	protected override void ActivateCore(object data)
+	{
+		SearchText = string.Empty;
+
+		// Without an alliance nothing is fetched and _list stays null.
+		if (AlliancesManager.UserAllianceInfo != null)
+		{
+			Game.Rpc.GetAllianceMembers(AlliancesManager.UserAllianceInfo.AllianceId)
+				.Then(list =>
+				{
+					_list = list.MembersOnline;
+					FillMembersList(_list);
+				});
+		}
+
+		MakeBindReadyAndRebindAll();
+	}
+
+	private void FillMembersList(List<UserInfoOnlineStatus> list)
+	{
+		ClearContainer(_itemsContainer);
+
+		// Ranks are shown from Platin down to Bronze; a header is added even when no member has
+		// that rank.
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.PlatinMedal);
+
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.PlatinMedal),
+			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
+
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.GoldMedal);
+
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.GoldMedal),
+			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
+
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.SilverMedal);
+
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.SilverMedal),
+			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
+
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.BronzeMedal);
+
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.BronzeMedal),
+			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
+	}
+
+	public void Search()
+	{
+		// An empty search shows everyone; otherwise the match is a case-sensitive substring of the
+		// user name.
+		FillMembersList(string.IsNullOrEmpty(SearchText) ? _list : _list.FindAll(m => m.MembersInfo.UserName.Contains(SearchText)));
+	}
+}

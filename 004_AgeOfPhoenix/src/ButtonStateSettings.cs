@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ButtonStateSettings
+{
+     /// <summary>
+     /// Lookup key; the first entry with this colour wins.
+     /// </summary>
+     public EButtonColor ButtonColor;
+     public ButtonState NormalState;
+     public ButtonState DisabledState;
+}

@@ -1,0 +1,63 @@
+using MelteLio.StrategyX.Common.Api;
+
+namespace Map.Managers
+{
+    /// <summary>
+    /// Менеджер войны в игре
+    /// </summary>
+    public class MapWarStateManager
+    {
+        private MapContext _context;
+
+        public MapWarStateManager(MapContext context)
+        {
+            _context = context;
+        }
+        
+        /// <summary>
+        /// Если присутствуют военные марши или входящие атаки
+        /// </summary>
+        /// <returns>True - игра в режиме военной активности</returns>
+        public bool IsInWarState()
+        {
+            // True while any own war march is under way or any tracked attack is incoming.
+            return HasWarMarches() || HasIncomingAttacks();
+        }
+
+        public bool HasIncomingAttacks()
+        {
+            return !_context.IncomingAttack.IsEmpty;
+        }
+        
+        /// <summary>
+        /// Scans every march even after a match is found; the result is true if at least one is a
+        /// war march.
+        /// </summary>
+        public bool HasWarMarches()
+        {
+            bool stackingMarchOnBasicArea = false;
+            
+            var marches = _context.UserMarches.GetList();
+            foreach (var marchInfo in marches)
+            {
+                stackingMarchOnBasicArea = stackingMarchOnBasicArea || IsWarMarch(marchInfo);
+            }
+            
+            return stackingMarchOnBasicArea;
+        }
+
+        /// <summary>
+        /// A war march must be Moving or Drilling, of kind GvgAttack, Army, GvgRetreat or
+        /// Satellites, and have a destination set.
+        /// </summary>
+        public bool IsWarMarch(MarchInfo marchInfo)
+        {
+            return (marchInfo.MarchState == (int) MarchState.Moving ||
+                    marchInfo.MarchState == (int) MarchState.Drilling) &&
+                   (marchInfo.MarchKind == (int) MarchKind.GvgAttack ||
+                    marchInfo.MarchKind == (int) MarchKind.Army
+                    || marchInfo.MarchKind == (int) MarchKind.GvgRetreat
+                    || marchInfo.MarchKind == (int) MarchKind.Satellites) && marchInfo.DestinationInfo != null;
+        }
+    }
+}

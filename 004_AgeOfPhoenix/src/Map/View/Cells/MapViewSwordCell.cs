@@ -1,0 +1,24 @@
+using Map.Utils;
+using MelteLio.StrategyX.Client.Api.Entities.Space;
+using UnityEngine;
+
+namespace Map.View.Cells
+{
+    public class MapViewSwordCell : MapViewCellBase
+    {
+        protected override Transform ParentTransform
+        {
+            get { return ViewContext.TransformProvider.ElementsTransform; }
+        }
+
+        /// <summary>
+        /// Sets the context before LoadView, since ParentTransform reads it.
+        /// </summary>
+        public void Load(MapViewContext viewContext, string prefab, Point position)
+        {
+            ViewContext = viewContext;
+            Position = (MapPoint) position;
+            LoadView(prefab);
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using Map.Utils;
+using MelteLio.StrategyX.Client.Api.Lifetimes;
+using ModelProvider.Map;
+using UnityEngine;
+using MelteLio.StrategyX.Common.Api;
+using Utils;
+
+namespace Map.View.Controllers
+{
+    public class MapViewLookController : MapViewController
+    {
+        private Signal<WorldViewport> _subscribes;
+        private LifetimeDefinition _lifetime;
+        private Int32 _lastMove;
+        private Int32 _moveRequestDelay;
+
+
+        private MapSize _mapSize;
+
+        protected override void Initialize()
+        {
+            _lifetime = Lifetimes.Define(LifeTime, null);
+            _mapSize = Context.GameProvider.MapSize;
+            View.SubscribeOnMove(_lifetime.Lifetime, TargetOnMove);
+            View.SubscribeOnStopMove(_lifetime.Lifetime, TargetOnMoveStopped);
+
+            _moveRequestDelay = Context.GameProvider.MoveRequestDelay;
+
+            _subscribes = new Signal<WorldViewport>(LifeTime);
+        }
+
+        public MapViewport MapViewport
+        {
+            get
+            {
+                // The map viewport is extended by one row on one edge, then grown by one cell on
+                // each side and limited to the map size. This keeps objects at the edge counted as
+                // visible.
+                return Converter.WorldToMap(View.WorldViewport).Offset(0, 0, 0, 1).Expand(1, _mapSize);
+            }
+        }
+
+        public bool InVisibleArea(MapPoint cell)
+        {
+            return MapViewport.Contains(cell);
+        }
+
+        public float DistanceToUser
+        {
+            get
+            {
+                // NaN means there is no distance, because the player is not viewing their own
+                // kingdom.
+                if (KingdomManager.IsPlayerKingdom)
+                {
+                    var point1 = View.CameraCenterView;
+                    var point2 = Context.User.Location;
+
+                    var pointMapPoint1 = Converter.WorldToMap(point1);
+
+                    var distance = Math.Abs(Point.Distance((Point)(MapPoint)point2, (Point)pointMapPoint1));
+                    return distance;
+                }
+                return Single.NaN;
+            }
+        }
+
+        public void SubscribeOnCameraMoveRequest(Lifetime lifetime, Action<WorldViewport> listener)
+        {
+            _subscribes.Subscribe(lifetime, listener);
+        }
+
+        private void FireOnCameraMove()
+        {
+            _subscribes.Fire(View.WorldViewport);
+        }
+
+        private void TargetOnMoveStopped(Vector3 vector3)
+        {
+            FireOnCameraMove();
+        }
+
+        /// <summary>
+        /// Throttles requests while the camera moves: at most one per MoveRequestDelay
+        /// milliseconds. The stop event always fires, so the last position is still sent.
+        /// </summary>
+        private void TargetOnMove(Vector3 vector3)
+        {
+            var tickCount = Environment.TickCount;
+            // The subtraction stays correct when Environment.TickCount wraps past Int32.MaxValue,
+            // because the wrap in the difference cancels out. The first check passes because
+            // _lastMove starts at 0.
+            var diffTickCount = tickCount - _lastMove;
+
+            if (diffTickCount > _moveRequestDelay)
+            {
+                FireOnCameraMove();
+                _lastMove = tickCount;
+            }
+        }
+
+        protected override void OnDispose()
+        {
+            _lifetime.Terminate();
+        }
+    }
+}

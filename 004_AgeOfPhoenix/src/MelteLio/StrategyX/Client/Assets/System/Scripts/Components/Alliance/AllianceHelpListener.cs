@@ -1,0 +1,17 @@
+using MelteLio.StrategyX.Client.Api.Ui;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Alliance
+{
+    public class AllianceHelpListener : MonoBehaviour
+    {
+        [SerializeField]
+        private Text _timerText;
+        
+        public void Animate()
+        {
+            Debug.LogWarning("########### HELP");
+        }   
+    }
+}

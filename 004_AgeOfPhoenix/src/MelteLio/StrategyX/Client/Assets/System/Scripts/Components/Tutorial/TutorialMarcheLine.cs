@@ -1,0 +1,56 @@
+using UnityEngine;
+
+namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
+{
+    /// <summary>
+    /// Runs in edit mode too, so Awake also fires in the editor.
+    /// </summary>
+    [ExecuteInEditMode]
+    public class TutorialMarcheLine : MonoBehaviour
+    {
+        [SerializeField]
+        private Transform _arrowPrefab;
+
+        [SerializeField]
+        private Transform _from;
+
+        [SerializeField]
+        private Transform _to;
+
+        private float _size = 0.3f;
+
+        public float _lineDistance = 1;
+
+        public void Awake()
+        {
+            UpdateLine();
+        }
+
+        /// <summary>
+        /// Places one arrow every 0.3 units from _from toward _to, with each arrow facing _from.
+        /// Distance is measured in 2D.
+        /// </summary>
+        public void UpdateLine()
+        {
+            float dist = Vector2.Distance(_from.position, _to.position);
+
+            // For example, a distance of 1.0 gives 3 arrows at 0, 1/3 and 2/3 of the way. _to
+            // itself never gets an arrow.
+            int count = (int)(dist / _size);
+
+            if (count == 0)
+                return;
+
+            Vector3 dir = (_to.position - _from.position).normalized;
+
+            for (int i = 0; i < count; i++)
+            {
+                // Each call adds more arrows and does not remove the old ones.
+                var newArrow = Instantiate(_arrowPrefab, transform) as Transform;
+
+                newArrow.position = Vector3.Lerp(_from.position, _to.position, (float)i / (float)count);
+                newArrow.LookAt(_from);
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System.Linq;
+using Client.IMP;
+using Client.IMP.Extention;
+using GameLogic.Map;
+using GameLogic.Units;
+using UnityEngine;
+
+/// <summary>
+/// Shows the first beast troop with a nonzero amount in the train queue and a timer for it.
+/// </summary>
+public class Menagerie_TrainingTab : ATab
+{
+    [SerializeField]
+    private TimerWidget _timer;
+
+    [Binding.Bindable]
+    public bool HasTrainings
+    {
+        get
+        {
+            return !UserArmy.IsBeastsTrainQueueEmpty();
+        }
+    }
+
+    [Binding.Bindable]
+    public string Count
+    {
+        get
+        {
+            // Uses the first entry with a nonzero amount; HasTrainings has to be true first,
+            // otherwise First would throw.
+            return string.Format(I2.Loc.ScriptLocalization.in_training, HasTrainings
+                ? UserArmy.BeastTraining.First(troop => troop.Amount != 0).Amount.ToResourceString()
+                : "0");
+        }
+    }
+
+    [Binding.Bindable]
+    public AsyncSprite Skin
+    {
+        get
+        {
+            return HasTrainings ? UserArmy.BeastTraining.First(t => t.Amount != 0).CombatUnitType.LoadIcon(noFree: true) : null;
+        }
+    }
+
+    /// <summary>
+    /// Opens only when the city has a Beastiary; the cell of its highest-level copy is passed as
+    /// the window data.
+    /// </summary>
+    public override void Open()
+    {
+        var cellId = City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
+        if (cellId == null)
+        {
+            return;
+        }
+
+        OpenWindow(cellId);
+    }
+
+    protected override void ActivateCore(object data)
+    {
+        SetupTimer();
+
+        Timers.ListenTimerChange(Lifetime, onTimerChanged_RebindAll);
+        UserArmy.ListenArmyChange(Lifetime, OnArmyStateChanged_RebindAll);
+        MakeBindReadyAndRebindAll();
+    }
+
+    private void onTimerChanged_RebindAll(AssetsBundle.Scripts.Components.Timers.TimerId timerId,
+        global::Assets.Scripts.Components.Timers.TimerManager.TimerAction action)
+    {
+        // Only a beasts-training timer that is deleted or finished moves the queue on to the next
+        // entry.
+        if (action == global::Assets.Scripts.Components.Timers.TimerManager.TimerAction.Deleted ||
+            action == global::Assets.Scripts.Components.Timers.TimerManager.TimerAction.Finished)
+        {
+            var t = Timers.GetTimerInfo(timerId);
+            if (t != null && t.TimerKind == TimerKind.BeastsTraining)
+            {
+                SetupTimer();
+                RebindAll();
+            }
+        }
+    }
+
+    private void OnArmyStateChanged_RebindAll(CityArmyChangedNotification notification)
+    {
+        SetupTimer();
+        RebindAll();
+    }
+
+    /// <summary>
+    /// With an empty queue the timer is left as it was and not cleared.
+    /// </summary>
+    private void SetupTimer()
+    {
+        if (HasTrainings)
+        {
+            _timer.Initialize(TimerKind.BeastsTraining);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
+
+/// <summary>
+/// Popup with no behaviour beyond the base open.
+/// </summary>
+public class NotEnoughGemsContent : PopupContent
+{
+    public override void Open(object data = null)
+    {
+        base.Open(data);
+    }
+}

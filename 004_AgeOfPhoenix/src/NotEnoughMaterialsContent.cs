@@ -1,0 +1,49 @@
+using AgeOfPhoenix.Client.Assets.System.Core.Game.Data.Quests;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core.Game.State.Quests;
+using AgeOfPhoenix.Client.Assets.System.Core.GameApi;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.HeroStats;
+using MelteLio.StrategyX.Client.Assets.System.Core.Game.State.Quests;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Popups;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
+
+/// <summary>
+/// Popup offering routes to places where missing materials can be earned or bought.
+/// </summary>
+public class NotEnoughMaterialsContent : PopupContent
+{
+    public override void Open(object data = null)
+    {
+        base.Open(data);
+    }
+
+    public void GoToQuests()
+    {
+        Game.UI.GetTab(WindowId.Quests, (long) QuestsWindow.Tabs.DailyTab).Open();
+    }
+
+    public void GoToWatchtower_Locations()
+    {
+        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, (long)Watchtower_NavigatorTab.Tabs.Locations).Open();
+    }
+
+    public void GoToShopItems()
+    {
+        Game.UI.GetTab(WindowId.ItemsStore, (long)ItemsStoreWindow.Tabs.Items).Open();
+    }
+
+    public void GoToWatchtower_Monsters()
+    {
+        // Opens the same Locations tab as the locations route but passes the invader filter.
+        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, (long)Watchtower_NavigatorTab.Tabs.Locations).Open(ELocationType.Invader);
+    }
+    
+    public void GoToHeroHouse()
+    {
+        Game.UI.GetTab(WindowId.HeroHouseWide, (long)HeroHouseWindowWide.Tabs.EquipmentTab).Open();
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using AgeOfPhoenix.Client.Assets.System.Strategy.UI;
+using MelteLio.StrategyX.Common.Api;
+
+public class ScrollData:InfiniteScroll.ScrollPosition
+{
+    public List<SetDescriptor> openSets;
+}
+
+internal static class ScrollDataEx
+{
+    /// <summary>
+    /// Copies only the index and offset; openSets stays null until the caller fills it.
+    /// </summary>
+    public static ScrollData ToScrollData(this InfiniteScroll.ScrollPosition self)
+    {
+        var scroll = new ScrollData()
+        {
+            scrolToIndex = self.scrolToIndex,
+            contentOffset = self.contentOffset
+        };
+        return scroll;
+    }
+}

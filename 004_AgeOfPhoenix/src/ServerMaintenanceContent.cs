@@ -1,0 +1,27 @@
+using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Core.Extensions;
+using I2.Loc;
+using MelteLio.StrategyX.Client.Assets.System.Core.Game.State;
+using MelteLio.StrategyX.Common.Api;
+
+/// <summary>
+/// Maintenance notice with a live countdown from ServerMaintenanceManager.
+/// </summary>
+public class ServerMaintenanceContent : PopupContent
+{
+    private MaintenanceNotification _data;
+
+	[Binding.Bindable]
+	private string InfoTextWithDuration { get { return ScriptLocalization.MaintenanceTimer; } }
+
+    [Binding.Bindable]
+    private string TimeLeftText { get { return ServerMaintenanceManager.TimeLeft.ToTimeString(); } }
+
+    protected override void Show(object data)
+    {
+        // Passed data is ignored; state is read from the manager.
+        _data = ServerMaintenanceManager.GetState;
+        base.Show(data);
+    }
+}
