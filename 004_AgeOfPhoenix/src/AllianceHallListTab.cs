@@ -1,5 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Common.Api;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,8 +3,7 @@ using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Data;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>
 /// Alliance requests tab script

@@ -6,7 +6,8 @@ using BoostId = MelteLio.StrategyX.Common.Api.BoostKind;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 
 public class BoostsPanel : AnItemsPanel

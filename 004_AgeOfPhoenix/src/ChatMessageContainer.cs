@@ -1,4 +1,5 @@
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

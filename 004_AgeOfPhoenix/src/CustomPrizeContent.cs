@@ -4,7 +4,7 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.Widgets;
 using AgeOfPhoenix.Client.System.Scripts.Extensions;

@@ -12,7 +12,7 @@ using AgeOfPhoenix.Client.System.Core.Utils;
 using UnityTools.Threading;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Events;
 using AgeOfPhoenix.Client.Hud.Lifecycle;
 using AgeOfPhoenix.Client.Hud.Popups;

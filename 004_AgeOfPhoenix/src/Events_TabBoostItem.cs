@@ -4,9 +4,9 @@ using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Data;
 
 /// <summary>
 /// Row for a single calendar event. Icon, name and description are chosen by the event kind; kinds

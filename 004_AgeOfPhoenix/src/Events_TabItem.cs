@@ -4,7 +4,8 @@ using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>
 /// Competition row. Init must run before binding, because every getter reads the ladder id or the

@@ -4,7 +4,8 @@ using MelteLio.StrategyX.Common.Api;
 using DG.Tweening;
 using System.Collections.Generic;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>
 /// Rarity odds bar: each rarity segment's width follows its probability, and an arrow sweeps across

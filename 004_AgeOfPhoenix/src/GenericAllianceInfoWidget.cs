@@ -9,8 +9,7 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State.Chat;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.OkContent;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;

@@ -4,10 +4,10 @@ using UnityEngine;
 
 using Binding;
 using MelteLio.StrategyX.Common.Api;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core.Utils;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.MP.Components;

@@ -6,7 +6,8 @@ using MelteLio.StrategyX.Common.Api;
 using frame8.Logic.Misc.Other.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>
 /// One entry in the healing queue: the timer, the troops being healed, and a collapsible detail

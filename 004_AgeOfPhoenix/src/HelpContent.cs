@@ -4,7 +4,7 @@ using System;
 using AgeOfPhoenix.Client.System.Core.Logging;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 
 /// <summary>

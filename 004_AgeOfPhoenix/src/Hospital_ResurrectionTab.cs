@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;

@@ -1,8 +1,8 @@
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using I2.Loc;
-using MelteLio.StrategyX.Client.Assets.System.Core.Game.State;
 using MelteLio.StrategyX.Common.Api;
 
 /// <summary>

@@ -2,8 +2,8 @@ using System;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.Rpc;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Void = MelteLio.StrategyX.Common.Api.Void;
 
 public class ShrineOfWar_JointAttacksTab : AnItemsTab

@@ -6,8 +6,6 @@ using MelteLio.StrategyX.Common.Api;
 using UnityAsyncSprite = UnityEngine.AsyncSprite;
 using UnityEngine;
 using UnityEngine.Events;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.State;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
 

@@ -7,9 +7,7 @@ using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.UI;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using EquipmentExt = AgeOfPhoenix.Client.System.Core.Extensions.EquipmentExt;
 

@@ -1,4 +1,5 @@
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Premium;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
 

@@ -1,8 +1,7 @@
 using System;
 using System.Collections;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Audio;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

@@ -3,7 +3,7 @@ using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State.Chat;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
 using AgeOfPhoenix.Client.System.Core.Extensions;
@@ -13,8 +13,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.PopupComponent;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Rpc;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
 {

@@ -1,9 +1,9 @@
 namespace MelteLio.StrategyX.Client.System.Scripts.Extensions {
-	using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+	using AgeOfPhoenix.Client.Assets.System.Core;
+	using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 	using I2.Loc;
 	using MelteLio.StrategyX.Common.Api;
 	using global::System.Collections.Generic;
-	using AgeOfPhoenix.Client.Assets.System.Core.Game;
 	using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Popup;
 
 	/// <summary>

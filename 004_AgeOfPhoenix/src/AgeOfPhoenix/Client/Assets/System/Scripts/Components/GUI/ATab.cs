@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Configs;
 using Binding;

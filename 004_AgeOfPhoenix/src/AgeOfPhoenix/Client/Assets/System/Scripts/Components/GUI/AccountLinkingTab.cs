@@ -1,6 +1,6 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Config.Client.View;

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -1,7 +1,7 @@
 using System;
 using Binding;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 
 using I2.Loc;

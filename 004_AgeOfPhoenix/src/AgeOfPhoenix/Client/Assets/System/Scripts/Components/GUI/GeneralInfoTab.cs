@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.UI;
 using AgeOfPhoenix.Client.System.Scripts;

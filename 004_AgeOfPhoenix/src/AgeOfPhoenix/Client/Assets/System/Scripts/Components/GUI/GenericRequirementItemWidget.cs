@@ -1,6 +1,6 @@
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using Binding;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using I2.Loc;

@@ -4,7 +4,6 @@ using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.GameClient;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core.Extensions;

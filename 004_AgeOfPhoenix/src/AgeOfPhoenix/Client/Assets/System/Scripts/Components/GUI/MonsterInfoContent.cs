@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Data;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;

@@ -1,4 +1,5 @@
-using AgeOfPhoenix.Client.Assets.System.Core.Game.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
 using UnityEngine;

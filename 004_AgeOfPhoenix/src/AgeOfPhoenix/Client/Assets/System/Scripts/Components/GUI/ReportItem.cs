@@ -1,10 +1,9 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Kernel;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.System.Scripts.Core.Game;
 using Binding;
 using DG.Tweening;
 using I2.Loc;

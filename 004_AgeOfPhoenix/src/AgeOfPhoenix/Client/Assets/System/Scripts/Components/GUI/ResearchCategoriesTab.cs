@@ -1,8 +1,8 @@
 using Binding;
 using System;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -5,8 +5,7 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using Utils;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -1,6 +1,7 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Settings;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Settings;
 using AgeOfPhoenix.Client.System.Scripts;
 using I2.Loc;

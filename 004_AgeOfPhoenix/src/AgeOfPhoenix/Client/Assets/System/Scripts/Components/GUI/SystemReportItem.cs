@@ -10,7 +10,8 @@ using UnityEngine;
 using DG.Tweening;
 using I2.Loc;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -2,11 +2,11 @@ using UnityEngine;
 using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
 using Binding;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

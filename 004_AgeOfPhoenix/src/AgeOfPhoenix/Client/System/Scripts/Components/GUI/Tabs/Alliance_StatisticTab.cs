@@ -3,8 +3,7 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Data;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using UnityEngine;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs

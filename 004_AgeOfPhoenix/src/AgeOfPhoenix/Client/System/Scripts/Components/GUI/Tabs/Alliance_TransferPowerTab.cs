@@ -2,8 +2,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using MelteLio.StrategyX.Common.Api;
 using System;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.Data;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Config.Data;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Utilities;

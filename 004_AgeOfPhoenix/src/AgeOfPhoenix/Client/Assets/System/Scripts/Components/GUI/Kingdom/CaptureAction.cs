@@ -1,6 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core.Controllers;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.CityComponents.QueueTimer;
 using AgeOfPhoenix.Client.System.Scripts.Ext;
 using AgeOfPhoenix.Client.System.Scripts.Views;

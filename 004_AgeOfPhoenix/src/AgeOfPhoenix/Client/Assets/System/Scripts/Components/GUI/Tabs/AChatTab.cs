@@ -11,8 +11,8 @@ using UnityEngine.UI;
 using Debug = MelteLio.StrategyX.Common.Utils.Logger.Debug;
 using UnityTools.Threading;
 using System.Collections;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

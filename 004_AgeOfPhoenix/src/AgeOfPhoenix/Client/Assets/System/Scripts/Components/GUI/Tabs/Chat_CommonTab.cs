@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 
 using MelteLio.StrategyX.Client.Api.Lifetimes;

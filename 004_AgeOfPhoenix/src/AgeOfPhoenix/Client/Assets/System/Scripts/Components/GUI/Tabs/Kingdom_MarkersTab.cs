@@ -8,7 +8,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     using global::System.Collections.Generic;
     using global::System.Linq;
     using Binding;
-    using Core.Game;
+    using AgeOfPhoenix.Client.Assets.System.Core;
+    using static AgeOfPhoenix.Client.Assets.System.Core.Game;
     using Core.Utils;
     using I2.Loc;
     using global::Map.Managers;

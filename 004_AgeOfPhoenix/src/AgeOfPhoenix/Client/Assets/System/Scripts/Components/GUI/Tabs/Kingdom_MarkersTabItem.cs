@@ -5,7 +5,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     using global::System;
     using Binding;
     using Core.Extensions;
-    using Core.Game;
+    using AgeOfPhoenix.Client.Assets.System.Core;
+    using static AgeOfPhoenix.Client.Assets.System.Core.Game;
     using I2.Loc;
     using MelteLio.StrategyX.Client.Api.Lifetimes;
     using MelteLio.StrategyX.Common.Api;

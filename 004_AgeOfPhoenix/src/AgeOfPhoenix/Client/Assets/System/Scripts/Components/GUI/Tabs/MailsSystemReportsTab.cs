@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
 
 using MelteLio.StrategyX.Common.Api;

@@ -1,6 +1,6 @@
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;

@@ -1,4 +1,5 @@
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 

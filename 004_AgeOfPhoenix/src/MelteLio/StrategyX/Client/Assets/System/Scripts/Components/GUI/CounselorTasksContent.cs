@@ -1,7 +1,7 @@
 #region
 
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Factories;

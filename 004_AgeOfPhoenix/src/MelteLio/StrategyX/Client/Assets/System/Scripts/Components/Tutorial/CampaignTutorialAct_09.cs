@@ -1,5 +1,6 @@
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial.CampaignTutorial;
 using MelteLio.StrategyX.Common.Api;

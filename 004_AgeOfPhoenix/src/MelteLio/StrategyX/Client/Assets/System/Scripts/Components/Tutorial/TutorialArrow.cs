@@ -1,7 +1,8 @@
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial

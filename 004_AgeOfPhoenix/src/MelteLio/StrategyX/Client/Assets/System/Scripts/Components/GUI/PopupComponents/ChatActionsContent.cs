@@ -14,7 +14,7 @@ using MelteLio.StrategyX.Client.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.State;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;

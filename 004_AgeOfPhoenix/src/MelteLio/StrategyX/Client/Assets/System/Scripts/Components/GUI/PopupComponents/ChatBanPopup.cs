@@ -13,7 +13,7 @@ using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using Color = UnityEngine.Color;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;

@@ -6,7 +6,7 @@ using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using UnityEngine;
 using AgeOfPhoenix.Client.System.Scripts;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.State;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Components.GUI;

@@ -1,5 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Utils;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.Title;
 using AgeOfPhoenix.Client.System.Core.Utils;
@@ -7,7 +8,6 @@ using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using System.Collections.Generic;
 

@@ -8,8 +8,8 @@ using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.Rpc;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game.State;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Void = MelteLio.StrategyX.Common.Api.Void;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
