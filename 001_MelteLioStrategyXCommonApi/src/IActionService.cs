@@ -1,6 +1,5 @@
 using System;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity;
 
 namespace MelteLio.StrategyX.Common.Api
 {

@@ -382,7 +382,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new KingdomCellObject
             {
-                _ObjectType = (int)KingdomCellObjectType.None,
+                _ObjectType = (int)KingdomCellObjectType.EmptyKingdomCell,
             };
         }
 
@@ -396,7 +396,7 @@ namespace MelteLio.StrategyX.Common.Api
         public ResourceSpotKind GetSpotKind()
         {
             // Only generator cells have a spot kind; every other object type reports InvalidSpot.
-            if (_ObjectType != (int) KingdomCellObjectType.Generator)
+            if (_ObjectType != (int) KingdomCellObjectType.ResourceGenerator)
             {
                 return ResourceSpotKind.InvalidSpot;
             }

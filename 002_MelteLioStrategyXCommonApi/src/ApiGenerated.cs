@@ -490,7 +490,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public BoostTypeByProvider GetBoostProviderType()
         {
-            return ProviderId.ProviderKind == 3 || ProviderId.ProviderKind == 6 || ProviderId.ProviderKind == 12 ? BoostTypeByProvider.Assignable : BoostTypeByProvider.Common;
+            return ProviderId.ProviderKind == 3 || ProviderId.ProviderKind == 6 || ProviderId.ProviderKind == 12 ? BoostTypeByProvider.HeroAddon : BoostTypeByProvider.UsualBoost;
         }
 
         protected bool Equals(BoostWithProvider other)
@@ -561,7 +561,7 @@ namespace MelteLio.StrategyX.Common.Api
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BuildingLevelDescriptor")]
     [global::System.Xml.Serialization.XmlType(TypeName="BuildingLevelDescriptor")]
-    public class BuildingLevelDescriptor : global::ProtoBuf.IExtensible, MelteLio.StrategyX.Common.ResourceSystem.IRequirementsProvider
+    public class BuildingLevelDescriptor : global::ProtoBuf.IExtensible, MelteLio.StrategyX.Common.Api.IRequirementsProvider
     {
         public BuildingLevelDescriptor() {}
     

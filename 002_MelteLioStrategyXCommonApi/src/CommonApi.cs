@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using ProtoBuf;
-using MelteLio.StrategyX.Common.Api.Side;
 using MelteLio.StrategyX.Common.Api.Log;
 
 namespace MelteLio.StrategyX.Common.Api

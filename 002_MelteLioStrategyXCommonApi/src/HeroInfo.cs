@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using MelteLio.StrategyX.Common.Annotations;
-using MelteLio.StrategyX.Common.AssetsReloading;
-using MelteLio.StrategyX.Common.Contracts;
 using MelteLio.StrategyX.Common.Utils;
 using ProtoBuf;
 

@@ -79,5 +79,28 @@ namespace MelteLio.StrategyX.Common.Api
 		HeroSkillPointsInvaders = 60,
 		LoyaltyPoints = 61,
 		PrestigePoints = 62,
+		/// <summary>
+		/// The appliable cards (GDConsts.AppliableCards) follow on from 63.
+		/// </summary>
+		ExtendedResourcesBonusCard = 63,
+		IncreasedSpyCapacityCard = 64,
+		IncreasedTrainingCostForArmyAndEngineeringCard = 65,
+		WallDefenseBonus = 66,
+		MarchesHelpCard = 67,
+		RecruitHelpCard = 68,
+		ResearchesHelpCard = 69,
+		HospitalGoddessHelpCard = 70,
+		BuildingsHelpCard = 71,
+		CraftingHelpCard = 72,
+		ArmyUpkeepReduceCard = 73,
+		HeroSpeedCard = 74,
+		TroopSpeedCard = 75,
+		FreeTimerCard = 76,
+		ExtraTroopsInMarchCard = 77,
+		ExtraQuestsCard = 78,
+		AutoCompleteQuestsCard = 79,
+		ExtendedResourcesProtectionCard = 80,
+		AllianceHelpCard = 81,
+		IncreasedWatchTowerRangeCard = 82,
 	}
 }

@@ -30,7 +30,7 @@ namespace MelteLio.StrategyX.Common.Api
 
         /// <summary>
         /// Built by reflection on each access, so it picks up new generator types by itself,
-        /// leaving out only InvalidGenerator.
+        /// leaving out only EmptyGenerator.
         /// </summary>
         public static KingdomCellGeneratorType[] TrueGeneratorTypes
         {
@@ -38,7 +38,7 @@ namespace MelteLio.StrategyX.Common.Api
             {
                 return System.Enum.GetValues(typeof (KingdomCellGeneratorType))
                                               .Cast<KingdomCellGeneratorType>()
-                                              .Where(x => x != KingdomCellGeneratorType.InvalidGenerator)
+                                              .Where(x => x != KingdomCellGeneratorType.EmptyGenerator)
                                               .ToArray();
             }
         }

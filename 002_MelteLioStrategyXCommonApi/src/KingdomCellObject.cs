@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using MelteLio.StrategyX.Common.Annotations;
-using MelteLio.StrategyX.Common.AssetsReloading;
-using MelteLio.StrategyX.Common.Assets.Reloadable;
-using MelteLio.StrategyX.Common.Contracts;
 using MelteLio.StrategyX.Common.Utils;
 using ProtoBuf;
 

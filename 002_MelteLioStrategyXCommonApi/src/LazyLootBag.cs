@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using MelteLio.StrategyX.Common.AssetsReloading;
 using MelteLio.StrategyX.Common.Utils;
 using ProtoBuf;
 

@@ -12,10 +12,10 @@ namespace MelteLio.StrategyX.Common.Api
 
     public static bool IsAgressiveMarch(int marchKind)
     {
-      // Values 1 and 5 are compared as raw numbers. Only Capture is named.
+      // Values 1 and 5 are compared as raw numbers. Only JoinAttackMarch is named.
       return marchKind == 1 ||
              marchKind == 5 ||
-             marchKind == (int) MarchKind.Capture;
+             marchKind == (int) MarchKind.JoinAttackMarch;
     }
   }
 }

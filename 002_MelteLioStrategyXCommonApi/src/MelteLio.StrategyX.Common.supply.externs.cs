@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
-using MelteLio.StrategyX.Common.AssetsReloading;
-using MelteLio.StrategyX.Common.Attributes;
 using MelteLio.StrategyX.Common.Utils;
 using ProtoBuf;
 

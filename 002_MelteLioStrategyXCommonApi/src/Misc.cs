@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ProtoBuf;
 using MelteLio.StrategyX.Common.Utils;
-using MelteLio.StrategyX.Common.Utils.Ol;
-using MelteLio.StrategyX.Common.Business;
 
 // ReSharper disable CheckNamespace
 

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using ProtoBuf; 
 
-using Commons.Utils; 
 
 
 namespace MelteLio.StrategyX.Common.Api {

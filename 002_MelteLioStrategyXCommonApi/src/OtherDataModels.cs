@@ -505,11 +505,11 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public MarchTargetKind MarchTargetKind {
             get {
-                if (_UserId != null) return MarchTargetKind.Player;
-                if (_HallId != null) return MarchTargetKind.AllianceHall;
-                if (_CitadelId != null) return MarchTargetKind.NpcCitadel;
+                if (_UserId != null) return MarchTargetKind.UserTargetKind;
+                if (_HallId != null) return MarchTargetKind.AllianceHallTargetKind;
+                if (_CitadelId != null) return MarchTargetKind.NpcCitadelTargetKind;
                 // IsNpc acts only as a fallback marker for targets that carry no id.
-                return _IsNpc ? MarchTargetKind.Npc : MarchTargetKind.Unknown;
+                return _IsNpc ? MarchTargetKind.Npc : MarchTargetKind.UndefinedTargetKind;
             }
         }
 

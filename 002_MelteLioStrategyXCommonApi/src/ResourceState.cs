@@ -25,7 +25,7 @@ namespace MelteLio.StrategyX.Common.Api
             result._Resources =
                 Enum.GetValues(typeof (ResourceType))
                     .Cast<ResourceType>()
-                    .Except(new[] {ResourceType.None})
+                    .Except(new[] {ResourceType.UnknownResource})
                     .Select(x => new ResourceInfo {Amount = 0, ResourceType = x, Delta = 0})
                     .ToList();
             result._LastUpdateState = currentTicks.Ticks;

@@ -21,7 +21,7 @@ namespace MelteLio.StrategyX.Common.Api
             get
             {
                 return Enum.GetValues(typeof(ResourceType)).Cast<ResourceType>()
-                    .Where(x => x != ResourceType.None)
+                    .Where(x => x != ResourceType.UnknownResource)
                     .ToArray();
             }
         }

@@ -16,7 +16,7 @@ namespace MelteLio.StrategyX.Common.Api
         private IExtension extensionObject;
 
         /// <summary>
-        /// Builds a new list on each call, with one zero entry per ResourceType except None, so
+        /// Builds a new list on each call, with one zero entry per ResourceType except UnknownResource, so
         /// callers may change it freely.
         /// </summary>
         public static ResourcesAmount ZeroResources
@@ -27,7 +27,7 @@ namespace MelteLio.StrategyX.Common.Api
                 result._Resources =
                     Enum.GetValues(typeof(ResourceType))
                         .Cast<ResourceType>()
-                        .Except(new[] {ResourceType.None})
+                        .Except(new[] {ResourceType.UnknownResource})
                         .Select(x => new ResourceWithAmount {Amount = 0, ResourceType = x})
                         .ToList();
                 return result;

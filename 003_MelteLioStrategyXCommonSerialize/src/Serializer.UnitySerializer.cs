@@ -126,7 +126,7 @@ namespace MelteLio.StrategyX.Common.Serializer
             // wire. As a varint, 15 becomes the single byte 0x0F, while a negative value is
             // sign-extended to the ten-byte maximum.
             int newTaxPercent = instance.NewTaxPercent;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(newTaxPercent, writer);
             // Extension data goes after the known fields, so unknown fields kept by an earlier
             // Read are written back out at the end of the message.

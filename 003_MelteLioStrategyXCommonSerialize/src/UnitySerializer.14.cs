@@ -65,7 +65,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Passing null forces a fresh SlotItem for each element, so incoming
                             // slots are never merged into entries already in the list.
-                            global::MelteLio.StrategyX.Common.Api.SlotItem __item = global::MelteLio.StrategyX.Common.Serializer.UnitySerializer.Read(null, source);
+                            global::MelteLio.StrategyX.Common.Api.SlotItem __item = global::MelteLio.StrategyX.Common.Serializer.UnitySerializer.Read((global::MelteLio.StrategyX.Common.Api.SlotItem)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             _.Add(__item);
                         }
@@ -503,7 +503,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Each delta is read into a fresh UnitDelta. Its inner loop stops at
                             // the end of the sub-item set by StartSubItem.
-                            global::MelteLio.StrategyX.Common.Api.UnitDelta __item = global::MelteLio.StrategyX.Common.Serializer.UnitySerializer.Read(null, source);
+                            global::MelteLio.StrategyX.Common.Api.UnitDelta __item = global::MelteLio.StrategyX.Common.Serializer.UnitySerializer.Read((global::MelteLio.StrategyX.Common.Api.UnitDelta)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             _.Add(__item);
                         }
@@ -611,7 +611,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Each element is a fresh RuinsChars, read by the overload above up to
                             // the end of its sub-item.
-                            global::MelteLio.StrategyX.Common.Api.RuinsChars __item = global::MelteLio.StrategyX.Common.Serializer.UnitySerializer.Read(null, source);
+                            global::MelteLio.StrategyX.Common.Api.RuinsChars __item = global::MelteLio.StrategyX.Common.Serializer.UnitySerializer.Read((global::MelteLio.StrategyX.Common.Api.RuinsChars)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             _.Add(__item);
                         }

@@ -99,7 +99,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
 			if (((object)obj).GetType()!= typeof(global::MelteLio.StrategyX.Common.Api.SatelliteBonusDescriptor)) TypeModel.ThrowUnexpectedSubtype(typeof(global::MelteLio.StrategyX.Common.Api.SatelliteBonusDescriptor), ((object)obj).GetType());
 			// Boost is omitted entirely when null, so a reader keeps its prior or default Boost;
 			// Level is written unconditionally, even when it is zero.
-			if (obj.Boost != null) { global::MelteLio.StrategyX.Common.Api.SimpleBoostValue __value = obj.Boost; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __token_Boost = global::ProtoBuf.ProtoWriter.StartSubItem(__value, writer); Write(__value, writer); global::ProtoBuf.ProtoWriter.EndSubItem(__token_Boost, writer); }  int __value_Level = obj.Level; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value_Level, writer); global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+			if (obj.Boost != null) { global::MelteLio.StrategyX.Common.Api.SimpleBoostValue __value = obj.Boost; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __token_Boost = global::ProtoBuf.ProtoWriter.StartSubItem(__value, writer); Write(__value, writer); global::ProtoBuf.ProtoWriter.EndSubItem(__token_Boost, writer); }  int __value_Level = obj.Level; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value_Level, writer); global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
 		
 		/// <summary>
@@ -157,10 +157,10 @@ namespace MelteLio.StrategyX.Common.Serializer {
             // GoldPerHour and SatelliteMaxDeposit are unsigned 64-bit varints, while Level and
             // SatelliteWeight are signed 32-bit; a reader must use the same widths and signedness,
             // as the matching Read below does.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt64(obj.GoldPerHour, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.Level, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.SatelliteWeight, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteUInt64(obj.SatelliteMaxDeposit, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt64(obj.GoldPerHour, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.Level, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.SatelliteWeight, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteUInt64(obj.SatelliteMaxDeposit, writer);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
 		
@@ -222,15 +222,15 @@ namespace MelteLio.StrategyX.Common.Serializer {
             // Enum values are cast to int and sent as their numeric value, so renumbering
             // SatelliteEventType or EventPriceType members changes how existing stored data is
             // read.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(((int)obj.SatelliteEventType), writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.ForSatelliteLevel, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.EventId, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(((int)obj.SatelliteEventType), writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.ForSatelliteLevel, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.EventId, writer);
             
 				// A null EventLootId omits field 4, whereas an empty string still writes field 4
 				// with zero length, so a reader can tell absent from empty.
 				if (obj.EventLootId!= null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(obj.EventLootId, writer); }
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.InternalTypeWeight, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(((int)obj.EventPriceType), writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(obj.InternalTypeWeight, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(((int)obj.EventPriceType), writer);
             
 				// The loot bag is nested as a length-delimited field 7 written by the LootBag
 				// overload; a null bag leaves the field out instead of writing an empty

@@ -108,7 +108,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Each element is read with null, so every element is a new object rather
 						// than a merge into an existing one.
-						ActiveBoosterCardData item = UnitySerializer.Read(null, reader);
+						ActiveBoosterCardData item = UnitySerializer.Read((ActiveBoosterCardData)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						target.Add(item);
 					}
@@ -152,7 +152,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			bool canClaim = value.CanClaim;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(canClaim, writer);
 			ProtoWriter.AppendExtensionData(value, writer);
 		}
@@ -230,7 +230,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 				ThrowUnexpectedSubtype(typeof(DailyChestState), value.GetType());
 			}
 			bool canClaim = value.CanClaim;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(canClaim, writer);
 			ProtoWriter.AppendExtensionData(value, writer);
 		}
@@ -294,7 +294,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 			int lNextNumber = value.LNextNumber;
 			// A plain int32 varint sign-extends negatives, so a negative LNextNumber takes ten
 			// bytes, while 0 to 127 take one.
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(lNextNumber, writer);
 			TimerId lTimerId = value.LTimerId;
 			if(lTimerId != null)
@@ -415,7 +415,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 				ProtoWriter.WriteString(lootId, writer);
 			}
 			uint minsToOpen = value.MinsToOpen;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(minsToOpen, writer);
 			ProtoWriter.AppendExtensionData(value, writer);
 		}
@@ -555,7 +555,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 					{
 						List<LokiChestsDescriptor> target = items;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						LokiChestsDescriptor item = UnitySerializer.Read(null, reader);
+						LokiChestsDescriptor item = UnitySerializer.Read((LokiChestsDescriptor)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						target.Add(item);
 					}
@@ -636,7 +636,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 					{
 						List<DailyChestsDescriptor> target = items;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						DailyChestsDescriptor item = UnitySerializer.Read(null, reader);
+						DailyChestsDescriptor item = UnitySerializer.Read((DailyChestsDescriptor)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						target.Add(item);
 					}
@@ -751,13 +751,13 @@ namespace MelteLio.StrategyX.Common.Serializer
 				ThrowUnexpectedSubtype(typeof(DailyBonusesData), value.GetType());
 			}
 			int currentDay = value.CurrentDay;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(currentDay, writer);
 			bool canCheckInToday = value.CanCheckInToday;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(canCheckInToday, writer);
 			int currentWeek = value.CurrentWeek;
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(currentWeek, writer);
 			ProtoWriter.AppendExtensionData(value, writer);
 		}

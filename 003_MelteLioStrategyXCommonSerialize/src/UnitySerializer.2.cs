@@ -128,7 +128,7 @@ public sealed partial class UnitySerializer : TypeModel {
       // numeric codes; for example, CodeSize is written as field 9 followed by varint 2.
       if (optimizeFor != google.protobuf.FileOptions.OptimizeMode.Speed)
       {
-      ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
       if (optimizeFor == google.protobuf.FileOptions.OptimizeMode.Speed) ProtoWriter.WriteInt32(1, writer);
       else if (optimizeFor == google.protobuf.FileOptions.OptimizeMode.CodeSize) ProtoWriter.WriteInt32(2, writer);
       else if (optimizeFor == google.protobuf.FileOptions.OptimizeMode.LiteRuntime) ProtoWriter.WriteInt32(3, writer);
@@ -138,27 +138,27 @@ public sealed partial class UnitySerializer : TypeModel {
       // Booleans are written only when true; a false flag never appears on the wire.
       if (javaMultipleFiles)
       {
-      ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer); ProtoWriter.WriteBoolean(javaMultipleFiles, writer);
+      ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer); ProtoWriter.WriteBoolean(javaMultipleFiles, writer);
       }
       bool ccGenericServices = instance.cc_generic_services;
       if (ccGenericServices)
       {
-      ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer); ProtoWriter.WriteBoolean(ccGenericServices, writer);
+      ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer); ProtoWriter.WriteBoolean(ccGenericServices, writer);
       }
       bool javaGenericServices = instance.java_generic_services;
       if (javaGenericServices)
       {
-      ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer); ProtoWriter.WriteBoolean(javaGenericServices, writer);
+      ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer); ProtoWriter.WriteBoolean(javaGenericServices, writer);
       }
       bool pyGenericServices = instance.py_generic_services;
       if (pyGenericServices)
       {
-      ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer); ProtoWriter.WriteBoolean(pyGenericServices, writer);
+      ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer); ProtoWriter.WriteBoolean(pyGenericServices, writer);
       }
       bool javaGenerateEqualsAndHash = instance.java_generate_equals_and_hash;
       if (javaGenerateEqualsAndHash)
       {
-      ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer); ProtoWriter.WriteBoolean(javaGenerateEqualsAndHash, writer);
+      ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer); ProtoWriter.WriteBoolean(javaGenerateEqualsAndHash, writer);
       }
       // Each uninterpreted option is written as its own field-999 entry. StartSubItem and
       // EndSubItem wrap the nested Write so the writer can prefix each entry with its byte length,
@@ -347,12 +347,12 @@ public sealed partial class UnitySerializer : TypeModel {
       bool messageSetWireFormat = instance.message_set_wire_format;
       if (messageSetWireFormat)
       {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteBoolean(messageSetWireFormat, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteBoolean(messageSetWireFormat, writer);
       }
       bool noStandardDescriptorAccessor = instance.no_standard_descriptor_accessor;
       if (noStandardDescriptorAccessor)
       {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteBoolean(noStandardDescriptorAccessor, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteBoolean(noStandardDescriptorAccessor, writer);
       }
       var uninterpretedOptions = instance.uninterpreted_option;
       if (uninterpretedOptions != null)
@@ -452,7 +452,7 @@ public sealed partial class UnitySerializer : TypeModel {
       // and any other value throws.
       if (ctype != google.protobuf.FieldOptions.CType.String)
       {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       if (ctype == google.protobuf.FieldOptions.CType.String) ProtoWriter.WriteInt32(0, writer);
       else if (ctype == google.protobuf.FieldOptions.CType.Cord) ProtoWriter.WriteInt32(1, writer);
       else if (ctype == google.protobuf.FieldOptions.CType.StringPiece) ProtoWriter.WriteInt32(2, writer);
@@ -461,12 +461,12 @@ public sealed partial class UnitySerializer : TypeModel {
       bool packed = instance.packed;
       if (packed)
       {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteBoolean(packed, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteBoolean(packed, writer);
       }
       bool deprecated = instance.deprecated;
       if (deprecated)
       {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer); ProtoWriter.WriteBoolean(deprecated, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer); ProtoWriter.WriteBoolean(deprecated, writer);
       }
       // experimental_map_key goes under field 9, after fields 1 to 3, and is skipped when null or
       // empty.
@@ -738,7 +738,7 @@ public sealed partial class UnitySerializer : TypeModel {
       int notifyServiceOption = instance.notify_service_option;
       if (notifyServiceOption != 0)
       {
-      ProtoWriter.WriteFieldHeader(50005, WireType.Varint, writer); ProtoWriter.WriteInt32(notifyServiceOption, writer);
+      ProtoWriter.WriteFieldHeader(50005, WireType.Variant, writer); ProtoWriter.WriteInt32(notifyServiceOption, writer);
       }
       // Extension data is appended after the known fields, as in every other Write.
       ProtoWriter.AppendExtensionData((IExtensible)(instance), writer);

@@ -26,7 +26,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     /// ThrowUnexpectedSubtype. The members here are private static and hold no state, so the only
     /// state shared across calls is the ProtoWriter or ProtoReader passed in.
     /// </summary>
-    public sealed class UnitySerializer:global::ProtoBuf.Meta.TypeModel
+    public sealed partial class UnitySerializer:global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// Writes fields 1 to 4 in ascending order. A reference left null is omitted entirely, so a

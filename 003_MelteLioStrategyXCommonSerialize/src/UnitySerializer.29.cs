@@ -339,7 +339,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 						global::ProtoBuf.SubItemToken value = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						// Each element is read with a null target, so every entry becomes a new
 						// AllianceLadderContributorInfo rather than merging into an existing one.
-						global::MelteLio.StrategyX.Common.Api.AllianceLadderContributorInfo item = Read(null, source);
+						global::MelteLio.StrategyX.Common.Api.AllianceLadderContributorInfo item = Read((global::MelteLio.StrategyX.Common.Api.AllianceLadderContributorInfo)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(value, source);
 						targetList.Add(item);
 					}
@@ -571,7 +571,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 						value = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						// Each participant is read with a null target, so the nested Read always
 						// returns a new, non-null object to add.
-						global::MelteLio.StrategyX.Common.Api.LadderParticipantInfo item = Read(null, source);
+						global::MelteLio.StrategyX.Common.Api.LadderParticipantInfo item = Read((global::MelteLio.StrategyX.Common.Api.LadderParticipantInfo)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(value, source);
 						targetList.Add(item);
 					}
@@ -729,7 +729,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 					{
 						List<global::MelteLio.StrategyX.Common.Api.LadderInfoCropped> targetList = list;
 						global::ProtoBuf.SubItemToken value = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::MelteLio.StrategyX.Common.Api.LadderInfoCropped item = Read(null, source);
+						global::MelteLio.StrategyX.Common.Api.LadderInfoCropped item = Read((global::MelteLio.StrategyX.Common.Api.LadderInfoCropped)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(value, source);
 						targetList.Add(item);
 					}

@@ -64,7 +64,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                                 // EndSubItem in the same order, or the reader's position and limit
                                 // no longer match. Passing null makes every element a new object.
                                 global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::google.protobuf.UninterpretedOption newItem = Read(null, source);
+                                global::google.protobuf.UninterpretedOption newItem = Read((global::google.protobuf.UninterpretedOption)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, source);
                                 tmp.Add(newItem);
                             }
@@ -173,7 +173,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                             {
                                 List<global::google.protobuf.UninterpretedOption> tmp = list;
                                 global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::google.protobuf.UninterpretedOption newItem = Read(null, source);
+                                global::google.protobuf.UninterpretedOption newItem = Read((global::google.protobuf.UninterpretedOption)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, source);
                                 tmp.Add(newItem);
                             }
@@ -294,7 +294,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                             {
                                 List<global::google.protobuf.UninterpretedOption.NamePart> tmp = list;
                                 global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::google.protobuf.UninterpretedOption.NamePart newItem = Read(null, source);
+                                global::google.protobuf.UninterpretedOption.NamePart newItem = Read((global::google.protobuf.UninterpretedOption.NamePart)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, source);
                                 tmp.Add(newItem);
                             }
@@ -446,7 +446,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                             {
                                 List<global::google.protobuf.SourceCodeInfo.Location> tmp = list;
                                 global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::google.protobuf.SourceCodeInfo.Location newItem = Read(null, source);
+                                global::google.protobuf.SourceCodeInfo.Location newItem = Read((global::google.protobuf.SourceCodeInfo.Location)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, source);
                                 tmp.Add(newItem);
                             }

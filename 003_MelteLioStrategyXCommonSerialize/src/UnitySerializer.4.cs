@@ -531,7 +531,7 @@ namespace MelteLio.StrategyX.Common.Serializer
             // Integers go out as varints. A negative int32 is sign-extended on the wire and takes
             // ten bytes, while small non-negative values take one.
             int questKind = instance.QuestKind;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(questKind, dest);
             global::MelteLio.StrategyX.Common.Api.InventoryItemId inventoryItemId = instance.InventoryItemId;
             // Each nested descriptor part is written through its own type's overload inside a
@@ -571,11 +571,11 @@ namespace MelteLio.StrategyX.Common.Serializer
             // Zero is omitted, so a reader that finds no field 6 leaves Value at its default zero.
             if (value != 0L)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(value, dest);
             }
             int progressDelta = instance.ProgressDelta;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(progressDelta, dest);
             string lootBagId = instance.LootBagId;
             // Unlike fields 11 and 18, an empty LootBagId is still written, so empty and null stay
@@ -587,10 +587,10 @@ namespace MelteLio.StrategyX.Common.Serializer
             }
             // Repeated is written even when false, as varint 0 or 1.
             bool repeated = instance.Repeated;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(repeated, dest);
             int orderPriority = instance.OrderPriority;
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(orderPriority, dest);
             string optionalLocalization = instance.OptionalLocalization;
             // Both null and empty skip the field, so an empty OptionalLocalization reads back as
@@ -601,10 +601,10 @@ namespace MelteLio.StrategyX.Common.Serializer
                 ProtoWriter.WriteString(optionalLocalization, dest);
             }
             int questDescriptorId = instance.QuestDescriptorId;
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(questDescriptorId, dest);
             int combatUnitKind = instance.CombatUnitKind;
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteInt32(combatUnitKind, dest);
             // Each place gets its own field-14 header instead of one packed block. Example: places
             // 4 and 7 produce two separate field-14 varints in list order.
@@ -617,7 +617,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                     while (enumerator.MoveNext())
                     {
                         int place = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(place, dest);
                     }
                 }
@@ -659,7 +659,7 @@ namespace MelteLio.StrategyX.Common.Serializer
             // RepeatLimit, field 17, is written even when zero, like the other plain int fields
             // here.
             int repeatLimit = instance.RepeatLimit;
-            ProtoWriter.WriteFieldHeader(0x11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(0x11, WireType.Variant, dest);
             ProtoWriter.WriteInt32(repeatLimit, dest);
             string questTarget = instance.QuestTarget;
             // Field 18 follows the same rule as field 11: null and empty targets are both omitted.

@@ -30,7 +30,7 @@ public class AllianceChangeDescriptionContent : PopupContent
     {
         // The fields are reloaded from the alliance only when moving forward, so returning from
         // the language picker keeps the user's edits.
-        if (Game.UI.Manager.GetHistoryDirection() == UiHistoryDirection.Forward)
+        if (Game.UI.Manager.GetHistoryDirection() == UIHistoryMoveDirection.Forward)
         {
             Input = State.AlliancesManager.UserAllianceInfo.AllianceDescription;
             _selectedLanguage = State.AlliancesManager.UserAllianceInfo.Language;

@@ -23,14 +23,14 @@ public class AllianceHallListTab : AgeOfPhoenix.Client.Assets.System.Scripts.Com
     protected override void ActivateCore(object data)
     {
         RefreshList();
-        AllianceHallManager.SubscribeOnAHCaptured(Lifetime, (id) => RefreshList());
+        Game.State.AllianceHallManager.SubscribeOnAHCaptured(Lifetime, (id) => RefreshList());
     }
 
     private void RefreshList()
     {
         // Takes the manager's list as it stands, with no copy, and the scroll then re-requests
         // every item.
-        _allianceHalls = AllianceHallManager.AllianceHalls;
+        _allianceHalls = Game.State.AllianceHallManager.AllianceHalls;
         _infiniteScroll.RefreshContent();
     }
 

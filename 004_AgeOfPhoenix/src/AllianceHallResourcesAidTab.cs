@@ -44,9 +44,9 @@ public class AllianceHallResourcesAidTab : AnItemsTab
 		SearchText = string.Empty;
 
 		// Without an alliance nothing is fetched and _list stays null.
-		if (AlliancesManager.UserAllianceInfo != null)
+		if (Game.State.AlliancesManager.UserAllianceInfo != null)
 		{
-			Game.Rpc.GetAllianceMembers(AlliancesManager.UserAllianceInfo.AllianceId)
+			Game.Rpc.GetAllianceMembers(Game.State.AlliancesManager.UserAllianceInfo.AllianceId)
 				.Then(list =>
 				{
 					_list = list.MembersOnline;

@@ -59,7 +59,7 @@ public class Alliance_InvitationItem : APropertyBindableBehaviour
     {
         get
         {
-            return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.AcceptSubmissionRequest);
+            return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.AcceptSubmissionRequest);
         }
     }
 

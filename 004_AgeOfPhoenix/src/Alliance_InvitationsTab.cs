@@ -49,7 +49,7 @@ public class Alliance_InvitationsTab : AnItemsTab, IContentFiller
 
         // The list is cleared and refetched only when navigating up into this tab. Coming back
         // keeps the old list and scroll position until the change subscription fires.
-        if (UI.Manager.GetHistoryDirection() == HistoryDirection.Up)
+        if (UI.Manager.GetHistoryDirection() == AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.UIHistoryMoveDirection.Forward)
         {
             _list.Clear();
             _infiniteScroll.RebuildContent();
@@ -57,7 +57,7 @@ public class Alliance_InvitationsTab : AnItemsTab, IContentFiller
             GetRequests();
         }
 
-        AlliancesManager.SubscribeAllianceInvitesChanged(Lifetime, GetRequests);
+        Game.State.AlliancesManager.SubscribeAllianceInvitesChanged(Lifetime, GetRequests);
     }
 
     private void GetRequests()

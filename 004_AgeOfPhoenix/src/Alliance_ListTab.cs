@@ -51,7 +51,7 @@ public class Alliance_ListTab : AnItemsTab, IContentFiller
             ParentWindow.SetLocalizedTitle(info.AllianceName);
         }
 
-        AlliancesManager.SubscribeOnExpelFromAlliance(Lifetime, () =>
+        Game.State.AlliancesManager.SubscribeOnExpelFromAlliance(Lifetime, () =>
         {
             UI.Manager.CloseAll();
         });
@@ -63,7 +63,7 @@ public class Alliance_ListTab : AnItemsTab, IContentFiller
         {
             RequestAllianceList();
         }
-        AlliancesManager.ListenOnSentSubmissionRequestsChanged(Lifetime, () =>
+        Game.State.AlliancesManager.ListenOnSentSubmissionRequestsChanged(Lifetime, () =>
         {
             _infiniteScroll.RefreshContent();
         });

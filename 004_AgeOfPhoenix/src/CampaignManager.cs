@@ -30,7 +30,7 @@ public class CampaignManager : AClientManager
 
     public override IEnumerator Initialize()
     {
-        var task = Game.Rpc.GetCampaignState(Void.Instance).Then(state => { State = state; });
+        var task = Game.Rpc.GetCampaignState(MelteLio.StrategyX.Common.Api.Void.Instance).Then(state => { State = state; });
         while (!task.Finished)
         {
             yield return null;
@@ -39,7 +39,7 @@ public class CampaignManager : AClientManager
 
     private void RequestCampaignState()
     {
-        Game.Rpc.GetCampaignState(Void.Instance).Then(state =>
+        Game.Rpc.GetCampaignState(MelteLio.StrategyX.Common.Api.Void.Instance).Then(state =>
         {
             State = state;
             // Listeners are copied with ToList so a handler may subscribe or unsubscribe while the

@@ -180,7 +180,7 @@ public class Citadel_ProfileTab : ATab
     {
         // The reply comes later, after the rebind below, so TimeInGame needs its own change
         // notification. It has a plain setter and would not notify by itself.
-        Rpc.GetUserOnlineTime(Void.Instance).Then(time => {
+        Rpc.GetUserOnlineTime(MelteLio.StrategyX.Common.Api.Void.Instance).Then(time => {
                                                       TimeInGame = time.SecondsOnline.ToTimeString(false);
                                                       RaisePropertyChanged("TimeInGame");
                                                   });

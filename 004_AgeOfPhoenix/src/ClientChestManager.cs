@@ -35,7 +35,7 @@ public class ClientChestManager : AClientManager
 
     public ClientChestManager(Lifetime lifeime)
     {
-        Lifetime = lifeime;
+        dao = lifeime;
         _onceActionLifetime = Lifetimes.Define(Game.Lifetime);
     }
 
@@ -84,13 +84,13 @@ public class ClientChestManager : AClientManager
     public void ListenScoutChestChange(Lifetime lifetime, Action<LokiChestState> action)
     {
         // Listeners stay only while both this manager and the caller's lifetime are alive.
-        var lt = Lifetimes.CreateIntersection(Lifetime, lifetime).Lifetime;
+        var lt = Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
         LifetimeUtls.Add(_scoutChestListeners, lt, action);
     }
 
     public void ListenDailyBonusChange(Lifetime lifetime, Action action)
     {
-        var lt = Lifetimes.CreateIntersection(Lifetime, lifetime).Lifetime;
+        var lt = Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
         LifetimeUtls.Add(_dailyBonusListeners, lt, action);
     }
 

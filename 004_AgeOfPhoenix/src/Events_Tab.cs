@@ -54,7 +54,7 @@ public class Events_Tab : AnItemsTab
     {
         // Subscription is tied to Lifetime, so rebuilds stop when the tab's lifetime ends; the
         // direct call after it fills the tab at once.
-        EventsCalendarManager.ListenEventsCalendarChanged(Lifetime, () => Renew());
+        Game.State.EventsCalendarManager.ListenEventsCalendarChanged(Lifetime, () => Renew());
         Renew();
 
         // Scroll resets only when navigating forward, so returning to the tab keeps the previous
@@ -87,7 +87,7 @@ public class Events_Tab : AnItemsTab
     /// </summary>
     void FillShieldEvent()
     {
-        CalendarItemData shieldEvent = EventsCalendarManager.GetShieldEvent();
+        CalendarItemData shieldEvent = Game.State.EventsCalendarManager.GetShieldEvent();
 
         if (shieldEvent == null)
         {
@@ -105,7 +105,7 @@ public class Events_Tab : AnItemsTab
     void FillEvents()
     {
 
-        var calendarEventList = EventsCalendarManager.GetEvents();
+        var calendarEventList = Game.State.EventsCalendarManager.GetEvents();
         FillItems(_itemsContainer, _itemBoostPrefab, calendarEventList, OnEventBoostFilled);
     }
 

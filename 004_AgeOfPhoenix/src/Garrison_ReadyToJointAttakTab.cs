@@ -45,21 +45,21 @@ public class Garrison_ReadyToJointAttakTab : AnItemsTab
         // change.
         Renew();
 
-        ReinforcementManager.ListenStationedReinforcementsChange(Lifetime, Renew);
+        Game.State.ReinforcementManager.ListenStationedReinforcementsChange(Lifetime, Renew);
     }
 
     void Renew()
     {
         // ToArray avoids re-running the filter in both Any and FillItems.
-        var reinforcement = ReinforcementManager.StationedReinforcementsList.Where(r => r.IsParticipantOfJointAttack).ToArray();
+        var reinforcement = Game.State.ReinforcementManager.StationedReinforcementsList.Where(r => r.IsParticipantOfJointAttack).ToArray();
         // The container is always cleared, so items for groups that have left disappear even when
         // none remain.
         ClearContainer(_itemsContainer);
         if (reinforcement.Any())
         {
             _totalReinforcement = 0;
-            _totalCapacity = BoostsBag.GetCurrentValue(BoostKind.JointAttackCapacity);
-            ReinforcementManager.StationedReinforcementsList.ForEach(i => { _totalReinforcement += i.Army.Count; });
+            _totalCapacity = Game.State.BoostsBag.GetCurrentValue(BoostKind.JointAttackCapacity);
+            Game.State.ReinforcementManager.StationedReinforcementsList.ForEach(i => { _totalReinforcement += i.Army.Count; });
 
             FillItems(_itemsContainer, _itemPrefab, reinforcement, (prefab, item) => { prefab.Initialize(item); });
         }

@@ -63,7 +63,7 @@ public class Garrison_ReinforcementDetailTab : AnItemsTab
     protected override void ActivateCore(object data)
     {
         // Any data that is not a MarchId becomes null here and is handled like an unknown group.
-        _reinforcementEntry = ReinforcementManager.GetReinforcementInfo(data as MarchId);
+        _reinforcementEntry = Game.State.ReinforcementManager.GetReinforcementInfo(data as MarchId);
 
         // The group may already have left by the time this opens; in that case the view closes
         // instead of showing nothing.

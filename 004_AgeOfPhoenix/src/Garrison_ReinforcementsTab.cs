@@ -42,18 +42,18 @@ public class Garrison_ReinforcementsTab : AnItemsTab
     {
         Renew();
 
-        ReinforcementManager.ListenStationedReinforcementsChange(Lifetime, Renew);
+        Game.State.ReinforcementManager.ListenStationedReinforcementsChange(Lifetime, Renew);
     }
 
     void Renew()
     {
         // The complement of the joint attack tab's filter, so each group appears in exactly one of
         // the two tabs.
-        var reinforcement = ReinforcementManager.StationedReinforcementsList.Where(r => !r.IsParticipantOfJointAttack).ToArray();
+        var reinforcement = Game.State.ReinforcementManager.StationedReinforcementsList.Where(r => !r.IsParticipantOfJointAttack).ToArray();
         ClearContainer(_itemsContainer);
         if (reinforcement.Any())
         {
-            _totalCapacity = BoostsBag.GetCurrentValue(BoostKind.JointAttackCapacity);
+            _totalCapacity = Game.State.BoostsBag.GetCurrentValue(BoostKind.JointAttackCapacity);
 
             FillItems(_itemsContainer, _itemPrefab, reinforcement, (prefab, item) => prefab.Initialize(item));
         }
@@ -61,7 +61,7 @@ public class Garrison_ReinforcementsTab : AnItemsTab
         // Reset before summing, because Renew runs again on every change and would otherwise keep
         // adding to the old total.
         _totalReinforcement = 0;
-        ReinforcementManager.StationedReinforcementsList.ForEach(i => _totalReinforcement += i.Army.Count);
+        Game.State.ReinforcementManager.StationedReinforcementsList.ForEach(i => _totalReinforcement += i.Army.Count);
         RebindAll();
     }
 }

@@ -11,7 +11,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.OkContent;
+using static AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.OkContent;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;

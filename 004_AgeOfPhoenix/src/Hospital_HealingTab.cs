@@ -303,7 +303,7 @@ public class Hospital_HealingTab : AnItemsTab
 
         // Time, gold and resource cost all come from one requirement check over the current
         // selection.
-        var requirement = RequirementsManager.ValidateCombatUnitRequirementForHeal(selectedTroops, TimeSource.Now);
+        var requirement = Game.RequirementsManager.ValidateCombatUnitRequirementForHeal(selectedTroops, TimeSource.Now);
         _timeForHealInSec = requirement.TimeInSecs;
         _goldPriceForHeal = requirement.GoldPrice;
         ShowResourcesRequirement(requirement.ResourcePrice.Items);

@@ -27,7 +27,7 @@ public class MailContactsManager : AClientManager
 
     public MailContactsManager(Lifetime lifetime)
     {
-        this.Lifetime = lifetime;
+        this.dao = lifetime;
         _privateChatListeners = new Signal<PrivateMailList>(lifetime);
         _privateMessageListeners = new Signal<UserId, PrivateMailEntry>(lifetime);
         _favoritesUsersListListeners = new Signal(lifetime);
@@ -110,7 +110,7 @@ public class MailContactsManager : AClientManager
 
     private void RefreshBanUsersList()
     {
-        Rpc.GetBannedUsers(Void.Instance)
+        Rpc.GetBannedUsers(MelteLio.StrategyX.Common.Api.Void.Instance)
             .Then(res =>
             {
                 // Null entries and entries with a null User are dropped so IsUserBanned can
@@ -122,7 +122,7 @@ public class MailContactsManager : AClientManager
 
     private void RefreshFavoritesUsersList()
     {
-        Rpc.GetFavoriteUsers(Void.Instance)
+        Rpc.GetFavoriteUsers(MelteLio.StrategyX.Common.Api.Void.Instance)
             .Then(list => { _favoritesUsersList = list.Users.Select(u => u.UserId).ToList(); });
     }
 
@@ -233,13 +233,13 @@ public class MailContactsManager : AClientManager
 
         // The intersection ends when either this manager's lifetime or the caller's ends, so a
         // subscriber never outlives either one.
-        var intersection = Lifetimes.CreateIntersection(Lifetime, lifetime);
+        var intersection = Lifetimes.CreateIntersection(dao, lifetime);
         _bannedUsersListListeners.Subscribe(intersection.Lifetime, action);
     }
     
     public void ListenFavoritesUsersListCahnged(Lifetime lifetime, [NotNull] Action action)
     {
-        var intersection = Lifetimes.CreateIntersection(Lifetime, lifetime);
+        var intersection = Lifetimes.CreateIntersection(dao, lifetime);
         _favoritesUsersListListeners.Subscribe(intersection.Lifetime, action);
     }
     
@@ -248,13 +248,13 @@ public class MailContactsManager : AClientManager
         if (lifetime.IsTerminated)
             return;
 
-        var intersection = Lifetimes.CreateIntersection(Lifetime, lifetime);
+        var intersection = Lifetimes.CreateIntersection(dao, lifetime);
         _privateMessageListeners.Subscribe(intersection.Lifetime, action);
     }
 
     public void ListenPrivateChatCahnged(Lifetime lifetime, [NotNull] Action<PrivateMailList> action)
     {
-        var intersection = Lifetimes.CreateIntersection(Lifetime, lifetime);
+        var intersection = Lifetimes.CreateIntersection(dao, lifetime);
         _privateChatListeners.Subscribe(intersection.Lifetime, action);
     }
 
@@ -289,7 +289,7 @@ public class MailContactsManager : AClientManager
 
     private IUnityTask<PrivateMailbox> GetPrivateMails()
     {
-        return Rpc.GetPrivateMailbox(Void.Instance)
+        return Rpc.GetPrivateMailbox(MelteLio.StrategyX.Common.Api.Void.Instance)
             .Then(mes =>
             {
                 foreach (var privateMail in mes.Inbox)

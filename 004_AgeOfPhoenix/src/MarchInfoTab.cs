@@ -29,7 +29,7 @@ public class MarchInfoTab : ATab
         }
         else
         {
-            _marchInfo = MapManager.Context.UserMarches.GetMarchInfo(_marchInfo.MarchId);
+            _marchInfo = Game.State.MapManager.Context.UserMarches.GetMarchInfo(_marchInfo.MarchId);
         }
 
         // The march may have ended while the window was hidden; in that case the window steps back
@@ -41,9 +41,9 @@ public class MarchInfoTab : ATab
         }
 
         _marchItem.Init(_marchInfo);
-        MapManager.Context.UserMarches.SubscribeOnChanged(Lifetime, OnMarchStateChanged);
+        Game.State.MapManager.Context.UserMarches.SubscribeOnChanged(Lifetime, OnMarchStateChanged);
         // Alliance hall convoy updates use the same handler as the user's own marches.
-        AllianceHallManager.SubscribeOnAHConvoyUpdated(Lifetime, OnMarchStateChanged);
+        Game.State.AllianceHallManager.SubscribeOnAHConvoyUpdated(Lifetime, OnMarchStateChanged);
 
         MakeBindReadyAndRebindAll();
     }

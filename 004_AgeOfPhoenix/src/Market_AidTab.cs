@@ -20,7 +20,7 @@ public class Market_AidTab : AnItemsTab
     [Bindable]
     private bool NotInClan
     {
-        get { return AlliancesManager.UserAllianceInfo == null; }
+        get { return Game.State.AlliancesManager.UserAllianceInfo == null; }
     }
 
     [Bindable]
@@ -38,10 +38,10 @@ public class Market_AidTab : AnItemsTab
     protected override void ActivateCore(object data)
     {
         SearchText = string.Empty;
-        if (AlliancesManager.UserAllianceInfo != null)
+        if (Game.State.AlliancesManager.UserAllianceInfo != null)
         {
             // Members are requested only for a user in an alliance; without one, _list stays null.
-            Rpc.GetAllianceMembers(AlliancesManager.UserAllianceInfo.AllianceId)
+            Rpc.GetAllianceMembers(Game.State.AlliancesManager.UserAllianceInfo.AllianceId)
                 .Then(list =>
                       {
                           _list = list.MembersOnline;

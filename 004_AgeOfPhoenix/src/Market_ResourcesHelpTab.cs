@@ -31,6 +31,7 @@ using I2.Loc;
 using StrategyX.Client.Api;
 using UnityEngine;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 public partial class Market_ResourcesHelpTab : AnItemsTab {
     /// <summary>
@@ -96,7 +97,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
     [Bindable]
     private string TimerText {
         // Travel time from the player's own location to the target at trade convoy speed.
-        get { return _speedContainer.TimeRequired(MapManager.Context.User.Location, _data.Location).ToTimerStr(true); }
+        get { return _speedContainer.TimeRequired(Game.State.MapManager.Context.User.Location, _data.Location).ToTimerStr(true); }
     }
 
     [Bindable]
@@ -166,13 +167,13 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
         _enableSend = true;
         _lockedToUpdate = false;
         ResetResources();
-        Inventory.OnListenInventoryChanged(Lifetime, RefreshResources);
-        _canSendCount = BoostsBag.GetCurrentValue(BoostKind.CityMarketCapacity);
+        Game.State.Inventory.OnListenInventoryChanged(Lifetime, RefreshResources);
+        _canSendCount = Game.State.BoostsBag.GetCurrentValue(BoostKind.CityMarketCapacity);
         // The boost holds the tax in tenths of a percent; the integer division drops the
         // remainder, so 265 becomes 26.
-        _rate = (int) BoostsBag.GetCurrentValue(BoostKind.MARKET_WORLD_TAX);
+        _rate = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.MARKET_WORLD_TAX);
         _rate /= 10;
-        _speedContainer = SpeedContainer.GetTradeConvoySpeedContainer(BoostsBag, Game.Data);
+        _speedContainer = SpeedContainer.GetTradeConvoySpeedContainer(Game.State.BoostsBag, Game.Data);
 
         if(data is UserInfoCropped) {
             _data = new Data {UserInfo = (UserInfoCropped) data, Location = ((UserInfoCropped) data).UserLocation};
@@ -228,7 +229,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
         }
 
         // The tax is what the boost takes off the selected total; the receiver gets the rest.
-        _totalBeSentValue = BoostsBag.TrueDecreaseByPercent(_selectedCount, BoostKind.MARKET_WORLD_TAX);
+        _totalBeSentValue = Game.State.BoostsBag.TrueDecreaseByPercent(_selectedCount, BoostKind.MARKET_WORLD_TAX);
         _rateValue = _selectedCount - _totalBeSentValue;
         RebindAll();
     }
@@ -267,7 +268,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
             Destination = new MarchDestination {Location = _data.Location},
             Resources = new ResourcesAmount { Resources = rsA }
         };
-        MapManager.Context.UserMarches.StartTradeConvoyMarch(request)
+        Game.State.MapManager.Context.UserMarches.StartTradeConvoyMarch(request)
             .Then(response => {
                 EnableSend = true;
 

@@ -8,6 +8,7 @@ using GameLogic.GEX;
 using GameLogic.Resources;
 using UnityEngine;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 /// <summary>
 /// One slider row for a single resource. Its maximum is the smaller of the amount owned and the
@@ -106,7 +107,7 @@ public class Market_ResourcesHelpTabItem : APropertyBindableBehaviour {
     public void Initialize(ResourceType resourceType, Action<Market_ResourcesHelpTabItem> OnValueChange, ulong maxToSend) {
         _resource = resourceType;
         _maxToSend = maxToSend;
-        _inventoryItem = Inventory.GetEx(resourceType.ToItemId());
+        _inventoryItem = Game.State.Inventory.GetEx(resourceType.ToItemId());
         _itemId = new ItemId(_inventoryItem.Itemid);
         _maxValue = (ulong) Mathf.Min(_inventoryItem.Count, _maxToSend);
         _onChangeValue = OnValueChange;
@@ -134,7 +135,7 @@ public class Market_ResourcesHelpTabItem : APropertyBindableBehaviour {
     }
 
     public void RefreshMaxResourses() {
-        _inventoryItem = Inventory.GetEx(_resource.ToItemId());
+        _inventoryItem = Game.State.Inventory.GetEx(_resource.ToItemId());
         _itemId = new ItemId(_inventoryItem.Itemid);
         // Owned counts can fall below the current selection; this updates only the maximum and
         // leaves _selected as it is.
@@ -143,7 +144,7 @@ public class Market_ResourcesHelpTabItem : APropertyBindableBehaviour {
     }
 
     public void Refresh() {
-        _inventoryItem = Inventory.GetEx(_resource.ToItemId());
+        _inventoryItem = Game.State.Inventory.GetEx(_resource.ToItemId());
         RebindAll();
     }
 

@@ -4,6 +4,7 @@ using Client.IMP.Extention;
 using GameLogic.Map;
 using GameLogic.Units;
 using UnityEngine;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 /// <summary>
 /// Shows the first beast troop with a nonzero amount in the train queue and a timer for it.
@@ -18,7 +19,7 @@ public class Menagerie_TrainingTab : ATab
     {
         get
         {
-            return !UserArmy.IsBeastsTrainQueueEmpty();
+            return !Game.State.UserArmy.IsBeastsTrainQueueEmpty();
         }
     }
 
@@ -30,7 +31,7 @@ public class Menagerie_TrainingTab : ATab
             // Uses the first entry with a nonzero amount; HasTrainings has to be true first,
             // otherwise First would throw.
             return string.Format(I2.Loc.ScriptLocalization.in_training, HasTrainings
-                ? UserArmy.BeastTraining.First(troop => troop.Amount != 0).Amount.ToResourceString()
+                ? Game.State.UserArmy.BeastTraining.First(troop => troop.Amount != 0).Amount.ToResourceString()
                 : "0");
         }
     }
@@ -40,7 +41,7 @@ public class Menagerie_TrainingTab : ATab
     {
         get
         {
-            return HasTrainings ? UserArmy.BeastTraining.First(t => t.Amount != 0).CombatUnitType.LoadIcon(noFree: true) : null;
+            return HasTrainings ? Game.State.UserArmy.BeastTraining.First(t => t.Amount != 0).CombatUnitType.LoadIcon(noFree: true) : null;
         }
     }
 
@@ -50,7 +51,7 @@ public class Menagerie_TrainingTab : ATab
     /// </summary>
     public override void Open()
     {
-        var cellId = City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
+        var cellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
         if (cellId == null)
         {
             return;
@@ -64,7 +65,7 @@ public class Menagerie_TrainingTab : ATab
         SetupTimer();
 
         Timers.ListenTimerChange(Lifetime, onTimerChanged_RebindAll);
-        UserArmy.ListenArmyChange(Lifetime, OnArmyStateChanged_RebindAll);
+        Game.State.UserArmy.ListenArmyChange(Lifetime, OnArmyStateChanged_RebindAll);
         MakeBindReadyAndRebindAll();
     }
 

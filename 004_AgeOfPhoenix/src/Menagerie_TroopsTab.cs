@@ -7,6 +7,7 @@ using GameLogic.Map;
 using GameLogic.Traits;
 using GameLogic.Units;
 using UnityEngine;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 /// <summary>
 /// Lists the menagerie unit types, each with the total amount the user has.
@@ -33,7 +34,7 @@ public class Menagerie_TroopsTab : AnItemsTab
 
     public override void Open()
     {
-        var cellId = City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
+        var cellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
         if (cellId == null)
         {
             return;
@@ -48,7 +49,7 @@ public class Menagerie_TroopsTab : AnItemsTab
 
     protected override void ActivateCore(object data)
     {
-        UserArmy.ListenArmyChange(Lifetime, RebindOnArmyChanged);
+        Game.State.UserArmy.ListenArmyChange(Lifetime, RebindOnArmyChanged);
 
         MakeBindReadyAndRebindAll();
     }
@@ -63,7 +64,7 @@ public class Menagerie_TroopsTab : AnItemsTab
     public void SetupTroop(GameObject gObj, object data, bool isNew)
     {
         var type = (CombatUnitType) data;
-        gObj.GetComponent<TroopItem>().Initialize(type, UserArmy.GetTotalAmount(type));
+        gObj.GetComponent<TroopItem>().Initialize(type, Game.State.UserArmy.GetTotalAmount(type));
     }
 
     #endregion

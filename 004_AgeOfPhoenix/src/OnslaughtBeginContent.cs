@@ -81,7 +81,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
        {
         // For a player target the owner is fetched first; the city owner wins over the march
         // owner.
-        MapManager.Context.CurrentKingdom.Info.Request(LifetimeDefinition.Lifetime, _targetData.Location, (cellInfo) =>
+        Game.State.MapManager.Context.CurrentKingdom.Info.Request(LifetimeDefinition.Lifetime, _targetData.Location, (cellInfo) =>
         {
             if (cellInfo != null)
             {

@@ -3,6 +3,8 @@ using JalmeRen.Utils;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>
 /// Toggles full screen, swaps the button icon, and can show a tutorial arrow one time during act

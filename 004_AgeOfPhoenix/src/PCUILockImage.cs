@@ -1,4 +1,5 @@
 using UnityEngine;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 /// <summary>
 /// Overlay click handler that goes back one UI step; active only in the PC build.

@@ -52,7 +52,7 @@ public class PersonalReportInfoTab : ATab
     /// The list depends on the report type. CurrentIndex, navigation and the rebinding all work
     /// against whichever cache this returns.
     /// </summary>
-    private List<ReportWrapperWithId> Items => _reportType == ReportsManager.ReportType.normal ? ReportsManager.PersonalReportsCache : ReportsManager.AllianceReportsCache;
+    private List<ReportWrapperWithId> Items => _reportType == ReportsManager.ReportType.normal ? Game.State.ReportsManager.PersonalReportsCache : Game.State.ReportsManager.AllianceReportsCache;
     private readonly List<Action<ReportWrapperWithId>> _reportSetupListeners = new List<Action<ReportWrapperWithId>>();
     /// <summary>
     /// The value is -1 when no report is set or when the report is not in the current cache.
@@ -76,14 +76,14 @@ public class PersonalReportInfoTab : ATab
 
     public void Open(ReportWrapperWithId report)
     {
-        _myUserId   = StartUserInfo.UserId;
+        _myUserId   = Game.State.StartUserInfo.UserId;
         _report     = report;
         _reportType = ReportsManager.ReportType.normal;
         
         // Only personal reports are marked read on opening.
         if (!_report.IsRead)
         {
-            ReportsManager.MarkAsRead(_report);
+            Game.State.ReportsManager.MarkAsRead(_report);
         }
         
         OpenWindow();
@@ -95,7 +95,7 @@ public class PersonalReportInfoTab : ATab
     public void OpenClansmenReport(ReportWrapperWithId report)
     {
         _report         = report;
-        _myUserId       = StartUserInfo.UserId;
+        _myUserId       = Game.State.StartUserInfo.UserId;
         _reportType     = ReportsManager.ReportType.alliance;
         
         OpenWindow();
@@ -112,13 +112,13 @@ public class PersonalReportInfoTab : ATab
         // The object is activated and filled directly through Setup, without OpenWindow.
         gameObject.SetActive(true);
 
-        _myUserId       = StartUserInfo.UserId;
+        _myUserId       = Game.State.StartUserInfo.UserId;
         _report         = report;
         _reportType     = ReportsManager.ReportType.normal;
         
         if (!_report.IsRead)
         {
-            ReportsManager.MarkAsRead(_report);
+            Game.State.ReportsManager.MarkAsRead(_report);
         }
         
         Setup();
@@ -140,7 +140,7 @@ public class PersonalReportInfoTab : ATab
             
             // New reports change the cache, so index and navigation bindings are recomputed. The
             // subscription ends with this tab's Lifetime.
-            ReportsManager.ListenNewReportAdded(Lifetime, (arg1, type) => { RebindAll(); });
+            Game.State.ReportsManager.ListenNewReportAdded(Lifetime, (arg1, type) => { RebindAll(); });
         }
     }
 
@@ -154,7 +154,7 @@ public class PersonalReportInfoTab : ATab
         // through MoveNext or MoveBack. Alliance reports are never marked read here.
         if (!_report.IsRead && _reportType == ReportsManager.ReportType.normal)
         {
-            ReportsManager.MarkAsRead(_report);
+            Game.State.ReportsManager.MarkAsRead(_report);
         }
         
         // The new content starts scrolled to the top instead of keeping the previous report's
@@ -223,7 +223,7 @@ public class PersonalReportInfoTab : ATab
                 InitTopPanel();
                 
                 // Resource yield reports always show the local player's own info as the actor.
-                FillUserInfo(StartUserInfo, _topPanel.Container);
+                FillUserInfo(Game.State.StartUserInfo, _topPanel.Container);
                 FillLocationInfo(report, report.ResourceYieldReport.Destination);
                 FillResourcesWithTax(report.ResourceYieldReport.ResourceYield, PersonalReportBlocksTitles.Trophies, report.ResourceYieldReport.TaxPercent, report.ResourceYieldReport.CollectedTax, report.ResourceYieldReport.TaxAppliable);
                 var panel = FillHorizontalPanelWithTitle(PersonalReportBlocksTitles.Losses.GetLocalizedName());
@@ -589,7 +589,7 @@ public class PersonalReportInfoTab : ATab
 
     private bool IsSameAlliance(UserInfoCropped userInfo)  
     {
-        return AlliancesManager.IsMyAlliance(userInfo.AllianceInfo);
+        return Game.State.AlliancesManager.IsMyAlliance(userInfo.AllianceInfo);
     }
     
     private void InitGeneralInfo(bool initiator = false)
@@ -880,7 +880,7 @@ public class PersonalReportInfoTab : ATab
 
     public void Remove()
     {
-        ReportsManager.DeleteReport(_report);
+        Game.State.ReportsManager.DeleteReport(_report);
         
         // After deletion the screen goes back instead of moving to a neighbouring report.
         Manager.Back();

@@ -71,7 +71,7 @@ public class PersonalReportTopPanel : MonoBehaviour
     {
         if (obj is KingdomLocation)
         {
-            KingdomLocationEx.Open((KingdomLocation)obj);
+            AgeOfPhoenix.Client.Assets.System.Core.Extensions.KingdomLocationEx.Open((KingdomLocation)obj);
         }
     }
 

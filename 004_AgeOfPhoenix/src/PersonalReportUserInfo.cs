@@ -133,7 +133,7 @@ public class PersonalReportUserInfo : APropertyBindableBehaviour
     {
         if (obj is KingdomLocation)
         {
-            KingdomLocationEx.Open((KingdomLocation)obj);
+            AgeOfPhoenix.Client.Assets.System.Core.Extensions.KingdomLocationEx.Open((KingdomLocation)obj);
         }
     }
 }

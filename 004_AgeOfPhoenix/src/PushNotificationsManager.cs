@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 /// <summary>
 /// Single object that survives scene loads; registers for push, sends the token to the server, and

@@ -70,7 +70,7 @@ public class ResearchTreeCard : APropertyBindableBehaviour, ITutorialValueObject
 
     public void UpdateState(ResearchInfo researchInfo = null)
     {
-        var info = (researchInfo ?? ResearchLab.GetResearch(ResearchDescriptor.ResearchId));
+        var info = (researchInfo ?? Game.State.ResearchLab.GetResearch(ResearchDescriptor.ResearchId));
         _level = info.Research.Level;
 
         // Other states leave the animation as it was.

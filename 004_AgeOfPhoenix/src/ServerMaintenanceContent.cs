@@ -16,12 +16,12 @@ public class ServerMaintenanceContent : PopupContent
 	private string InfoTextWithDuration { get { return ScriptLocalization.MaintenanceTimer; } }
 
     [Binding.Bindable]
-    private string TimeLeftText { get { return ServerMaintenanceManager.TimeLeft.ToTimeString(); } }
+    private string TimeLeftText { get { return Game.State.ServerMaintenanceManager.TimeLeft.ToTimeString(); } }
 
     protected override void Show(object data)
     {
         // Passed data is ignored; state is read from the manager.
-        _data = ServerMaintenanceManager.GetState;
+        _data = Game.State.ServerMaintenanceManager.GetState;
         base.Show(data);
     }
 }

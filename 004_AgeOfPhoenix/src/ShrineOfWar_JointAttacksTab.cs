@@ -19,7 +19,7 @@ public class ShrineOfWar_JointAttacksTab : AnItemsTab
         // Requests once on open and again on every joint-attack state change; each response clears
         // and refills the whole list.
         RequestJointAttacks();
-        JointAttackManager.ListernJointAttackStateChange(Lifetime, m => { RequestJointAttacks(); });
+        Game.State.JointAttackManager.ListernJointAttackStateChange(Lifetime, m => { RequestJointAttacks(); });
     }
 
     void RequestJointAttacks()

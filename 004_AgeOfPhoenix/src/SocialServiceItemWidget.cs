@@ -109,7 +109,7 @@ public class SocialServiceItemWidget : APropertyBindableBehaviour
 
     public void Link()
     {
-        SocialManager.StartLinkingProcess(_linkKind);
+        Game.State.SocialManager.StartLinkingProcess(_linkKind);
     }
 
     public void Unlink()
@@ -123,7 +123,7 @@ public class SocialServiceItemWidget : APropertyBindableBehaviour
             AcceptEvent = () =>
             {
                 // Unlinking runs only after the player confirms the warning popup.
-                SocialManager.UnlinkService(_linkKind);
+                Game.State.SocialManager.UnlinkService(_linkKind);
             },
             OkText = I2.Loc.ScriptLocalization.Unlink,
             Title = I2.Loc.ScriptLocalization.warning,
@@ -134,6 +134,6 @@ public class SocialServiceItemWidget : APropertyBindableBehaviour
 
     public void Restore()
     {
-        SocialManager.StartRestoringProcess(_linkKind);
+        Game.State.SocialManager.StartRestoringProcess(_linkKind);
     }
 }

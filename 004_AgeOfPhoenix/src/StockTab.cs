@@ -62,7 +62,7 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
         _tabType = StockTabType.Materials;
         // Rarest first, then largest stack, then by id, so items of equal rarity and count still
         // keep a stable order.
-        _dataMaterials = Inventory
+        _dataMaterials = Game.State.Inventory
             .GetMaterials()
             .OrderByDescending(g => g.Rarity).ThenByDescending(g => g.Count).ThenBy(g => g.CroppedId)
             .ToList();
@@ -86,8 +86,8 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
         // keeps one entry per descriptor-with-level id, so several copies of the same item and
         // level show as one tile.
         _dataEquipment = 
-            Equipment.GetAllItems()
-                .Where(item => !Inventory.IsItemInSet(EquipmentExt.CroppedId(item)))
+            Game.State.Equipment.GetAllItems()
+                .Where(item => !Game.State.Inventory.IsItemInSet(EquipmentExt.CroppedId(item)))
                 .Distinct(new EquipmentItemComparer())
                 .OrderByDescending(g => new ItemId(g.EquipmentDescriptorWithLevelCroppedId).Rarity)
                 .ToList();
@@ -104,7 +104,7 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
         if (_tabType == StockTabType.Sets) return;
 
         _tabType = StockTabType.Sets;
-        _dataSetEquipment = Inventory.GetEquipmentSetItems()
+        _dataSetEquipment = Game.State.Inventory.GetEquipmentSetItems()
             .OrderByDescending(g => new ItemId(g.EquipmentDescriptorWithLevelCroppedId).Rarity)
             .ToList();
         if (_infiniteScroll != null)
@@ -124,20 +124,20 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
         switch (_tabType)
         {
             case StockTabType.Equipment:
-                _dataEquipment = Equipment.GetAllItems()
-                    .Where(item => !Inventory.IsItemInSet(EquipmentExt.CroppedId(item)))
+                _dataEquipment = Game.State.Equipment.GetAllItems()
+                    .Where(item => !Game.State.Inventory.IsItemInSet(EquipmentExt.CroppedId(item)))
                     .Distinct(new EquipmentItemComparer())
                     .OrderByDescending(g => new ItemId(g.EquipmentDescriptorWithLevelCroppedId).Rarity).ToList();
                 break;
 
             case StockTabType.Materials:
-                _dataMaterials = Inventory
+                _dataMaterials = Game.State.Inventory
                     .GetMaterials()
                     .OrderByDescending(g => g.Rarity).ThenByDescending(g => g.Count).ThenBy(g => g.CroppedId)
                     .ToList();
                 break;
             case StockTabType.Sets:
-                _dataSetEquipment = Inventory.GetEquipmentSetItems()
+                _dataSetEquipment = Game.State.Inventory.GetEquipmentSetItems()
                     .OrderByDescending(g => new ItemId(g.EquipmentDescriptorWithLevelCroppedId).Rarity)
                     .ToList();
                 break;

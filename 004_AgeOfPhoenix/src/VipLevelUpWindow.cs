@@ -29,7 +29,7 @@ public class VipLevelUpWindow : TopWindow
     [Bindable]
     private string VipTimer
     {
-        get { return _vipStatus == null ? string.Empty : VipStatusManager.VipTimer; }
+        get { return _vipStatus == null ? string.Empty : Game.State.VipStatusManager.VipTimer; }
     }
 
     public void Open(VipStatus vipStatus)

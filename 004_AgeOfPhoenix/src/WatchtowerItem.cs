@@ -49,10 +49,10 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
 	    Img.Set(_imagePreview, GetMapObjectImage());
 	    _textLevel.text     = _obj.ObjectLevel.ToString();
 	    _textLocation.text  = _obj.Location.ToTagString();
-	    _textDistance.text  = string.Format(ScriptLocalization.distance_to, (int)MapManager.Context.User.Location.DistanceTo(_obj.Location));
+	    _textDistance.text  = string.Format(ScriptLocalization.distance_to, (int)Game.State.MapManager.Context.User.Location.DistanceTo(_obj.Location));
 	    // The most recent march heading to this location in a returning, passing or
 	    // returning-to-leave state; null when there is none.
-	    var current = MapManager.Context.UserMarches.GetList(null).FindLast(l => l.DestinationLocation.Equals(_obj.Location) && (l.MarchState == MarchState.Returning || l.MarchState == MarchState.Passing || l.MarchState == MarchState.ReturningToLeave));
+	    var current = Game.State.MapManager.Context.UserMarches.GetList(null).FindLast(l => l.DestinationLocation.Equals(_obj.Location) && (l.MarchState == MarchState.Returning || l.MarchState == MarchState.Passing || l.MarchState == MarchState.ReturningToLeave));
 	    SetMarchState(current);
 
         // Drops every handler left over from an earlier use of this item so a reused row does not
@@ -216,7 +216,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
     /// </summary>
     protected void CheckAndSetupCellObject()
     {
-        if (MapManager.Context.CurrentKingdom.Grid.Get((MapPoint)_obj.Location) == null)
+        if (Game.State.MapManager.Context.CurrentKingdom.Grid.Get((MapPoint)_obj.Location) == null)
         {
             var o = new KingdomCellObjectRpc
             {
@@ -232,7 +232,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
                 ObjectType              = _obj.ObjectType
             };
             // Only empty cells are filled; an existing cell is never overwritten.
-            MapManager.Context.CurrentKingdom.Grid.Update((MapPoint)_obj.Location, o, false);
+            Game.State.MapManager.Context.CurrentKingdom.Grid.Update((MapPoint)_obj.Location, o, false);
         }
     }
 }
@@ -256,7 +256,7 @@ public class WatchtowerItemCity : WatchtowerItem
     /// <summary>
     /// Throws if the city has no UserInfo; city rows assume an owner is always present.
     /// </summary>
-    private bool SameAlliance => AlliancesManager.IsMyAlliance(_obj.UserInfo.AllianceInfo);
+    private bool SameAlliance => Game.State.AlliancesManager.IsMyAlliance(_obj.UserInfo.AllianceInfo);
 
     public override void Init(WatchTowerObject watchTowerObj) {
         base.Init(watchTowerObj);
@@ -292,7 +292,7 @@ public class WatchtowerItemCity : WatchtowerItem
 
     public void SendResources()
     {
-        AlliancesManager.SendResourcesHelp(_obj.UserInfo);
+        Game.State.AlliancesManager.SendResourcesHelp(_obj.UserInfo);
     }
 
     /// <summary>
@@ -303,7 +303,7 @@ public class WatchtowerItemCity : WatchtowerItem
     {
         if (_obj.ObjectType == (int)KingdomCellObjectType.City
             && _obj.ObjectLevel <= 6
-            && City.GetMaxLevelBuildingByType(BuildingType.Castle).Level > 6)
+            && Game.State.City.GetMaxLevelBuildingByType(BuildingType.Castle).Level > 6)
         {
             UI.OpenPopup(PopupId.YesNoDialogPopUp, new YesNoContent.Data { Content = ScriptLocalization.AttackNewbiePlayerWarning + "\n\n" + ScriptLocalization.ContinueActionConfirm,
                         Title = ScriptLocalization.warning, YesText = ScriptLocalization.Yes, NoText = ScriptLocalization.No,
@@ -345,13 +345,13 @@ public class WatchtowerItemGenerator : WatchtowerItem
     private bool IsCaptured
     {
         // Captured by someone other than the starting user.
-        get { return _obj.UserInfo != null && !_obj.UserInfo.UserId.Equals(StartUserInfo.UserId); }
+        get { return _obj.UserInfo != null && !_obj.UserInfo.UserId.Equals(Game.State.StartUserInfo.UserId); }
     }
 
     private bool IsCapturedByMe
     {
         // Held by the starting user and not under the user's own siege.
-        get { return _obj.UserInfo != null && _obj.UserInfo.UserId.Equals(StartUserInfo.UserId) && !InSiege;}
+        get { return _obj.UserInfo != null && _obj.UserInfo.UserId.Equals(Game.State.StartUserInfo.UserId) && !InSiege;}
     }
 
     private bool IsGathering
@@ -496,7 +496,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
                 ButtonCancel.gameObject.SetActive(true);
                 _ownerInfoGroup.SetActive(true);
                 _textCapturedStatus.text = string.Empty;
-                Img.Set(_imageUserIcon, IconPreloader.LoadAvatar(StartUserInfo, showFramesAndVip: true));
+                Img.Set(_imageUserIcon, IconPreloader.LoadAvatar(Game.State.StartUserInfo, showFramesAndVip: true));
                 _textUserName.text = _obj.UserInfo.UserName;
                 _textAllianceName.text = InSiege ? ScriptLocalization.SatelliteStatus_Capturing : ScriptLocalization.ResourceLocationYielding;
             }
@@ -505,7 +505,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
         {
             // The user's own site counts as same alliance, so attack, spy and capture are
             // disabled.
-            bool isSameAlliance = AlliancesManager.IsMyAlliance(_obj.UserInfo.AllianceInfo) || MapUtility.IsPlayer(_obj.UserInfo.UserId);
+            bool isSameAlliance = Game.State.AlliancesManager.IsMyAlliance(_obj.UserInfo.AllianceInfo) || MapUtility.IsPlayer(_obj.UserInfo.UserId);
             ButtonAttack.interactable = ! isSameAlliance;
             ButtonSpy.interactable = ! isSameAlliance;
             ButtonCapture.gameObject.SetActive(!isSameAlliance);
@@ -544,7 +544,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
     {
         // Without a march or a destination there is nothing to recall.
         if (_marchInfo == null || _marchInfo.DestinationLocation == null) return;
-        MapManager.Context.CurrentKingdom.Request.RequestCell(_marchInfo.DestinationLocation)
+        Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_marchInfo.DestinationLocation)
             .Then(cell => {
                 // A satellite cell means a siege, so the siege recall popup is used instead of the
                 // army one.

@@ -141,8 +141,8 @@ namespace Map
 						Data = new KingdomCellObjectRpc()
 						{
 							ObjectType = (int) KingdomCellObjectType.City,
-							ObjectLevel = StartUserInfo.CitadelLevel,
-							CityName = StartUserInfo.CityName,
+							ObjectLevel = Game.State.StartUserInfo.CitadelLevel,
+							CityName = Game.State.StartUserInfo.CityName,
 							ShouldShowCityShield = true,
 							CityAllianceId = null,
 							MarchAllianceId = null,

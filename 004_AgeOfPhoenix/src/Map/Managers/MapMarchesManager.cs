@@ -116,7 +116,7 @@ namespace Map.Managers
             
             // Removals fire before additions and updates, so listeners drop stale marches before
             // new ones appear.
-            foreach (var marchId in toDelete.Enumerator())
+            foreach (var marchId in EnumerablePool.Enumerator(toDelete))
             {
                 _map.Remove(marchId);
                 _onMarchRemoved.Fire(marchId);
@@ -124,13 +124,13 @@ namespace Map.Managers
             
             // Two entries with the same new id in the incoming list would both reach here and the
             // second Add would throw.
-            foreach (var march in toAdd.Enumerator())
+            foreach (var march in EnumerablePool.Enumerator(toAdd))
             {
                 _map.Add(march.MarchId, march);
                 _onMarchAdded.Fire(march);
             }
             
-            foreach (var march in toUpdate.Enumerator())
+            foreach (var march in EnumerablePool.Enumerator(toUpdate))
             {
                 _map[march.MarchId] = march;
                 _onMarchUpdated.Fire(march);
@@ -163,7 +163,7 @@ namespace Map.Managers
         {
             var objects = GetMarches(ListPool<MarchVisualData>.Pop());
             _map.Clear();
-            foreach (var march in objects.Enumerator())
+            foreach (var march in EnumerablePool.Enumerator(objects))
             {
                 _onMarchRemoved.Fire(march.MarchId);
             }

@@ -19,8 +19,8 @@ namespace Map.Providers
             _mapContext = mapContext;
         }
 
-        public AllianceId UserAllianceId => AlliancesManager.UserAllianceId;
-        public UserId UserId => StartUserInfo.UserId;
+        public AllianceId UserAllianceId => Game.State.AlliancesManager.UserAllianceId;
+        public UserId UserId => Game.State.StartUserInfo.UserId;
 
         /// <summary>
         /// Only cities, resources, alliance halls and satellite cities can have an owner, and any
@@ -95,12 +95,12 @@ namespace Map.Providers
         /// </summary>
         public void SubscribeUserAllianceChanged(Lifetime lifetime, System.Action listener)
         {
-            AlliancesManager.SubscribeAllianceInfoChanged(lifetime, info =>
+            Game.State.AlliancesManager.SubscribeAllianceInfoChanged(lifetime, info =>
             {
                 listener.Invoke();
             });
             
-            AlliancesManager.SubscribeUserAllianceChanged(lifetime, info =>
+            Game.State.AlliancesManager.SubscribeUserAllianceChanged(lifetime, info =>
             {
                 listener.Invoke();
             });

@@ -9,18 +9,18 @@ namespace Map.Providers
         public override void SubscribeOnWindowOpened(Lifetime lifetime, System.Action listener)
         {
             // Closing the HUD counts as a window opening.
-            Manager.SubscribeOnHudClose(lifetime, listener);
-            Manager.SubscribeOnOpen(lifetime, listener);
+            UI.Manager.SubscribeOnHudClose(lifetime, listener);
+            UI.Manager.SubscribeOnOpen(lifetime, listener);
         }
 
         public override void SubscribeOnWindowClosed(Lifetime lifetime, System.Action listener)
         {
             // Opening the HUD counts as a window closing.
-            Manager.SubscribeOnHudOpen(lifetime, listener);
-            Manager.SubscribeOnClose(lifetime, listener);
+            UI.Manager.SubscribeOnHudOpen(lifetime, listener);
+            UI.Manager.SubscribeOnClose(lifetime, listener);
         }
 
-        public override bool WindowOpened => Manager.HasWindowActiveController;
-        public override bool HasActiveController => Manager.HasActiveController;
+        public override bool WindowOpened => UI.Manager.HasWindowActiveController;
+        public override bool HasActiveController => UI.Manager.HasActiveController;
     }
 }

@@ -6,7 +6,7 @@ using Map.Resources.Animator;
 using Map.Utils;
 using UnityEngine;
 using Utils;
-using Utils.ResourceManager;
+using static Utils.ResourceManager;
 
 namespace Map.View
 {

@@ -4,7 +4,7 @@ using Map.Providers;
 using Map.Utils;
 using UnityEngine;
 using Utils;
-using Utils.ResourceManager;
+using static Utils.ResourceManager;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using System.Collections.Generic;
 

@@ -118,7 +118,7 @@ namespace Map.MapEditor.ViewControllers
             // Only the decor inside the current viewport is fetched, so markers for cells that
             // scroll out of view are destroyed.
             _decorController.GetArea(viewport, items);
-            foreach (var cell in items.Enumerator())
+            foreach (var cell in EnumerablePool.Enumerator(items))
             {
                 if (!_cells.ContainsKey(cell.Position))
                 {
@@ -137,7 +137,7 @@ namespace Map.MapEditor.ViewControllers
             }
             if (toRemoveGameObjects.Count != 0)
             {
-                foreach (var go in toRemoveGameObjects.Enumerator())
+                foreach (var go in EnumerablePool.Enumerator(toRemoveGameObjects))
                 {
                     // The dictionary key is rebuilt from the marker's position. This depends on
                     // WorldToMap(MapToWorld(p)) giving back p.

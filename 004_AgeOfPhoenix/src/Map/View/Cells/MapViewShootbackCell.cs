@@ -5,7 +5,7 @@ using Map.Objects;
 using Map.Utils;
 using UnityEngine;
 using Utils;
-using Utils.ResourceManager;
+using static Utils.ResourceManager;
 using System.Collections.Generic;
 using Coroutine = UnityEngine.Coroutine;
 using System.Linq;

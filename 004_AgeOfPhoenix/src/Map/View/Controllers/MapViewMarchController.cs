@@ -93,7 +93,7 @@ namespace Map.View.Controllers
         private void UpdateMarches(List<MarchVisualData> marches)
         {
             ClearMarches();
-            foreach (var march in marches.Enumerator())
+            foreach (var march in EnumerablePool.Enumerator(marches))
             {
                 Add(march);
             }

@@ -7,7 +7,7 @@ namespace Map.View.Controllers
     using Objects;
     using UnityEngine;
     using Utils;
-    using Utils.ResourceManager;
+    using static global::Utils.ResourceManager;
     using View.Cells;
     using Point = Utils.MapPoint;
 

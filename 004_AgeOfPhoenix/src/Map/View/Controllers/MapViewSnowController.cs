@@ -7,7 +7,7 @@ using Map.Utils;
 using Map.View.Cells;
 using UnityEngine;
 using Utils;
-using Utils.ResourceManager;
+using static Utils.ResourceManager;
 
 namespace Map.View.Controllers
 {

@@ -2,7 +2,7 @@ using System.Collections;
 using Map.Objects;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using Utils.ResourceManager;
+using static Utils.ResourceManager;
 
 namespace Map.View.Controllers
 {

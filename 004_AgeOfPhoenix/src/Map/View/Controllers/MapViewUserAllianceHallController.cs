@@ -52,7 +52,7 @@ namespace Map.View.Controllers
             _rootTransform = ViewContext.TransformProvider.AllianceHallRegionTransform;
             _gd = GameContextProvider.GD;
             _view = View;
-            SubscirbeOnContextLoaded(LifeTime, InitializeHandler);
+            SubscirbeOnContextLoaded(LifeTime, InitializeAllianceHall);
         }
 
         /// <summary>

@@ -197,12 +197,12 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
 
             // A unique building is refused when one already stands in any Upgrading or Normal
             // cell, and it may only go on a cell that has a preset.
-            if (slotKind == BuildingSlotKind.Unique && GetAllStateBuildingsByType(building).Count > 0)
+            if (slotKind == BuildingSlotKind.UniqueSlot && GetAllStateBuildingsByType(building).Count > 0)
             {
                 return ErrorMessageId.CannotBuildHere;
             }
 
-            if (slotKind == BuildingSlotKind.Unique
+            if (slotKind == BuildingSlotKind.UniqueSlot
                 && !CityDescriptor.CellsPresets.ContainsKey(cellId))
             {
                 return ErrorMessageId.CannotBuildHere;

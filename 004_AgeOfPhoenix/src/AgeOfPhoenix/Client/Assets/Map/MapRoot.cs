@@ -51,8 +51,8 @@ namespace AgeOfPhoenix.Client.Assets.Map
                 StopCoroutine(_coroutine);
                 _coroutine = null;
 
-                if (MapManager.View.Loaded)
-                    MapManager.View.Unload();
+                if (Game.State.MapManager.View.Loaded)
+                    Game.State.MapManager.View.Unload();
             }
         }
 
@@ -68,13 +68,13 @@ namespace AgeOfPhoenix.Client.Assets.Map
             // Waits two frames before loading the view.
             yield return null;
             yield return null;
-            MapManager.View.Load();
+            Game.State.MapManager.View.Load();
         }
 
         private void OnDestroy()
         {
             // Clears the shared map reference so it does not point at a destroyed root.
-            Internal.Map = null;
+            Game.Internal.Map = null;
         }
 
         #endregion

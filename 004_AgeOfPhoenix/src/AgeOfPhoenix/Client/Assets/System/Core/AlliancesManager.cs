@@ -589,7 +589,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         /// </summary>
         public IUnityTask<BoolAck> DisbandAlliance()
         {
-            return Game.Rpc.DisbandAlliance(Void.Instance).Then(response =>
+            return Game.Rpc.DisbandAlliance(MelteLio.StrategyX.Common.Api.Void.Instance).Then(response =>
                 {
                     if (response.Result)
                     {
@@ -604,7 +604,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         /// </summary>
         public IUnityTask<BoolAck> QuitAlliance()
         {
-            return Game.Rpc.QuitAlliance(Void.Instance).Then(response =>
+            return Game.Rpc.QuitAlliance(MelteLio.StrategyX.Common.Api.Void.Instance).Then(response =>
                 {
                     if (response.Result)
                     {

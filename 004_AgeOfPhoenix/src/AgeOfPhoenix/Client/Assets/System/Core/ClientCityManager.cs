@@ -12,7 +12,6 @@ using MelteLio.StrategyX.Common.GD.City;
 using MelteLio.StrategyX.Common.GD.Troops;
 using MelteLio.StrategyX.Common.GD.Levels;
 using MelteLio.StrategyX.Common.ResourceSystem;
-using LokiBuildings = AgeOfPhoenix.Client.Assets.System.Core.Game.GD.Buildings.LokiBuildings;
 using Utils;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core

@@ -16,7 +16,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
     private List<AllianceShopItem> _shopItems;
     private List<AllianceShopEvent> _shopEvent;
     public ClientAllianceShopManager(Lifetime lifetime) {
-      Lifetime = lifetime;
+      dao = lifetime;
       _shopItems = new List<AllianceShopItem>();
       _shopEvent = new List<AllianceShopEvent>();
       _onPrestigePoinsChanged = new Utils.Signal(lifetime);

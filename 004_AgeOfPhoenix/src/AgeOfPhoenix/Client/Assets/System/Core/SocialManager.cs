@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         private Culture _culture;
 
         public SocialManager(Lifetime lifetime) {
-            Lifetime = lifetime;
+            dao = lifetime;
             _cachedProfilePhotos = new Dictionary<string, Texture2D>();
             _newsList = new NewsList {
                 Messages = new List<NewsEntry>()
@@ -153,7 +153,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         public void ListenNewsListChanged(Lifetime lifetime, Action<NewsList> action) {
             // The listener lives only as long as both this manager and the caller's lifetime,
             // whichever ends first.
-            Lifetime unionLifetime = Lifetimes.CreateIntersection(Lifetime, lifetime).Lifetime;
+            Lifetime unionLifetime = Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
             _newsListeners.Add(unionLifetime, action);
         }
 
@@ -195,7 +195,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         }
 
         public void ListenSocialIdChanged(Lifetime lifetime, Action<SocialIdList> action) {
-            Lifetime unionLifetime = Lifetimes.CreateIntersection(Lifetime, lifetime).Lifetime;
+            Lifetime unionLifetime = Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
             _socialIdListeners.Add(unionLifetime, action);
         }
 
@@ -227,7 +227,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         }
 
         public void ListenFBTokenAvailable(Lifetime lifetime, Action<FBAccessTokenAvailable> action) {
-            Lifetime unionLifetime = Lifetimes.CreateIntersection(Lifetime, lifetime).Lifetime;
+            Lifetime unionLifetime = Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
             _fbTokenListeners.Add(unionLifetime, action);
         }
 

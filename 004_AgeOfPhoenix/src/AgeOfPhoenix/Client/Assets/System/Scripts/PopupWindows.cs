@@ -3,6 +3,8 @@ using System.Collections;
 using Hope.Utils;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using UnityEngine;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts
 {

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Binding;
+using Binding;
 using UnityEngine;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts

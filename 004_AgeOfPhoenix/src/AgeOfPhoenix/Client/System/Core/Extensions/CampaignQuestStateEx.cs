@@ -239,7 +239,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
             // While the tutorial runs, only these four kinds get a button, even though more kinds
             // have actions below.
-            if (CampaignManager.IsTutorialEnabled())
+            if (Game.State.CampaignManager.IsTutorialEnabled())
             {
                 switch (type)
                 {
@@ -410,7 +410,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     {
                         // The tutorial flag is read when the action is built. A tutorial ending
                         // before the click does not switch this to the quest tutorial.
-                        if (CampaignManager.IsTutorialEnabled())
+                        if (Game.State.CampaignManager.IsTutorialEnabled())
                         {
                             return () =>
                             {
@@ -427,7 +427,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                 case CampaignQuestKindEnum.KillCombatUnit:
                 case CampaignQuestKindEnum.KeeperBuildingUpgrade:
                     {
-                        if (CampaignManager.IsTutorialEnabled())
+                        if (Game.State.CampaignManager.IsTutorialEnabled())
                         {
                             // Here windows are closed before the tutorial is notified, unlike the
                             // building case above.

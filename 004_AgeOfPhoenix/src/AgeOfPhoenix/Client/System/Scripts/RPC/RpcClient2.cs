@@ -272,7 +272,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC
                     ProcessResponse(rpcFrame);
                     break;
 
-                case RpcMessageType.Notify:
+                case RpcMessageType.Notification:
                     ProcessNotification(rpcFrame);
                     break;
                 default:

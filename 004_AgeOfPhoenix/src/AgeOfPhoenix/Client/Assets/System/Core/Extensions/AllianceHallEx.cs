@@ -1,7 +1,6 @@
 namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions {
 	using MelteLio.StrategyX.Common.Api;
-	using Game;
-	using Game.World.ClientMapObjects;
+	using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 	using Scripts.Utilities;
 	using Scripts.Components.GUI.Windows.WorldMapWindow;
 	using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;

@@ -155,7 +155,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Analytics
                 { "data", data },
                 { "advertisingId", _advertisingId },
                 { "serverHostName", Game.ConnectionManager.ServerHostname },
-                { "clientVersion", Core.GameLogic.SettingsHelper.BuildVersion },
+                { "clientVersion", Assets.System.Core.GameLogic.SettingsHelper.BuildVersion },
                 { "fbDeepLink", _deepLink }
             });
             Game.Run(DoRequest(sb.ToString(), Encoding.UTF8.GetBytes(json)));

@@ -80,7 +80,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.City
 
     public void OnPointerClick(PointerEventData eventData)
     {
-      if (CityButtonsManager.GetButtonState(BuildingType) == CityButtonsManager.CityButtonState.Inactive)
+      if (Game.State.CityButtonsManager.GetButtonState(BuildingType) == Game.State.CityButtonsManager.CityButtonState.Inactive)
       {
         return;
       }

@@ -31,10 +31,10 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Extensions {
 		public static ulong GetUserPoints(this AllianceShopKind kind) {
 			switch (kind) {
 				case AllianceShopKind.Shop:
-					return AllianceShop.LoyaltyPoints;
+					return Game.State.AllianceShop.LoyaltyPoints;
 
 				case AllianceShopKind.Store:
-					return AllianceShop.PrestigePoints;
+					return Game.State.AllianceShop.PrestigePoints;
 			}
 
 			return 0;
@@ -56,10 +56,10 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Extensions {
 		public static List<AllianceShopItem> GetItems(this AllianceShopKind kind) {
 			switch (kind) {
 				case AllianceShopKind.Shop:
-					return AllianceShop.ShopItems;
+					return Game.State.AllianceShop.ShopItems;
 
 				case AllianceShopKind.Store:
-					return AllianceShop.StoreItems;
+					return Game.State.AllianceShop.StoreItems;
 			}
 
 			// A new list on each call, so adding to it leaves the shop unchanged.
@@ -73,10 +73,10 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Extensions {
 		public static void BuyItems(this AllianceShopKind kind, string itemId, ulong count) {
 			switch (kind) {
 				case AllianceShopKind.Shop:
-					AllianceShop.BuyItems(itemId, count);
+					Game.State.AllianceShop.BuyItems(itemId, count);
 					break;
 				case AllianceShopKind.Store:
-					AllianceShop.AddItemsToAllianceShop(itemId, count);
+					Game.State.AllianceShop.AddItemsToAllianceShop(itemId, count);
 					break;
 			}
 		}

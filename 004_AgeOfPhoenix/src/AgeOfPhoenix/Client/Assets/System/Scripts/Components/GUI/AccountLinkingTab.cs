@@ -25,25 +25,25 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [Bindable]
         public bool IsFBAccountLinked
         {
-            get { return State.SocialManager.IsFacebookLinked; }
+            get { return Game.State.SocialManager.IsFacebookLinked; }
         }
 
         [Bindable]
         public bool IsGPAccountLinked
         {
-            get { return State.SocialManager.IsGooglePlayLinked; }
+            get { return Game.State.SocialManager.IsGooglePlayLinked; }
         }
 
         [Bindable]
         public bool IsGCAccountLinked
         {
-            get { return State.SocialManager.IsGameCenterLinked; }
+            get { return Game.State.SocialManager.IsGameCenterLinked; }
         }
 
         [Bindable]
         public bool IsVKAccountLinked
         {
-            get { return State.SocialManager.IsVKontakteLinked; }
+            get { return Game.State.SocialManager.IsVKontakteLinked; }
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             base.ActivateCore(data);
             // Tied to this activation's lifetime. The linked flags rebind whenever the social ids
             // change.
-            State.SocialManager.ListenSocialIdChanged(Lifetime, OnSocialIdChanged);
+            Game.State.SocialManager.ListenSocialIdChanged(Lifetime, OnSocialIdChanged);
 
             RebindAll();
         }
@@ -104,7 +104,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // The busy state is set before the login request goes out.
             StartLinking();
-            State.SocialManager.LoginService(SocialLinkKind.Facebook)
+            Game.State.SocialManager.LoginService(SocialLinkKind.Facebook)
                  .Then(res =>
                  {
                      // The linked-account check runs only after a successful login.
@@ -119,7 +119,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         public void UnlinkFB()
         {
-            State.SocialManager.UnlinkService(SocialLinkKind.Facebook);
+            Game.State.SocialManager.UnlinkService(SocialLinkKind.Facebook);
             RebindAll();
         }
 
@@ -137,7 +137,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 kind = SocialLinkKind.GameCenter;
             }
 			
-            State.SocialManager.LoginService(kind)
+            Game.State.SocialManager.LoginService(kind)
                  .Then(res =>
                  {
                      // Unlike Facebook, the check runs whatever the login result was.
@@ -170,7 +170,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 kind = SocialLinkKind.GameCenter;
             }
 			
-            State.SocialManager.UnlinkService(kind)
+            Game.State.SocialManager.UnlinkService(kind)
                 .Then(boolAck =>
                 {
                     // Rebinds only when the server acknowledged the unlink.
@@ -183,7 +183,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         void ProcessLinking(SocialLinkKind kind)
         {
-            State.SocialManager.ChecLinkedAccount(kind)
+            Game.State.SocialManager.ChecLinkedAccount(kind)
                 .Then(response =>
                 {
                     // The social account already belongs to another user, so the player resolves

@@ -87,7 +87,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         void ProcessRestoring(SocialLinkKind kind)
         {
-            State.SocialManager.StartRestoringProcess(kind);
+            Game.State.SocialManager.StartRestoringProcess(kind);
         }
 
         /// <summary>

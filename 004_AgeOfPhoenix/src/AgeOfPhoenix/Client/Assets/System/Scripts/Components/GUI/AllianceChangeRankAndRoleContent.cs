@@ -69,7 +69,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // A rank can't be set above the chief's own rank; the list is left as it was and an
             // error is shown instead.
-            if (rank > (int) State.AllianceRank)
+            if (rank > (int) Game.State.AllianceRank)
             {
                 Manager.ShowError(ScriptLocalization.CantSetRankUpperThanYour);
 
@@ -131,7 +131,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             foreach (var role in _toggles)
             {
-                var interactable = State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChiefMayChangeRankAndRoles);
+                var interactable = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChiefMayChangeRankAndRoles);
                 role.interactable = interactable;
 
                 if (role.Id == (int) AllianceRole.Punished || !interactable)

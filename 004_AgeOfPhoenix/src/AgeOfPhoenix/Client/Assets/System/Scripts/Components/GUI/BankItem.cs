@@ -113,7 +113,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             Debug.Log("OfferId: " + _item.OfferId + " purchase success");
             IsPurchasing = false;
             RaisePropertyChanged(nameof(IsPurchasing));
-            BankOffersManager.LogIAPSuccessToAnalytics(e, _item);
+            Game.State.BankOffersManager.LogIAPSuccessToAnalytics(e, _item);
         }
 
         private void OnPurchaseFailed(Product p, PurchaseFailureReason reason)

@@ -28,7 +28,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                return BankOffersManager.IsOffersRefreshEnabled;
+                return Game.State.BankOffersManager.IsOffersRefreshEnabled;
             }
         }
 
@@ -60,7 +60,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private void Update()
         {
-            if (BankOffersManager.IsOffersRefreshEnabled)
+            if (Game.State.BankOffersManager.IsOffersRefreshEnabled)
             {
                 // While enabled, the auto-refresh fires when its time has passed and in turn locks
                 // the button for 10s.
@@ -74,7 +74,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             if (_refreshingDisabledTime < TimeSource.Now.Ticks)
             {
                 // The lock has ended: re-enable and restart the 180s countdown from now.
-                BankOffersManager.IsOffersRefreshEnabled = true;
+                Game.State.BankOffersManager.IsOffersRefreshEnabled = true;
                 UpdateNextAutoRefreshTime();
                 RebindAll();
             }
@@ -90,7 +90,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // The lock is set before the callback so a refresh it triggers sees refreshing as
             // already disabled.
             _refreshingDisabledTime = TimeSource.Now.AddSeconds(10).Ticks;
-            BankOffersManager.IsOffersRefreshEnabled = false;
+            Game.State.BankOffersManager.IsOffersRefreshEnabled = false;
             _action?.Invoke();
             RebindAll();
         }

@@ -26,7 +26,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         public void OpenMarkerInfo()
         {
-            KingdomLocation kl = MapManager.View.SelectedCell;
+            KingdomLocation kl = Game.State.MapManager.View.SelectedCell;
             if (kl == null)
             {
                 return;
@@ -36,12 +36,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private void OnEnable()
         {
-            KingdomLocation kl = MapManager.View.SelectedCell;
+            KingdomLocation kl = Game.State.MapManager.View.SelectedCell;
             if (kl == null)
             {
                 return;
             }
-            _marker = MapManager.Context.Bookmark.Get(kl);
+            _marker = Game.State.MapManager.Context.Bookmark.Get(kl);
             RaisePropertyChanged(nameof(Type));
             RaisePropertyChanged(nameof(IsLandmarkExist));
         }

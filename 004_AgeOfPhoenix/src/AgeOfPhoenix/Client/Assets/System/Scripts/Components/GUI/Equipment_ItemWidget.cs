@@ -127,7 +127,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // A slot counts as locked whenever the city has no Workshop, even if the item kind has
             // that many slots.
-            return !CityRoot.IsBuildingAlreadyExist(BuildingType.Workshop) || !IsSlotUnlocked(slotNumber)
+            return !Game.CityRoot.IsBuildingAlreadyExist(BuildingType.Workshop) || !IsSlotUnlocked(slotNumber)
                 ? global::SlotState.Locked
                 : (IsGemInserted(slotNumber)
                     ? global::SlotState.Filled

@@ -217,7 +217,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				{
 					// A hospital stays while it has wounded in the queue, and the last one can
 					// never be removed.
-					if (!State.UserArmy.IsHealQueueEmpty() || State.City.GetAllStateBuildingsByType(_buildingType).Count <= 1)
+					if (!Game.State.UserArmy.IsHealQueueEmpty() || Game.State.City.GetAllStateBuildingsByType(_buildingType).Count <= 1)
 					{
 						return DemolishAvailability.CantDestroyHospital;
 					}
@@ -226,7 +226,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				if (_buildingType == BuildingType.BarrackBuilding)
 				{
 					// Same rule for barracks and the training queue.
-					if (!State.UserArmy.IsTrainQueueEmpty() || State.City.GetAllStateBuildingsByType(_buildingType).Count <= 1)
+					if (!Game.State.UserArmy.IsTrainQueueEmpty() || Game.State.City.GetAllStateBuildingsByType(_buildingType).Count <= 1)
 					{
 						return DemolishAvailability.CantDestroyBarracks;
 					}
@@ -292,7 +292,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		public void Open(MelteLio.StrategyX.Common.Api.BuildingType buildingType)
 		{
-			CityCellId cellId = State.City.GetCellId(buildingType);
+			CityCellId cellId = Game.State.City.GetCellId(buildingType);
 
 			// No cell holds this building type, so there is nothing to open.
 			if (cellId == null)
@@ -337,7 +337,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				ShowBuildingRequirements();
 
 				ParentWindow.SetLocalizedTitle(_buildingType.GetLocalizedName());
-				_buildingCellId = State.City.GetCellforBuilding(_buildingType);
+				_buildingCellId = Game.State.City.GetCellforBuilding(_buildingType);
 
 				RebindAll();
 			}
@@ -358,7 +358,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 				if (cellId != null)
 				{
-					CityCell sourceCell = State.City.GetCell(cellId);
+					CityCell sourceCell = Game.State.City.GetCell(cellId);
 
 					// A destroyed cell cannot be shown, so the window navigates back instead.
 					if (sourceCell.State == BuildingCellState.Destroyed)
@@ -388,7 +388,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 					// Subscription ends with the tab's Lifetime, so reactivation does not leak
 					// listeners.
-					State.City.ListenCityCellChange(Lifetime, Update_OnCityCellChanged);
+					Game.State.City.ListenCityCellChange(Lifetime, Update_OnCityCellChanged);
 
 					return;
 				}
@@ -396,7 +396,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				ResearchId researchId = tabDataID as ResearchId;
 				if (researchId != null)
 				{
-					ResearchInfo researchInfo = State.ResearchLab.GetResearch(researchId.Id);
+					ResearchInfo researchInfo = Game.State.ResearchLab.GetResearch(researchId.Id);
 
 					// The window closes if the research already reached the level the caller was
 					// waiting for.
@@ -415,7 +415,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 					ParentWindow.SetLocalizedTitle(Data.GetDescriptorForResearch(_researchId.Id).GetLocalizedName());
 
-					State.ResearchLab.ListenResearchesChange(Lifetime, Update_OnResearchesChanged);
+					Game.State.ResearchLab.ListenResearchesChange(Lifetime, Update_OnResearchesChanged);
 				}
 			}
 		}
@@ -441,7 +441,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					}
 					else
 					{
-						ValidationResult validationResult = RequirementsManager.ValidateResearchRequirement(
+						ValidationResult validationResult = Game.RequirementsManager.ValidateResearchRequirement(
 							_researchId.Id, _nextLevel, TimeSource.Now);
 
 						_upgradePanel.ShowRequirements(validationResult, _nextLevel);
@@ -472,7 +472,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			else
 			{
 				ValidationResult validationResult =
-					RequirementsManager.ValidateBuildingRequirements(_buildingType, _nextLevel, TimeSource.Now);
+					Game.RequirementsManager.ValidateBuildingRequirements(_buildingType, _nextLevel, TimeSource.Now);
 
 				_upgradePanel.ShowRequirements(validationResult, _nextLevel);
 
@@ -634,7 +634,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		protected void CheckBuildingState()
 		{
-			CityCell cell = State.City.GetCell(_buildingCellId);
+			CityCell cell = Game.State.City.GetCell(_buildingCellId);
 
 			// Locked means an upgrade is running: show the timer plus the boosts it will grant.
 			if (cell.State == BuildingCellState.Locked)
@@ -661,7 +661,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		protected void CheckResearchState()
 		{
-			ResearchInfo researchInfo = State.ResearchLab.GetResearch(_researchId.Id);
+			ResearchInfo researchInfo = Game.State.ResearchLab.GetResearch(_researchId.Id);
 
 			if (researchInfo.State == ResearchState.InProgress)
 			{
@@ -699,7 +699,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			if (сellID.Id != _buildingCellId.Id)
 			{
 				ValidationResult validationResult =
-					RequirementsManager.ValidateBuildingRequirements(_buildingType, _nextLevel, TimeSource.Now);
+					Game.RequirementsManager.ValidateBuildingRequirements(_buildingType, _nextLevel, TimeSource.Now);
 
 				_upgradePanel.ShowRequirements(validationResult, _nextLevel);
 				return;
@@ -731,7 +731,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				}
 				case BuildingCellState.Locked:
 				{
-					TimerId timerId = State.City.GetCell(_buildingCellId).TimerId;
+					TimerId timerId = Game.State.City.GetCell(_buildingCellId).TimerId;
 
 					// A state change can arrive before its timer exists; the timer is then left
 					// alone.
@@ -743,7 +743,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				}
 				case BuildingCellState.Destroying:
 				{
-					TimerId timerId = State.City.GetCell(_buildingCellId).TimerId;
+					TimerId timerId = Game.State.City.GetCell(_buildingCellId).TimerId;
 
 					if (timerId == null)
 						return;
@@ -756,13 +756,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		protected void Update_OnResearchesChanged(MelteLio.StrategyX.Common.Api.ResearchInfo obj)
 		{
-			MelteLio.StrategyX.Common.Api.ResearchInfo researchInfo = State.ResearchLab.GetResearch(_researchId.Id);
+			MelteLio.StrategyX.Common.Api.ResearchInfo researchInfo = Game.State.ResearchLab.GetResearch(_researchId.Id);
 
 			// Another research changed; only requirements for this one may have changed.
 			if (object.Equals(researchInfo, obj) == false)
 			{
 				ValidationResult validationResult =
-					RequirementsManager.ValidateResearchRequirement(_researchId.Id, _nextLevel, TimeSource.Now);
+					Game.RequirementsManager.ValidateResearchRequirement(_researchId.Id, _nextLevel, TimeSource.Now);
 
 				_upgradePanel.ShowRequirements(validationResult, _nextLevel);
 				return;

@@ -51,7 +51,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             var req = new MultipleTroopsRequest();
             req.Troops = new List<Troop>() {_currentTroop};
             // Sends the single troop in a list. The popup closes only when the server accepts.
-            Core.Game.Rpc.KillWoundedUnits(req).Then(serverAnswer =>
+            Assets.System.Core.Game.Rpc.KillWoundedUnits(req).Then(serverAnswer =>
             {
                 if (!serverAnswer.Result)
                 {

@@ -113,13 +113,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public bool ShowSpeedUpButton => IsUserMarch && (_march.MarchKind != 6 || IsUserMarch) && _march.MarchState != 3 && _march.MarchState != 15;
 
 		[Bindable]
-		private bool IsHeroInMarch => State.Hero.InMarch && State.Hero.HeroInfo.InMarch.Id.Equals(_march.MarchId.Id);
+		private bool IsHeroInMarch => Game.State.Hero.InMarch && Game.State.Hero.HeroInfo.InMarch.Id.Equals(_march.MarchId.Id);
 
 		[Bindable]
-		private string HeroLevel => State.Hero.HeroInfo.Level.ToString();
+		private string HeroLevel => Game.State.Hero.HeroInfo.Level.ToString();
 
 		[Bindable]
-		private AsyncSprite HeroIcon => IconPreloader.LoadHeroAvatar(State.Hero.HeroInfo);
+		private AsyncSprite HeroIcon => IconPreloader.LoadHeroAvatar(Game.State.Hero.HeroInfo);
 
 		[Bindable]
 		private bool NoTroopsOnMarch => _troopsAmount <= 0;
@@ -148,7 +148,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		/// <summary>
 		/// A march counts as the user's own only if the user march list can resolve its id.
 		/// </summary>
-		private bool IsUserMarch => State.MapManager.Context.UserMarches.GetMarchInfo(_march.MarchId) != null;
+		private bool IsUserMarch => Game.State.MapManager.Context.UserMarches.GetMarchInfo(_march.MarchId) != null;
 
 		[Bindable]
 		public bool IsAllianceHallMarch => _isAllianceHallMarch;
@@ -180,8 +180,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			_hallInfo = ((_march.DestinationInfo == null) ? null : _march.DestinationInfo.AllianceHallInfo);
 			// Both cells load asynchronously, so name and icon bindings stay empty until each
 			// callback rebinds.
-			State.MapManager.Context.CurrentKingdom.Request.RequestCell(_march.SourceLocation).Then(OnCellObjectSourceLocationRefreshed);
-			State.MapManager.Context.CurrentKingdom.Request.RequestCell(_march.DestinationLocation).Then(OnCellObjectDestinationLocationRefreshed);
+			Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_march.SourceLocation).Then(OnCellObjectSourceLocationRefreshed);
+			Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_march.DestinationLocation).Then(OnCellObjectDestinationLocationRefreshed);
 			// Only these states set up a countdown; in state 2 the timer runs inverted.
 			if (_march.MarchState == 1 || _march.MarchState == 2 || _march.MarchState == 3 || _march.MarchState == 15)
 			{
@@ -249,7 +249,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			Game.UI.Popups.PopupsTemplate.ShowRecallArmyPopup(delegate
 			{
-				State.MapManager.Context.UserMarches.RecallMarch(_march.MarchId).Then(delegate(BoolAck serverAnswer)
+				Game.State.MapManager.Context.UserMarches.RecallMarch(_march.MarchId).Then(delegate(BoolAck serverAnswer)
 				{
 					// The analytics event is logged even when the server rejects the recall; it
 					// reads _destinationCell, which is only set once the destination request

@@ -72,7 +72,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
             _location = (KingdomLocation)data;
 
-            var kingdom = MapManager.Context.CurrentKingdom;
+            var kingdom = Game.State.MapManager.Context.CurrentKingdom;
             // The subscription lives as long as the controller's lifetime, so cell changes keep
             // refreshing the open popup.
             kingdom.Grid.SubscribeOnCellChanged(LifetimeDefinition.Lifetime, OnCellObjectChanged);

@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DataFormatEx = AgeOfPhoenix.Client.System.Core.Extensions.DataFormatEx;
 using Random = UnityEngine.Random;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

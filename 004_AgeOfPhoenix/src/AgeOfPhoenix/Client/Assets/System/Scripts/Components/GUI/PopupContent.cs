@@ -24,7 +24,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private bool _isOpen = false;
 
-        public PopupWindows.EPopupWindowType popupWindowType = PopupWindows.EPopupWindowType._;
+        public PopupWindows.EPopupWindowType popupWindowType = PopupWindows.EPopupWindowType.defaultPopup;
 
         /// <summary>
         /// Shown through the UI manager rather than directly, so Show runs through the normal

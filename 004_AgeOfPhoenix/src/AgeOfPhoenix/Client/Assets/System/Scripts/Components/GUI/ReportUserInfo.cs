@@ -115,7 +115,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 				// Loss deltas may be negative, so each is taken as an absolute count to price the
 				// lost troops as influence.
-				return Core.Game.Data.GetInfluenceByArmyState(new ArmyState
+				return Assets.System.Core.Game.Data.GetInfluenceByArmyState(new ArmyState
 				{
 					Troops = _armyLosses.Troops.Select(delta =>
 						new Troop(delta.CombatUnitType, (ulong)Math.Abs(delta.Delta))).ToList()
@@ -141,7 +141,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public void OpenPlayerInfo()
 		{
 			var userId = _report.GetUserId(IsInitiator);
-			Core.Game.UI.GetTab<PlayerInfoTab>(WindowId.PlayerInfo).Open(userId);
+			Assets.System.Core.Game.UI.GetTab<PlayerInfoTab>(WindowId.PlayerInfo).Open(userId);
 		}
 	}
 }

@@ -37,18 +37,18 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// <summary>
         /// True only while the active research is in progress.
         /// </summary>
-        private bool IsReserchUpgrading { get { return ResearchLab.ActiveResearch != null && ResearchLab.ActiveResearch.State == ResearchState.InProgress; } }
+        private bool IsReserchUpgrading { get { return Game.State.ResearchLab.ActiveResearch != null && Game.State.ResearchLab.ActiveResearch.State == ResearchState.InProgress; } }
 
 		protected override void ActivateCore(object data)
 		{
-			ResearchLab.ListenResearchesChange(Lifetime, OnResearchChange);
+			Game.State.ResearchLab.ListenResearchesChange(Lifetime, OnResearchChange);
 
 			// The effect is created once and reused across activations.
 			if (_effectObject == null)
 				_effectObject = Instantiate(_effectPrefab) as GameObject;
 
 			// Applies the current state now, since the listener only reports later changes.
-			OnResearchChange(ResearchLab.ActiveResearch);
+			OnResearchChange(Game.State.ResearchLab.ActiveResearch);
 		}
 
         private void OnResearchChange(ResearchInfo obj)

@@ -57,7 +57,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
                 // The subscription is tied to Lifetime, so it ends with the tab rather than
                 // accumulating across reopenings.
-                ResearchLab.ListenResearchesChange(Lifetime, RenewOnResearchesChange);
+                Game.State.ResearchLab.ListenResearchesChange(Lifetime, RenewOnResearchesChange);
                 // The progress effect is hidden first; CheckOnActiveResearch re-shows it only
                 // under the card that is actually in progress.
                 if (_effectObject != null)
@@ -110,10 +110,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// </summary>
         private void CheckOnActiveResearch(ResearchTreeCard card)
         {
-            var activeResearch = ResearchLab.ActiveResearch;
+            var activeResearch = Game.State.ResearchLab.ActiveResearch;
             if (activeResearch == null || activeResearch.State != ResearchState.InProgress)
                 return;
-            if (ResearchLab.ActiveResearch.Research.ResearchId == card.ResearchDescriptor.ResearchId)
+            if (Game.State.ResearchLab.ActiveResearch.Research.ResearchId == card.ResearchDescriptor.ResearchId)
             {
                 if (_effectObject == null)
                     _effectObject = Instantiate(_effectPrefab);

@@ -25,7 +25,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public bool PositiveDelta
 		{
 			// A zero delta counts as positive.
-			get { return Core.Game.State.Inventory.GetEx(_resourceType.ToItemId()).Delta >= 0d; }
+			get { return Assets.System.Core.Game.State.Inventory.GetEx(_resourceType.ToItemId()).Delta >= 0d; }
 		}
 
 		public ResourceType Item
@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		public void Init(ResourceType resourceType)
 		{
-			var item = Core.Game.State.Inventory.GetEx(resourceType.ToItemId());
+			var item = Assets.System.Core.Game.State.Inventory.GetEx(resourceType.ToItemId());
 			// The base Init runs first; the resource type and amount are applied afterwards.
 			Init(item, false);
 
@@ -63,11 +63,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			// purchase tab for that type.
 			if (_resourceType == ResourceType.Influence)
 			{
-				Core.Game.UI.GetTab<global::AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.Bank_Tab>(WindowId.BankOffers).Open ();
+				Assets.System.Core.Game.UI.GetTab<global::AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.Bank_Tab>(WindowId.BankOffers).Open ();
 			}
 			else
 			{
-				Core.Game.UI.GetTab<PurchaseShopItemsTab>(WindowId.PurchaseShopItems).Open(_resourceType);
+				Assets.System.Core.Game.UI.GetTab<PurchaseShopItemsTab>(WindowId.PurchaseShopItems).Open(_resourceType);
 			}
 		}
 	}

@@ -39,7 +39,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         }
         
         public void ValidateQuestFlag() {
-            var quest = State.Quests.RecommendedQuest;
+            var quest = Game.State.Quests.RecommendedQuest;
             bool isActiveController = UI.Manager.HasActiveController;
 
             // While the flag is considered shown, this only hides it; re-arming happens on a later
@@ -70,13 +70,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     // this check, which can hide the flag once the goal is met.
                     switch (quest.TriggerAction) {
                         case QuestTrigger.BuildBuilding:
-                            State.City.ListenCityCellChange(_questFlagLifetime.Lifetime, (a, b) => ValidateQuestFlag());
+                            Game.State.City.ListenCityCellChange(_questFlagLifetime.Lifetime, (a, b) => ValidateQuestFlag());
                             break;
                         case QuestTrigger.UpgradeTech:
-                            State.ResearchLab.ListenResearchesChange(_questFlagLifetime.Lifetime, a => ValidateQuestFlag());
+                            Game.State.ResearchLab.ListenResearchesChange(_questFlagLifetime.Lifetime, a => ValidateQuestFlag());
                             break;
                         case QuestTrigger.TrainUnit:
-                            State.UserArmy.ListenArmyChange(_questFlagLifetime.Lifetime, a => ValidateQuestFlag());
+                            Game.State.UserArmy.ListenArmyChange(_questFlagLifetime.Lifetime, a => ValidateQuestFlag());
                             break;
                     }
 
@@ -128,7 +128,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     case QuestTrigger.BuildBuilding:
                         var building = quest.TriggerBuilding;
                         if (building != null) {
-                            var buildingCells = State.City.GetAllBuildings();
+                            var buildingCells = Game.State.City.GetAllBuildings();
                             // A normal cell of the same type one level below the target means the
                             // upgrade is available, so the quest counts as not valid.
                             var result = buildingCells.Find(b => 
@@ -138,7 +138,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                         }
                         break;
                     case QuestTrigger.UpgradeTech:
-                        var curResearch  = State.ResearchLab.ActiveResearch;
+                        var curResearch  = Game.State.ResearchLab.ActiveResearch;
                         var techForQuest = quest.TriggerTech;
                         if (curResearch != null && techForQuest != null && curResearch.Research != null &&
                             curResearch.State == ResearchState.Active) {
@@ -154,7 +154,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     case QuestTrigger.TrainUnit:
                         if (!string.IsNullOrEmpty(quest.TriggerUnitId)) {
                             var kind = new ItemId(quest.TriggerUnitId).Kind.ToCombatUnitKind();
-                            var queue = State.UserArmy.Training;
+                            var queue = Game.State.UserArmy.Training;
                             if (queue != null && queue.Count != 0) {
                                 // A queue holding null entries or entries without a unit type is
                                 // treated as not training the unit.

@@ -12,7 +12,6 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using MelteLio.StrategyX.Common.Api;
 using Object = UnityEngine.Object;
-using Time = Binding.Common.Time;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -34,7 +34,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private string Distance(string localeID)
         {
             // Distance is truncated to whole units before formatting into the localized pattern.
-            return string.Format(localeID.Localize(), ((int)MapManager.Context.User.Location.DistanceTo(Location)));
+            return string.Format(localeID.Localize(), ((int)Game.State.MapManager.Context.User.Location.DistanceTo(Location)));
         }
 
         [Bindable]
@@ -82,7 +82,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         public bool SameAlliance
         {
             // An owner without an alliance passes null to the alliance check.
-            get { return HasOwner && AlliancesManager.IsMyAlliance(Owner.AllianceInfo == null ? null : Owner.AllianceInfo.AllianceId); }
+            get { return HasOwner && Game.State.AlliancesManager.IsMyAlliance(Owner.AllianceInfo == null ? null : Owner.AllianceInfo.AllianceId); }
         }
 
         [Bindable]
@@ -112,7 +112,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         public string RemainTime
         {
             // Empty for any object that is not a monster.
-            get { return _watchTowerObj.ObjectType != (int)KingdomCellObjectType.Monster ? string.Empty : EventsCalendarManager.GetRemindMonsterTimeStr(_watchTowerObj.MonsterKindId); }
+            get { return _watchTowerObj.ObjectType != (int)KingdomCellObjectType.Monster ? string.Empty : Game.State.EventsCalendarManager.GetRemindMonsterTimeStr(_watchTowerObj.MonsterKindId); }
         }
 
         [Bindable(ReturnType = typeof(KingdomCellGeneratorType))]
@@ -177,7 +177,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// </summary>
         private void CheckAndSetupCellObject()
         {
-            var obj = MapManager.Context.CurrentKingdom.Grid.Get(_watchTowerObj.Location);
+            var obj = Game.State.MapManager.Context.CurrentKingdom.Grid.Get(_watchTowerObj.Location);
 
             if (obj == null)
             {
@@ -194,7 +194,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     ObjectLevel = _watchTowerObj.ObjectLevel,
                     ObjectType = _watchTowerObj.ObjectType
                 };
-                MapManager.Context.CurrentKingdom.Grid.Update(_watchTowerObj.Location, newObj);
+                Game.State.MapManager.Context.CurrentKingdom.Grid.Update(_watchTowerObj.Location, newObj);
             }
         }
 

@@ -19,7 +19,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         [Bindable]
         private bool IamChief
         {
-            get { return AlliancesManager.IamChief; }
+            get { return Game.State.AlliancesManager.IamChief; }
         }
         [Bindable]
         private bool CanChangeAdmissionType
@@ -51,13 +51,13 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         [Bindable]
         private bool ShowIncomingRequestsNotifications
         {
-            get { return AlliancesManager.InInvitesCount > 0; }
+            get { return Game.State.AlliancesManager.InInvitesCount > 0; }
         }
 
         [Bindable]
         private string IncomingRequestsCount
         {
-            get { return AlliancesManager.InInvitesCount.ToString(); }
+            get { return Game.State.AlliancesManager.InInvitesCount.ToString(); }
         }
 
         [Bindable]
@@ -108,7 +108,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             {
                 ParentWindow.SetLocalizedTitle(info.AllianceName);
             }
-            AlliancesManager.SubscribeAllianceInfoChanged(Lifetime, OnAllianceInfoChange);
+            Game.State.AlliancesManager.SubscribeAllianceInfoChanged(Lifetime, OnAllianceInfoChange);
             // The invites count is not re-read anywhere else, so both badge properties are raised
             // by hand when invites change.
             AlliancesManager.SubscribeAllianceInvitesChanged(Lifetime, () =>
@@ -121,19 +121,19 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         private void OnAllianceInfoChange(AllianceId allianceId)
         {
             // The title follows renames made while the tab is open.
-            ParentWindow.SetLocalizedTitle(AlliancesManager.UserAllianceInfo.AllianceName);
+            ParentWindow.SetLocalizedTitle(Game.State.AlliancesManager.UserAllianceInfo.AllianceName);
             // Stored history data is updated so that returning to this window through history
             // shows the new alliance info instead of the old copy.
             if (ParentWindow.HistoryData != null)
             {
-                ParentWindow.HistoryData.Data = AlliancesManager.UserAllianceInfo;                
+                ParentWindow.HistoryData.Data = Game.State.AlliancesManager.UserAllianceInfo;                
             }
             RebindAll();
         }
 
         public override bool AvailableToShow(object data)
         {
-            var rank = StartUserInfo.Rank;
+            var rank = Game.State.StartUserInfo.Rank;
             // The tab is shown only for the Leader rank. Other ranks are hidden even if they hold
             // some management permissions.
             return rank == AllianceMemberRank.Leader;
@@ -161,7 +161,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         public void ChangeAllianceBanner()
         {
-            var banner = AlliancesManager.UserAllianceInfo.AllianceBanner;
+            var banner = Game.State.AlliancesManager.UserAllianceInfo.AllianceBanner;
             // The editor gets a copy, so edits left unconfirmed never change the live alliance
             // banner.
             var newBanner = new AllianceBanner()
@@ -180,7 +180,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         private void OnBannerChanged(AllianceBanner newBanner)
         {
-            var currentBanner = AlliancesManager.UserAllianceInfo.AllianceBanner;
+            var currentBanner = Game.State.AlliancesManager.UserAllianceInfo.AllianceBanner;
             // Skips the RPC when no banner field was changed.
             if (currentBanner.AllianceColorCode == newBanner.AllianceColorCode &&
                 currentBanner.AllianceLogoSkin == newBanner.AllianceLogoSkin &&
@@ -219,7 +219,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                         Title = I2.Loc.ScriptLocalization.warning,
                         AcceptEvent = new UnityAction(() =>
                         {
-                            AlliancesManager.DisbandAlliance().Then(OnAllianceDisbandSuccess);
+                            Game.State.AlliancesManager.DisbandAlliance().Then(OnAllianceDisbandSuccess);
                         })
                     });
                 })

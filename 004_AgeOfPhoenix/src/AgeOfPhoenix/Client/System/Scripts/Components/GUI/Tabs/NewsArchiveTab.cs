@@ -12,6 +12,7 @@ using GameLogic.Timers.PreComputed;
 using GameLogic.Window.Model;
 using StrategyX.Client.Api;
 using UnityEngine;
+using AgeOfPhoenix.Client.Assets.System.Core;
 
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs

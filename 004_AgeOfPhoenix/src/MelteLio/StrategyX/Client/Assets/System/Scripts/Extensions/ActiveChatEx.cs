@@ -21,7 +21,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions {
 				case ClientChatManager.ActiveChat.LanguageChat:
 				// The icon name follows the current chat language, so it changes with that
 				// language.
-				return "chat_widget_" + ChatManager.Language;
+				return "chat_widget_" + Game.State.ChatManager.Language;
 
 				default:
 				return string.Empty;

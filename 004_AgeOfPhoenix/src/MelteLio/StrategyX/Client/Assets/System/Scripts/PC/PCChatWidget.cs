@@ -5,6 +5,8 @@ using MelteLio.StrategyX.Client.Assets.System.Scripts.Chat;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.PC
 {

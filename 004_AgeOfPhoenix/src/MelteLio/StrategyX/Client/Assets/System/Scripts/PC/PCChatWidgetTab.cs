@@ -4,6 +4,8 @@ using JetBrains.Annotations;
 using UnityEngine;
 using UnityEngine.UI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.PC
 {

@@ -83,7 +83,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 // Whole hits affordable with current energy, never fewer than 2: 1000 energy at
                 // 300 per hit gives 3, and 400 energy gives 2, so the bulk hit can cost more than
                 // is held.
-                return Math.Max(2, (long)(Inventory.Energy.Count / (ulong)OneHitEnergy));
+                return Math.Max(2, (long)(Game.State.Inventory.Energy.Count / (ulong)OneHitEnergy));
             }
         }
 
@@ -111,7 +111,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // Ticks left until the streak expires; the long difference is cast to ulong, so an
                 // expired streak wraps to a very large value instead of zero or below.
-                return (ulong)(_cellInfo == null || _cellInfo.CurrentStreak == null ? 0 : (long)_cellInfo.CurrentStreak.AttackExpirationTime - TimeSource.Now.Ticks);
+                return (ulong)(_cellInfo == null || _cellInfo.CurrentStreak == null ? 0 : (long)_cellInfo.CurrentStreak.AttackExpirationTime - Game.TimeSource.Now.Ticks);
             }
         }
 
@@ -120,7 +120,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             get
             {
-                return _speedContainer.TimeRequired(MapManager.Context.User.Location, _location).ToTimeString(false);
+                return _speedContainer.TimeRequired(Game.State.MapManager.Context.User.Location, _location).ToTimeString(false);
             }
         }
 
@@ -131,7 +131,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // Energy count is ulong and is cast to long for the comparison with the signed
                 // cost.
-                return OneHitEnergy <= (long)Inventory.Energy.Count;
+                return OneHitEnergy <= (long)Game.State.Inventory.Energy.Count;
             }
         }
 
@@ -142,7 +142,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // With the floor of 2 hits this can be false even when one hit is affordable, and
                 // CheckHit then opens the energy popup for the full bulk cost.
-                return EnchancedHitCount*OneHitEnergy <= (long)Inventory.Energy.Count;
+                return EnchancedHitCount*OneHitEnergy <= (long)Game.State.Inventory.Energy.Count;
             }
         }
 
@@ -188,17 +188,17 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             _lifetime = lifetime;
             gameObject.SetActive(true);
             _location = location;
-            Hero.ListenHeroChange(lifetime, OnHeroChanged);
-            Inventory.OnListenInventoryChanged(lifetime, OnInventoryChanged);
+            Game.State.Hero.ListenHeroChange(lifetime, OnHeroChanged);
+            Game.State.Inventory.OnListenInventoryChanged(lifetime, OnInventoryChanged);
             // The backing fields are set directly so no change event fires before the bindings are
             // ready.
             _enableOneHit = true;
             _enableEnchanceHit = true;
-            _speedContainer = SpeedContainer.GetHeroMovingSpeed(BoostsBag, Data);
-            var cell = MapManager.Context.CurrentKingdom.Grid.Get(_location).Data;
+            _speedContainer = SpeedContainer.GetHeroMovingSpeed(Game.State.BoostsBag, Data);
+            var cell = Game.State.MapManager.Context.CurrentKingdom.Grid.Get(_location).Data;
             // The cost is fixed at Init from the cell's monster kind and level; hero changes
             // refresh only the cell info, not this cost.
-            OneHitEnergy = BoostsBag.GetHeroEnergyCost(Data, cell.MonsterKindId, cell.ObjectLevel);
+            OneHitEnergy = Game.State.BoostsBag.GetHeroEnergyCost(Data, cell.MonsterKindId, cell.ObjectLevel);
             UpdateState();
 
             MakeBindReadyAndRebindAll();
@@ -216,7 +216,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             // The cell info arrives asynchronously under _lifetime, so the bonus bindings are
             // empty until the reply comes and rebinds.
-            MapManager.Context.CurrentKingdom.Info.Request(_lifetime, _location, info =>
+            Game.State.MapManager.Context.CurrentKingdom.Info.Request(_lifetime, _location, info =>
             {
                 _cellInfo = info;
                 RebindAll();
@@ -250,7 +250,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 // The button is disabled while the request is in flight so a second tap cannot
                 // send a second attack; it is enabled again only on failure.
                 EnableOneHit = false;
-                MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.OneHit).Then(serverAnswer =>
+                Game.State.MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.OneHit).Then(serverAnswer =>
                 {
                     if (serverAnswer.Result)
                     {
@@ -275,7 +275,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             if (CheckHit(true))
             {
                 EnableEnchanceHit = false;
-                MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.EnchancedHit).Then(serverAnswer =>
+                Game.State.MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.EnchancedHit).Then(serverAnswer =>
                 {
                     if (serverAnswer.Result)
                     {

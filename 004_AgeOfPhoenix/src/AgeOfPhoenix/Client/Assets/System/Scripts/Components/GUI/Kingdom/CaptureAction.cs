@@ -30,7 +30,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 if (_cellObj != null)
                 {
-                    var manager = MapManager.Context;
+                    var manager = Game.State.MapManager.Context;
                     var userMarch = manager.UserMarches;
                     if (!manager.User.IsPlayerCityCell(_location))
                     {
@@ -39,7 +39,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                         // shown.
                         if (!(_cellObj.ObjectType == KingdomCellObjectType.UserMarch && userMarch.IsPlayerMarch(_cellObj.MarchId)) &&
                             _cellObj.ObjectType != KingdomCellObjectType.UserCity &&
-                            (_cellObj.ObjectType != KingdomCellObjectType.AllianceHall || !AlliancesManager.IsMyAlliance(_cellObj.CityAllianceId))
+                            (_cellObj.ObjectType != KingdomCellObjectType.AllianceHall || !Game.State.AlliancesManager.IsMyAlliance(_cellObj.CityAllianceId))
                         )
                         {
                             return true;
@@ -69,7 +69,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         [Bindable]
         public bool IsSameAlliance
         {
-            get { return _cellObj != null && AlliancesManager.IsMyAlliance(_cellObj.ContextAllianceInfoCropped); }
+            get { return _cellObj != null && Game.State.AlliancesManager.IsMyAlliance(_cellObj.ContextAllianceInfoCropped); }
         }
 
         public void Init(KingdomLocation location, Lifetime lifetime)
@@ -79,7 +79,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             _location = location;
             UpdateState();
 
-            MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+            Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
             MakeBindReadyAndRebindAll();
         }
 
@@ -96,7 +96,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             // Reset first, so a cell that is no longer in the grid leaves the panel with nothing
             // to show.
             _cellObj = null;
-            var cell = MapManager.Context.CurrentKingdom.Grid.Get(_location);
+            var cell = Game.State.MapManager.Context.CurrentKingdom.Grid.Get(_location);
             if (cell != null)
             {
                 _cellObj = cell.Data;
@@ -130,7 +130,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 return;
             }
 
-            var userInAlliance = AlliancesManager.UserAllianceInfo != null;
+            var userInAlliance = Game.State.AlliancesManager.UserAllianceInfo != null;
             var haveShrineOfWar = City.BuildingContstructed(BuildingType.ShrineOfWar);
             // A target counts as allied when it has an alliance or its level is 15 or more.
             var enemyInAlliance = _cellObj.ContextAllianceInfoCropped != null || (_cellObj.ObjectLevel >= 15);
@@ -155,7 +155,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             if (_cellObj != null && _cellObj.ShouldShowCityShield)
             {
-                PopupsTemplate.ShowCantAttackShield();
+                UI.Popups.PopupsTemplate.ShowCantAttackShield();
                 return true;
             }
             return false;

@@ -17,7 +17,6 @@ using I2.Loc;
 using System.Linq;
 using MelteLio.StrategyX.Common.GD;
 using UnityEngine.UI;
-using Component = Binding.Component;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 {
@@ -163,7 +162,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 return _speedContainer == null || _currentArmyState == null || _currentArmyState.Count == 0
                     ? TimeSpan.Zero.ToTimeString()
-                    : _speedContainer.TimeRequired(MapManager.Context.User.Location, _data.Target).ToTimeString();
+                    : _speedContainer.TimeRequired(Game.State.MapManager.Context.User.Location, _data.Target).ToTimeString();
             }
         }
 
@@ -222,7 +221,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
         public int MarchSpeed
         {
-            get { return (int) _speedContainer.TimeRequired(MapManager.Context.User.Location, _data.Target).TotalSeconds; }
+            get { return (int) _speedContainer.TimeRequired(Game.State.MapManager.Context.User.Location, _data.Target).TotalSeconds; }
         }
 
         public void ChooseHero(bool choose)
@@ -276,7 +275,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             }
 
             // Refuses a new march once the active march count reaches the boost-defined maximum.
-            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.GetCurrentValue(BoostKind.MaxMarches) <= (ulong)MapManager.Context.UserMarches.Count)
+            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.GetCurrentValue(BoostKind.MaxMarches) <= (ulong)Game.State.MapManager.Context.UserMarches.Count)
             {
                 Game.UI.OpenPopup(PopupId.OkDialogPopUp,
                     new OkContent.Data {Content = ScriptLocalization.MarchLimitReached});
@@ -424,7 +423,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 _heroInfo.ChooseStateChanged += OnChooseStateChanged;
             }
 
-            MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(Lifetime, OnCellObjChanged);
+            Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(Lifetime, OnCellObjChanged);
 
             AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.ListenBoostChange(Lifetime, OnBoostsChanged);
 
@@ -548,7 +547,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     ? null
                     : new SpeedContainer(_currentArmyState, AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag,
                         _heroInfo.IsHeroChosen, AgeOfPhoenix.Client.Assets.System.Core.Game.Data);
-                var cellObj = MapManager.Context.CurrentKingdom.Grid.Get(_data.Target);
+                var cellObj = Game.State.MapManager.Context.CurrentKingdom.Grid.Get(_data.Target);
                 _cellObj = cellObj == null ? null : cellObj.Data;
             }
             CheckAllHeadcounts();
@@ -644,7 +643,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
             // The target cell is fetched fresh so the shield decision uses the current owner and
             // march state rather than the cached _cellObj.
-            MapManager.Context.CurrentKingdom.Request.RequestCell(_data.Target)
+            Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_data.Target)
                 .Then(AlertShield);
         }
 
@@ -663,7 +662,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             switch ((KingdomCellObjectType) cell.ObjectType)
             {
                 case KingdomCellObjectType.AllianceHallConquered:
-                    isDefeat = !AlliancesManager.IsMyAlliance(cell.AllianceHallConqueror);
+                    isDefeat = !Game.State.AlliancesManager.IsMyAlliance(cell.AllianceHallConqueror);
                     break;
                 case KingdomCellObjectType.GeneratorResourceField:
                     // A resource field counts as hostile only while another march occupies it.
@@ -672,8 +671,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 case KingdomCellObjectType.City:
                     // A city is a defeat target when it belongs to another alliance, or when it is
                     // our own alliance's city but the march is a joint attack.
-                    isDefeat = !AlliancesManager.IsMyAlliance(cell.CityAllianceId) ||
-                               (AlliancesManager.IsMyAlliance(cell.CityAllianceId) &&
+                    isDefeat = !Game.State.AlliancesManager.IsMyAlliance(cell.CityAllianceId) ||
+                               (Game.State.AlliancesManager.IsMyAlliance(cell.CityAllianceId) &&
                                 (_data.Kind == MarchKind.JointAttackJoin ||
                                  _data.Kind == MarchKind.NpcJointAttack));
                     break;
@@ -683,13 +682,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                         // While a satellite is under siege, sending there counts unless our own
                         // alliance is the besieger.
                         isDefeat = cell.SatelliteData.SiegeData.BesiegerAllianceId == null ||
-                                   !cell.SatelliteData.SiegeData.BesiegerAllianceId.Equals(AlliancesManager.UserAllianceId);
+                                   !cell.SatelliteData.SiegeData.BesiegerAllianceId.Equals(Game.State.AlliancesManager.UserAllianceId);
                     }
                     else
                     {
                         // An unsieged satellite counts only when it has an owner and is not
                         // friendly.
-                        isDefeat = !SatelliteManager.IsFrendlySatellite(cell.SatelliteData) &&
+                        isDefeat = !Game.State.SatelliteManager.IsFrendlySatellite(cell.SatelliteData) &&
                                cell.SatelliteData.Owner != null;    
                     }
                     break;
@@ -718,19 +717,19 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 case MarchKind.Spy:
                     // On a tutorial target no march is sent; the tutorial is notified and a
                     // successful ack is simulated so the UI closes as usual.
-                    if (MapManager.Tutorial.CheckForTutorial(_data.Target))
+                    if (Game.State.MapManager.Tutorial.CheckForTutorial(_data.Target))
                     {
                         Game.UI.Manager.NotifyOnTutorialAction("Attack");
                         UpdateCanAttack(new BoolAck() { Result = true });
                     }
                     else
                     {
-                        MapManager.Context.UserMarches.StartMarch(_data.Kind, _currentArmyState, _data.Target,
+                        Game.State.MapManager.Context.UserMarches.StartMarch(_data.Kind, _currentArmyState, _data.Target,
                             _heroInfo.IsHeroChosen, _data.HallId).Then(UpdateCanAttack);
                     }
                     break;
                 case MarchKind.SendReinforcement:
-                    MapManager.Context.UserMarches.StartReinfocementMarsh(_currentArmyState, _data.Target,
+                    Game.State.MapManager.Context.UserMarches.StartReinfocementMarsh(_currentArmyState, _data.Target,
                         _heroInfo.IsHeroChosen, GetTargetId()).Then(UpdateCanAttack);
                     break;
                 case MarchKind.NpcJointAttack:

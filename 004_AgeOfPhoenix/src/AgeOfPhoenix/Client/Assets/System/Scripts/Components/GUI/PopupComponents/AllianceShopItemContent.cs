@@ -114,7 +114,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
 
             _title = itemId.GetLocalizedName();
 
-            var itemDescriptor = Core.Game.Data.GetShopItemById(_data.item.ItemId);
+            var itemDescriptor = Assets.System.Core.Game.Data.GetShopItemById(_data.item.ItemId);
 
             _itemCardWidget.Init(itemDescriptor, false);
             _itemCardWidget.AutoApply = false;

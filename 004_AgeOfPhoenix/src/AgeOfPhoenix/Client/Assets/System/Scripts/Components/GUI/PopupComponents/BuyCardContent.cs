@@ -28,8 +28,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
 
         void InitCard()
         {
-            var shopCardData = State.Inventory.GetEx(_data.itemKind.ToString());
-            var itemDescriptor = Core.Game.Data.GetShopItemById(shopCardData.CroppedId);
+            var shopCardData = Game.State.Inventory.GetEx(_data.itemKind.ToString());
+            var itemDescriptor = Assets.System.Core.Game.Data.GetShopItemById(shopCardData.CroppedId);
 
             _itemCardWidget.Init(itemDescriptor, true);
             _itemCardWidget.AutoApply = _data.BuyAndApply;

@@ -66,7 +66,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             {
                 // Ban and warning state feed the bindable properties, so any change in moderation
                 // status rebinds the whole tab.
-                ModerationManager.ListenOnChatStatusChanged(Lifetime, RebindAll);
+                Game.State.ModerationManager.ListenOnChatStatusChanged(Lifetime, RebindAll);
             }
 
             _infiniteScroll.RefreshContent();
@@ -76,7 +76,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             MakeBindReadyAndRebindAll();
 
             // When the rules popup is declined, OnRulesPopupResult closes every UI window.
-            if (ChatManager.CanShowRulesPopup)
+            if (Game.State.ChatManager.CanShowRulesPopup)
             {
                 UI.OpenPopup(PopupId.ChatRulesPopup,
                     new ChatRulesContent.Data
@@ -105,25 +105,25 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             // While banned, sending is disabled even when _sendEnable is true. Subclasses that
             // turn off UseBanAndWarning ignore moderation state here.
-            get { return UseBanAndWarning ? _sendEnable && !ModerationManager.IsBanned : _sendEnable; }
+            get { return UseBanAndWarning ? _sendEnable && !Game.State.ModerationManager.IsBanned : _sendEnable; }
         }
 
         [Binding.Bindable]
         private bool IsBanned
         {
-            get { return UseBanAndWarning && ModerationManager.IsBanned; }
+            get { return UseBanAndWarning && Game.State.ModerationManager.IsBanned; }
         }
 
         [Binding.Bindable]
         private string UnbanTime
         {
-            get { return string.Format(I2.Loc.ScriptLocalization.ChatModerationBan_Banner, ModerationManager.UnbanTime); }
+            get { return string.Format(I2.Loc.ScriptLocalization.ChatModerationBan_Banner, Game.State.ModerationManager.UnbanTime); }
         }
 
         [Binding.Bindable]
         private bool IsWarned
         {
-            get { return UseBanAndWarning && ModerationManager.IsWarned; }
+            get { return UseBanAndWarning && Game.State.ModerationManager.IsWarned; }
         }
 
         protected virtual bool UseBanAndWarning

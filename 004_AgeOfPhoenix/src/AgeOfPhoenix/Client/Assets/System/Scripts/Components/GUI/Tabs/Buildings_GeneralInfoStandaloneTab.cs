@@ -38,7 +38,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             UpdateItems();
 			base.ActivateCore(data);
 
-		    State.City.ListenCityCellChange(Lifetime, Update_OnCityCellChanged);
+		    Game.State.City.ListenCityCellChange(Lifetime, Update_OnCityCellChanged);
 		}
 
         protected override void OnClose()
@@ -63,7 +63,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
 
             _items.Clear();
-            List<CityCell> cityBildings = State.City.GetAllBuildings();
+            List<CityCell> cityBildings = Game.State.City.GetAllBuildings();
 
             List<BuildingType> list = new List<BuildingType>()
             {
@@ -79,7 +79,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             list.ForEach(type =>
             {
                 List<CityCell> found = cityBildings.FindAll (build => build.Building.BuildingType == type);
-                List<CityCellId> emptyCells =State.City.GetAllCellsforBuilding(type);
+                List<CityCellId> emptyCells =Game.State.City.GetAllCellsforBuilding(type);
 			
                 if(found.Count != 0 || emptyCells.Count !=0 )
                 {

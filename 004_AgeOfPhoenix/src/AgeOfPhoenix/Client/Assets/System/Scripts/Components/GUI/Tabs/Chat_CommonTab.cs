@@ -24,7 +24,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         protected override void ActivateCore(object data)
         {
 
-            State.ChatManager.CurrentActiveChat = ClientChatManager.ActiveChat.KingdomChat;
+            Game.State.ChatManager.CurrentActiveChat = ClientChatManager.ActiveChat.KingdomChat;
 
             base.ActivateCore(data);
         }
@@ -35,11 +35,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         /// </summary>
         protected override void ClearCacheIfNeeded()
         {
-            if (State.ChatManager.NeedClearCache(ClientChatManager.ActiveChat.KingdomChat))
+            if (Game.State.ChatManager.NeedClearCache(ClientChatManager.ActiveChat.KingdomChat))
             {
                 _itemsCache.Clear();
                 _lastTimeUtcTicks = 0;
-                State.ChatManager.CacheIsCleared(ClientChatManager.ActiveChat.KingdomChat);
+                Game.State.ChatManager.CacheIsCleared(ClientChatManager.ActiveChat.KingdomChat);
             }
         }
 
@@ -48,24 +48,24 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         /// </summary>
         protected override void SubscribeToChatChanged(Lifetime lifetime)
         {
-            State.ChatManager.ListenKingdomChatChange(lifetime, OnChatChanged);
-            State.ChatManager.ListenKingdomChatHistoryChange(lifetime, OnChatReceiveHistory);
+            Game.State.ChatManager.ListenKingdomChatChange(lifetime, OnChatChanged);
+            Game.State.ChatManager.ListenKingdomChatHistoryChange(lifetime, OnChatReceiveHistory);
         }
 
         protected override void LoadMoreHistory(long lastMessageTime)
         {
-            State.ChatManager.GetKingdomChatHistory(lastMessageTime);
+            Game.State.ChatManager.GetKingdomChatHistory(lastMessageTime);
         }
 
         protected override IEnumerable<ClientChatMessageEntry> GetChatMessages()
         {
-            return State.ChatManager.GetKingdomChatMessages();
+            return Game.State.ChatManager.GetKingdomChatMessages();
         }
 
         protected override UnityTools.Threading.IUnityTask<BoolAck> PostChatMessage(string message)
         {
             // Input is reset after every reply, and a failure only shows the error id.
-            return State.ChatManager.PostKingdomChatMessage(message).Then(res =>
+            return Game.State.ChatManager.PostKingdomChatMessage(message).Then(res =>
             {
                 MessageText = string.Empty;
                 _sendEnable = true;

@@ -10,7 +10,6 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     using Binding;
     using AgeOfPhoenix.Client.Assets.System.Core;
     using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-    using Core.Utils;
     using I2.Loc;
     using global::Map.Managers;
     using global::Map.Objects;

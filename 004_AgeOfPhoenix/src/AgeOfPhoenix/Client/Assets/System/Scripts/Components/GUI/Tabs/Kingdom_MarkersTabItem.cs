@@ -4,7 +4,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
     using global::System;
     using Binding;
-    using Core.Extensions;
+    using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
     using AgeOfPhoenix.Client.Assets.System.Core;
     using static AgeOfPhoenix.Client.Assets.System.Core.Game;
     using I2.Loc;

@@ -101,7 +101,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // Pages are 1-based: page 3 with 20 per page starts at 40.
             var pageStart = _currentPage * _itemsPerPage - _itemsPerPage;
 
-            ReportsManager.LoadReports(ReportsManager.ReportType.system, pageStart, requestSize).Then(o =>
+            Game.State.ReportsManager.LoadReports(ReportsManager.ReportType.system, pageStart, requestSize).Then(o =>
             {
                 _items.Clear();
 
@@ -178,7 +178,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             var reportsId = _checkedList.Select(report => (report as MelteLio.StrategyX.Common.Api.ReportWrapperWithId).ReportId)
                 .ToList();
 
-            ReportsManager
+            Game.State.ReportsManager
                 .DeleteReports(reportsId, ReportsManager.ReportType.system)
                 .Then(ack =>
                     {
@@ -215,7 +215,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         /// </summary>
         public void RemoveCurrentReport()
         {
-            ReportsManager.DeleteReport(_storedReport);
+            Game.State.ReportsManager.DeleteReport(_storedReport);
 
             if (_currentActiveItemIndex > 0 )
             {

@@ -38,7 +38,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             {
                 ShowBottomPanel = false;
 
-                ReportsManager.ClearCache(ReportsManager.ReportType.system);
+                Game.State.ReportsManager.ClearCache(ReportsManager.ReportType.system);
 
                 _checkedList.Clear();
 
@@ -51,8 +51,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             }
 
             // Listeners are tied to Lifetime so they stop when the tab's lifetime ends.
-            ReportsManager.ListenUnreadReportsChanged(Lifetime, OnUnreadReportChanged);
-            ReportsManager.ListenNewReportAdded(Lifetime, OnReportsChanged);
+            Game.State.ReportsManager.ListenUnreadReportsChanged(Lifetime, OnUnreadReportChanged);
+            Game.State.ReportsManager.ListenNewReportAdded(Lifetime, OnReportsChanged);
 
             base.ActivateCore(data);
         }
@@ -69,7 +69,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public override uint GetNotificationsCount()
         {
-            return ReportsManager.UnreadSystemReports;
+            return Game.State.ReportsManager.UnreadSystemReports;
         }
 
         public override void RequestData()
@@ -77,7 +77,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             var requestSize = _itemsPerPage;
             var pageStart = _currentPage * _itemsPerPage - _itemsPerPage;
 
-            ReportsManager.LoadReports(ReportsManager.ReportType.system, pageStart, requestSize).Then(o =>
+            Game.State.ReportsManager.LoadReports(ReportsManager.ReportType.system, pageStart, requestSize).Then(o =>
             {
                 _items.Clear();
 
@@ -212,7 +212,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
             if (reportsId.Count > 0)
             {
-                ReportsManager.MarkReportsAsRead(reportsId).Then(ack =>
+                Game.State.ReportsManager.MarkReportsAsRead(reportsId).Then(ack =>
                 {
                     if (ack.Result)
                     {
@@ -231,7 +231,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             var reportsId = _checkedList.Select(report => (report as ReportWrapperWithId).ReportId)
                 .ToList();
 
-            ReportsManager
+            Game.State.ReportsManager
                 .DeleteReports(reportsId, ReportsManager.ReportType.system)
                 .Then(ack =>
                     {

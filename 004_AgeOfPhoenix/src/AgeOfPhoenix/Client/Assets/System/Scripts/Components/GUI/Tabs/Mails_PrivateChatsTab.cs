@@ -27,7 +27,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             {
                 // Items is rebuilt from the manager each time it is read; an empty list also
                 // clears the standalone contacts tab.
-                var chatList = isFavorites ? MailContactsManager.GetFavorites : MailContactsManager.GetConversations;
+                var chatList = isFavorites ? Game.State.MailContactsManager.GetFavorites : Game.State.MailContactsManager.GetConversations;
 
                 if  (chatList.Count() == 0)
                     UI.GetTab<MailContactsTab>(WindowId.Mail, (int) MailTabs.Standalone).ClearContent();
@@ -44,8 +44,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         protected override void ActivateCore(object data)
         {
-            MailContactsManager.ListenPrivateChatCahnged(Lifetime, OnPrivateChatChanged);
-            MailContactsManager.ListenPrivateMessageChanged(Lifetime, OnPrivateMessageChanged);
+            Game.State.MailContactsManager.ListenPrivateChatCahnged(Lifetime, OnPrivateChatChanged);
+            Game.State.MailContactsManager.ListenPrivateMessageChanged(Lifetime, OnPrivateMessageChanged);
 
             base.ActivateCore(data);
 
@@ -57,7 +57,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             // Sums unread messages across all private chats, favourites included, whichever list
             // is shown.
-            return (uint)MailContactsManager.GetPrivateChats.Sum(chat => chat.UnreadMessages);
+            return (uint)Game.State.MailContactsManager.GetPrivateChats.Sum(chat => chat.UnreadMessages);
         }
 
         private void OnPrivateMessageChanged(UserId userId, PrivateMailEntry chat)
@@ -87,7 +87,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             if (ids.Count == 0)
                 return;
 
-            MailContactsManager.RemovePrivateChats(ids).Then(ack =>
+            Game.State.MailContactsManager.RemovePrivateChats(ids).Then(ack =>
             {
                 // Clears and rebinds once the server replies, without checking ack.Result.
                 _currentActiveItem = null;
@@ -97,7 +97,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         protected override void RemoveItem(UserId responderId)
         {
-            MailContactsManager.RemovePrivateChat(responderId).Then(ack =>
+            Game.State.MailContactsManager.RemovePrivateChat(responderId).Then(ack =>
             {
                 ShowControlPanel = CheckedAny;
                 RaisePropertyChanged("ShowControlPanel");
@@ -111,7 +111,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             if (ids.Count == 0)
                 return;
 
-            MailContactsManager.MarkPrivateChatsAsRead(ids).Then(ack =>
+            Game.State.MailContactsManager.MarkPrivateChatsAsRead(ids).Then(ack =>
             {
                 if (ack.Result)
                 {
@@ -130,7 +130,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         protected override void MarkAsRead(UserId responderId)
         {
-            MailContactsManager.MarkPrivateChatAsRead(responderId).Then(ack =>
+            Game.State.MailContactsManager.MarkPrivateChatAsRead(responderId).Then(ack =>
             {
                 ShowControlPanel = CheckedAny;
                 RaisePropertyChanged("ShowControlPanel");

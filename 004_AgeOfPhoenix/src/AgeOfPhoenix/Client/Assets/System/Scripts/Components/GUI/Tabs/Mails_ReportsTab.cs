@@ -13,13 +13,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         [Bindable]
         public override Collection Items
         {
-            get { return new Collection(ReportsManager.PersonalReportsCache); }
+            get { return new Collection(Game.State.ReportsManager.PersonalReportsCache); }
         }
 
         protected override void ActivateCore(object data)
         {
-            ReportsManager.ListenUnreadReportsChanged(Lifetime, OnUnreadReportChanged);
-            ReportsManager.ListenNewReportAdded(Lifetime, OnReportsChanged);
+            Game.State.ReportsManager.ListenUnreadReportsChanged(Lifetime, OnUnreadReportChanged);
+            Game.State.ReportsManager.ListenNewReportAdded(Lifetime, OnReportsChanged);
 
             base.ActivateCore(data);
 
@@ -27,7 +27,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // later opens keep the pages already loaded.
             if (IsFirstTimeOpened)
             {
-                ReportsManager.ClearCache(ReportsManager.ReportType.normal);
+                Game.State.ReportsManager.ClearCache(ReportsManager.ReportType.normal);
 
                 CurrentPage = 1;
 
@@ -45,7 +45,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         protected override void RemoveItem(ulong reportId)
         {
-            ReportsManager.DeleteReport(GetReportById(reportId)).Then(ack => 
+            Game.State.ReportsManager.DeleteReport(GetReportById(reportId)).Then(ack => 
             {
                 ShowControlPanel = CheckedAny;
                 RaisePropertyChanged("ShowControlPanel");
@@ -54,7 +54,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         protected override void MarkAsRead(ulong reportId)
         {
-            ReportsManager.MarkAsRead(GetReportById(reportId)).Then(ack => 
+            Game.State.ReportsManager.MarkAsRead(GetReportById(reportId)).Then(ack => 
             {
                 ShowControlPanel = CheckedAny;
                 RaisePropertyChanged("ShowControlPanel");
@@ -63,7 +63,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public override uint GetNotificationsCount()
         {
-            return ReportsManager.UnreadReports;
+            return Game.State.ReportsManager.UnreadReports;
         }
 
 
@@ -75,7 +75,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         private ReportWrapperWithId GetReportById(ulong id)
         {
             // Returns null if the report is no longer in the personal cache.
-            return ReportsManager.PersonalReportsCache.Find(r => r.ReportId == id);
+            return Game.State.ReportsManager.PersonalReportsCache.Find(r => r.ReportId == id);
         }
 
         private void OnReportsChanged(ulong reportId, ReportsManager.ReportType type)
@@ -94,7 +94,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // Pages are 1-based: page 2 with 10 per page starts at 10.
             var pageStart = CurrentPage * ItemsPerPage - ItemsPerPage;
 
-            ReportsManager.LoadReports(ReportsManager.ReportType.normal, pageStart, requestSize).Then(o =>
+            Game.State.ReportsManager.LoadReports(ReportsManager.ReportType.normal, pageStart, requestSize).Then(o =>
             {
                 RebindAll();
                 SetLoaderState(o.HasMore);

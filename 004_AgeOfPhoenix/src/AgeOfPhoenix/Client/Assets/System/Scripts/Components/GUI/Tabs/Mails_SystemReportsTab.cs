@@ -20,7 +20,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             {
                 // This wraps the shared cache on each read; loaded pages show up here without any
                 // copy being kept in the tab.
-                return new Collection(ReportsManager.SystemReportsCache);
+                return new Collection(Game.State.ReportsManager.SystemReportsCache);
             }
         }
 
@@ -29,15 +29,15 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             // Both listeners are tied to Lifetime, so they stop when the tab deactivates, and they
             // are re-registered on every activation.
-            ReportsManager.ListenUnreadReportsChanged(Lifetime, OnUnreadReportChanged);
-            ReportsManager.ListenNewReportAdded(Lifetime, OnReportsChanged);
+            Game.State.ReportsManager.ListenUnreadReportsChanged(Lifetime, OnUnreadReportChanged);
+            Game.State.ReportsManager.ListenNewReportAdded(Lifetime, OnReportsChanged);
             base.ActivateCore(data);
 
             // The cache is cleared and paging restarts only on the first open; later activations
             // keep the pages already loaded.
             if (IsFirstTimeOpened)
             {
-                ReportsManager.ClearCache(ReportsManager.ReportType.system);
+                Game.State.ReportsManager.ClearCache(ReportsManager.ReportType.system);
                 CurrentPage = 1; // page count starts at 1.
                 InitLoader();
                 LoadNextPage();
@@ -55,17 +55,17 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             // After the delete is acknowledged, the control panel is shown only while some item is
             // still checked.
-            ReportsManager.DeleteReport(GetReportById(reportId)).Then(ack => { ShowControlPanel = CheckedAny; RaisePropertyChanged("ShowControlPanel"); });
+            Game.State.ReportsManager.DeleteReport(GetReportById(reportId)).Then(ack => { ShowControlPanel = CheckedAny; RaisePropertyChanged("ShowControlPanel"); });
         }
 
         protected override void MarkAsRead(ulong reportId)
         {
-            ReportsManager.MarkAsRead(GetReportById(reportId)).Then(ack => { ShowControlPanel = CheckedAny; RaisePropertyChanged("ShowControlPanel"); });
+            Game.State.ReportsManager.MarkAsRead(GetReportById(reportId)).Then(ack => { ShowControlPanel = CheckedAny; RaisePropertyChanged("ShowControlPanel"); });
         }
 
         public override uint GetNotificationsCount()
         {
-            return ReportsManager.UnreadSystemReports;
+            return Game.State.ReportsManager.UnreadSystemReports;
         }
 
         private void OnUnreadReportChanged()
@@ -86,7 +86,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         private ReportWrapperWithId GetReportById(ulong id)
         {
-            return ReportsManager.SystemReportsCache.Find(r => r.ReportId == id);
+            return Game.State.ReportsManager.SystemReportsCache.Find(r => r.ReportId == id);
         }
 
         public override void SetupItem(GameObject obj, object data, bool isNew)
@@ -118,7 +118,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // Pages are 1-based, so page 1 starts at offset 0; with 20 items per page, page 3
             // gives offset 40.
             var offset = CurrentPage * ItemsPerPage - ItemsPerPage;
-            ReportsManager.LoadReports(ReportsManager.ReportType.system, offset, count).Then(o =>
+            Game.State.ReportsManager.LoadReports(ReportsManager.ReportType.system, offset, count).Then(o =>
             {
                 RebindAll();
                 SetLoaderState(o.HasMore);

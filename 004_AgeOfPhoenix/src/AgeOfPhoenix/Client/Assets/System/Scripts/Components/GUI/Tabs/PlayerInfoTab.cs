@@ -60,7 +60,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         [Binding.Bindable]
         public bool ShowInviteToAllianceButton {
             get {
-                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InviteUser) && !Game.State.AlliancesManager.IsMyAlliance( _userStats.UserInfo.AllianceInfo ) && _userStats.UserInfo.KingdomId == StartUserInfo.KingdomId;
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InviteUser) && !Game.State.AlliancesManager.IsMyAlliance( _userStats.UserInfo.AllianceInfo ) && _userStats.UserInfo.KingdomId == Game.State.StartUserInfo.KingdomId;
             }
         }
 
@@ -70,14 +70,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         [Binding.Bindable]
         public bool ShowBottomButtons {
             get {
-                return !StartUserInfo.UserId.Equals( _userId );
+                return !Game.State.StartUserInfo.UserId.Equals( _userId );
             }
         }
 
         [Binding.Bindable]
         public bool IsUserBanned
         {
-            get { return _userId != null && MailContactsManager.IsUserBanned(_userId); }
+            get { return _userId != null && Game.State.MailContactsManager.IsUserBanned(_userId); }
         }
 
         public void Open(UserId userId) {
@@ -173,7 +173,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public void UnBlockPlayer()
         {
-            MailContactsManager.UnbanUser(_userId)
+            Game.State.MailContactsManager.UnbanUser(_userId)
             .Then(
                 ack => {
                     RaisePropertyChanged("IsUserBanned");

@@ -235,7 +235,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
 			// Null when there is no report; TotalItemsCount would then throw, so these bindings
 			// assume a report is set.
-			get { return _report == null ? null : ReportsManager.PersonalReportsCache; }
+			get { return _report == null ? null : Game.State.ReportsManager.PersonalReportsCache; }
 		}
 
 		private bool IsWinnerMeOrSameAlliance
@@ -256,7 +256,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
 			Setup();
 			// Rebinds on every new report so the counts and paging flags follow the cache.
-			ReportsManager.ListenNewReportAdded(Lifetime, OnReportChanged_RebindAll);
+			Game.State.ReportsManager.ListenNewReportAdded(Lifetime, OnReportChanged_RebindAll);
 			MakeBindReadyAndRebindAll();
 		}
 
@@ -264,7 +264,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
 			// Opening or paging to a report marks it read.
 			if (!_report.IsRead)
-				ReportsManager.MarkAsRead(_report);
+				Game.State.ReportsManager.MarkAsRead(_report);
 
 			if (!Game.IsPCVersion)
 			{
@@ -319,7 +319,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		public void Remove()
 		{
 			// Deletes the report, then leaves the window rather than moving to a neighbour.
-			ReportsManager.DeleteReport(_report);
+			Game.State.ReportsManager.DeleteReport(_report);
 			Game.UI.Manager.Back(true);
 		}
 

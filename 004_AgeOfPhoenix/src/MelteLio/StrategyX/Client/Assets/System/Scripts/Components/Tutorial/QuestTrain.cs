@@ -75,7 +75,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
             if (obj is BuildingComponent)
             {
-                if ((BuildingComponent)obj == CityRoot.GetBuildingComponent(cell.Id))
+                if ((BuildingComponent)obj == Game.CityRoot.GetBuildingComponent(cell.Id))
                 {
                     return;
                 }

@@ -140,7 +140,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                 // then back through the UI camera.
                 if (Manager.CurrentState == GameState.City)
                 {
-                    var screenPos = CityRoot.Viewport.Camera.WorldToScreenPoint(_target.position);
+                    var screenPos = Game.CityRoot.Viewport.Camera.WorldToScreenPoint(_target.position);
                     arrowPosition = UI.Camera.ScreenToWorldPoint(screenPos);
                     _arrowObject.transform.position = arrowPosition;
                 }

@@ -22,7 +22,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 
         public ClientChatModerationManager(Lifetime lifetime)
         {
-            Lifetime = lifetime;
+            dao = lifetime;
             _bannedUserList = new List<UserWithName>();
             _chatStatusChanged = new Signal(lifetime);
             _chatUserBanned = new Signal<UserWithName>(lifetime);

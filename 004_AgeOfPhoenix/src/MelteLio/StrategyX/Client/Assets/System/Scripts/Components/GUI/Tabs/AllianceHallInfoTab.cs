@@ -76,7 +76,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 			if (_ahInfoCropped.AllianceInfoCropped != null)
 				_allianceBannerWidget.SetBannerClickable(_ahInfoCropped.AllianceInfoCropped.AllianceId);
 
-			AllianceHallManager.SubscribeOnAHCaptured(Lifetime, OnAhCaptured);
+			Game.State.AllianceHallManager.SubscribeOnAHCaptured(Lifetime, OnAhCaptured);
 			
 			MakeBindReadyAndRebindAll();
 		}
@@ -85,7 +85,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
 			// Reacts only to captures of this hall by another alliance; a capture by the player's
 			// own alliance is ignored.
-			if (!Equals(_ahInfoCropped.HallId, hallId) || AlliancesManager.IsMyAlliance(_ahInfoCropped.CapturedBy))
+			if (!Equals(_ahInfoCropped.HallId, hallId) || Game.State.AlliancesManager.IsMyAlliance(_ahInfoCropped.CapturedBy))
 				return;
 
 			_ahInfoCropped.ShowInfo();

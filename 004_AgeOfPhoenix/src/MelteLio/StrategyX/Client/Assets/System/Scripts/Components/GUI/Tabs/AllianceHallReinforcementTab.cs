@@ -56,7 +56,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		[Bindable]
 		private bool ShowSendReinforcement
 		{
-			get { return !AllianceHallManager.ShieldIsUp(_info.HallId); }
+			get { return !Game.State.AllianceHallManager.ShieldIsUp(_info.HallId); }
 		}
 
 		#endregion
@@ -64,19 +64,19 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		protected override void ActivateCore(object data)
 		{
 			var info = (AllianceHallInfoCropped)data;
-			_info = AllianceHallManager.GetAllianceHallInfo(info.HallId);
+			_info = Game.State.AllianceHallManager.GetAllianceHallInfo(info.HallId);
 			ParentWindow.SetLocalizedTitle(info.GetLocalizedName());
 
-			AllianceHallManager.SubscribeOnAHCaptured(Lifetime, OnAhCaptured);
-			AllianceHallManager.SubscribeOnAHReinforcementsChanged(Lifetime,
+			Game.State.AllianceHallManager.SubscribeOnAHCaptured(Lifetime, OnAhCaptured);
+			Game.State.AllianceHallManager.SubscribeOnAHReinforcementsChanged(Lifetime,
 				(id, list) => { UpdateReinforcements(); });
 
 			// A null list means nothing is cached yet, so a fetch is requested and the
 			// reinforcements-changed subscription above fills the list when it arrives; it must be
 			// subscribed before this call.
-			if (AllianceHallManager.GetAllianceHallReinforcements(_info.Info.HallId) == null)
+			if (Game.State.AllianceHallManager.GetAllianceHallReinforcements(_info.Info.HallId) == null)
 			{
-				AllianceHallManager.UpdateAHReinforcement(_info.Info.HallId);
+				Game.State.AllianceHallManager.UpdateAHReinforcement(_info.Info.HallId);
 			}
 			else
 			{
@@ -105,7 +105,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 		private void UpdateReinforcements()
 		{
-			_items = AllianceHallManager.GetAllianceHallReinforcements(_info.Info.HallId);
+			_items = Game.State.AllianceHallManager.GetAllianceHallReinforcements(_info.Info.HallId);
 			FillInfo();
 
 			// Reset before summing, since this runs again on every reinforcement change and would
@@ -122,7 +122,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		public override bool AvailableToShow(object data)
 		{
 			var info = (AllianceHallInfoCropped)data;
-			return AlliancesManager.IsMyAlliance(info.CapturedBy);
+			return Game.State.AlliancesManager.IsMyAlliance(info.CapturedBy);
 		}
 
 		private void OnAhCaptured(AllianceHallId hallId)
@@ -130,7 +130,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 			// Reacts only to this hall and only once it is held by another alliance, switching to
 			// the plain hall info view.
 			if (object.Equals(_info.Info.HallId, hallId)
-				&& !AlliancesManager.IsMyAlliance(_info.Info.CapturedBy))
+				&& !Game.State.AlliancesManager.IsMyAlliance(_info.Info.CapturedBy))
 			{
 				_info.Info.ShowInfo();
 			}

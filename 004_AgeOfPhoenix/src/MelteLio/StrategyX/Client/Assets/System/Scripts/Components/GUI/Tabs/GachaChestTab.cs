@@ -56,7 +56,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GachaChestManager.TimeToNewFreeChest;
+                return Game.State.GachaChestManager.TimeToNewFreeChest;
             }
         }
 
@@ -65,7 +65,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GachaChestManager.CostForOpenGachaChest.ToString();
+                return Game.State.GachaChestManager.CostForOpenGachaChest.ToString();
             }
         }
 
@@ -74,7 +74,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GachaChestManager.CurrentGachaState;
+                return Game.State.GachaChestManager.CurrentGachaState;
             }
         }
 
@@ -93,7 +93,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             InitTableRoomRenderTexture();
 
             //Listen all updats in the tab
-            GachaChestManager.ListenGachaChestStateChanged(Lifetime, delegate ()
+            Game.State.GachaChestManager.ListenGachaChestStateChanged(Lifetime, delegate ()
             {
                 OnGachaChestStateChanged();
             });
@@ -115,8 +115,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             RefreshTopActiveChest();
             // ChansesForCurrentSpin is read on every state change, so the meter follows the
             // current spin.
-            _rarityBar.Init(GachaChestManager.ChansesForCurrentSpin);
-            switch (GachaChestManager.CurrentGachaState)
+            _rarityBar.Init(Game.State.GachaChestManager.ChansesForCurrentSpin);
+            switch (Game.State.GachaChestManager.CurrentGachaState)
             {
                 case GachaState.CanBuyForFree:
                 case GachaState.CanBuyForGold:
@@ -166,7 +166,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             // Spins count from 1, so spin 1 lights chest index 0. Index is capped at 9, so from
             // spin 10 on, the tenth chest stays highlighted. Chests at or before it are white,
             // later ones grey.
-            var index = Mathf.Min(9, GachaChestManager.CurrentSpin - 1);
+            var index = Mathf.Min(9, Game.State.GachaChestManager.CurrentSpin - 1);
             for (var i = 0; i < _chests.Count; i++)
             {
                 _chests[i].MakeBindUnready();
@@ -178,17 +178,17 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         private void OnBuyChest(bool isInit = false)
         {
-            SetArrow(GachaChestManager.CurrentLootRarity, isInit);
+            SetArrow(Game.State.GachaChestManager.CurrentLootRarity, isInit);
 
             // Category tiles appear one at a time, 0.15 s apart, while the chest plays its buy
             // animation.
             StartCoroutine(FillChestCategories());
-            _chestController.BuyChect(GachaChestManager.CurrentLootRarity);
+            _chestController.BuyChect(Game.State.GachaChestManager.CurrentLootRarity);
         }
 
         private void OnOpenChest(bool isInit = false)
         {
-            SetArrow(GachaChestManager.CurrentLootRarity, isInit);
+            SetArrow(Game.State.GachaChestManager.CurrentLootRarity, isInit);
 
             _chestController.OpenChest();
             StartCoroutine(FillChestLoot());
@@ -237,11 +237,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             // so the loot must not have more items than there are containers.
             CheckEnabledContainersCount();
 
-            foreach (var item in GachaChestManager.CurrentLoot.Items)
+            foreach (var item in Game.State.GachaChestManager.CurrentLoot.Items)
             {
                 // IndexOf returns the first match, so if an item occurs twice in the loot, both
                 // copies go to the slot of the first one.
-                var index = GachaChestManager.CurrentLoot.Items.IndexOf(item);
+                var index = Game.State.GachaChestManager.CurrentLoot.Items.IndexOf(item);
                 InstatiateCategory(item, index);
                 yield return new WaitForSeconds(0.15f);
             }
@@ -260,9 +260,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             CheckEnabledContainersCount();
 
-            foreach (var item in GachaChestManager.CurrentLoot.Items)
+            foreach (var item in Game.State.GachaChestManager.CurrentLoot.Items)
             {
-                var index = GachaChestManager.CurrentLoot.Items.IndexOf(item);
+                var index = Game.State.GachaChestManager.CurrentLoot.Items.IndexOf(item);
                 InstatiateItem(item, index);
                 // Pitch rises 0.1 per reward, for example 1.0, 1.1, 1.2 for three items.
                 Audio.Play(AudioId.Gold).SetPitch(1f + index * 0.1f);
@@ -274,7 +274,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             for (int i = 0; i < _rewardContainers.Count; i++)
             {
-                _rewardContainers[i].gameObject.SetActive(i < GachaChestManager.CurrentLoot.Items.Count);
+                _rewardContainers[i].gameObject.SetActive(i < Game.State.GachaChestManager.CurrentLoot.Items.Count);
             }
         }
 
@@ -288,7 +288,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             }
 
             // Instatiate new
-            var prefab = GachaChestManager.IsOpened ? _rewardItemPrefab : _rewardItemPrefabNoRarity;
+            var prefab = Game.State.GachaChestManager.IsOpened ? _rewardItemPrefab : _rewardItemPrefabNoRarity;
             var reward = (GenericItemWidget)Instantiate(prefab, _rewardContainers[index], false);
             reward.Init(item, false);
             reward.Click += delegate
@@ -309,7 +309,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public void OnFreeButtonClick()
         {
-            GachaChestManager.BuyGachaChest();
+            Game.State.GachaChestManager.BuyGachaChest();
             // The button is locked for 1 s after each press so the request cannot be sent twice.
             // The manager's state change then drives the animation.
             ButtonIsActive = false;
@@ -323,7 +323,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public void OnBuyButtonClick()
         {
-            GachaChestManager.BuyGachaChest();
+            Game.State.GachaChestManager.BuyGachaChest();
             ButtonIsActive = false;
             RaisePropertyChanged("ButtonIsActive");
             Timeline.AddAction(new Action(delegate
@@ -335,7 +335,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public void OnOpenButtonClick()
         {
-            GachaChestManager.OpenGachaChest();
+            Game.State.GachaChestManager.OpenGachaChest();
             ButtonIsActive = false;
             RaisePropertyChanged("ButtonIsActive");
             Timeline.AddAction(new Action(delegate
@@ -354,7 +354,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             RaisePropertyChanged("ButtonIsActive");
             Timeline.AddAction(new Action(delegate
             {
-                GachaChestManager.ClaimGachaChest();
+                Game.State.GachaChestManager.ClaimGachaChest();
             }), 1f, float.NaN);
             Timeline.AddAction(new Action(delegate
             {

@@ -33,14 +33,14 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 			{
                 // The empty message shows only when there are no owned satellites and the lost
                 // list is empty or not yet loaded.
-                return SatelliteManager.UserSatellites.Count <= 0 && (_lostSatelliteDatas == null || !(_lostSatelliteDatas.Count > 0));
+                return Game.State.SatelliteManager.UserSatellites.Count <= 0 && (_lostSatelliteDatas == null || !(_lostSatelliteDatas.Count > 0));
             }
 		}
 
 		[Bindable]
 		private bool ShowUserSatellites
 		{
-			get { return SatelliteManager.UserSatellites.Count > 0; }
+			get { return Game.State.SatelliteManager.UserSatellites.Count > 0; }
 		}
 
 		[Bindable]
@@ -87,17 +87,17 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 			ClearContainer(_satellitesContainer);
             ClearContainer(_satellitesRebelledContainer);
 
-			SetState(SatelliteManager.UserSatellites);
+			SetState(Game.State.SatelliteManager.UserSatellites);
 			
-            SatelliteManager.SubscribeOnSatelliteChanged(Lifetime, OnSatelliteChanged);
+            Game.State.SatelliteManager.SubscribeOnSatelliteChanged(Lifetime, OnSatelliteChanged);
 			
-            SatelliteManager.SubscribeOnSatelliteLosted(Lifetime, OnSatelliteLosted);
+            Game.State.SatelliteManager.SubscribeOnSatelliteLosted(Lifetime, OnSatelliteLosted);
 			
-            SatelliteManager.SubscribeOnSatelliteAdded(Lifetime, OnSatelliteAdded);
+            Game.State.SatelliteManager.SubscribeOnSatelliteAdded(Lifetime, OnSatelliteAdded);
 
-			BoostsBag.ListenBoostChange(Lifetime, list => { _satelliteItemList.ForEach(s => s.Rebind()); });
+			Game.State.BoostsBag.ListenBoostChange(Lifetime, list => { _satelliteItemList.ForEach(s => s.Rebind()); });
 
-			MapManager.Context.UserMarches.SubscribeOnChanged(Lifetime, OnMarchUpdated);
+			Game.State.MapManager.Context.UserMarches.SubscribeOnChanged(Lifetime, OnMarchUpdated);
 		}
 
         private void OnMarchUpdated(MarchInfo data)
@@ -127,7 +127,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
             // The lost list arrives asynchronously; the container is cleared inside the callback
             // so overlapping requests do not duplicate rows.
-            GetLostSatellites(Void.Instance).Then(list => {
+            Rpc.GetLostSatellites(Void.Instance).Then(list => {
                 ClearContainer(_satellitesRebelledContainer);
                 _lostSatelliteDatas = list.Data;
                 RebindAll();
@@ -174,22 +174,22 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 		public void CollectAll()
 		{
-            SatelliteManager.UserSatellites.ForEach(s =>
+            Game.State.SatelliteManager.UserSatellites.ForEach(s =>
             {
                 // A claim is sent for every owned satellite, including those with nothing to
                 // collect.
-                ClaimSatelliteGold(new SatelliteId { Id = s.SatelliteId });
+                Rpc.ClaimSatelliteGold(new SatelliteId { Id = s.SatelliteId });
             });
 		}
 
 		public void CompleteActions()
 		{
-            SatelliteManager.UserSatellites.ForEach(s =>
+            Game.State.SatelliteManager.UserSatellites.ForEach(s =>
             {
                 // The flag is cleared once per satellite before its request; any failing response
                 // sets it again, so a single failure keeps the button gray.
                 _hasUnavailableEvents = false;
-                ResolveSatelliteCheck(new SatelliteCheckResponse
+                Rpc.ResolveSatelliteCheck(new SatelliteCheckResponse
                 {
                     SatelliteId = s.SatelliteId,
                     Code = SatelliteCheckResponseCode.Resolve
@@ -237,12 +237,12 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		public override uint GetCompletedNotificationsCount()
 		{
 			// Notification counts come from the campaign quests, not from the satellites.
-			return (uint) CampaignManager.GetCompletedQuestsCount();
+			return (uint) Game.State.CampaignManager.GetCompletedQuestsCount();
 		}
 
 		public override uint GetNotificationsCount()
 		{
-			return (uint) CampaignManager.GetActiveQuestsCount();
+			return (uint) Game.State.CampaignManager.GetActiveQuestsCount();
 		}
 	}
 }

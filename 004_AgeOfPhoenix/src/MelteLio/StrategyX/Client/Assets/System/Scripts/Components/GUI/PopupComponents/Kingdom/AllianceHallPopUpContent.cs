@@ -34,13 +34,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                 // Checked in priority order: with no shield event on the calendar the state is
                 // EmptyEvent even for a shielded or own hall; only then shield, membership and
                 // ownership are tested.
-                if (EventsCalendarManager.GetShieldEvent() == null)
+                if (Game.State.EventsCalendarManager.GetShieldEvent() == null)
                     return ButtonsState.EmptyEvent;
-                if (AllianceHallManager.ShieldIsUp(_info.HallId))
+                if (Game.State.AllianceHallManager.ShieldIsUp(_info.HallId))
                     return ButtonsState.ActiveShield;
-                if (AlliancesManager.UserAllianceInfo == null)
+                if (Game.State.AlliancesManager.UserAllianceInfo == null)
                     return ButtonsState.NotInAlliance;
-                if (AlliancesManager.IsMyAlliance(_info.AllianceInfoCropped))
+                if (Game.State.AlliancesManager.IsMyAlliance(_info.AllianceInfoCropped))
                     return ButtonsState.IsMyHall;
                 return ButtonsState.CanAttack;
             }
@@ -83,13 +83,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         [Bindable]
         private bool IsCapturedByMyAlliance
         {
-            get {return AlliancesManager.IsMyAlliance(_info.AllianceInfoCropped);}
+            get {return Game.State.AlliancesManager.IsMyAlliance(_info.AllianceInfoCropped);}
         }
 
         [Bindable]
         private bool InAlliance
         {
-            get { return AlliancesManager.UserAllianceInfo != null; }
+            get { return Game.State.AlliancesManager.UserAllianceInfo != null; }
         }
 
         [Bindable]
@@ -146,29 +146,29 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                 MultiplyMode = true;
                 // Moving forward through the UI history starts on hall 4; coming back keeps the
                 // tab that was already selected.
-                if(UI.Manager.GetHistoryDirection()== DeploymentDirection.Forward)
+                if(UI.Manager.GetHistoryDirection()== UIHistoryMoveDirection.Forward)
                     _selectedHall = 4;
                 // Find returns null when no hall has this id, and Init then fails on info.Info, so
                 // every tab index must match an existing hall id.
-                Init(AllianceHallManager.AllianceHalls.Find(item => item.Info.HallId.Id == _selectedHall));
+                Init(Game.State.AllianceHallManager.AllianceHalls.Find(item => item.Info.HallId.Id == _selectedHall));
             }
             else
             {
                 MultiplyMode = false;
                 var newHall = data as AllianceHallId;
-                Init(AllianceHallManager.GetAllianceHallInfo(newHall));
+                Init(Game.State.AllianceHallManager.GetAllianceHallInfo(newHall));
             }
             // These subscriptions end with LifetimeDefinition.Lifetime, so a later Show does not
             // keep earlier handlers alive past that lifetime.
-            AllianceHallManager.SubscribeOnAHCaptured(LifetimeDefinition.Lifetime, pos =>
+            Game.State.AllianceHallManager.SubscribeOnAHCaptured(LifetimeDefinition.Lifetime, pos =>
             {
                 MakeBindReadyAndRebindAll();
             });
-            AllianceHallManager.SubscribeOnAHStatesChanged(LifetimeDefinition.Lifetime, state =>
+            Game.State.AllianceHallManager.SubscribeOnAHStatesChanged(LifetimeDefinition.Lifetime, state =>
             {
                 CheckAHState();
             });
-            EventsCalendarManager.ListenEventsCalendarChanged(LifetimeDefinition.Lifetime, CheckAHState);
+            Game.State.EventsCalendarManager.ListenEventsCalendarChanged(LifetimeDefinition.Lifetime, CheckAHState);
             // Bindings are made ready and rebound only after base.Show, once _info is set by Init.
             base.Show(data);
             MakeBindReadyAndRebindAll();
@@ -189,7 +189,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         {
             // The shield event is read again on each state change, so ShieldTimer follows calendar
             // updates.
-            _calendarEvent = EventsCalendarManager.GetShieldEvent();
+            _calendarEvent = Game.State.EventsCalendarManager.GetShieldEvent();
             RebindAll();
         }
 
@@ -203,7 +203,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         /// </summary>
         private void SetActiveTab()
         {
-            Init(AllianceHallManager.AllianceHalls.Find(item => item.Info.HallId.Id == _selectedHall));
+            Init(Game.State.AllianceHallManager.AllianceHalls.Find(item => item.Info.HallId.Id == _selectedHall));
             MakeBindReadyAndRebindAll();
         }
         public void ShowAllianceHallInfo()
@@ -224,8 +224,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         {
             // All three conditions are computed up front so the refusal popup can show each one
             // that failed.
-            var userInAlliance = AlliancesManager.UserAllianceInfo != null;
-            var haveShrineOfWar = City.BuildingContstructed(BuildingType.ShrineOfWar);
+            var userInAlliance = Game.State.AlliancesManager.UserAllianceInfo != null;
+            var haveShrineOfWar = Game.State.City.BuildingContstructed(BuildingType.ShrineOfWar);
             var hasRights = AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.AllianceHallOnslaught);
 
             if (userInAlliance && haveShrineOfWar && hasRights)

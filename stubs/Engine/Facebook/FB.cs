@@ -1,0 +1,142 @@
+// Stand-in for the Facebook SDK for Unity (Facebook.Unity.FB). Init succeeds and calls back, but nobody is ever
+// signed in: login answers cancelled, Graph API calls answer with an error, and purchases are recorded nowhere.
+using System;
+using System.Collections.Generic;
+
+namespace Facebook.Unity
+{
+    public delegate void InitDelegate();
+
+    public delegate void HideUnityDelegate(bool isUnityShown);
+
+    public delegate void FacebookDelegate<T>(T result) where T : IResult;
+
+    /// <summary>
+    /// HTTP verbs of Graph API calls.
+    /// </summary>
+    public enum HttpMethod
+    {
+        GET
+    }
+
+    /// <summary>
+    /// The Facebook SDK entry point.
+    /// </summary>
+    public static class FB
+    {
+        private const string NotLoggedIn = "Not logged in to Facebook.";
+
+        public static bool IsInitialized { get; private set; }
+
+        public static bool IsLoggedIn
+        {
+            get { return false; }
+        }
+
+        public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
+        {
+            IsInitialized = true;
+            if (onInitComplete != null)
+            {
+                onInitComplete();
+            }
+        }
+
+        public static void ActivateApp()
+        {
+        }
+
+        public static void LogInWithReadPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
+        {
+            if (callback != null)
+            {
+                callback(new Result { Cancelled = true });
+            }
+        }
+
+        public static void LogOut()
+        {
+        }
+
+        public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, IDictionary<string, string> formData = null)
+        {
+            if (callback != null)
+            {
+                callback(new Result { Error = NotLoggedIn });
+            }
+        }
+
+        public static void LogPurchase(float logPurchase, string currency = null, Dictionary<string, object> parameters = null)
+        {
+        }
+
+        /// <summary>
+        /// The mobile-only calls.
+        /// </summary>
+        public static class Mobile
+        {
+            /// <summary>
+            /// Answers that the app was not opened from a deferred link.
+            /// </summary>
+            public static void FetchDeferredAppLinkData(FacebookDelegate<IAppLinkResult> callback = null)
+            {
+                if (callback != null)
+                {
+                    callback(new Result());
+                }
+            }
+        }
+
+        /// <summary>
+        /// The one result type behind every answer of this stand-in.
+        /// </summary>
+        private class Result : ILoginResult, IGraphResult, IAppLinkResult
+        {
+            public string Error { get; set; }
+
+            public IDictionary<string, object> ResultDictionary
+            {
+                get { return new Dictionary<string, object>(); }
+            }
+
+            public bool Cancelled { get; set; }
+
+            public UnityEngine.Texture2D Texture
+            {
+                get { return null; }
+            }
+
+            public string Url
+            {
+                get { return null; }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The access token of the signed-in user; there is none here.
+    /// </summary>
+    public class AccessToken
+    {
+        public static AccessToken CurrentAccessToken
+        {
+            get { return null; }
+        }
+
+        public string TokenString { get; private set; }
+    }
+
+    /// <summary>
+    /// Helpers of the SDK.
+    /// </summary>
+    public static class Utilities
+    {
+        /// <summary>
+        /// Whole seconds since 1970-01-01.
+        /// </summary>
+        public static long TotalSeconds(this DateTime dateTime)
+        {
+            return (long)(dateTime - new DateTime(1970, 1, 1)).TotalSeconds;
+        }
+    }
+}
