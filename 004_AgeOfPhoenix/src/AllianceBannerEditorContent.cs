@@ -50,7 +50,7 @@ public class AllianceBannerEditorContent : PopupContent
         InitLogos();
         if (_data.IsEditMode)
         {
-            _item = Game.State.Inventory.GetEx(Api.ItemKind.ChangeBanner.ToString());
+            _item = Game.State.Inventory.GetEx(Api.ItemKind.CardChangeAllianceBanner.ToString());
             // Listening is tied to the popup's lifetime, so the card refreshes while the editor is
             // open.
             Game.State.Inventory.OnListenInventoryChanged(LifetimeDefinition.Lifetime, OnInventoryChanged_UpdateState);
@@ -62,7 +62,7 @@ public class AllianceBannerEditorContent : PopupContent
 
     private void InitCard()
     {
-        _item = Game.State.Inventory.GetEx(Api.ItemKind.ChangeBanner.ToString());
+        _item = Game.State.Inventory.GetEx(Api.ItemKind.CardChangeAllianceBanner.ToString());
         var shopitem = Game.Data.GetShopItemById(_item.CroppedId);
         _changeBannetItem.Init(shopitem, isItBonus: true);
         _changeBannetItem.gameObject.SetActive(true);
@@ -80,7 +80,7 @@ public class AllianceBannerEditorContent : PopupContent
     void OnInventoryChanged_UpdateState(Api.InventoryItems items)
     {
         // Gems count as a trigger as well, since they can change whether the card can be bought.
-        if (items.Items.Any(item => item.Kind == Api.ItemKind.Gems || item.Kind == Api.ItemKind.ChangeBanner)) 
+        if (items.Items.Any(item => item.Kind == Api.ItemKind.Gem || item.Kind == Api.ItemKind.CardChangeAllianceBanner)) 
         {
             InitCard();
         }

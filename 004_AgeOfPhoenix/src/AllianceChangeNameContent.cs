@@ -56,7 +56,7 @@ public class AllianceChangeNameContent : PopupContent
 
     private void InitCard()
     {
-        _item = Game.State.Inventory.GetEx(ItemKind.AllianceChangeName.ToString());
+        _item = Game.State.Inventory.GetEx(ItemKind.CardChangeAllianceName.ToString());
         var shopitem = Game.Data.GetShopItemById(_item.CroppedId);
         RenameAllianceItem.Init(shopitem, isItBonus: true);
         RenameAllianceItem.ApplyAction = delegate (ItemId itemId)
@@ -72,7 +72,7 @@ public class AllianceChangeNameContent : PopupContent
 
     void OnInventoryChanged_UpdateState(InventoryItems items)
     {
-        if (items.Items.Any(item => item.Kind == ItemKind.Gems || item.Kind == ItemKind.AllianceChangeName))
+        if (items.Items.Any(item => item.Kind == ItemKind.Gem || item.Kind == ItemKind.CardChangeAllianceName))
         {
             InitCard();
         }

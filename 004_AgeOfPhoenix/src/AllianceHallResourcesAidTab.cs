@@ -63,24 +63,24 @@ public class AllianceHallResourcesAidTab : AnItemsTab
 
 		// Ranks are shown from Platin down to Bronze; a header is added even when no member has
 		// that rank.
-		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.PlatinMedal);
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.General);
 
-		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.PlatinMedal),
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.General),
 			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
 
-		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.GoldMedal);
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.Ensign);
 
-		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.GoldMedal),
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Ensign),
 			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
 
-		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.SilverMedal);
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.Warrior);
 
-		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.SilverMedal),
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Warrior),
 			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
 
-		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.BronzeMedal);
+		this.SpawnWidget(ItemsContainer, RankPrefab, true).Init(AllianceMemberRank.Rookie);
 
-		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.BronzeMedal),
+		this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Rookie),
 			(item, data) => item.InitForAllianceHallHelp(data, _hallId));
 	}
 

@@ -68,7 +68,7 @@ public class Alliance_InvitationItem : APropertyBindableBehaviour
     {
         get
         {
-            return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.RejectSubmissionRequest);
+            return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.DeclineSubmissionRequest);
         }
     }
 
@@ -77,7 +77,7 @@ public class Alliance_InvitationItem : APropertyBindableBehaviour
     {
         get
         {
-            return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.RecallSubmissionRequest);
+            return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.RecallInvite);
         }
     }
 

@@ -5,7 +5,6 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using Binding;
 using I2.Loc;
-using MetaData.Assets.System.Core;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;

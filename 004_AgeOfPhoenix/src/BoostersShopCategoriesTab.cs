@@ -4,8 +4,6 @@ using System.Linq;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using TheraBytes.BetterUi;
-using UI.Shared.AutoScroll;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BlackJack.ResourceLocator;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using BoostId = MelteLio.StrategyX.Common.Api.BoostKind;

@@ -157,17 +157,17 @@ public class CampaignActItem : APropertyBindableBehaviour
 
     private bool IsDone
     {
-        get { return _entry.Status == CampaignItemStatus.Done; }
+        get { return _entry.Status == CampaignItemStatus.CI_Completed; }
     }
 
     private bool IsClaimed
     {
-        get { return _entry.Status == CampaignItemStatus.Claimed; }
+        get { return _entry.Status == CampaignItemStatus.CI_Claimed; }
     }
 
     private bool IsStarted
     {
-        get { return _entry.Status == CampaignItemStatus.Started; }
+        get { return _entry.Status == CampaignItemStatus.CI_Started; }
     }
 
     public void Init(CampaignActState entry, Lifetime lifetime)
@@ -213,7 +213,7 @@ public class CampaignActItem : APropertyBindableBehaviour
         {
             // Claimed quests stay in the sorted list, which keeps the positions stable, but they
             // get no view.
-            if(quest.Status == CampaignItemStatus.Claimed)
+            if(quest.Status == CampaignItemStatus.CI_Claimed)
             {
                 continue;
             }

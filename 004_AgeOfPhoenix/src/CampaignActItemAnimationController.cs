@@ -51,13 +51,13 @@ public class CampaignActItemAnimationController : MonoBehaviour
     /// </summary>
     private CampaignActState _entry = new CampaignActState();
 
-    private bool IsClaimed => _entry.Status == CampaignItemStatus.Claimed;
+    private bool IsClaimed => _entry.Status == CampaignItemStatus.CI_Claimed;
 
     public void OnInit(CampaignActState entry)
     {
         _canvasGroup.alpha = 0;
 
-        if (entry.Status == CampaignItemStatus.Claimed)
+        if (entry.Status == CampaignItemStatus.CI_Claimed)
         {
             OnFullInfoOpened(false);
             // Claimed acts fade in sooner (0.2s) than unclaimed ones (1s).
@@ -143,11 +143,11 @@ public class CampaignActItemAnimationController : MonoBehaviour
             }
         }
 
-        if (_oldEntry.Status == CampaignItemStatus.InProgress && newEntry.Status == CampaignItemStatus.Completed)
+        if (_oldEntry.Status == CampaignItemStatus.CI_Started && newEntry.Status == CampaignItemStatus.CI_Completed)
         {
             OnActCompleted();
         }
-        if (_oldEntry.Status == CampaignItemStatus.Completed && newEntry.Status == CampaignItemStatus.Claimed)
+        if (_oldEntry.Status == CampaignItemStatus.CI_Completed && newEntry.Status == CampaignItemStatus.CI_Claimed)
         {
             OnActClaimed();
         }

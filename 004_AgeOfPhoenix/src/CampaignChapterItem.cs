@@ -49,11 +49,11 @@ public class CampaignChapterItem : APropertyBindableBehaviour
     {
         _entry = entry;
         _index = index;
-        _isDone = entry.Status == CampaignItemStatus.Claimed;
+        _isDone = entry.Status == CampaignItemStatus.CI_Claimed;
         // The fraction is claimed acts over total acts while the chapter is Started, otherwise
         // full. For example, 3 of 4 acts gives 0.75. A Started chapter with zero TotalActs would
         // divide by zero.
-        _progress = entry.Status == CampaignItemStatus.Started ? (float)entry.ClaimedActs.Count / entry.TotalActs : 1;
+        _progress = entry.Status == CampaignItemStatus.CI_Started ? (float)entry.ClaimedActs.Count / entry.TotalActs : 1;
         // The material is copied so that setting the slider does not change the shared material of
         // every chapter bar.
         var mat = Instantiate(_progressBar.material);

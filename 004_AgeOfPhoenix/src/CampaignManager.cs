@@ -116,9 +116,9 @@ public class CampaignManager : AClientManager
         // Fires only on the Active to Completed transition, so a repeated notification for an
         // already completed act does not raise the event twice.
         if (_currentActState != null
-            && _currentActState.Status == CampaignItemStatus.Active
+            && _currentActState.Status == CampaignItemStatus.CI_Started
             && notif.OptionalCampaignAct != null
-            && notif.OptionalCampaignAct.Status == CampaignItemStatus.Completed)
+            && notif.OptionalCampaignAct.Status == CampaignItemStatus.CI_Completed)
         {
             _listenersOnActCompleted.ToList().ForEach(listener => Catch.Error(() => listener(notif.OptionalCampaignAct),
                 "Exception while firing event CampaignManager -> NotifyQuestCompleted: {0}"));
@@ -188,12 +188,12 @@ public class CampaignManager : AClientManager
         }
     
         // A completed act counts as a single finished item, whatever its quests show.
-        if (_currentActState.Status == CampaignItemStatus.Completed)
+        if (_currentActState.Status == CampaignItemStatus.CI_Completed)
         {
             return 1;
         }
 
-        return _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.Completed).Count;
+        return _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.CI_Completed).Count;
     }
 
     public int GetActiveQuestsCount()
@@ -202,12 +202,12 @@ public class CampaignManager : AClientManager
         {
             return 0;
         }
-        if (_currentActState.Status == CampaignItemStatus.Completed)
+        if (_currentActState.Status == CampaignItemStatus.CI_Completed)
         {
             return 0;
         }
 
-        return _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.Active).Count;
+        return _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.CI_Started).Count;
     }
 
     public int GetAllTasksCount()
@@ -216,7 +216,7 @@ public class CampaignManager : AClientManager
         {
             return 0;
         }
-        if (_currentActState.Status == CampaignItemStatus.Completed)
+        if (_currentActState.Status == CampaignItemStatus.CI_Completed)
         {
             return 0;
         }
@@ -224,9 +224,9 @@ public class CampaignManager : AClientManager
         // Adds 1 for an active act that is not a Challenge, e.g. 3 active quests in such an act
         // give 4 tasks.
         var challengeTaskCount = Convert.ToInt32(
-            _currentActState.Status == CampaignItemStatus.Active &&
+            _currentActState.Status == CampaignItemStatus.CI_Started &&
             _currentActState.Descriptor.ActKind != ActKind.Challenge);
-        return challengeTaskCount + _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.Active).Count;
+        return challengeTaskCount + _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.CI_Started).Count;
     }
 
     /// <summary>
@@ -282,7 +282,7 @@ public class CampaignManager : AClientManager
             {
                 if (newQuest.QuestId.Equals(oldQuest.QuestId)
                     && newQuest.Status != oldQuest.Status
-                    && newQuest.Status == CampaignItemStatus.Completed)
+                    && newQuest.Status == CampaignItemStatus.CI_Completed)
                 {
                     justCompleted.Add(newQuest);
                 }

@@ -82,12 +82,12 @@ public class CampaignQuestItem : APropertyBindableBehaviour, ITutorialValueObjec
 
     private bool IsDone
     {
-        get { return _entry.Status == CampaignItemStatus.Done; }
+        get { return _entry.Status == CampaignItemStatus.CI_Completed; }
     }
 
     private bool IsClaimed
     {
-        get { return _entry.Status == CampaignItemStatus.Claimed; }
+        get { return _entry.Status == CampaignItemStatus.CI_Claimed; }
     }
 
     public void Init(CampaignQuestState entry)

@@ -115,7 +115,7 @@ public class CampaignTutorialManager {
 
     void CheckActComplete() {
         if (_currentAct == null || _currentActStep == null) return;
-        if (_currentAct.Status == CampaignItemStatus.Complete || _currentActStep.IsComplete) {
+        if (_currentAct.Status == CampaignItemStatus.CI_Completed || _currentActStep.IsComplete) {
             if (!UI.Manager.HasActiveController)
                 _currentActStep.FindCampaignButton();
         }
@@ -128,7 +128,7 @@ public class CampaignTutorialManager {
         if (!UI.Manager.HasActiveController) return;
         var tab = UI.Manager.GetCurrentTab() as CampaignActTab;
         if (tab == null) return;
-        if (_currentAct.Status == CampaignItemStatus.Complete || _currentActStep.IsComplete) {
+        if (_currentAct.Status == CampaignItemStatus.CI_Completed || _currentActStep.IsComplete) {
             TutorialManager.TutorialUtils.TryFindButton(tab.transform, TutorialAnchorKind.ButtonCampaignClaim, ArrowDirection.ToUp, false);
         }
     }

@@ -17,7 +17,6 @@ using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Utils;
 using MelteLio.StrategyX.Common.UnityClient.Api;
-using AssetPack;
 #endregion
 
 /// <summary>
@@ -248,7 +247,7 @@ public class ChangeNameAndUserPicTab : ATab
         // can report the part indices.
         Rpc.GetRandomNameData(new GetRandomNameDataRequest
                                 {
-                                    ApplyChangesTo = ApplyNameChangesTo.AllianceAndUserInfo,
+                                    ApplyChangesTo = ApplyNameChangesTo.ToPlayer,
                                     IsMale = new NBoolean
                                         {
                                             Value = gender == Gender.Male,
@@ -286,7 +285,7 @@ public class ChangeNameAndUserPicTab : ATab
         {
             randomChanges = new ApplyRandomNameChanges
                 {
-                    ApplyTo = ApplyNameChangesTo.AllianceAndUserInfo,
+                    ApplyTo = ApplyNameChangesTo.ToPlayer,
                     FirstName = _randomNameData.FirstName.NameIndex,
                     Particle = _randomNameData.Particle.NameIndex,
                     LastName = _randomNameData.LastName.NameIndex
@@ -337,7 +336,7 @@ public class ChangeNameAndUserPicTab : ATab
 
     public void ButtonClick_FacebookLogin()
     {
-        State.SocialManager.LoginService(SocialLinkKind.FaceBook).Then(res =>
+        State.SocialManager.LoginService(SocialLinkKind.FB).Then(res =>
         {
             // Linking is attempted only after a successful login.
             if (res) ProcessFBLinking();
@@ -346,7 +345,7 @@ public class ChangeNameAndUserPicTab : ATab
 
     private void ProcessFBLinking()
     {
-        State.SocialManager.ChecLinkedAccount(SocialLinkKind.FaceBook).Then(response =>
+        State.SocialManager.ChecLinkedAccount(SocialLinkKind.FB).Then(response =>
         {
             // A true result means the social account is already linked elsewhere, so the conflict
             // popup is shown instead of linking.

@@ -61,7 +61,7 @@ public class Chat_ModerationTab : AnItemsTab
     // A user is only requested from global chat, for the moderator's own culture.
     Game.Rpc.GetUserForBan(new ModeratorChat()
         {
-            Chat = ChatKind.Global,
+            Chat = ChatKind.Kingdom,
             Culture = Game.State.ModerationManager.MyCulture
         }).Then(res =>
     {

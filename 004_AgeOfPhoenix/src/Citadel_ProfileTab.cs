@@ -87,7 +87,7 @@ public class Citadel_ProfileTab : ATab
         {
             // The capitol's cell id serves as the icon id here, the same id that Open passes to
             // OpenWindow.
-            var buildingIconId = State.City.GetCellId(BuildingType.Captiol);
+            var buildingIconId = State.City.GetCellId(BuildingType.Citadel);
             return IconPreloader.LoadIcon(buildingIconId);
         }
     }
@@ -110,7 +110,7 @@ public class Citadel_ProfileTab : ATab
     [Bindable]
     string PalacesLevel
     {
-        get { return State.City.GetEffectiveLevelOfBuilding(BuildingType.Captiol).ToString(); }
+        get { return State.City.GetEffectiveLevelOfBuilding(BuildingType.Citadel).ToString(); }
     }
 
     [Bindable]
@@ -169,7 +169,7 @@ public class Citadel_ProfileTab : ATab
 	#region Methods
     public override void Open ()
 	{
-        var cityCellId = State.City.GetCellId(BuildingType.Captiol);
+        var cityCellId = State.City.GetCellId(BuildingType.Citadel);
         // Clears any time left from a previous opening, so the old value is not shown before the
         // new reply arrives.
         TimeInGame = string.Empty;

@@ -123,7 +123,7 @@ public class Citadel_StatInfoTab : AnItemsTab
         // Farm consumption is the FarmProductionConsumptionPercent value after upkeep reduction.
         // It is added to the net food per hour to show gross production, and shown with a minus
         // sign as consumption.
-        var farmProductionConsumupation = (long)BoostBagEx.DecreaseByPercent(Game.State.BoostsBag, Game.State.BoostsBag.GetCurrentValue(BoostKind.FarmProductionConsumptionPercent), new BoostKind[] { BoostKind.UpkeepReductionPercent });
+        var farmProductionConsumupation = (long)BoostBagEx.DecreaseByPercent(Game.State.BoostsBag, Game.State.BoostsBag.GetCurrentValue(BoostKind.ArmyUpkeepValue), new BoostKind[] { BoostKind.ArmyUpkeepReductionPercent });
 
         AddItemValue("FoodPerHourExludConsumption_Stat", food.ToCommaString(), false);
         AddItemValue("FoodPerHourIncludConsumption_Stat", (food + farmProductionConsumupation).ToCommaString(), false);
@@ -131,8 +131,8 @@ public class Citadel_StatInfoTab : AnItemsTab
         AddItemValue("YouHave_Stat", Game.State.Inventory.GetResource(ResourceType.Food).ToCommaString(), false);
         AddItemValue("Capacity_Farm_Stat", GetBuildingResourceCapacityByType(BuildingType.Farm).ToCommaString(), false);
         AddItemValue("Capacity_StoreHouse_Stat", GetStoreHouseCapacity().ToCommaString(), false);
-        FillResourcesBoostsCategory(BoostKind.FarmProductionPercent);
-        FillResourceBuildingCategory(BuildingType.Farm, BoostKind.FarmProduction);
+        FillResourcesBoostsCategory(BoostKind.FoodProductionSpeedPercent);
+        FillResourceBuildingCategory(BuildingType.Farm, BoostKind.FoodProductionByBuildingsPerHourValue);
 
         AddCategory("Upkeep_Stat");
         AddTitle3("WarriorsType_Stat", "HeadCount_Stat", "Consumption_Stat");
@@ -151,7 +151,7 @@ public class Citadel_StatInfoTab : AnItemsTab
             // Upkeep is worked out as per-unit upkeep times head count, then lowered by the
             // upkeep-reduction boost. For example, 100 units at 2 upkeep gives 200 before the
             // reduction.
-            var upkeepWithBoosts = BoostBagEx.DecreaseByPercent(Game.State.BoostsBag, info.Upkeep * combatUnit.Amount, new BoostKind[] { BoostKind.UpkeepReductionPercent });
+            var upkeepWithBoosts = BoostBagEx.DecreaseByPercent(Game.State.BoostsBag, info.Upkeep * combatUnit.Amount, new BoostKind[] { BoostKind.ArmyUpkeepReductionPercent });
 
             AddItem2Value(combatUnit.CombatUnitType + "_name", combatUnit.Amount.ToCommaString(), "-" + upkeepWithBoosts.ToCommaString(), false, true);
         }
@@ -163,11 +163,11 @@ public class Citadel_StatInfoTab : AnItemsTab
         var production = BoostBagEx.GetWoodProductionPerHour(Game.State.BoostsBag);
 
         AddItemValue("ProductionPerHour_Stat", production.ToCommaString(), false);
-        AddItemValue("YouHave_Stat", Game.State.Inventory.GetResource(ResourceType.Lumber).ToCommaString(), false);
-        AddItemValue("Capacity_Sawmill_Stat", GetBuildingResourceCapacityByType(BuildingType.SawMill).ToCommaString(), false);
+        AddItemValue("YouHave_Stat", Game.State.Inventory.GetResource(ResourceType.Wood).ToCommaString(), false);
+        AddItemValue("Capacity_Sawmill_Stat", GetBuildingResourceCapacityByType(BuildingType.Sawmill).ToCommaString(), false);
         AddItemValue("Capacity_StoreHouse_Stat", GetStoreHouseCapacity().ToCommaString(), false);
-        FillResourcesBoostsCategory(BoostKind.LumberMillProductionPercent);
-        FillResourceBuildingCategory(BuildingType.SawMill, BoostKind.LumberMillProduction);
+        FillResourcesBoostsCategory(BoostKind.WoodProductionSpeedPercent);
+        FillResourceBuildingCategory(BuildingType.Sawmill, BoostKind.WoodProductionByBuildingsPerHourValue);
     }
 
     private void FillStoneStatistics()
@@ -179,8 +179,8 @@ public class Citadel_StatInfoTab : AnItemsTab
         AddItemValue("YouHave_Stat", Game.State.Inventory.GetResource(ResourceType.Stone).ToCommaString(), false);
         AddItemValue("Capacity_Quarry_Stat", GetBuildingResourceCapacityByType(BuildingType.Quarry).ToCommaString(), false);
         AddItemValue("Capacity_StoreHouse_Stat", GetStoreHouseCapacity().ToCommaString(), false);
-        FillResourcesBoostsCategory(BoostKind.QuarryProductionPercent);
-        FillResourceBuildingCategory(BuildingType.Quarry, BoostKind.QuarryProduction);
+        FillResourcesBoostsCategory(BoostKind.StoneProductionSpeedPercent);
+        FillResourceBuildingCategory(BuildingType.Quarry, BoostKind.StoneProductionByBuildingsPerHourValue);
     }
 
     private void FillSilverStatistics()
@@ -194,8 +194,8 @@ public class Citadel_StatInfoTab : AnItemsTab
         // Silver has no storehouse capacity here, so a literal zero is shown instead of the
         // storehouse total.
         AddItemValue("Capacity_StoreHouse_Stat", "0", false);
-        FillResourcesBoostsCategory(BoostKind.VillaProductionPercent);
-        FillResourceBuildingCategory(BuildingType.Villa, BoostKind.VillaProduction);
+        FillResourcesBoostsCategory(BoostKind.SilverProductionSpeedPercent);
+        FillResourceBuildingCategory(BuildingType.Villa, BoostKind.SilverProductionByBuildingsPerHourValue);
     }
 
     private void FillIronStatistics()
@@ -207,15 +207,15 @@ public class Citadel_StatInfoTab : AnItemsTab
         AddItemValue("YouHave_Stat", Game.State.Inventory.GetResource(ResourceType.Iron).ToCommaString(), false);
         AddItemValue("Capacity_Mine_Stat", GetBuildingResourceCapacityByType(BuildingType.Mine).ToCommaString(), false);
         AddItemValue("Capacity_StoreHouse_Stat", GetStoreHouseCapacity().ToCommaString(), false);
-        FillResourcesBoostsCategory(BoostKind.MineProductionPercent);
-        FillResourceBuildingCategory(BuildingType.Mine, BoostKind.MineProduction);
+        FillResourcesBoostsCategory(BoostKind.IronProductionSpeedPercent);
+        FillResourceBuildingCategory(BuildingType.Mine, BoostKind.IronProductionByBuildingsPerHourValue);
     }
 
     private void FillResourcesBoostsCategory(BoostKind resourceBoostKind)
     {
         // This picks up both the boost for this resource and the all-resource production boost. If
         // nothing matches, the Bonuses category is not added.
-        var bonuses = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot().Boosts.FindAll(b => b.BoostWithProvider.BoostKind == resourceBoostKind || b.BoostWithProvider.BoostKind == BoostKind.AllResourceProductionPercent);
+        var bonuses = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot().Boosts.FindAll(b => b.BoostWithProvider.BoostKind == resourceBoostKind || b.BoostWithProvider.BoostKind == BoostKind.ResourceProductionSpeedPercent);
 
         if (bonuses.Count == 0)
             return;
@@ -231,25 +231,25 @@ public class Citadel_StatInfoTab : AnItemsTab
 
             switch ((ProviderKind)b.BoostWithProvider.ProviderId.ProviderKind)
             {
-                case ProviderKind.Vip:
+                case ProviderKind.VipProvider:
 
                     text = resourceBoostKind.GetLocalizedName();
                     text = string.Format(ScriptLocalization.VipBonus_Stat, text);
                     break;
 
-                case ProviderKind.Research:
+                case ProviderKind.ResearchProvider:
 
                     var research = Game.Data.GetDescriptorForResearch(b.BoostWithProvider.ProviderId.ResearchId.Id);
                     text = string.Format(ScriptLocalization.ResearchBonus_Stat, research.GetLocalizedName());
                     break;
 
-                case ProviderKind.Talent:
+                case ProviderKind.HeroTalentProvider:
 
                     var talent = Game.Data.GetDescriptorForTalent(b.BoostWithProvider.ProviderId.TalentId);
                     text = string.Format(ScriptLocalization.TalentBonus_Stat, talent.GetLocalizedName());
                     break;
 
-                case ProviderKind.Equipment:
+                case ProviderKind.HeroEquipmentProvider:
 
                     var equipment = Game.State.Equipment.GetEx(b.BoostWithProvider.ProviderId.EquipmentItemUID);
                     var itemEquipment = new ItemId(equipment.CroppedId());
@@ -260,7 +260,7 @@ public class Citadel_StatInfoTab : AnItemsTab
                 // first level gives this resource boost or the all-resource boost adds its own
                 // row. The continue then skips the single-row path below, so an entry from a set
                 // never adds a row of its own.
-                case ProviderKind.EquipmentSet:
+                case ProviderKind.SetProvider:
 
                     var sets = Game.State.Inventory.GetEquippedSets();
                     foreach (var set in sets)
@@ -269,7 +269,7 @@ public class Citadel_StatInfoTab : AnItemsTab
                         // whatever level the set has reached.
                         foreach (var boost in set.Levels[0].ProvidedBoosts)
                         {
-                            if (boost.Kind != resourceBoostKind && boost.Kind != BoostKind.AllResourceProductionPercent)
+                            if (boost.Kind != resourceBoostKind && boost.Kind != BoostKind.ResourceProductionSpeedPercent)
                                 continue;
 
                             itemEquipment = new ItemId(set.CroppedId);
@@ -281,11 +281,11 @@ public class Citadel_StatInfoTab : AnItemsTab
 
                     continue;
 
-                case ProviderKind.Boost:
+                case ProviderKind.BoostCardProvider:
                     text = string.Format(ScriptLocalization.BoostBonus_Stat, b.BoostWithProvider.BoostKind.GetLocalizedName());
                     break;
 
-                case ProviderKind.Satellite:
+                case ProviderKind.SatelliteProvider:
 
                     // The localized satellite string has its last five characters cut off, so
                     // every "SatelliteBonus_<kind>" translation must be at least five characters
@@ -350,7 +350,7 @@ public class Citadel_StatInfoTab : AnItemsTab
         foreach (var building in buildings)
         {
             var bal = Game.Data.GetDescriptorForBuilding(BuildingType.StoreHouse, building.Level);
-            var str = bal.Boosts.Find(b => b.Kind == BoostKind.Storehouse_CapacityValue);
+            var str = bal.Boosts.Find(b => b.Kind == BoostKind.ResourcesProtectionValue);
 
             // Storehouse levels without a capacity boost add nothing instead of failing.
             if (str != null)
@@ -616,26 +616,26 @@ public class Citadel_StatInfoTab : AnItemsTab
     private void FillBuildingsStatistics()
     {
         AddCategory("Military_Stat");
-        AddItemValue("WarriorsTrainingSpeedBonusStat", GetBoostValue(BoostKind.WarriorsTrainingSpeedPercent));
-        AddItemValue("NumberOfWarriorsInTrainigStat", GetBoostValue(BoostKind.MaxWarriorsInTraining));
-        AddItemValue("NumberOfTroopsInMarchStat", GetBoostValue(BoostKind.TroopInMarchMaxCount));
-        AddItemValue("NumberOfMarchesStat", GetBoostValue(BoostKind.AttacksInMovingQueueCount));
-        AddItemValue("HospitalCapacityStat", GetBoostValue(BoostKind.RehabilitationMaxCount));
-        AddItemValue("NumberOfReinfocementTroopsStat", GetBoostValue(BoostKind.ReinforcementsTroopsCountAllowed));
-        AddItemValue("TownDefenceBonusStat", GetBoostValue(BoostKind.CityDefensePercent));
-        AddItemValue("WotchTowerRadiusStat", GetBoostValue(BoostKind.WatchtowerScanRadius));
+        AddItemValue("WarriorsTrainingSpeedBonusStat", GetBoostValue(BoostKind.TrainSpeedPercent));
+        AddItemValue("NumberOfWarriorsInTrainigStat", GetBoostValue(BoostKind.TrainCapacityValue));
+        AddItemValue("NumberOfTroopsInMarchStat", GetBoostValue(BoostKind.MarchCapacityValue));
+        AddItemValue("NumberOfMarchesStat", GetBoostValue(BoostKind.MarchesNumberValue));
+        AddItemValue("HospitalCapacityStat", GetBoostValue(BoostKind.HospitalCapacityValue));
+        AddItemValue("NumberOfReinfocementTroopsStat", GetBoostValue(BoostKind.TroopCapacityValue));
+        AddItemValue("TownDefenceBonusStat", GetBoostValue(BoostKind.WallDefencePercent));
+        AddItemValue("WotchTowerRadiusStat", GetBoostValue(BoostKind.WatchTowerRangeValue));
 
         AddCategory("ResourcesAid_Stat");
-        AddItemValue("ResourcesCountForTradeStat", GetBoostValue(BoostKind.TradeConvoy_ResourceStorageVolume));
-        AddItemValue("ConvoySpeedBonusStat", GetBoostValue(BoostKind.TradeConvoy_SpeedPercent));
+        AddItemValue("ResourcesCountForTradeStat", GetBoostValue(BoostKind.ResourceHelpCapacityValue));
+        AddItemValue("ConvoySpeedBonusStat", GetBoostValue(BoostKind.ConvoySpeedPercent));
         AddItemValue("ConvoysRateStat", GetBoostValue(BoostKind.TradeConvoyMaxSentAllowed));
 
         AddCategory("Misc_Stat");
-        AddItemValue("CraftingSpeedBonusStat", GetBoostValue(BoostKind.CraftingCapacityPercent));
+        AddItemValue("CraftingSpeedBonusStat", GetBoostValue(BoostKind.CraftingSpeedPercent));
         AddItemValue("KnowldgeUpgradeSpeedBonusStat", GetBoostValue(BoostKind.ResearchSpeedPercent));
-        AddItemValue("HerosExperienceBonusStat", GetBoostValue(BoostKind.HeroExperiencePercent));
-        AddItemValue("GemsMaxClassAtFusingStat", GetBoostValue(BoostKind.GemsFusingMaximumRarity));
-        AddItemValue("GemsFusingSpeedBonusStat", GetBoostValue(BoostKind.GemsFusingSpeedPercent));
+        AddItemValue("HerosExperienceBonusStat", GetBoostValue(BoostKind.XPBonusPercent));
+        AddItemValue("GemsMaxClassAtFusingStat", GetBoostValue(BoostKind.GemMaxFuseRarityValue));
+        AddItemValue("GemsFusingSpeedBonusStat", GetBoostValue(BoostKind.FuseSpeedPercent));
     }
 
     private string GetBoostValue(BoostKind kind)
@@ -644,12 +644,12 @@ public class Citadel_StatInfoTab : AnItemsTab
 
         // Scan radius is shown as a raw number with a localized distance unit rather than as a
         // percentage.
-        if (kind == BoostKind.WatchtowerScanRadius)
+        if (kind == BoostKind.WatchTowerRangeValue)
             return value + " " + ScriptLocalization.distance;
 
         // A rarity of 0 means fusing is not unlocked, so a red X is shown. Any other value is cast
         // straight to ItemRarityKind, so the boost value must match that enum's numbering.
-        if (kind == BoostKind.GemsFusingMaximumRarity)
+        if (kind == BoostKind.GemMaxFuseRarityValue)
         {
             if (value == 0)
                 return "<color=red>X</color>";
@@ -719,7 +719,7 @@ public class Citadel_StatInfoTab : AnItemsTab
             var desc = Game.Data.GetDescriptorForResearch(research.Research.ResearchId);
             // A research that is not yet Ready counts only up to the level below its current one,
             // so an upgrade in progress from 3 to 4 adds the influence of levels 1 to 3.
-            var level = research.State == ResearchState.Ready ? research.Research.Level : research.Research.Level - 1;
+            var level = research.State == ResearchState.ResearchNormal ? research.Research.Level : research.Research.Level - 1;
             for (var l = level; l >= 1; l--)
             {
                 var lvlDesc = desc.Levels.Find(item => item.Level == l);

@@ -162,17 +162,16 @@ public class CityButtonsManager : AClientManager
     {
         switch (type)
         {
-            case BuildingType.City:
+            case BuildingType.Citadel:
                 return ButtonKind.MenuProfile;
             case BuildingType.Inn:
                 return ButtonKind.HudHero;
-            case BuildingType.AcademyOfHeroes:
+            case BuildingType.HeroHouse:
                 return ButtonKind.MenuAcademy;
             case BuildingType.WatchTower:
-            case BuildingType.WatchTowerTop:
-            case BuildingType.Wall:
+            case BuildingType.Walls:
                 return ButtonKind.KingdomWatchTower;
-            case BuildingType.Barrack:
+            case BuildingType.Barracks:
             case BuildingType.Sawmill:
             case BuildingType.Terminal:
                 return ButtonKind.MenuMarches;

@@ -20,7 +20,7 @@ public class CityCellTypeBuilding : APropertyBindableBehaviour
 	System.Enum ButtonState
 	{
 		// Any state other than Empty, including Upgrading, shows the Upgrade button.
-		get { return _cell.State == BuildingCellState.Empty ? ButtonType.Empty : ButtonType.Upgrade; }
+		get { return _cell.State == BuildingCellState.EmptyCell ? ButtonType.Empty : ButtonType.Upgrade; }
 	}
 
 	[Bindable]
@@ -126,7 +126,7 @@ public class CityCellTypeBuilding : APropertyBindableBehaviour
 
 	private void SetImageEffect()
 	{
-		if (_cell.State == BuildingCellState.Empty)
+		if (_cell.State == BuildingCellState.EmptyCell)
 		{
 			return;
 		}

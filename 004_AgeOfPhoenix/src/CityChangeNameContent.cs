@@ -57,7 +57,7 @@ public class CityChangeNameContent : PopupContent
 
     private void InitCard()
     {
-        _item = State.Inventory.GetEx(ItemKind.PromotionRenameCityAvailable.ToString());
+        _item = State.Inventory.GetEx(ItemKind.CardChangeCityName.ToString());
         RenameCityItem.Init(_item, false);
         RenameCityItem.ApplyAction = itemId => { Rename(); };
         // The buy option is shown only when no rename items are left.
@@ -68,8 +68,8 @@ public class CityChangeNameContent : PopupContent
     private void OnInventoryChanged_UpdateState(InventoryItems items)
     {
         // Only changes to rename-related items refresh the card.
-        if (items.Items.Any(item => item.Kind == ItemKind.NameChangeSingleRunAvailable ||
-                                    item.Kind == ItemKind.PromotionRenameCityAvailable))
+        if (items.Items.Any(item => item.Kind == ItemKind.CardChangeCityName ||
+                                    item.Kind == ItemKind.CardChangeCityName))
         {
             InitCard();
         }
@@ -77,7 +77,7 @@ public class CityChangeNameContent : PopupContent
 
     public void ButtonClick_RandomName()
     {
-        Rpc.GetRandomNameData(new GetRandomNameDataRequest {ApplyChangesTo = ApplyNameChangesTo.City}).Then(res =>
+        Rpc.GetRandomNameData(new GetRandomNameDataRequest {ApplyChangesTo = ApplyNameChangesTo.ToCity}).Then(res =>
         {
             _randomNameData = res;
             // Stored so Rename can recognise an unedited generated name and apply it by its
@@ -106,7 +106,7 @@ public class CityChangeNameContent : PopupContent
         {
             var req = new ApplyRandomNameChanges
             {
-                ApplyTo = ApplyNameChangesTo.City,
+                ApplyTo = ApplyNameChangesTo.ToCity,
                 FirstName = _randomNameData.FirstName.NameIndex,
                 LastName = _randomNameData.LastName.NameIndex
             };

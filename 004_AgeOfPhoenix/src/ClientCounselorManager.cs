@@ -196,7 +196,7 @@ public class ClientCounselorManager : AClientManager {
     {
         // Both march and monster checks need a free march slot, meaning the MaxMarchAmount boost
         // is strictly greater than the marches already out.
-        var value = Game.State.BoostsBag.GetCurrentValue(BoostKind.MaxMarchAmount) > (ulong)Game.State.MapManager.Context.UserMarches.Count;
+        var value = Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchesNumberValue) > (ulong)Game.State.MapManager.Context.UserMarches.Count;
 
         // Traps are excluded, and at least one other troop stack must have a nonzero amount.
         value &= Game.State.UserArmy.CityArmy.Any(troop => troop.CombatUnitType.Kind != CombatUnitKind.Trap && troop.Amount != 0);
@@ -206,7 +206,7 @@ public class ClientCounselorManager : AClientManager {
 
     private bool CheckMonsterAvailable()
     {
-        var value = Game.State.BoostsBag.GetCurrentValue(BoostKind.MaxMarchAmount) > (ulong)Game.State.MapManager.Context.UserMarches.Count;
+        var value = Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchesNumberValue) > (ulong)Game.State.MapManager.Context.UserMarches.Count;
 
         // The monster check also requires energy of at least the SpendEnergy boost value.
         value &= Game.State.Inventory.Energy.Count >=  Game.State.BoostsBag.GetCurrentValue(BoostKind.SpendEnergy);
@@ -228,7 +228,7 @@ public class ClientCounselorManager : AClientManager {
 
     private bool CheckBeastAvailable()
     {
-        if (!Game.State.City.BuildingContstructed(BuildingType.BeastWarHouse))
+        if (!Game.State.City.BuildingContstructed(BuildingType.Menagerie))
         {
             return false;
         }
@@ -236,12 +236,12 @@ public class ClientCounselorManager : AClientManager {
         // Beast capacity is counted across every army state (training, in city, healing, outside,
         // wounded), weighted by unit size; for example, 3 beasts of size 5 use 15.
         var total = Game.State.UserArmy.Training.Concat(Game.State.UserArmy.BeastTraining).Concat(Game.State.UserArmy.CityArmy).Concat(Game.State.UserArmy.HealingArmy).Concat(Game.State.UserArmy.OutOfCityArmy).Concat(Game.State.UserArmy.WoundedArmy)
-            .Where(troop => troop.CombatUnitType.Kind == CombatUnitKind.Beast)
+            .Where(troop => troop.CombatUnitType.Kind == CombatUnitKind.Beasts)
             .Sum(troop => (int)(troop.Amount * Game.Data.GetDescriptorForCombatUnit(troop.CombatUnitType).Size));
 
         // There must be room left: the BeastArmyMaxSize boost must be strictly above the size
         // already used.
-        var value = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.BeastArmyMaxSize) > total;
+        var value = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.BeastsMaxAliveNumberValue) > total;
 
         value &= Game.State.UserArmy.IsBeastsTrainQueueEmpty();
         value &= Game.State.Inventory.Food.Count > 100;
@@ -251,18 +251,18 @@ public class ClientCounselorManager : AClientManager {
 
     private bool CheckFuseMaterialsAvailable()
     {
-        if (!Game.State.City.BuildingContstructed(BuildingType.CraftHouse))
+        if (!Game.State.City.BuildingContstructed(BuildingType.Forge))
         {
             return false;
         }
 
         // Four or more of one material below Red rarity counts as fusable.
-        return Game.State.Inventory.GetMaterials().Any(material => material.Rarity < ItemRarityKind.Red && material.Count >= 4);
+        return Game.State.Inventory.GetMaterials().Any(material => material.Rarity < ItemRarityKind.Legendary && material.Count >= 4);
     }
 
     private bool CheckCraftAvailable()
     {
-        if (!Game.State.City.BuildingContstructed(BuildingType.CraftHouse))
+        if (!Game.State.City.BuildingContstructed(BuildingType.Forge))
         {
             return false;
         }
@@ -317,39 +317,39 @@ public class ClientCounselorManager : AClientManager {
         // Set equipment is also capped by the EquipmentSetMaxTier boost; items outside a set only
         // face the EquipmentMaxLevel cap below.
         if (!StringUtil.IsNullOrEmpty(equipmentDescriptor.CroppedSetId) &&
-            Game.State.BoostsBag.GetCurrentValue(BoostKind.EquipmentSetMaxTier) <
+            Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) <
             (ulong) equipmentDescriptor.Tier)
         {
             return false;
         }
 
         return equipmentDescriptor.CanCraft && equipmentDescriptor.EquipmentSlot.IsInCategory(_equipmentKind) &&
-               Game.State.BoostsBag.GetCurrentValue(BoostKind.EquipmentMaxLevel) >=
+               Game.State.BoostsBag.GetCurrentValue(BoostKind.ItemTierUnlock) >=
                (ulong) equipmentDescriptor.Tier;
     }
 
     private bool CheckFuseGemsAvailable()
     {
-        if (!Game.State.City.BuildingContstructed(BuildingType.FormingFactory))
+        if (!Game.State.City.BuildingContstructed(BuildingType.Workshop))
         {
             return false;
         }
 
         // The GemMaxRarityKind boost is cast to the rarity enum; only gems strictly below it, held
         // four or more at a time, count as fusable.
-        var maxRarity = (ItemRarityKind) Game.State.BoostsBag.GetCurrentValue(BoostKind.GemMaxRarityKind);
+        var maxRarity = (ItemRarityKind) Game.State.BoostsBag.GetCurrentValue(BoostKind.GemMaxFuseRarityValue);
 
         return Game.State.Inventory.GetGems().Any(gem => gem.Rarity < maxRarity && gem.Count >= 4);
     }
 
     private bool CheckGemsInsertAvailable()
     {
-        if (!Game.State.City.BuildingContstructed(BuildingType.FormingFactory))
+        if (!Game.State.City.BuildingContstructed(BuildingType.Workshop))
         {
             return false;
         }
 
-        if (!Game.State.City.BuildingContstructed(BuildingType.CraftHouse))
+        if (!Game.State.City.BuildingContstructed(BuildingType.Forge))
         {
             return false;
         }

@@ -108,7 +108,7 @@ public class ClientHeroManager
 		// per-minute regeneration and never negative. Example: need 50, have 30, cap 100, 4 per
 		// minute gives 5 minutes.
 		double remainingEnergy =
-			Math.Max((requiredEnergy * 1.0 - Math.Min(Game.State.BoostsBag.GetCurrentValue(BoostKind.EnergyCap), Game.State.Inventory.Energy.Count)) /
+			Math.Max((requiredEnergy * 1.0 - Math.Min(Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue), Game.State.Inventory.Energy.Count)) /
 							 Game.State.BoostsBag.GetHeroEnergyRegenerationPerMinute(Game.Data), 0);
 
 		return TimeSpan.FromMinutes(remainingEnergy);

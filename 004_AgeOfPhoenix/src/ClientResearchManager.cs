@@ -48,15 +48,15 @@ public class ClientResearchManager : IResearchManager
 		ResearchInfo researchInfo = notification.ResearchInfo;
 
 		// A research notified as in progress becomes the active one, replacing any previous entry.
-		if (researchInfo.State == ResearchState.InProgress)
+		if (researchInfo.State == ResearchState.ResearchUpgrading)
 		{
 			_activeResearch = researchInfo;
 		}
 
 		// The indexer throws if the id was never loaded by SetState. The stored entry must be read
 		// before it is overwritten below, or the InProgress to Idle transition cannot be seen.
-		if (_researches[researchInfo.Research.ResearchId].State == ResearchState.InProgress &&
-		    researchInfo.State == ResearchState.Idle)
+		if (_researches[researchInfo.Research.ResearchId].State == ResearchState.ResearchUpgrading &&
+		    researchInfo.State == ResearchState.ResearchNormal)
 		{
 			_activeResearch = null;
 		}
@@ -80,7 +80,7 @@ public class ClientResearchManager : IResearchManager
 		{
 			foreach (var research in researches.Researches)
 			{
-				if (research.State == ResearchState.InProgress)
+				if (research.State == ResearchState.ResearchUpgrading)
 				{
 					_activeResearch = research;
 				}
@@ -106,7 +106,7 @@ public class ClientResearchManager : IResearchManager
 				_researches[researchDescriptor.ResearchId] = new ResearchInfo
 				{
 					TimerId = null,
-					State = ResearchState.Idle,
+					State = ResearchState.ResearchNormal,
 					Research = new ResearchWithLevel(researchDescriptor.ResearchId, 0),
 				};
 			}

@@ -121,7 +121,7 @@ public class DailyQuests_Item : APropertyBindableBehaviour
         
         // Collected or expired quests get no row; the object destroys itself, so callers must not
         // use it after Init.
-        if (_questInfo.QuestState == DailyQuestState.Collected || _questInfo.QuestState == DailyQuestState.Expired)
+        if (_questInfo.QuestState == DailyQuestState.QuestCollectedState || _questInfo.QuestState == DailyQuestState.QuestExpiredState)
         {
             Destroy(gameObject);
             return;
@@ -136,13 +136,13 @@ public class DailyQuests_Item : APropertyBindableBehaviour
         // Disable is never assigned here; any other state keeps the previous button state.
         switch (_questInfo.QuestState)
         {
-            case DailyQuestState.NotStartedYet:
+            case DailyQuestState.QuestAvailableState:
                 _questButtonState = QuestButtonState.Start;
                 break;
-            case DailyQuestState.InProgress:
+            case DailyQuestState.QuestStartedState:
                 _questButtonState = QuestButtonState.Boost;
                 break;
-            case DailyQuestState.CompletedNotClaimed:
+            case DailyQuestState.QuestCompletedState:
                 _questButtonState = QuestButtonState.Claim;
                 break;
         }
@@ -159,7 +159,7 @@ public class DailyQuests_Item : APropertyBindableBehaviour
         if (Game.State.VipStatusManager.CanAutoFinishQuest(_questInfo.QuestKind))
         {
             // VIP auto-finish marks the quest claimable locally, before the server has answered.
-            _questInfo.QuestState = DailyQuestState.CompletedNotClaimed;
+            _questInfo.QuestState = DailyQuestState.QuestCompletedState;
             FillInfo();
             MakeBindReadyAndRebindAll();
         }

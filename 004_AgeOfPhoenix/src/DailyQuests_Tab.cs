@@ -45,12 +45,12 @@ public class DailyQuests_Tab : AnItemsTab
                 return DailyQuestTabState.HaveQuests;
             }
 
-            if (_questsKind == DailyQuestKind.VIP && !Game.State.VipStatusManager.VipStatusIsActive)
+            if (_questsKind == DailyQuestKind.PremiumQuest && !Game.State.VipStatusManager.VipStatusIsActive)
             {
                 return DailyQuestTabState.HaveNotVIPStatus;
             }
 
-            if (_questsKind == DailyQuestKind.ALLIANCE && Game.State.AlliancesManager.UserAllianceInfo == null)
+            if (_questsKind == DailyQuestKind.AllianceQuest && Game.State.AlliancesManager.UserAllianceInfo == null)
             {
                 return DailyQuestTabState.NotInAlliance;
             }
@@ -158,7 +158,7 @@ public class DailyQuests_Tab : AnItemsTab
         _questsList = Game.State.DailyQuests.GetDailyQuests(_questsKind);
 
         // Collected quests are dropped here, while Init removes expired ones as rows are created.
-        _questsList.RemoveAll(q => q.QuestState == DailyQuestState.Collected);
+        _questsList.RemoveAll(q => q.QuestState == DailyQuestState.QuestCollectedState);
         _questsList.Sort(SortByState);
 
         ClearContainer(_itemsContainer);
@@ -233,10 +233,10 @@ public class DailyQuests_Tab : AnItemsTab
     /// </summary>
     private ItemKind GetBoostCard()
     {
-        if (_questsKind == DailyQuestKind.ALLIANCE)
+        if (_questsKind == DailyQuestKind.AllianceQuest)
             return ItemKind.DailyQuestRefreshBoost_T3_Alliance;
 
-        if (_questsKind == DailyQuestKind.VIP)
+        if (_questsKind == DailyQuestKind.PremiumQuest)
             return ItemKind.DailyQuestRefreshBoost_T3_VIP;
 
         return ItemKind.DailyQuestRefreshBoost_T3_Commander;

@@ -51,7 +51,7 @@ public class DestroyBuildingContent : PopupContent
         _validationResult = Game.RequirementsManager.ValidateBuildingRequirements(
             building.BuildingType, building.Level, Game.TimeSource.Now);
 
-        _card = ItemId.Make(ItemKind.DestroyBuildingCard);
+        _card = ItemId.Make(ItemKind.CardDeleteBuilding);
 
         MakeBindReadyAndRebindAll();
 
@@ -60,7 +60,7 @@ public class DestroyBuildingContent : PopupContent
 
     public void DestryImmediate()
     {
-        InventoryItem invenCard = Game.State.Inventory.GetEx(ItemKind.DestroyBuildingCard.ToString());
+        InventoryItem invenCard = Game.State.Inventory.GetEx(ItemKind.CardDeleteBuilding.ToString());
         // Without a card, the buy popup opens and the demolish runs after the purchase.
         if(invenCard.Count == 0)
         {

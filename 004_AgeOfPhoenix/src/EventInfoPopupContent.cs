@@ -69,7 +69,7 @@ public class EventInfoPopupContent : PopupContent
                 _titleText = "bonus_info";
                 break;
 
-            case CalendarEventKind.SpawnMonsterEvent:
+            case CalendarEventKind.Monsters:
                 EventInfoSprite = IconPreloader.LoadEventMonsterIcon(Game.Data.GetMonsterKindStr(_event.MonsterKindId));
                 EventInfoTitle = I2.Loc.ScriptLocalization.Get("MonsterEventDesc");
                 EventInfoDescription = I2.Loc.ScriptLocalization.Get("MonsterEventDescFull");
@@ -77,7 +77,7 @@ public class EventInfoPopupContent : PopupContent
                 _titleText = "Invaders_Name";
                 break;
 
-            case CalendarEventKind.AllianceHallEvent:
+            case CalendarEventKind.AllianceHallCycle:
                 // The alliance hall state's enum name builds both the sprite name and the
                 // localization keys, so renaming an enum member breaks those lookups.
                 EventInfoSprite = IconPreloader.LoadExternalSprite(string.Format("ah_{0}_event", (AllianceHallState)_event.CurrentAllianceHallState));

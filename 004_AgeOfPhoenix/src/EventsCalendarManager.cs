@@ -38,11 +38,11 @@ public class EventsCalendarManager : AClientManager
 
 		switch (kind)
 		{
-		case LadderTimeKind.Present:
+		case LadderTimeKind.ActiveLadder:
 			return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Ladder).ToList();
-		case LadderTimeKind.Archive:
+		case LadderTimeKind.EndedLadder:
 			return this._calendarState.ArchivedItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Ladder).ToList();
-		case LadderTimeKind.Future:
+		case LadderTimeKind.UpcomingLadder:
 			return this._calendarState.UpcomingItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Ladder).ToList();
 		}
 		return null;
@@ -56,7 +56,7 @@ public class EventsCalendarManager : AClientManager
 		}
 		// Clan ladders and eclipses are sorted by the numeric value of their kind, so the order
 		// follows the enum.
-		return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.ClanLadder || e.Kind == CalendarEventKind.SolarEclipse).OrderBy((CalendarItemData e) => e.Kind).ToList();
+		return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Ladder || e.Kind == CalendarEventKind.SolarEclipse).OrderBy((CalendarItemData e) => e.Kind).ToList();
 	}
 
 	public CalendarItemData GetShieldEvent ()
@@ -96,7 +96,7 @@ public class EventsCalendarManager : AClientManager
 	/// </summary>
 	public long GetRemindMonsterTime (int monsterKindId)
 	{
-		List<CalendarItemData> calendarItemDataList = this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Monster).ToList();
+		List<CalendarItemData> calendarItemDataList = this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Monsters).ToList();
 		CalendarItemData calendarItemData = calendarItemDataList.Find((CalendarItemData m) => m.MonsterKindId == monsterKindId);
 
 		if (calendarItemData == null)

@@ -184,7 +184,7 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
             ClearContainer(_itemsContainer);
             // The SpecialArmor league is shown starting at BronzeC.
             activeLeague = (LeagueType)(_ladder.LadderInfo.TypeOfTheLeague == (byte)LeagueType.SpecialArmor
-                ? (byte)LeagueType.BronzeC
+                ? (byte)LeagueType.League1
                 : _ladder.LadderInfo.TypeOfTheLeague);
             ParentWindow.SetLocalizedTitle(_ladder.LadderInfo.ParentLadderId.DescriptorId.GoalKind.GetLocalizedName());
             Filter = (int)activeLeague - 1;

@@ -118,44 +118,44 @@ public class Events_Tab : AnItemsTab
     {
         // Each group adds a category header only when it has at least one ladder, so empty or null
         // groups leave no header behind.
-        var currentLadder = EventsCalendarManager.GetLadders(LadderTimeKind.Current);
+        var currentLadder = Game.State.EventsCalendarManager.GetLadders(LadderTimeKind.ActiveLadder);
         if (currentLadder != null && currentLadder.Count > 0)
         {
             var button = SpawnWidget<GenericBindableWidget>(ItemsContainer, _categoryPrefab, true);
-            button.SetValue("Name", LadderTimeKind.Current.GetLocalizedCategory());
+            button.SetValue("Name", LadderTimeKind.ActiveLadder.GetLocalizedCategory());
             button.MakeBindReadyAndRebindAll();
 
             FillItems<Events_TabItem, CalendarItemData>(_itemPrefab, currentLadder, (item, data) =>
             {
-                item.Init(data, LadderTimeKind.Current);
+                item.Init(data, LadderTimeKind.ActiveLadder);
             });
         }
 
 
-        var upcomingLadder = EventsCalendarManager.GetLadders(LadderTimeKind.Upcoming);
+        var upcomingLadder = Game.State.EventsCalendarManager.GetLadders(LadderTimeKind.UpcomingLadder);
         if (upcomingLadder != null && upcomingLadder.Count > 0)
         {
             var button = SpawnWidget<GenericBindableWidget>(ItemsContainer, _categoryPrefab, true);
-            button.SetValue("Name", LadderTimeKind.Upcoming.GetLocalizedCategory());
+            button.SetValue("Name", LadderTimeKind.UpcomingLadder.GetLocalizedCategory());
             button.MakeBindReadyAndRebindAll();
 
             FillItems<Events_TabItem, CalendarItemData>(_itemPrefab, upcomingLadder, (item, data) =>
             {
-                item.Init(data, LadderTimeKind.Upcoming);
+                item.Init(data, LadderTimeKind.UpcomingLadder);
             });
         }
 
 
-        var finishedLadder = EventsCalendarManager.GetLadders(LadderTimeKind.Finished);
+        var finishedLadder = Game.State.EventsCalendarManager.GetLadders(LadderTimeKind.EndedLadder);
         if (finishedLadder != null && finishedLadder.Count > 0)
         {
             var button = SpawnWidget<GenericBindableWidget>(ItemsContainer, _categoryPrefab, true);
-            button.SetValue("Name", LadderTimeKind.Finished.GetLocalizedCategory());
+            button.SetValue("Name", LadderTimeKind.EndedLadder.GetLocalizedCategory());
             button.MakeBindReadyAndRebindAll();
 
             FillItems<Events_TabItem, CalendarItemData>(_itemPrefab, finishedLadder, (item, data) =>
             {
-                item.Init(data, LadderTimeKind.Finished);
+                item.Init(data, LadderTimeKind.EndedLadder);
             });
         }
     }

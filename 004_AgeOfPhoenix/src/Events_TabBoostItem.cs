@@ -59,7 +59,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
         {
             case CalendarEventKind.KingdomEvent:
                 return I2.Loc.ScriptLocalization.Get("BoostEventDescShort");
-            case CalendarEventKind.MonsterEvent:
+            case CalendarEventKind.Monsters:
                 return I2.Loc.ScriptLocalization.Get("MonsterEventDescShort");
             case CalendarEventKind.TeleportEvent:
                 // The localization key is built from the alliance hall state, so each state needs
@@ -76,7 +76,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
         {
             case CalendarEventKind.KingdomEvent:
                 return _calendarEvent.KingdomEventDerscriptor.Boost.GetLocalizedName();
-            case CalendarEventKind.MonsterEvent:
+            case CalendarEventKind.Monsters:
                 return I2.Loc.ScriptLocalization.Get("MonsterEventDesc");
             case CalendarEventKind.TeleportEvent:
                 return I2.Loc.ScriptLocalization.Get($"AH{_calendarEvent.CurrentAllianceHallState}Event_Desc");
@@ -91,7 +91,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
         {
             case CalendarEventKind.KingdomEvent:
                 return IconPreloader.LoadEventIcon(_calendarEvent.KingdomEventDerscriptor.Boost.Kind);
-            case CalendarEventKind.MonsterEvent:
+            case CalendarEventKind.Monsters:
                 return IconPreloader.LoadEventMonsterIcon(Game.Data.GetMonsterKindStr(_calendarEvent.MonsterKindId));
             case CalendarEventKind.TeleportEvent:
                 // The sprite name follows the same per-state pattern as the localization keys.

@@ -23,7 +23,7 @@ public class Events_TabItem : APropertyBindableBehaviour
     [Bindable] string Timer => GetTimerText();
     [Bindable] string CompetitionText => _timeKind.GetLocalizedDesc();
     [Bindable] string ProgressText => _timeKind.GetLocalizedName();
-    [Bindable] bool ShowTimer => _timeKind != LadderTimeKind.Finished;
+    [Bindable] bool ShowTimer => _timeKind != LadderTimeKind.EndedLadder;
     [Bindable(ReturnType = typeof(LadderParticipantKind))] System.Enum TaskType => _ladderid.DescriptorId.ParticipantKind;
     [Bindable(ReturnType = typeof(LadderTimeKind))] System.Enum TaskProgressKind => _timeKind;
 
@@ -41,11 +41,11 @@ public class Events_TabItem : APropertyBindableBehaviour
     /// </summary>
     string GetTimerText()
     {
-        if(_timeKind == LadderTimeKind.Upcoming)
+        if(_timeKind == LadderTimeKind.UpcomingLadder)
         {
             return (new TimeSpan(_calendarItem.StartTimeUtcTicks).Subtract(new TimeSpan(DateTime.UtcNow.Ticks))).ToTimerStr(true);
         }
-        else if(_timeKind == LadderTimeKind.Current)
+        else if(_timeKind == LadderTimeKind.ActiveLadder)
         {
             return (new TimeSpan(_calendarItem.FinishTime()).Subtract(new TimeSpan(DateTime.UtcNow.Ticks))).ToTimerStr(true);
         }

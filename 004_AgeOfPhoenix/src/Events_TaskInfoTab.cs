@@ -32,7 +32,7 @@ public class Events_TaskInfoTab : AnItemsTab
 	{ get { return ScriptLocalization.Get(((LadderTimeKind)_ladder.LadderInfo.TimeKind).ToString()+"_Timer"); } }                    //Locales 
 	[Bindable]
 	private bool ShowTimer                                  
-	{ get { return _ladder.LadderInfo.TimeKind != (int)LadderTimeKind.Scheduled; } }
+	{ get { return _ladder.LadderInfo.TimeKind != (int)LadderTimeKind.UpcomingLadder; } }
 	[Bindable]
 	private string TimerText 
 	{ get { return GetTimerText(); } }
@@ -76,7 +76,7 @@ public class Events_TaskInfoTab : AnItemsTab
 
 	[Bindable]
 	private bool ShowShortDescription                          //True for Alliance events      
-	{ get { return _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind != LadderParticipantKind.Personal; } }
+	{ get { return _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind != LadderParticipantKind.UserParticipantKind; } }
 
 	[Bindable]
 	private float TaskProgress         
@@ -84,7 +84,7 @@ public class Events_TaskInfoTab : AnItemsTab
 
 	[Bindable]
 	private bool ShowInfoButton                     
-	{ get { return _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind != LadderParticipantKind.Personal ; } }
+	{ get { return _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind != LadderParticipantKind.UserParticipantKind ; } }
 	
 	[Bindable]
 	private string AchievementsText                   //Locales Achievements or Alliance Achievements
@@ -113,7 +113,7 @@ public class Events_TaskInfoTab : AnItemsTab
 	[BindableDesc("Locales YouPoints or AlliancePoints")]
 	private string YouPointsText()
 	{
-		var format = _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind == LadderParticipantKind.Personal
+		var format = _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind == LadderParticipantKind.UserParticipantKind
 			? ScriptLocalization.YouPoints
 			: ScriptLocalization.AlliancePoints;
 		// The format string must hold a {0} placeholder for the comma-formatted points.
@@ -132,7 +132,7 @@ public class Events_TaskInfoTab : AnItemsTab
 		{
 			// The localization key is built from the goal kind, participant side and index, e.g.
 			// GoalKind + "Personal" + "1_Desc". Each of the three keys must exist in the locales.
-			var title = _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind == LadderParticipantKind.Personal ? "Personal" : "Alliance";
+			var title = _ladder.LadderInfo.ParentLadderId.DescriptorId.ParticipantKind == LadderParticipantKind.UserParticipantKind ? "Personal" : "Alliance";
 			var content = _ladder.LadderInfo.ParentLadderId.DescriptorId.GoalKind.ToString() + title;
 
 			var result = string.Empty;
@@ -285,7 +285,7 @@ public class Events_TaskInfoTab : AnItemsTab
 	{
 		// A scheduled ladder counts down to its start and an active one to its end. Any other time
 		// kind shows no timer, matching ShowTimer.
-		if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.Scheduled)
+		if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.UpcomingLadder)
 		{
 			var endTime = new TimeSpan(_ladder.LadderInfo.UTCStartTicks);
 
@@ -293,7 +293,7 @@ public class Events_TaskInfoTab : AnItemsTab
 			// passed, the span is negative.
 			return endTime.Subtract(new TimeSpan(DateTime.UtcNow.Ticks)).ToTimerStr(true);
 		}
-		if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.Active)
+		if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.ActiveLadder)
 		{
 			var endTime = new TimeSpan(_ladder.LadderInfo.UTCEndTicks);
 

@@ -36,7 +36,7 @@ public class Forge_CraftItemStandaloneTab : Forge_CraftItemTab
 			{
 				// An empty slot shows a zero-count placeholder of the ingredient at Normal rarity.
 				var itemId = new ItemId(_recipeDesc.CroppedIngredientIds[i]);
-				var croppedIdStr =  itemId.GetWithRarity(ItemRarityKind.Normal).Str;
+				var croppedIdStr =  itemId.GetWithRarity(ItemRarityKind.Simple).Str;
 				// While crafting, a non-resource ingredient shows what the queue was crafted from,
 				// preferring the level-cropped equipment id.
 				if (InProgress)

@@ -382,12 +382,12 @@ public class Forge_CraftItemTab : AnItemsTab
 
         switch (ans.ErrorMessageId)
         {
-            case ErrorMessageId.MaterialsNotEnough:
+            case ErrorMessageId.NotEnoughMaterials:
                 Game.UI.OpenPopup(PopupId.NotEnoughMaterialsPopup);
                 
                 break;
             // Accepting the warning opens the shop to speed up the current craft timer.
-            case ErrorMessageId.CraftingQueueNotEmpty:
+            case ErrorMessageId.CraftQueueIsNotEmpty:
                 Game.UI.OpenPopup(PopupId.YesNoDialogPopUp, new YesNoContent.Data
                 {
                     Content = ScriptLocalization.CraftQueueIsNotEmpty_Warning,
@@ -399,10 +399,10 @@ public class Forge_CraftItemTab : AnItemsTab
                     }
                 });
                 break;
-            case ErrorMessageId.GoldNotEnough:
+            case ErrorMessageId.NotEnoughGold:
                 Game.UI.OpenPopup(PopupId.NotEnoughGoldPopup);
                 break;
-            case ErrorMessageId.SilverNotEnough:
+            case ErrorMessageId.NotEnoughSilver:
                 Game.UI.OpenPopup(PopupId.OkDialogPopUp, new OkContent.Data
                 {
                     Content = ScriptLocalization.ErrorMessages.RequirementsAreNotSatisfied,
@@ -738,12 +738,12 @@ public class Forge_CraftItemTab : AnItemsTab
     protected Enum GetSlotRarity(int slotIndex)
     {
         if (_recipeDesc.CroppedIngredientIds.Count < (slotIndex + 1))
-            return ItemRarityKind.Veteran;
+            return ItemRarityKind.None;
 
         //If no item selected - itemRariry
         var selected = _selectedSlotItems[slotIndex];
         if (selected == null)
-            return ItemRarityKind.Veteran;
+            return ItemRarityKind.None;
         //If item selected, but is material - without quality border
         if (selected.StartsWith("Material"))
             return new ItemId(selected).Rarity;

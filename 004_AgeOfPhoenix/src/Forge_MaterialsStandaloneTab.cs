@@ -92,12 +92,12 @@ public class Forge_MaterialsStandaloneTab : Forge_MaterialsTab {
         }
 
         if (!StringUtil.IsNullOrEmpty(equip.CroppedSetId)
-            && Game.State.BoostsBag.GetCurrentValue(BoostKind.FORGE_SETS_UNLOCKED_TIER) < (ulong) equip.Tier) {
+            && Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) < (ulong) equip.Tier) {
             return false;
         }
 
         if (!equip.CanCraft
-            || Game.State.BoostsBag.GetCurrentValue(BoostKind.FORGE_CRAFT_UNLOCKED_TIER) < (ulong) equip.Tier) {
+            || Game.State.BoostsBag.GetCurrentValue(BoostKind.ItemTierUnlock) < (ulong) equip.Tier) {
             return false;
         }
 

@@ -50,7 +50,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
     private bool IsCombineButtonInteractable {
         get {
             // Merging needs at least 4 of the selected grade, and the top grade cannot be merged.
-            return _selectedItem != null && _selectedItem.Rarity < ItemRarityKind.MAX_LEVEL &&
+            return _selectedItem != null && _selectedItem.Rarity < ItemRarityKind.Legendary &&
                    _selectedItem.Count > 3;
         }
     }
@@ -70,7 +70,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
             return _selectedItem.Rarity;
         }
 
-        return ItemRarityKind.COMMON_1OF4;
+        return ItemRarityKind.None;
     }
 
     [Bindable]
@@ -84,7 +84,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
     [Bindable]
     private AsyncSprite ResultMaterialIcon {
         get {
-            if (_selectedItem == null || _selectedItem.Rarity == ItemRarityKind.MAX_LEVEL) {
+            if (_selectedItem == null || _selectedItem.Rarity == ItemRarityKind.Legendary) {
                 return null;
             }
 
@@ -94,14 +94,14 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
 
     [Bindable]
     private bool ResultMaterialLocked {
-        get { return _selectedItem != null && _selectedItem.Rarity == ItemRarityKind.MAX_LEVEL; }
+        get { return _selectedItem != null && _selectedItem.Rarity == ItemRarityKind.Legendary; }
     }
 
     [Bindable(ReturnType = typeof(ItemRarityKind))]
     private Enum ResultMaterialRarity {
         get {
-            if (_selectedItem == null || _selectedItem.Rarity == ItemRarityKind.MAX_LEVEL) {
-                return ItemRarityKind.COMMON_1OF4;
+            if (_selectedItem == null || _selectedItem.Rarity == ItemRarityKind.Legendary) {
+                return ItemRarityKind.None;
             }
 
             // The result grade is the next enum value after the selected one. This relies on
@@ -135,7 +135,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
                 return 0;
             }
 
-            if (_selectedItem.Rarity == ItemRarityKind.MAX_LEVEL) {
+            if (_selectedItem.Rarity == ItemRarityKind.Legendary) {
                 return 2;
             }
 
@@ -153,7 +153,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
     }
 
     public override void Open() {
-        CityCellId cell = Game.State.City.GetCellId(BuildingType.MATERIALS);
+        CityCellId cell = Game.State.City.GetCellId(BuildingType.Workshop);
         OpenWindow(cell);
     }
 
@@ -276,7 +276,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
         // The analytics call repeats the count check, so it logs only actual combine requests.
         if (_selectedItem != null && _selectedItem.Count >= 4) {
             AnalyticsContext.LogCombineMaterialsEvent(_selectedItem.CroppedId, _selectedItem.Rarity,
-                Game.State.City.GetEffectiveLevelOfBuilding(BuildingType.MATERIALS));
+                Game.State.City.GetEffectiveLevelOfBuilding(BuildingType.Workshop));
         }
     }
 
@@ -483,7 +483,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
 
         // The loop stops at the first material, so the refresh runs at most once per change event.
         foreach (var item in list.Items) {
-            if (item.Kind != ItemKind.MATERIAL) {
+            if (item.Kind != ItemKind.Material) {
                 continue;
             }
 

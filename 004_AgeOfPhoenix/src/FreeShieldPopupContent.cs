@@ -49,7 +49,7 @@ public class FreeShieldPopupContent : PopupContent
     {
         get
         {
-            ActiveBoosterCardData data = Game.State.Boosters.GetActiveBooster(BoostKind.FreeShield);
+            ActiveBoosterCardData data = Game.State.Boosters.GetActiveBooster(BoostKind.AttackImmuneFlag);
             if(data == null)
                 return I2.Loc.ScriptLocalization.FreeShield_NoShield;
 

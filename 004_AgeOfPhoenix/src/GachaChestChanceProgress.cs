@@ -90,27 +90,27 @@ public class GachaChestChanceProgress : MonoBehaviour
 		// Unknown rarity values fall through and change nothing.
 		switch (rarityKind)
 		{
-			case ItemRarityKind.SIMPLE:
+			case ItemRarityKind.Simple:
 				RaritySimple.flexibleWidth = GetWidth(percentValue);
 				TextRaritySimple.text = GetText(percentValue);
 				break;
-			case ItemRarityKind.USUAL:
+			case ItemRarityKind.Usual:
 				RarityUsual.flexibleWidth = GetWidth(percentValue);
 				TextRarityUsual.text = GetText(percentValue);
 				break;
-			case ItemRarityKind.UNUSUAL:
+			case ItemRarityKind.Unusual:
 				RarityUnusual.flexibleWidth = GetWidth(percentValue);
 				TextRarityUnusual.text = GetText(percentValue);
 				break;
-			case ItemRarityKind.RARE:
+			case ItemRarityKind.Rare:
 				RarityRare.flexibleWidth = GetWidth(percentValue);
 				TextRarityRare.text = GetText(percentValue);
 				break;
-			case ItemRarityKind.EPIC:
+			case ItemRarityKind.Epic:
 				RarityEpic.flexibleWidth = GetWidth(percentValue);
 				TextRarityEpic.text = GetText(percentValue);
 				break;
-			case ItemRarityKind.LEGENDARY:
+			case ItemRarityKind.Legendary:
 				RarityLegendary.flexibleWidth = GetWidth(percentValue);
 				TextRarityLegendary.text = GetText(percentValue);
 				break;
@@ -121,17 +121,17 @@ public class GachaChestChanceProgress : MonoBehaviour
 	{
 		switch (rarityKind)
 		{
-			case ItemRarityKind.SIMPLE:
+			case ItemRarityKind.Simple:
 				return CalculateRandomX(target, RaritySimple);
-			case ItemRarityKind.USUAL:
+			case ItemRarityKind.Usual:
 				return CalculateRandomX(target, RarityUsual);
-			case ItemRarityKind.UNUSUAL:
+			case ItemRarityKind.Unusual:
 				return CalculateRandomX(target, RarityUnusual);
-			case ItemRarityKind.RARE:
+			case ItemRarityKind.Rare:
 				return CalculateRandomX(target, RarityRare);
-			case ItemRarityKind.EPIC:
+			case ItemRarityKind.Epic:
 				return CalculateRandomX(target, RarityEpic);
-			case ItemRarityKind.LEGENDARY:
+			case ItemRarityKind.Legendary:
 				return CalculateRandomX(target, RarityLegendary);
 			default:
 				return 0;

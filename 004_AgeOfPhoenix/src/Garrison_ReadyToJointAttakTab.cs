@@ -58,7 +58,7 @@ public class Garrison_ReadyToJointAttakTab : AnItemsTab
         if (reinforcement.Any())
         {
             _totalReinforcement = 0;
-            _totalCapacity = Game.State.BoostsBag.GetCurrentValue(BoostKind.JointAttackCapacity);
+            _totalCapacity = Game.State.BoostsBag.GetCurrentValue(BoostKind.TroopsInJointAttackValue);
             Game.State.ReinforcementManager.StationedReinforcementsList.ForEach(i => { _totalReinforcement += i.Army.Count; });
 
             FillItems(_itemsContainer, _itemPrefab, reinforcement, (prefab, item) => { prefab.Initialize(item); });

@@ -53,7 +53,7 @@ public class Garrison_ReinforcementsTab : AnItemsTab
         ClearContainer(_itemsContainer);
         if (reinforcement.Any())
         {
-            _totalCapacity = Game.State.BoostsBag.GetCurrentValue(BoostKind.JointAttackCapacity);
+            _totalCapacity = Game.State.BoostsBag.GetCurrentValue(BoostKind.TroopsInJointAttackValue);
 
             FillItems(_itemsContainer, _itemPrefab, reinforcement, (prefab, item) => prefab.Initialize(item));
         }

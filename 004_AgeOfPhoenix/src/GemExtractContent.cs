@@ -81,7 +81,7 @@ public class GemExtractContent : PopupContent
 
         // Counts only knives whose rarity is at least the gem's rarity, summed over all stacks.
         _knifeCount = Game.State.Inventory.AllItems()
-            .Where(item => item.Kind == ItemKind.MergeOrMythicKnife && getKnifeRarity(item.Itemid) >= (int)_gem.Rarity)
+            .Where(item => item.Kind == ItemKind.Knife && getKnifeRarity(item.Itemid) >= (int)_gem.Rarity)
             .Sum(item => (int) item.Count);
     }
 

@@ -108,7 +108,7 @@ public class GenericAllianceInfoWidget : APropertyBindableBehaviour
         {
             // Join is offered only when the player has no alliance and this alliance admits
             // freely. Request admission is covered by ShowSendButton.
-            return StateEx.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.Free;
+            return StateEx.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.Open;
         }
     }
 
@@ -120,7 +120,7 @@ public class GenericAllianceInfoWidget : APropertyBindableBehaviour
             // Also hides once an entry request to this alliance is recorded as sent, so the same
             // request is not offered twice.
             return StateEx.AlliancesManager.UserAllianceInfo == null
-                   && _info.AdmissionType == AllianceAdmissionType.Request
+                   && _info.AdmissionType == AllianceAdmissionType.Closed
                    && !StateEx.AlliancesManager.IsSubmissionRequestSent(_info.AllianceId);
         }
     }

@@ -103,7 +103,7 @@ public class GenericItemGemWidget : AnItemsPanel, ITutorialValueObject
         {
             // Gems always report Common here whatever their id's rarity; GemRarity gives the real
             // one.
-            return _inventoryItem.Kind == ItemKind.Gem ? ItemRarityKind.Common : Rarity;
+            return _inventoryItem.Kind == ItemKind.Gem ? ItemRarityKind.Simple : Rarity;
         }
     }
 

@@ -171,7 +171,7 @@ public class GenericItemListWidget : Binding.APropertyBindableBehaviour, ITutori
 		}
 		else
 		{
-			_itemId = _itemId.GetWithRarity(ItemRarityKind.Common);
+			_itemId = _itemId.GetWithRarity(ItemRarityKind.Simple);
 		}
 		_choosenRarity = rarity;
 		RebindAll();

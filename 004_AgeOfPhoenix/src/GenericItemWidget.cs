@@ -188,7 +188,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 	[Bindable]
 	bool HaveRarity { get { return _numberUsage == NumberUsageKind.Rarity; } }
 	[Bindable]
-	ItemRarityKind Rarity { get { return _numberUsage == NumberUsageKind.Rarity ? _itemId.Rarity : ItemRarityKind.Ordinary; } }
+	ItemRarityKind Rarity { get { return _numberUsage == NumberUsageKind.Rarity ? _itemId.Rarity : ItemRarityKind.None; } }
 
 	[Bindable(ReturnType = typeof(ItemKind))]
 	Enum CurrentItemKind { get { return _itemId.Kind; } }
@@ -232,7 +232,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 
 		switch (_itemId.Kind)
 		{
-			case ItemKind.SkillPoint:
+			case ItemKind.HeroSkillPoints:
 			case ItemKind.Booster:
 			case ItemKind.Unit:
 			case ItemKind.MasterTraining:
@@ -558,7 +558,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 		switch (itemId.Kind)
 		{
 			case ItemKind.ChestUnit:
-			case ItemKind.SkillPoint:
+			case ItemKind.HeroSkillPoints:
 			case ItemKind.Equipment:
 			case ItemKind.AllDemonWeapon:
 			case ItemKind.AllFallenChest:

@@ -90,7 +90,7 @@ public class Alliance_HelpUpgradeItem : APropertyBindableBehaviour
 
         // Any timer kind other than Building is treated as research, so callers pass only building
         // or research timers.
-        isBuilding = timerInfo.TimerKind == TimerKind.Building;
+        isBuilding = timerInfo.TimerKind == TimerKind.BuildTimer;
 
         if (isBuilding)
         {
@@ -210,7 +210,7 @@ public class Alliance_HelpMeUpgradeTab : AnItemsTab
         ClearContainer(_itemsContainer);
 
         // Only unfinished building and research timers count.
-        var timers = Game.Timers.GetAllTimers().Where(t => t.SecondsToFinish() > 0 && (t.TimerKind == TimerKind.Building || t.TimerKind == TimerKind.Research)).ToArray();
+        var timers = Game.Timers.GetAllTimers().Where(t => t.SecondsToFinish() > 0 && (t.TimerKind == TimerKind.BuildTimer || t.TimerKind == TimerKind.ResearchTimer)).ToArray();
 
         // HaveRequests reflects running timers, even if none of them can ask for help and no row
         // is spawned.

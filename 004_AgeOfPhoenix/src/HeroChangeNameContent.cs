@@ -41,7 +41,7 @@ public class HeroChangeNameContent : PopupContent
     
     private void InitCard()
     {
-        _item = Game.State.Inventory.GetEx(ItemKind.HeroRenameTicket.ToString());
+        _item = Game.State.Inventory.GetEx(ItemKind.CardChangeHeroName.ToString());
 
         RenameHeroItem.Init(_item);
         RenameHeroItem.ApplyAction = itemId => Rename();
@@ -53,7 +53,7 @@ public class HeroChangeNameContent : PopupContent
     private void OnInventoryChanged_UpdateState(InventoryItems items)
     {
         // Reacts to changes in both hero and city rename tickets.
-        if (items.Items.Any(item => item.Kind == ItemKind.HeroRenameTicket || item.Kind == ItemKind.CityRenameTicket))
+        if (items.Items.Any(item => item.Kind == ItemKind.CardChangeHeroName || item.Kind == ItemKind.CardChangeCityName))
         {
             InitCard();
         }
@@ -61,7 +61,7 @@ public class HeroChangeNameContent : PopupContent
 
     public void ButtonClick_RandomName()
     {
-        ApplyNameChangesTo opt = ApplyNameChangesTo.Hero;
+        ApplyNameChangesTo opt = ApplyNameChangesTo.ToHero;
         
         GetRandomNameDataRequest request = new GetRandomNameDataRequest()
         {
@@ -106,7 +106,7 @@ public class HeroChangeNameContent : PopupContent
         {
             ApplyRandomNameChanges changes = new ApplyRandomNameChanges()
             {
-                ApplyTo = ApplyNameChangesTo.Hero,
+                ApplyTo = ApplyNameChangesTo.ToHero,
                 FirstName = _randomNameData.FirstName.NameIndex,
                 Particle = _randomNameData.Particle.NameIndex,
                 LastName = _randomNameData.LastName.NameIndex

@@ -20,7 +20,7 @@ public class HeroSkillsTreeTab : TreeComponent<HeroSkillsTreeCard>
     [Binding.Bindable]
     private string SkillPoints { 
         // The Hero group reads hero points. Every other group reads invader points.
-        get { return (_talentsCategory == HeroTalentVisualGroup.Hero ? Game.State.Inventory.HeroSkillPoints.Count : Game.State.Inventory.HeroSkillPointsInvaders.Count).ToString(); } 
+        get { return (_talentsCategory == HeroTalentVisualGroup.Main ? Game.State.Inventory.HeroSkillPoints.Count : Game.State.Inventory.HeroSkillPointsInvaders.Count).ToString(); } 
     }
 
     public override void Open()
@@ -87,6 +87,6 @@ public class HeroSkillsTreeTab : TreeComponent<HeroSkillsTreeCard>
 
     public override uint GetCompletedNotificationsCount()
     {
-        return (uint)(_talentsCategory == HeroTalentVisualGroup.Hero ? Game.State.Inventory.HeroSkillPoints.Count : Game.State.Inventory.HeroSkillPointsInvaders.Count);
+        return (uint)(_talentsCategory == HeroTalentVisualGroup.Main ? Game.State.Inventory.HeroSkillPoints.Count : Game.State.Inventory.HeroSkillPointsInvaders.Count);
     }
 }

@@ -48,7 +48,7 @@ public class Hospital_HealingTab : AnItemsTab
     [Bindable]
     float HospitalCapacity
     {
-        get { return State.BoostsBag.GetCurrentValue(BoostKind.HealingCapacity); }
+        get { return State.BoostsBag.GetCurrentValue(BoostKind.HospitalCapacityValue); }
     }
 
     [Bindable]
@@ -228,7 +228,7 @@ public class Hospital_HealingTab : AnItemsTab
     {
         // Only the first HealArmy timer is used; if none exists the progress bar keeps its last
         // timer.
-        var timer = Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.HealArmy);
+        var timer = Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.HealTimer);
         IsHealingProcess = timer != null;
         if (IsHealingProcess)
         {

@@ -38,7 +38,7 @@ public class Hospital_HealingTabNew: AnItemsTab
             {
                 reserves += (int)item.InProgress.Count;
             }
-            int limit = (int)State.BoostsBag.GetCurrentValue(BoostKind.HealingCapacity);
+            int limit = (int)State.BoostsBag.GetCurrentValue(BoostKind.HospitalCapacityValue);
 
             return string.Format("{0} / {1}", reserves.ToCommaString(), limit.ToCommaString());
         }

@@ -149,7 +149,7 @@ public class ItemStoreInventoryTab : ATab, IContentFiller
         widget.Init(inventoryItem, false);
         widget.BuyVisible = false;
 
-        if (inventoryItem.Kind == ItemKind.Chest)
+        if (inventoryItem.Kind == ItemKind.Loot)
         {
             // Only chests get a click handler, to expand or collapse their contents.
             widget.Click += () => { WidgetOnClick(inventoryItem); };

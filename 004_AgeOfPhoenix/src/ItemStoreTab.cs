@@ -246,7 +246,7 @@ public class ItemStoreTab : ATab, IContentFiller
             }
 
             // A chest change forces a rebuild only when chests are currently shown.
-            if (changedItem.Kind == ItemKind.Chest && _data.Any(i => new ItemId(i.Id).Kind == ItemKind.Chest))
+            if (changedItem.Kind == ItemKind.Loot && _data.Any(i => new ItemId(i.Id).Kind == ItemKind.Loot))
             {
                 FillItemsData();
                 _infiniteScroll.RefreshContent();

@@ -39,7 +39,7 @@ public class JointAttackInfo_Tab : AnItemsTab
     private bool ShowBoostPanel
     {
         // Speed-up purchase is offered to the owner only while the attack is in progress.
-        get { return IsOwner && _attackInfo.AttackState == JointAttackState.InProgress; }
+        get { return IsOwner && _attackInfo.AttackState == JointAttackState.MovingToTarget; }
     }
 
     [Bindable]
@@ -47,7 +47,7 @@ public class JointAttackInfo_Tab : AnItemsTab
     {
         // Start and cancel controls are offered to the owner only while people are still being
         // called.
-        get { return IsOwner && _attackInfo.AttackState == JointAttackState.CallPeople; }
+        get { return IsOwner && _attackInfo.AttackState == JointAttackState.PreparingForAttack; }
     }
 	
     public void Open(JointAttackInfo attackInfo)
@@ -132,7 +132,7 @@ public class JointAttackInfo_Tab : AnItemsTab
 			var canJoin =   //"Join" button is shown ONLY on 1st "free" slot
 				!_attackInfo.Participants.Any(
 					p => p.ParticipantInfo.UserId.Equals(Game.State.StartUserInfo.UserId)) //i haven't been to the attack
-				&& _attackInfo.AttackState == JointAttackState.CallPeople;
+				&& _attackInfo.AttackState == JointAttackState.PreparingForAttack;
 
 			while (counter <= _attackInfo.MaxNumberOfParticipants)
 			{

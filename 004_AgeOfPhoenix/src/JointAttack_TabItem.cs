@@ -250,7 +250,7 @@ public class JointAttack_TabItem : APropertyBindableBehaviour
 
     public void RecallClick()
     {
-        var recall = Game.State.Inventory.GetEx(ItemKind.RecallMarchCard.ToString());
+        var recall = Game.State.Inventory.GetEx(ItemKind.CardRecallMarch.ToString());
         // With no recall card in the inventory, the buy popup opens and the recall is sent after
         // the purchase.
         if (recall.Count == 0)
@@ -281,7 +281,7 @@ public class JointAttack_TabItem : APropertyBindableBehaviour
 
     public void UnlockItemClick()
     {
-        var unlock = Game.State.Inventory.GetEx(ItemKind.UnlockJointAttackSlotCard.ToString());
+        var unlock = Game.State.Inventory.GetEx(ItemKind.CardGroupAttackSlot.ToString());
         // Same pattern as recall: buy the unlock card first when none is held, then unlock.
         if (unlock.Count == 0)
         {

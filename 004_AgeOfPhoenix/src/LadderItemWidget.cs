@@ -45,7 +45,7 @@ public class LadderItemWidget : APropertyBindableBehaviour
     {
         get
         {
-            if (_ladderItemType == LadderParticipantKind.Alliance)
+            if (_ladderItemType == LadderParticipantKind.AllianceParticipantKind)
             {
                 // In alliance rankings a participant without an alliance shows the user name;
                 // other kinds always use the alliance name and tag.
@@ -114,7 +114,7 @@ public class LadderItemWidget : APropertyBindableBehaviour
     [Bindable]
     private bool ShowAllianceInfo
     {
-        get { return _ladderItemType == LadderParticipantKind.Alliance && _contr.AllianceShortInfo != null; }
+        get { return _ladderItemType == LadderParticipantKind.AllianceParticipantKind && _contr.AllianceShortInfo != null; }
     }
     [Bindable]
     private bool ShowKingdom

@@ -72,7 +72,7 @@ public class LoginProviderBase {
             yield return _rpcClient.Register(GetRegistartionRequest()).Wait(r => response = r);
             // A null response is reported as network unreachable.
             if(response == null) {
-                _onConnectionFail(ErrorMessageId.NetworkNotReachable);
+                _onConnectionFail(ErrorMessageId.NoInternetConnection);
                 yield break;
             }
 
@@ -85,7 +85,7 @@ public class LoginProviderBase {
 
                 // Shutdown goes through the login-failed path so the watcher gets the maintenance
                 // end time.
-                if (response.RegistrationResult.ErrorMessageId == ErrorMessageId.ServerShutdown) {
+                if (response.RegistrationResult.ErrorMessageId == ErrorMessageId.ServerMaintenance) {
                     _onLoginFailed(new LoginResponse {
                         LoginResult = response.RegistrationResult,
                         ServerMaintenanceEndTicksUtc = response.ServerMaintenanceEndTicksUtc
@@ -143,11 +143,11 @@ public class LoginProviderBase {
         }
 
         // A rejected token is cleared, so the next attempt registers again.
-        if (loginResponse.LoginResult.ErrorMessageId == ErrorMessageId.InvalidLogin ||
+        if (loginResponse.LoginResult.ErrorMessageId == ErrorMessageId.InvalidLoginToken ||
             loginResponse.LoginResult.ErrorMessageId == ErrorMessageId.InvalidToken) {
             // Empty string, not the sentinel, so Register's empty check starts a new registration.
             LoginToken = string.Empty;
-            _onConnectionFail(ErrorMessageId.ConnectionFail);
+            _onConnectionFail(ErrorMessageId.ServerIsUnreachable);
             yield break;
         }
 

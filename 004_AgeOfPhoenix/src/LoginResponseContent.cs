@@ -104,15 +104,15 @@ public class LoginResponseContent : APropertyBindableBehaviour
 
         switch (_response.LoginResult.ErrorMessageId)
 		{
-			case ErrorMessageId.MaintenanceError:
+			case ErrorMessageId.ServerMaintenance:
 				_responseContent = ResponseContentType.ServerMaintenance;
 				break;
 			case ErrorMessageId.UserIsBanned:
 			case ErrorMessageId.UserIsOffline:
 				_responseContent = ResponseContentType.UserIsBannedOrOffline;
 				break;
-			case ErrorMessageId.ClientVersionTooOld:
-			case ErrorMessageId.ServerVersionMismatch:
+			case ErrorMessageId.UnsupportedClientVersion:
+			case ErrorMessageId.UnsupportedApiVersion:
 				_responseContent = ResponseContentType.UnsupportedVersion;
 				break;
 			default:

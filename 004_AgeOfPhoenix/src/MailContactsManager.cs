@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AOC.Common.Core;
 using JetBrains.Annotations;
 using Map.Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

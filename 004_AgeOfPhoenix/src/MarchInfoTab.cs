@@ -61,14 +61,14 @@ public class MarchInfoTab : ATab
         switch ((MarchState)marchInfo.MarchState)
         {
             // Rebind state
-            case MarchState.GoingForward:
+            case MarchState.MovingForward:
             // All moving states re-initialise the item; any state not listed here is ignored.
             case MarchState.GoingForwardReversed:
-            case MarchState.GoingBack:
+            case MarchState.MovingBackward:
             case MarchState.ReturningWithMonsterResource:
                 _marchItem.Init(marchInfo);
                 break;
-            case MarchState.Finished:
+            case MarchState.Returned:
                 UI.Manager.Back(true);
                 break;
         }

@@ -60,20 +60,20 @@ public class Market_AidTab : AnItemsTab
         ClearContainer(_itemsContainer);
         // Each rank gets a header followed by its members, sorted by influence from highest to
         // lowest. Ranks outside these four are never listed.
-        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Elder);
-        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Elder).OrderByDescending(user => user.MembersInfo.Influence),
+        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.General);
+        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.General).OrderByDescending(user => user.MembersInfo.Influence),
                        (item, data) => item.InitForHelp(data));
 
-        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Officer);
-        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Officer).OrderByDescending(user => user.MembersInfo.Influence),
+        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Ensign);
+        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Ensign).OrderByDescending(user => user.MembersInfo.Influence),
                        (item, data) => item.InitForHelp(data));
 
-        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Corporal);
-        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Corporal).OrderByDescending(user => user.MembersInfo.Influence),
+        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Warrior);
+        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Warrior).OrderByDescending(user => user.MembersInfo.Influence),
                        (item, data) => item.InitForHelp(data));
 
-        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Recruit);
-        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Recruit).OrderByDescending(user => user.MembersInfo.Influence),
+        this.SpawnWidget<AllianceRankItem>(ItemsContainer, RankPrefab).Init(AllianceMemberRank.Rookie);
+        this.FillItems(MemberPrefab, list.Where(x => x.MembersInfo.Rank == AllianceMemberRank.Rookie).OrderByDescending(user => user.MembersInfo.Influence),
                        (item, data) => item.InitForHelp(data));
     }
 

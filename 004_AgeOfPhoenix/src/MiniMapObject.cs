@@ -53,7 +53,7 @@ public class MiniMapObject : APropertyBindableBehaviour
         {
             // For an empty cell type the image is made fully transparent before the sprite is
             // requested; other types keep the current color.
-            if (Info.type == KingdomCellObjectType.None)
+            if (Info.type == KingdomCellObjectType.EmptyKingdomCell)
             {
                 _image.color = Color.white.WithAlpha(0);
                 return IconPreloader.LoadExternalSprite(GetSpriteName());
@@ -115,9 +115,9 @@ public class MiniMapObject : APropertyBindableBehaviour
 
         switch (Info.type)
         {
-            case KingdomCellObjectType.RuinCenter:
+            case KingdomCellObjectType.PassiveRuins:
                 return "minimap_icon_ruin";
-            case KingdomCellObjectType.Satellite:
+            case KingdomCellObjectType.SatelliteCity:
                 if (Info.userCityRelation == UserCityRelation.My)
                 {
                     return "minimap_icon_satellite_blue";
@@ -126,26 +126,26 @@ public class MiniMapObject : APropertyBindableBehaviour
                 return "minimap_icon_satellite_gray";
             case KingdomCellObjectType.Monster:
                 return "minimap_icon_monster";
-            case KingdomCellObjectType.Generator:
+            case KingdomCellObjectType.ResourceGenerator:
             {
                 switch (Info.generatorType)
                 {
-                    case KingdomCellGeneratorType.Wood:
+                    case KingdomCellGeneratorType.WoodGenerator:
                         return "minimap_icon_wood";
-                    case KingdomCellGeneratorType.Food:
+                    case KingdomCellGeneratorType.FoodGenerator:
                         return "minimap_icon_food";
-                    case KingdomCellGeneratorType.Gold:
+                    case KingdomCellGeneratorType.GoldGenerator:
                         return "minimap_icon_gold";
-                    case KingdomCellGeneratorType.Steel:
+                    case KingdomCellGeneratorType.IronGenerator:
                         return "minimap_icon_steel";
-                    case KingdomCellGeneratorType.Stone:
+                    case KingdomCellGeneratorType.StoneGenerator:
                         return "minimap_icon_stone";
-                    case KingdomCellGeneratorType.Silver:
+                    case KingdomCellGeneratorType.SilverGenerator:
                         return "minimap_icon_silver";
                 }
                 return "minimap_icon_food";
             }
-            case KingdomCellObjectType.Capital:
+            case KingdomCellObjectType.NpcCitadel:
             {
                 switch (Info.userCityRelation)
                 {
@@ -175,7 +175,7 @@ public class MiniMapObject : APropertyBindableBehaviour
                 }
                 return "minimap_icon_ah_army";
             }
-            case KingdomCellObjectType.None:
+            case KingdomCellObjectType.EmptyKingdomCell:
                 return "minimap_icon_city_gray";
         }
         
@@ -192,13 +192,13 @@ public class MiniMapObject : APropertyBindableBehaviour
             case KingdomCellObjectType.Advertising:
                 side = 200;
                 break;
-            case KingdomCellObjectType.RuinCenter:
+            case KingdomCellObjectType.PassiveRuins:
                 side = 100;
                 break;
-            case KingdomCellObjectType.Satellite:
+            case KingdomCellObjectType.SatelliteCity:
                 side = 100;
                 break;
-            case KingdomCellObjectType.Capital:
+            case KingdomCellObjectType.NpcCitadel:
                 if (Info.userCityRelation == UserCityRelation.My)
                 {
                     side = 100;

@@ -150,26 +150,26 @@ public class MiniMapTab : AnItemsTab
         // _objectsList as they come.
         SpawnWatchTowerObject(KingdomCellObjectType.Barbarian, KingdomCellGeneratorType.Watchtower);
 
-        SpawnWatchTowerObject(KingdomCellObjectType.Ruins, KingdomCellGeneratorType.Watchtower);
-        SpawnWatchTowerObject(KingdomCellObjectType.Satellite, KingdomCellGeneratorType.Watchtower);
+        SpawnWatchTowerObject(KingdomCellObjectType.PassiveRuins, KingdomCellGeneratorType.Watchtower);
+        SpawnWatchTowerObject(KingdomCellObjectType.SatelliteCity, KingdomCellGeneratorType.Watchtower);
 
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Cereals,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.FoodGenerator,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Brick,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Brick,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Quarry,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.StoneGenerator,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Metls,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.IronGenerator,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Crystal,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Crystal,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Coupon, 
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Coupon, 
             false);
 
         // The Resource type paired with the Watchtower generator and the lair flag set requests
         // monster lairs; the sorting filter tells these apart from plain resources by
         // isMonsterLair.
-        SpawnWatchTowerObject(KingdomCellObjectType.Resource, KingdomCellGeneratorType.Watchtower, 
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Watchtower, 
             true);
 
         if (Game.State.AlliancesManager.UserAllianceId != null)
@@ -204,7 +204,7 @@ public class MiniMapTab : AnItemsTab
                 .Init(Lifetime, new MiniMapObject.MiniMapObjectInfo
                 {
                     location = sattelite.SatelliteLocation,
-                    type = KingdomCellObjectType.Satellite,
+                    type = KingdomCellObjectType.SatelliteCity,
                     userCityRelation = MiniMapObject.UserCityRelation.My,
                 });
         }
@@ -225,7 +225,7 @@ public class MiniMapTab : AnItemsTab
             .Init(Lifetime, new MiniMapObject.MiniMapObjectInfo
             {
                 location = Game.State.MapManager.Context.User.Location,
-                type = KingdomCellObjectType.City,
+                type = KingdomCellObjectType.UserCity,
                 name = Game.State.StartUserInfo.CityName,
                 userCityRelation = MiniMapObject.UserCityRelation.My,
             });
@@ -464,15 +464,15 @@ public class MiniMapTab : AnItemsTab
             case MiniMapSortingItem.MiniMapSortingType.Resources:
                 // Lairs share the Resource type, so they are excluded here and handled by the
                 // MonsterLairs filter.
-                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.Resource && !o.Info.isMonsterLair)
+                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.ResourceGenerator && !o.Info.isMonsterLair)
                     .ForEach(a => a.SetShown(value));
                 break;
             case MiniMapSortingItem.MiniMapSortingType.Ruins:
-                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.Ruins)
+                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.PassiveRuins)
                     .ForEach(a => a.SetShown(value));
                 break;
             case MiniMapSortingItem.MiniMapSortingType.Satellites:
-                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.Satellite)
+                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.SatelliteCity)
                     .ForEach(a => a.SetShown(value));
                 break;
         }

@@ -31,7 +31,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
     UserId _userId;
 
     Data _targetData;
-    private JointAttackStartSpan selected=JointAttackStartSpan._1Hour;
+    private JointAttackStartSpan selected=JointAttackStartSpan.In1Hour;
     private Dictionary<Toggle, JointAttackStartSpan> toggles = new Dictionary<Toggle, JointAttackStartSpan>();
     
     bool _inited = false;
@@ -67,7 +67,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
         {
             // Popup is dismissed before the army window opens.
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.Onslaught,
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
                     unitType => unitType.Kind != CombatUnitKind.Hero && unitType.Kind != CombatUnitKind.Learner, _userId, _targetData.HallId, selected);
             return;
         }
@@ -91,7 +91,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
             }
 
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.Onslaught,
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
                     unitType => unitType.Kind != CombatUnitKind.Hero && unitType.Kind != CombatUnitKind.Learner, _userId, _targetData.HallId, selected);
         });
        }

@@ -34,7 +34,7 @@ public class PersonalReportHeroInfo : MonoBehaviour
 
 	public void Init(ReportWrapper report)
 	{
-		if (report.ReportKind != ReportKind.MonsterBattleReport)
+		if (report.ReportKind != ReportKind.MonsterReportKind)
 		{
 			return;
 		}
@@ -65,7 +65,7 @@ public class PersonalReportHeroInfo : MonoBehaviour
 		var spentEnergy = (long)Mathf.Abs(report.MonsterBattleReport.EnergyDelta.Delta);
 		// The energy maximum is never below the report's energy, so the before bar stays within 0
 		// to 1.
-		var maxEnergy = (long)Mathf.Max(State.BoostsBag.GetCurrentValue(BoostKind.HeroMaxEnergy), totalEnergy);
+		var maxEnergy = (long)Mathf.Max(State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue), totalEnergy);
 
 		_sliderEnergyBefore.value = (float)totalEnergy / maxEnergy;
 		// Example: 80 energy, 20 spent, maximum 100 gives bars of 0.8 before and 0.6 after.

@@ -211,13 +211,13 @@ public class PersonalReportInfoTab : ATab
 
         switch ((ReportKind)report.ReportKind)
         {
-            case ReportKind.PurposeMismatch:
+            case ReportKind.MarchPurposeMismatchKind:
                 InitGeneralInfo(true);
                 InitTopPanel();
                 _marchMismatch.Init(report.PurposeMismatchReport);
                 break;
             
-            case ReportKind.ResourceYield:
+            case ReportKind.ResourceGatheringReportKind:
             {
                 InitGeneralInfo(true);
                 InitTopPanel();
@@ -230,7 +230,7 @@ public class PersonalReportInfoTab : ATab
                 FillLossTroops(report.ResourceYieldReport.SurvivedArmy, report.ResourceYieldReport.Losses, panel.Container, true);
                 break;
             }
-            case ReportKind.MonsterBattle:
+            case ReportKind.MonsterReportKind:
             {
                 if (report.MonsterBattleReport.PlayerInfo == null)
                 {
@@ -249,8 +249,7 @@ public class PersonalReportInfoTab : ATab
                 FillMonsterBattleInfo();
                 break;
             }
-            case ReportKind.TradeConvoyAccept:
-            case ReportKind.TradeConvoySend:
+            case ReportKind.TradeReportKind:
             {
                 if (report.TradeConvoyReport.SenderInfo == null)
                 {
@@ -270,7 +269,7 @@ public class PersonalReportInfoTab : ATab
                 FillResourcesHorizntal(report.TradeConvoyReport.ReceivedResources, PersonalReportBlocksTitles.Received);
             } break;
 
-            case ReportKind.Reinforcement:
+            case ReportKind.ReinforcementReportKind:
             {
                 if (report.ReinforcementReport.SenderInfo == null)
                 {
@@ -290,7 +289,7 @@ public class PersonalReportInfoTab : ATab
                 FillReinforcementInfo(report.ReinforcementReport.Reinforcement, report.ReinforcementReport.SenderInfo.UserReportInfo.HeroInfo);
                 break;
             }
-            case ReportKind.BattleForSatelliteSiegeCamp:
+            case ReportKind.SatelliteBattleReportKind:
             {
                 var attackerSiegeReport = report.BattleForSatelliteSiegeCampReport;
 
@@ -315,8 +314,8 @@ public class PersonalReportInfoTab : ATab
                 }
             } break;
 
-            case ReportKind.RuinSiegeOfPlayer:
-            case ReportKind.JointRuinSiege:
+            case ReportKind.RuinSiegeReportKind:
+            case ReportKind.NpcRuinSiegeReportKind:
             {
                 var battleReport = report.RuinSiegeBattleReport;
                 
@@ -326,7 +325,7 @@ public class PersonalReportInfoTab : ATab
 
                 FillInfo(battleReport.AttackerInfo, won, ButtleState.Attacker.GetLocalization());
                 
-                FillNPCInfo(report, KingdomCellObjectType.ResearchOutpost, battleReport.RuinLevel, battleReport.RuinLocation, !won, ButtleState.Defender.GetLocalization());
+                FillNPCInfo(report, KingdomCellObjectType.PassiveRuins, battleReport.RuinLevel, battleReport.RuinLocation, !won, ButtleState.Defender.GetLocalization());
                 
                 if (!battleReport.StolenLoot.IsEmpty())
                 {
@@ -338,7 +337,7 @@ public class PersonalReportInfoTab : ATab
                 FillHeroShortPanel(battleReport.AttackerInfo.UserReportInfo, null);
                 FillAttackerLosses(battleReport.SurvivedAttackerArmy, battleReport.SurvivedDefenderArmy, battleReport.AttackerLosses, battleReport.DefenderLosses, won);
             } break;
-            case ReportKind.NpcCitadelJointAttacking:
+            case ReportKind.NpcCitadelJointAttackBattleReport:
             {
                 var jointReport = report.NpcCitadelJointAttackReport;
                 
@@ -354,7 +353,7 @@ public class PersonalReportInfoTab : ATab
                 FillAttackerLosses(jointReport.TotalSurvivedAttackerArmy, jointReport.SurvivedDefenderArmy, jointReport.TotalAttackerLosses, jointReport.DefenderLosses, IsAttackerWin);
                 break;
             }
-            case ReportKind.NpcSiege:
+            case ReportKind.NPCSiegeReportKind:
             {
                 var battleReport = report.NPCSiegeReport;
                 InitGeneralInfo();
@@ -369,8 +368,7 @@ public class PersonalReportInfoTab : ATab
                 FillHeroShortPanel(battleReport.AttackerInfo.UserReportInfo, null);
                 FillAttackerLosses(battleReport.SurvivedAttackerArmy, battleReport.SurvivedDefenderArmy, battleReport.AttackerLosses, battleReport.DefenderLosses, won);
             } break;
-            case ReportKind.AttackerSiege:
-            case ReportKind.DefenderSiege:
+            case ReportKind.SiegeReportKind:
             {
                 if (report.SiegeBattleReport.AttackerInfo == null)
                 {
@@ -402,7 +400,7 @@ public class PersonalReportInfoTab : ATab
                 }
             } break;
 
-            case ReportKind.RuinEspionage:
+            case ReportKind.RuinEspionageReportKind:
             {
                 var ruinEspionageReport = report.RuinEspionageReport;
                 var won = ruinEspionageReport.BattleResult == BattleResult.AttackerWon;
@@ -412,7 +410,7 @@ public class PersonalReportInfoTab : ATab
                 
                 FillInfo(ruinEspionageReport.AttackerInfo, won, ButtleState.Attacker.GetLocalization());
 
-                FillNPCInfo(report, KingdomCellObjectType.ResearchOutpost, ruinEspionageReport.RuinLevel, ruinEspionageReport.RuinLocation, !won, ButtleState.Defender.GetLocalization());
+                FillNPCInfo(report, KingdomCellObjectType.PassiveRuins, ruinEspionageReport.RuinLevel, ruinEspionageReport.RuinLocation, !won, ButtleState.Defender.GetLocalization());
 
                 // Defender resources and army are revealed only when the espionage succeeded.
                 // Losses are shown either way.
@@ -431,7 +429,7 @@ public class PersonalReportInfoTab : ATab
                 FillAttackerLosses(ruinEspionageReport.SurvivedAttackerSpies, ruinEspionageReport.SurvivedDefenderSpies, ruinEspionageReport.AttackerLosses, ruinEspionageReport.DefenderLosses, won, true);
             } break;
             
-            case ReportKind.NpcBarbarianEspionage:
+            case ReportKind.NPCEspionageReportKind:
             {
                 var battleReport = report.NPCEspionageReport;
                 var won = battleReport.BattleResult == BattleResult.AttackerWon;
@@ -456,8 +454,7 @@ public class PersonalReportInfoTab : ATab
                 FillAttackerLosses(battleReport.SurvivedAttackerSpies, battleReport.SurvivedDefenderSpies, battleReport.AttackerLosses, battleReport.DefenderLosses, won, true);
             } break;
             
-            case ReportKind.AttackerEspionage:
-            case ReportKind.DefenderEspionage:
+            case ReportKind.EspionageReportKind:
             {
                 if (report.EspionageReport.AttackerInfo == null)
                 {
@@ -486,7 +483,7 @@ public class PersonalReportInfoTab : ATab
                 }
             } break;
 
-            case ReportKind.AttackerField:
+            case ReportKind.FieldReportKind:
             {
                 if (report.FieldBattleReport.AttackerInfo == null)
                 {
@@ -533,8 +530,7 @@ public class PersonalReportInfoTab : ATab
                         fieldBattleReport.BattleResult == BattleResult.DefenderWon);
                 }
             } break;
-            case ReportKind.JointAttacking:
-            case ReportKind.JointDefending:
+            case ReportKind.JointAttackReportKind:
             {
                 if (report.JointAttackReport.AttackerInfo == null)
                 {
@@ -600,7 +596,7 @@ public class PersonalReportInfoTab : ATab
     private void InitTopPanel()
     {
         // The march mismatch panel is visible only for PurposeMismatch reports.
-        var isMarchMismatch = (ReportKind)_report.Report.ReportKind == ReportKind.PurposeMismatch;
+        var isMarchMismatch = (ReportKind)_report.Report.ReportKind == ReportKind.MarchPurposeMismatchKind;
         _marchMismatch.gameObject.SetActive(isMarchMismatch);
         
         _topPanel.ClearContainer();

@@ -30,14 +30,14 @@ public class PersonalReportMonsterInfo : MonoBehaviour
 
 	public void Init(ReportWrapper report)
 	{
-		if (report.ReportKind != ReportKind.MonsterBattleReport)
+		if (report.ReportKind != ReportKind.MonsterReportKind)
 		{
 			return;
 		}
 		MonsterBattleReport monsterBattleReport = report.MonsterBattleReport;
 		_textLocation.text = monsterBattleReport.MonsterLocation.ToTagString();
 		_imageMonsterAvatar.Set(monsterBattleReport.GetIcon());
-		 _textMonsterName.text = report.GetNPCLocalizedName(KingdomCellObjectType.AnimalWild);
+		 _textMonsterName.text = report.GetNPCLocalizedName(KingdomCellObjectType.Monster);
 		_textLevel.text = monsterBattleReport.MonsterLevel.ToString();
 
 		// The descriptor is looked up by monster kind and level to get full health.

@@ -124,7 +124,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 	{
 		get
 		{
-			return Game.State.Inventory.Energy.Count.ToCommaString() + "/" + Game.State.BoostsBag.GetCurrentValue(BoostKind.EnergyLimit).ToCommaString();
+			return Game.State.Inventory.Energy.Count.ToCommaString() + "/" + Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue).ToCommaString();
 		}
 	}
 	
@@ -134,7 +134,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 		get
 		{
 			// The result is infinity or NaN if the EnergyLimit boost value is 0.
-			return (float)Game.State.Inventory.Energy.Count / (float)Game.State.BoostsBag.GetCurrentValue(BoostKind.EnergyLimit);
+			return (float)Game.State.Inventory.Energy.Count / (float)Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue);
 		}
 	}
     
@@ -495,7 +495,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 
         // Research, InfinityResearch and the GW building timers do not take the MarchSpeed bonus
         // into account when the time is estimated.
-        bool usingVipBoost = !(Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.Research ||
+        bool usingVipBoost = !(Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.ResearchTimer ||
             Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.InfinityResearch ||
             Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.CityGwBuilding ||
             Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.MineGwBuilding);
@@ -524,7 +524,7 @@ public class PurchaseShopItemsTab : AnItemsTab
         if (updateIniTime)
         {
             var currentMarchSpeedBonus =
-                usingVipBoost ? Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchSpeed) : 0;
+                usingVipBoost ? Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchSpeedPercent) : 0;
 
             // The initial remaining time is captured only on the first fill of an activation, so
             // later refills keep the same ordering while the timer counts down.
@@ -573,7 +573,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 		var timer = Game.Timers.GetTimerInfo(timerId);
 
         var currentMarchSpeedBonus =
-            usingVipBoost ? Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchSpeed) : 0;
+            usingVipBoost ? Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchSpeedPercent) : 0;
 
         var secondsLeft = timer.SecondsToFinish();
 
@@ -707,7 +707,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 		{
 			case TimerKind.Building:
 				break;
-			case TimerKind.BuildingUpgrade:
+			case TimerKind.BuildTimer:
 				var cell = Game.State.City.GetCellWithTimer(timerId);
 				AnalyticsContext.LogBuildBoostEvent(cell.Building.BuildingType, cell.Building.Level + 1, itemId.NumberText);
 				break;
@@ -715,15 +715,15 @@ public class PurchaseShopItemsTab : AnItemsTab
 				break;
 			case TimerKind.InfinityResearch:
 				break;
-			case TimerKind.ResearchUpgrade:
+			case TimerKind.ResearchTimer:
 				var research = Game.State.ResearchLab.GetResearchByTimer(timerId);
 				AnalyticsContext.LogResearchBoostEvent(research.Research.ResearchId, research.Research.Level + 1, itemId.NumberText);
 				break;
-			case TimerKind.March:
+			case TimerKind.MarchTimer:
 				break;
 			case TimerKind.CraftQueue:
 				break;
-			case TimerKind.Crafting:
+			case TimerKind.CraftTimer:
 				var equipment = Game.Data.GetEquipmentItemDescriptor(Game.State.CraftQueue.CraftingEquipment);
                 AnalyticsContext.LogCraftEquipmentBoostEvent(equipment.CroppedId, equipment.EquipmentSlot, itemId.NumberText);
 				break;
@@ -996,7 +996,7 @@ public class PurchaseShopItemsTab : AnItemsTab
         }
 	    // When a march first shows Start or Return, that state becomes the baseline. A later
 	    // change of state, less than 2 s left, or any other state goes back.
-	    if (marchInfo.MarchState == (int)MarchState.Start || marchInfo.MarchState == (int)MarchState.Return)
+	    if (marchInfo.MarchState == (int)MarchState.Start || marchInfo.MarchState == (int)MarchState.MovingBackward)
 	    {
 	        if (!_lastMarchState.HasValue)
 	        {
@@ -1081,7 +1081,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 				return ItemKind.Stone;
 			case ResourceType.Cyrstal:
 				return ItemKind.Crystal;
-			case ResourceType.Tree:
+			case ResourceType.Wood:
 				return ItemKind.Wood;
 			default:
 				throw new ArgumentOutOfRangeException("rt", rt, null);

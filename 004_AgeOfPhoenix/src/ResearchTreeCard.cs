@@ -80,7 +80,7 @@ public class ResearchTreeCard : APropertyBindableBehaviour, ITutorialValueObject
                 StopUpgradeAnimation();
                 break;
 
-            case ResearchState.InProgress:
+            case ResearchState.ResearchUpgrading:
                 StartUpgradeAnimation();
                 break;
         }

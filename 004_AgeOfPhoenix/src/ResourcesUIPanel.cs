@@ -20,7 +20,7 @@ public class ResourcesUIPanel : APropertyBindableBehaviour
 			
 		// One entry per resource type except None.
 		_resourceCollection = new Collection(Enum.GetValues(typeof(ResourceType))
-			.Cast<ResourceType>().Where(type => type != ResourceType.None));
+			.Cast<ResourceType>().Where(type => type != ResourceType.UnknownResource));
 		// The listener lives as long as the game lifetime, not this panel.
 		Core.Game.State.Inventory.OnListenInventoryChanged(_lifeTime, OnListenResourceChange);
 

@@ -10,7 +10,6 @@ using MelteLio.StrategyX.Common.Unity.Data;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.Events;
-using UnityEngine.Experimental.UIElements;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
 using MelteLio.StrategyX.Common.Api.Localization;

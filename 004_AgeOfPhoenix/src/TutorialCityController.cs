@@ -142,7 +142,7 @@ public class TutorialCityController : MonoBehaviour
         }
 
         var cell = AgeOfPhoenix.Client.Assets.System.Core.Game.State.City.GetCell(new CityCellId(placeId));
-        if (cell != null && cell.State != BuildingCellState.None)
+        if (cell != null && cell.State != BuildingCellState.EmptyCell)
         {
             return;
         }
@@ -211,7 +211,7 @@ public class TutorialCityController : MonoBehaviour
                 // Assumes GetCell returns a cell for every target id, because State is read
                 // without a null check.
                 if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.City.GetCell(new CityCellId { Id = p }).
-                    State == BuildingCellState.None)
+                    State == BuildingCellState.EmptyCell)
                 {
                     this.ActivatePlace(p, placesIsActive);
                 }

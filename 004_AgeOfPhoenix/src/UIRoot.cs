@@ -158,7 +158,7 @@ public class UIRoot : MonoBehaviour, ConnectionManager.IWatcher
     {
         switch (rarity)
         {
-            case ItemRarityKind.Common:   return new Color32();
+            case ItemRarityKind.None:   return new Color32();
             case ItemRarityKind.Simple:   return RaritySimple;
             case ItemRarityKind.Usual:    return RarityUsual;
             case ItemRarityKind.Unusual:  return RarityUnusual;
@@ -181,24 +181,24 @@ public class UIRoot : MonoBehaviour, ConnectionManager.IWatcher
         switch (buildingType)
         {
             //Special buildings
-            case BuildingType.Barrack: return Game.UI.GetTab<GeneralInfoTab>(WindowId.BarracksWide);
+            case BuildingType.Barracks: return Game.UI.GetTab<GeneralInfoTab>(WindowId.BarracksWide);
             case BuildingType.Academy: return Game.UI.GetTab<GeneralInfoTab>(WindowId.Academy);
             case BuildingType.Hospital: return Game.UI.GetTab<GeneralInfoTab>(WindowId.Hospital);
             case BuildingType.Citadel:  return Game.UI.GetTab<GeneralInfoTab>(WindowId.Citadel);
-            case BuildingType.BlackSmith:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Forge);
+            case BuildingType.Forge:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Forge);
             case BuildingType.Workshop:      return Game.UI.GetTab<GeneralInfoTab>(WindowId.Workshop);
-            case BuildingType.Watchtower:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Watchtower);
-            case BuildingType.Trade:       return Game.UI.GetTab<GeneralInfoTab>(WindowId.Market);
+            case BuildingType.WatchTower:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Watchtower);
+            case BuildingType.Market:       return Game.UI.GetTab<GeneralInfoTab>(WindowId.Market);
             case BuildingType.Staff :   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Staff);
             case BuildingType.Menagerie:  return Game.UI.GetTab<GeneralInfoTab>(WindowId.Menagerie);
-            case BuildingType.Fortress  :   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Garrison);
-            case BuildingType.ShrineOfWar1:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.ShrineOfWar);
+            case BuildingType.Garrison  :   return Game.UI.GetTab<GeneralInfoTab>(WindowId.Garrison);
+            case BuildingType.ShrineOfWar:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.ShrineOfWar);
             case BuildingType.HeroHouse:   return Game.UI.GetTab<GeneralInfoTab>(WindowId.HeroHouseWide);
             //Default info
             case BuildingType.Embassy:
-            case BuildingType.Farming:
-            case BuildingType.Lumberjacking:
-            case BuildingType.Mining:
+            case BuildingType.Farm:
+            case BuildingType.Sawmill:
+            case BuildingType.Mine:
             case BuildingType.Hiding:
             {
                 return Game.TutorialManager.TutorialInProgress ? 
@@ -218,9 +218,9 @@ public class UIRoot : MonoBehaviour, ConnectionManager.IWatcher
         {
             //Default info
             case BuildingType.Embassy:
-            case BuildingType.Farming:
-            case BuildingType.Lumberjacking:
-            case BuildingType.Mining:
+            case BuildingType.Farm:
+            case BuildingType.Sawmill:
+            case BuildingType.Mine:
             case BuildingType.Hiding:
             {
                 return Game.TutorialManager.TutorialInProgress ? 
@@ -249,29 +249,29 @@ public class UIRoot : MonoBehaviour, ConnectionManager.IWatcher
                 else OpenPopup(PopupId.MonsterPopUp, location);
 
                 break;
-            case KingdomCellObjectType.Empty:
+            case KingdomCellObjectType.EmptyKingdomCell:
                 OpenPopup(PopupId.EmptyCellPopUp, location);
                 break;
-            case KingdomCellObjectType.ResourceCell:
+            case KingdomCellObjectType.ResourceGenerator:
                 // A resource cell whose MonsterKindId is zero uses the plain popup; any other
                 // value uses the mine popup.
                 OpenPopup(cell.Data.MonsterKindId == 0 ? PopupId.PlainPopUP : PopupId.MinePopUp,
                     location);
                 break;
-            case KingdomCellObjectType.City:
+            case KingdomCellObjectType.UserCity:
                 OpenPopup(PopupId.UserCityPopUp, location);
                 break;
             case KingdomCellObjectType.AllianceHall:
                 // Alliance halls are opened by hall id rather than by location.
                 OpenPopup(PopupId.AllianceHallPopUp, cell.Data.AllianceHallId);
                 break;
-            case KingdomCellObjectType.NpcOrcs:
+            case KingdomCellObjectType.NPC_Orcs:
                 OpenPopup(PopupId.NpcOrcsPopup, location);
                 break;
-            case KingdomCellObjectType.NpcVillage:
+            case KingdomCellObjectType.NPC_Village:
                 OpenPopup(PopupId.NpcVillagePopup, location);
                 break;
-            case KingdomCellObjectType.Ruins:
+            case KingdomCellObjectType.PassiveRuins:
                 OpenPopup(PopupId.RuinsPopUp, location);
                 break;
             case KingdomCellObjectType.SatelliteCity:

@@ -124,9 +124,9 @@ public class CapacityBoostValue : UpgradeBoostValue
                 return "47_iron_capacity";
             case BuildingType.Quarry:
                 return "44_stone_capacity";
-            case BuildingType.WoodCutter:
+            case BuildingType.Sawmill:
                 return "46_wood";
-            case BuildingType.Mint:
+            case BuildingType.Villa:
                 return "48_silver_capacity";
 
             default:

@@ -49,7 +49,7 @@ public class UpgradingInProcessContent : PopupContent
         get
         {
             //ТЕОРЕТИЧЕСКИЙ ВАРИАНТ - такого не должно быть.
-            _currentTimer = Game.Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.Upgrading);
+            _currentTimer = Game.Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.BuildTimer);
             if(_currentTimer == null)
             {
                 _processState = ProcessState.Finished;
@@ -58,7 +58,7 @@ public class UpgradingInProcessContent : PopupContent
             }
             
             // Если таймер должен закончиться в течение времени бесплатного буста - перерасчет на состояние бесплатного буста.
-            if (_currentTimer.SecondsToFinish(Game.TimeSource.Now) < Game.State.BoostsBag.GetCurrentValue(BoostKind.MilitaryGuild))
+            if (_currentTimer.SecondsToFinish(Game.TimeSource.Now) < Game.State.BoostsBag.GetCurrentValue(BoostKind.FreeTimerValue))
             {
                 // Rebind only on the switch, because RebindAll re-reads this getter and would
                 // otherwise repeat every refresh.
@@ -98,7 +98,7 @@ public class UpgradingInProcessContent : PopupContent
         var cell = _currentTimer == null ? null : Game.State.City.GetCellWithTimer(_currentTimer.Id);
      
         if (cell != null)
-            _headerText = cell.State == BuildingCellState.Destroying 
+            _headerText = cell.State == BuildingCellState.Deconstructing 
                 ? ScriptLocalization.BuildingDeconstruction 
                 : string.Format(ScriptLocalization.Get(localeId), cell.Building.BuildingType.GetLocalizedName(),
                     cell.Building.Level + 1);
@@ -117,7 +117,7 @@ public class UpgradingInProcessContent : PopupContent
     /// <param name="data"></param>
     public override void Open(object data = null)
     {
-        _currentTimer = Game.Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.Upgrading);
+        _currentTimer = Game.Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.BuildTimer);
         if (_currentTimer != null)  //Чтобы не было упавших таймеров.
             _processState = ProcessState.Boost;
         base.Open(data);

@@ -113,7 +113,7 @@ public class UserChangeAvatarContent : PopupContent
 
     private void InitCard()
     {
-        _item = Game.State.Inventory.GetEx(ItemKind.SocialAvatar.ToString());
+        _item = Game.State.Inventory.GetEx(ItemKind.CardChangePlayerAvatar.ToString());
         ChangeUserAvatarItem.Init(_item, false);
         ChangeUserAvatarItem.ApplyAction = itemId =>
         {
@@ -140,7 +140,7 @@ public class UserChangeAvatarContent : PopupContent
 
     private void OnInventoryChanged_UpdateState(InventoryItems items)
     {
-        if(items.Items.Any(item => item.Kind == ItemKind.Avatar || item.Kind == ItemKind.SocialAvatar))
+        if(items.Items.Any(item => item.Kind == ItemKind.CardChangePlayerAvatar || item.Kind == ItemKind.CardChangePlayerAvatar))
             InitCard();
     }
 

@@ -67,7 +67,7 @@ public class UserChangeNameContent : PopupContent
 
 	private void InitCard()
 	{
-		_item = Game.State.Inventory.GetEx(ItemKind.CityRename.ToString());
+		_item = Game.State.Inventory.GetEx(ItemKind.CardChangeCityName.ToString());
 		RenameUserItem.Init(_item, false);
 		RenameUserItem.ApplyAction = (itemId) => this.Rename();
 		// Buy is offered only when no rename item is owned; with one or more the card applies it
@@ -78,7 +78,7 @@ public class UserChangeNameContent : PopupContent
 
 	void OnInventoryChanged_UpdateState(InventoryItems items)
 	{
-		if (items.Items.Any(item => item.Kind == ItemKind.NameChange || item.Kind == ItemKind.CityRename))
+		if (items.Items.Any(item => item.Kind == ItemKind.CardChangePlayerName || item.Kind == ItemKind.CardChangeCityName))
 		{
 			this.InitCard();
 		}
@@ -89,7 +89,7 @@ public class UserChangeNameContent : PopupContent
 		Game.Rpc.GetRandomNameData(
 			new GetRandomNameDataRequest()
 			{
-				ApplyChangesTo = ApplyNameChangesTo.PlayerName
+				ApplyChangesTo = ApplyNameChangesTo.ToPlayer
 			}).Then((res) =>
 			{
 				_randomNameData = res;
@@ -144,7 +144,7 @@ public class UserChangeNameContent : PopupContent
 		{
 			var request = new ApplyRandomNameChanges()
 			{
-				ApplyTo = ApplyNameChangesTo.PlayerName,
+				ApplyTo = ApplyNameChangesTo.ToPlayer,
 				FirstName = _randomNameData.FirstName.NameIndex,
 				Particle = _randomNameData.Particle.NameIndex,
 				LastName = _randomNameData.LastName.NameIndex

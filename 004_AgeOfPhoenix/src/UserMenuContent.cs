@@ -90,8 +90,8 @@ public class UserMenuContent : PopupContent
 		{
 			// Candidates can't be expelled, even with the invite/expel right.
 			return IsMyAllianceUser && 
-			_userInfo.Rank != AllianceMemberRank.Candidate &&
-			Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InviteOrExpel);
+			_userInfo.Rank != AllianceMemberRank.NotAMember &&
+			Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.KickMember);
 		}
 	}
 	[Bindable]
@@ -99,7 +99,7 @@ public class UserMenuContent : PopupContent
 	{
 		get
 		{
-			if (!Game.State.City.BuildingContstructed(BuildingType.StorageDepot)) return false;
+			if (!Game.State.City.BuildingContstructed(BuildingType.StoreHouse)) return false;
 			if (!IsMyAllianceUser) return false;
 			return true;
 		}

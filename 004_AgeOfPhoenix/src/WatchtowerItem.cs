@@ -52,7 +52,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
 	    _textDistance.text  = string.Format(ScriptLocalization.distance_to, (int)Game.State.MapManager.Context.User.Location.DistanceTo(_obj.Location));
 	    // The most recent march heading to this location in a returning, passing or
 	    // returning-to-leave state; null when there is none.
-	    var current = Game.State.MapManager.Context.UserMarches.GetList(null).FindLast(l => l.DestinationLocation.Equals(_obj.Location) && (l.MarchState == MarchState.Returning || l.MarchState == MarchState.Passing || l.MarchState == MarchState.ReturningToLeave));
+	    var current = Game.State.MapManager.Context.UserMarches.GetList(null).FindLast(l => l.DestinationLocation.Equals(_obj.Location) && (l.MarchState == MarchState.MovingBackward || l.MarchState == MarchState.Passing || l.MarchState == MarchState.ReturningToLeave));
 	    SetMarchState(current);
 
         // Drops every handler left over from an earlier use of this item so a reused row does not
@@ -84,7 +84,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
         var isCanceled = false;
         if(data != null)
         {
-            if ((data.MarchKind == MarchKind.Recall || data.MarchKind == MarchKind.Attack || data.MarchKind == MarchKind.GenerationReinforcement) && (data.MarchState == MarchState.Returning || data.MarchState == MarchState.Passing || data.MarchState == MarchState.ReturningToLeave))
+            if ((data.MarchKind == MarchKind.Recall || data.MarchKind == MarchKind.ArmyMarch || data.MarchKind == MarchKind.GenerationReinforcement) && (data.MarchState == MarchState.MovingBackward || data.MarchState == MarchState.Passing || data.MarchState == MarchState.ReturningToLeave))
             {
                 // isCanceled means a march was already held, so the subclass refreshes whenever a
                 // previously tracked march is replaced or dropped.
@@ -301,9 +301,9 @@ public class WatchtowerItemCity : WatchtowerItem
     /// </summary>
     public override void Attack()
     {
-        if (_obj.ObjectType == (int)KingdomCellObjectType.City
+        if (_obj.ObjectType == (int)KingdomCellObjectType.UserCity
             && _obj.ObjectLevel <= 6
-            && Game.State.City.GetMaxLevelBuildingByType(BuildingType.Castle).Level > 6)
+            && Game.State.City.GetMaxLevelBuildingByType(BuildingType.Citadel).Level > 6)
         {
             UI.OpenPopup(PopupId.YesNoDialogPopUp, new YesNoContent.Data { Content = ScriptLocalization.AttackNewbiePlayerWarning + "\n\n" + ScriptLocalization.ContinueActionConfirm,
                         Title = ScriptLocalization.warning, YesText = ScriptLocalization.Yes, NoText = ScriptLocalization.No,
@@ -357,7 +357,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
     private bool IsGathering
     {
         // Gathering counts only the two returning states, not Passing.
-        get { return _marchInfo != null && (_marchInfo.MarchState == MarchState.Returning || _marchInfo.MarchState == MarchState.ReturningToLeave); }
+        get { return _marchInfo != null && (_marchInfo.MarchState == MarchState.MovingBackward || _marchInfo.MarchState == MarchState.ReturningToLeave); }
     }
 
     private bool InSiege { get; set; }
@@ -474,7 +474,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
             _textResourceCount.text = _obj.ResourcesAmount.ToResourceString();
         }
 
-        if (_obj.ObjectType == (int)KingdomCellObjectType.Ruins) {
+        if (_obj.ObjectType == (int)KingdomCellObjectType.PassiveRuins) {
             _textRuinsName.gameObject.SetActive(true);
             _textRuinsName.text = _obj.UserInfo == null ? string.Empty : _obj.UserInfo.CityName;
         }
@@ -522,7 +522,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
             {
                 text = ScriptLocalization.MarchStateMovingForward;
             }
-            else if (_obj.ObjectType == (int) KingdomCellObjectType.Ruins)
+            else if (_obj.ObjectType == (int) KingdomCellObjectType.PassiveRuins)
             {
                 text = RuinInDecline ? ScriptLocalization.Ruins_DeclineState : ScriptLocalization.Ruins_ActiveState;
                 ButtonSpy.gameObject.SetActive(true);

@@ -38,7 +38,7 @@ public class Watchtower_DetailInfoTab : AnItemsTab
     {
         _list = new List<WatchtowerBonus>();
         // Uses the highest-level watchtower in the city.
-        var currentLevel = Game.State.City.GetMaxLevelBuildingByType(BuildingType.Watchtower).Level;
+        var currentLevel = Game.State.City.GetMaxLevelBuildingByType(BuildingType.WatchTower).Level;
 
         // Eleven rows: 1-2, 3-4, and so on up to 19-20, with 21 on its own.
         for (int i = 1; i <= 21; i += 2)

@@ -144,7 +144,7 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 		}
 		_totalFoundCount = 0;
 		// Without a watchtower building in the city the window is not opened at all.
-		var cityCellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Watchtower);
+		var cityCellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.WatchTower);
 		if (cityCellId == null)
 		{
 			return;
@@ -412,7 +412,7 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 			case ELocationType.Invader:
 				return KingdomCellObjectType.InvadersCamp;
 			case ELocationType.Town:
-				return KingdomCellObjectType.City;
+				return KingdomCellObjectType.UserCity;
 			case ELocationType.Farmlands:
 			case ELocationType.GoldFields:
 			case ELocationType.IronDeposits:
@@ -420,11 +420,11 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 			case ELocationType.HewersCamp:
 			case ELocationType.LumberjacksShed:
 			case ELocationType.InvadersLair:
-				return KingdomCellObjectType.Generator;
+				return KingdomCellObjectType.ResourceGenerator;
 			case ELocationType.Ruins:
-				return KingdomCellObjectType.Ruins;
+				return KingdomCellObjectType.PassiveRuins;
 			case ELocationType.Satellite:
-				return KingdomCellObjectType.Satellite;
+				return KingdomCellObjectType.SatelliteCity;
 			default:
 				return default(KingdomCellObjectType);
 		}
@@ -435,17 +435,17 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 		switch (locationType)
 		{
 			case ELocationType.Farmlands:
-				return KingdomCellGeneratorType.Farmlands;
+				return KingdomCellGeneratorType.FoodGenerator;
 			case ELocationType.GoldFields:
-				return KingdomCellGeneratorType.GoldenFields;
+				return KingdomCellGeneratorType.GoldGenerator;
 			case ELocationType.IronDeposits:
-				return KingdomCellGeneratorType.IronDeposits;
+				return KingdomCellGeneratorType.IronGenerator;
 			case ELocationType.SilverAltar:
-				return KingdomCellGeneratorType.SilverAltar;
+				return KingdomCellGeneratorType.SilverGenerator;
 			case ELocationType.HewersCamp:
-				return KingdomCellGeneratorType.Hewers;
+				return KingdomCellGeneratorType.StoneGenerator;
 			case ELocationType.LumberjacksShed:
-				return KingdomCellGeneratorType.Lumberjacks;
+				return KingdomCellGeneratorType.WoodGenerator;
 			default:
 				return default(KingdomCellGeneratorType);
 		}

@@ -121,7 +121,7 @@ namespace Map
 				
 				TutorialObject = new KingdomCellObjectRpc()
 				{
-					ObjectType = (int)KingdomCellObjectType.DepositPile,
+					ObjectType = (int)KingdomCellObjectType.ResourceGenerator,
 					GeneratorKind = (int)ResourceType.Clay,
 					ObjectLevel = 1,
 					MarchId = null,
@@ -140,7 +140,7 @@ namespace Map
 					{
 						Data = new KingdomCellObjectRpc()
 						{
-							ObjectType = (int) KingdomCellObjectType.City,
+							ObjectType = (int) KingdomCellObjectType.UserCity,
 							ObjectLevel = Game.State.StartUserInfo.CitadelLevel,
 							CityName = Game.State.StartUserInfo.CityName,
 							ShouldShowCityShield = true,

@@ -469,6 +469,7 @@ namespace UnityEngine
                         continue;
                     }
                     nested.Waiters.Add(coroutine);
+                    current = nested;
                 }
                 else if (current is WaitForSeconds)
                 {

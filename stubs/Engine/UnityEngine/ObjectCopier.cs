@@ -90,17 +90,17 @@ namespace UnityEngine
                     ((Behaviour)added).enabled = false;
                 }
             }
-            foreach (Transform child in from.Children)
-            {
-                GameObject childCopy = CopyHierarchy(child.gameObject, map);
-                childCopy.transform.SetParent(to, false);
-            }
             foreach (Component component in copy.ComponentList.ToArray())
             {
                 if (!(component is Transform))
                 {
                     EngineLoop.ComponentAdded(component);
                 }
+            }
+            foreach (Transform child in from.Children)
+            {
+                GameObject childCopy = CopyHierarchy(child.gameObject, map);
+                childCopy.transform.SetParent(to, false);
             }
             return copy;
         }

@@ -109,7 +109,7 @@ namespace Map.Managers
         /// </summary>
         public void Update(IncomingAttackNotification data)
         {
-            if (data.ChangeAction == IncomingAttackChangeAction.Cancelled)
+            if (data.ChangeAction == IncomingAttackChangeAction.IncomingAttackDisappeared)
             {
                 Remove(data.ChangedAttack);
                 return;
@@ -122,10 +122,10 @@ namespace Map.Managers
 
             switch (data.ChangeAction)
             {
-                case IncomingAttackChangeAction.Added:
+                case IncomingAttackChangeAction.IncomingAttackAppeared:
                     Add(data.ChangedAttack, data.Data);
                     break;
-                case IncomingAttackChangeAction.Updated:
+                case IncomingAttackChangeAction.IncomingAttackUpdated:
                     Update(data.ChangedAttack, data.Data);
                     break;
             }
@@ -154,7 +154,7 @@ namespace Map.Managers
             {
                 _map.Add(id, data);
                 _onAdd.Fire(id, data);
-                _onChanged.Fire(id, IncomingAttackChangeAction.Added);
+                _onChanged.Fire(id, IncomingAttackChangeAction.IncomingAttackAppeared);
             }
             else
                 Update(id, data);
@@ -166,7 +166,7 @@ namespace Map.Managers
                 return;
             _map[id] = data;
             _onUpdate.Fire(id, data);
-            _onChanged.Fire(id, IncomingAttackChangeAction.Updated);
+            _onChanged.Fire(id, IncomingAttackChangeAction.IncomingAttackUpdated);
         }
 
         /// <summary>
@@ -177,12 +177,12 @@ namespace Map.Managers
             if (!_map.Remove(id))
                 return;
             _onRemove.Fire(id);
-            _onChanged.Fire(id, IncomingAttackChangeAction.Cancelled);
+            _onChanged.Fire(id, IncomingAttackChangeAction.IncomingAttackDisappeared);
         }
 
         private bool IsValidMarchKind(MarchKind kind)
         {
-            return kind == MarchKind.Army || kind == MarchKind.GvgAttack || kind == MarchKind.GvgRetreat;
+            return kind == MarchKind.ArmyMarch || kind == MarchKind.GvgAttack || kind == MarchKind.GvgRetreat;
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace Map.Managers
                 Destination = destination,
                 WithHero = withHero
             };
-            if (marchKind == MarchKind.Army)
+            if (marchKind == MarchKind.ArmyMarch)
             {
                 var req = new StartArmyMarchRequest(){ArmyChars = armyCharacteristics};
                 return _context.GameProvider.Rpc.StartArmyMarch(req).Then(delegate(BoolAck ans)
@@ -131,7 +131,7 @@ namespace Map.Managers
         {
             // Slots left = march boost value minus all tracked marches of any state. Example:
             // boost 5 with 3 marches gives 2; the result can go below zero.
-            get { return (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.March) - _map.Count; }
+            get { return (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchesNumberValue) - _map.Count; }
         }
 
         public bool Any()
@@ -148,8 +148,8 @@ namespace Map.Managers
             get
             {
                 return _map.Values.Count(m =>
-                    (m.MarchState == (int) MarchState.Moving || m.MarchState == (int) MarchState.Stationing ||
-                     m.MarchState == (int) MarchState.Drilling || m.MarchState == (int)MarchState.Waiting) 
+                    (m.MarchState == (int) MarchState.MovingForward || m.MarchState == (int) MarchState.Camping ||
+                     m.MarchState == (int) MarchState.Gathering || m.MarchState == (int)MarchState.Waiting) 
                     && m.MarchKind != (int) MarchKind.CollectResource);
             }
         }
@@ -158,7 +158,7 @@ namespace Map.Managers
         {
             get
             {
-                return _map.Values.Count(m => m.MarchState == (int) MarchState.Garrisoned);
+                return _map.Values.Count(m => m.MarchState == (int) MarchState.Reinforcing);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Map.Managers
         {
             get
             {
-                return _map.Values.Count(m => m.MarchState == (int) MarchState.Besieging);
+                return _map.Values.Count(m => m.MarchState == (int) MarchState.SiegingSatelliteCity);
             }
         }
         
@@ -183,8 +183,8 @@ namespace Map.Managers
             get
             {
                 return _map.Values.Count(m =>
-                    (m.MarchState == (int) MarchState.Moving ||
-                     m.MarchState == (int) MarchState.Stationing) && m.MarchKind == (int) MarchKind.CollectResource);
+                    (m.MarchState == (int) MarchState.MovingForward ||
+                     m.MarchState == (int) MarchState.Camping) && m.MarchKind == (int) MarchKind.CollectResource);
             }
         }
 
@@ -296,7 +296,7 @@ namespace Map.Managers
         public MarchInfo GetPlayerMarchToLocation(KingdomLocation location)
         {
             return _map.Values.FirstOrDefault(m =>
-                m.MarchState == (int) MarchState.Stationing
+                m.MarchState == (int) MarchState.Camping
                     ? m.SourceLocation.Equals(location)
                     : m.DestinationLocation.Equals(location));
         }

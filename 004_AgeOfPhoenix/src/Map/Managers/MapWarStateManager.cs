@@ -52,10 +52,10 @@ namespace Map.Managers
         /// </summary>
         public bool IsWarMarch(MarchInfo marchInfo)
         {
-            return (marchInfo.MarchState == (int) MarchState.Moving ||
-                    marchInfo.MarchState == (int) MarchState.Drilling) &&
+            return (marchInfo.MarchState == (int) MarchState.MovingForward ||
+                    marchInfo.MarchState == (int) MarchState.Gathering) &&
                    (marchInfo.MarchKind == (int) MarchKind.GvgAttack ||
-                    marchInfo.MarchKind == (int) MarchKind.Army
+                    marchInfo.MarchKind == (int) MarchKind.ArmyMarch
                     || marchInfo.MarchKind == (int) MarchKind.GvgRetreat
                     || marchInfo.MarchKind == (int) MarchKind.Satellites) && marchInfo.DestinationInfo != null;
         }

@@ -26,9 +26,9 @@ namespace Map.Providers
         {
             switch (objectType)
             {
-                case KingdomCellObjectType.ObjectMonster:
+                case KingdomCellObjectType.Monster:
                     return GetMonsterPrefabPath(monsterKind);
-                case KingdomCellObjectType.ObjectResources:
+                case KingdomCellObjectType.ResourceGenerator:
                 {
                     // A resource cell that has a monster kind uses the treasure deposit asset
                     // instead of the regular deposit.
@@ -36,21 +36,21 @@ namespace Map.Providers
                         ? GetResourcesPrefabPath(generatorKind, objectLevel)
                         : GetMonsterDepositPrefabPath(generatorKind, objectLevel);
                 }
-                case KingdomCellObjectType.Object_City:
+                case KingdomCellObjectType.UserCity:
                     return GetCityPrefabPath(objectLevel);
-                case KingdomCellObjectType.ObjectAllianceHall:
+                case KingdomCellObjectType.AllianceHall:
                     // The stored bonus kind is cast to the enum, so an unlisted value falls to the
                     // default branch in GetAllianceHallPath.
                     return GetAllianceHallPath((AllianceHallBonusKind)allianceHall.AllianceHallBonusKind);
-                case KingdomCellObjectType.ObjectNpcOrcs:
+                case KingdomCellObjectType.NPC_Orcs:
                     return GetNpcOrcs(objectLevel);
-                case KingdomCellObjectType.ObjectNpcVillage:
+                case KingdomCellObjectType.NPC_Village:
                     return GetNpcVillage(objectLevel);
-                case KingdomCellObjectType.ObjectPassiveRuins:
+                case KingdomCellObjectType.PassiveRuins:
                     return GetPassiveRuins(objectLevel);
-                case KingdomCellObjectType.ObjectSatelliteCity:
+                case KingdomCellObjectType.SatelliteCity:
                     return GetSatelliteCityPrefabPath(objectLevel);
-                case KingdomCellObjectType.ObjectNpcCitadel:
+                case KingdomCellObjectType.NpcCitadel:
                     return GetNpcCitadel();
                 default:
                     return null;
@@ -89,19 +89,19 @@ namespace Map.Providers
         {
             switch (bonusKind)
             {
-                case AllianceHallBonusKind.BuildingBonus:
+                case AllianceHallBonusKind.BuildingBonusKind:
                     {
                         return "building_bonus_kind";
                     }
-                case AllianceHallBonusKind.MiningSpeedBonus:
+                case AllianceHallBonusKind.MiningSpeedBonusKind:
                     {
                         return "mining_speed_bonus_kind";
                     }
-                case AllianceHallBonusKind.ResearchBonus:
+                case AllianceHallBonusKind.ResearchBonusKind:
                     {
                         return "research_bonus_kind";
                     }
-                case AllianceHallBonusKind.TrainingSpeed:
+                case AllianceHallBonusKind.TroopsTrainingBonusKind:
                     {
                         return "troops_training_bonus_kind";
                     }
@@ -148,10 +148,10 @@ namespace Map.Providers
         {
             switch (marchKind)
             {
-                case MarchKind.ObjectAttack:
+                case MarchKind.ArmyMarch:
                 case MarchKind.ObjectGather:
                 case MarchKind.ObjectMove:
-                case MarchKind.ObjectMonsterFight:
+                case MarchKind.HeroMarch:
                     return "Prefabs/Marches/" + marchKind;
                 // These kinds share the invest march asset.
                 case MarchKind.ObjectReputationBoost:
@@ -220,7 +220,7 @@ namespace Map.Providers
         public string GetShieldPrefabPath(KingdomCellObjectType cellObjectType,
             AllianceHallBonusKind allianceHallBonusKind)
         {
-            if (cellObjectType == KingdomCellObjectType.ObjectAllianceHall)
+            if (cellObjectType == KingdomCellObjectType.AllianceHall)
                 return "Prefabs/Shields/Shield_" + allianceHallBonusKind;
             
             return "Prefabs/Shields/Shield";
@@ -257,23 +257,23 @@ namespace Map.Providers
         {
             switch (objectType)
             {
-                case KingdomCellObjectType.ObjectMonster:
+                case KingdomCellObjectType.Monster:
                     return "Prefabs/UI/MosterTooltip";
-                case KingdomCellObjectType.ObjectResources:
+                case KingdomCellObjectType.ResourceGenerator:
                     return "Prefabs/UI/DepositTooltip";
-                case KingdomCellObjectType.Object_City:
+                case KingdomCellObjectType.UserCity:
                     return "Prefabs/UI/CityTooltip";
-                case KingdomCellObjectType.ObjectAllianceHall:
+                case KingdomCellObjectType.AllianceHall:
                     return "Prefabs/UI/AllianceHallTooltip";
-                case KingdomCellObjectType.ObjectNpcOrcs:
+                case KingdomCellObjectType.NPC_Orcs:
                     return "Prefabs/UI/NpcTooltip";
-                case KingdomCellObjectType.ObjectNpcCitadel:
+                case KingdomCellObjectType.NpcCitadel:
                     return "Prefabs/UI/NpcTooltip";
-                case KingdomCellObjectType.ObjectNpcVillage:
+                case KingdomCellObjectType.NPC_Village:
                     return "Prefabs/UI/NpcTooltip";
-                case KingdomCellObjectType.ObjectPassiveRuins:
+                case KingdomCellObjectType.PassiveRuins:
                     return "Prefabs/UI/CityTooltip";
-                case KingdomCellObjectType.ObjectSatelliteCity:
+                case KingdomCellObjectType.SatelliteCity:
                     return "Prefabs/UI/DepositTooltip";
                 default:
                     return null;
@@ -317,8 +317,8 @@ namespace Map.Providers
             var color = MarchColor.Gray;
             switch (kind)
             {
-                case MarchKind.ObjectAttack:
-                case MarchKind.ObjectMonsterFight:
+                case MarchKind.ArmyMarch:
+                case MarchKind.HeroMarch:
                 case MarchKind.ObjectReputationBoost:
                     if (ownerType.IsSelf())
                     {

@@ -30,8 +30,8 @@ namespace Map.Providers
         public CellOwnerType GetOwnerType(MapCell cell)
         {
             var objectData = cell.Data;
-            if (AnyType(cell.ObjectType, KingdomCellObjectType.Object_City, KingdomCellObjectType.ObjectResources,
-                KingdomCellObjectType.ObjectAllianceHall, KingdomCellObjectType.ObjectSatelliteCity))
+            if (AnyType(cell.ObjectType, KingdomCellObjectType.UserCity, KingdomCellObjectType.ResourceGenerator,
+                KingdomCellObjectType.AllianceHall, KingdomCellObjectType.SatelliteCity))
             {
                 var userAllianceId = UserAllianceId;
                 var satelliteData = objectData.SatelliteData;
@@ -69,9 +69,9 @@ namespace Map.Providers
                             && satelliteData.SiegeData.BesiegerAllianceId.Equals(userAllianceId)));
                 if (alliance) return CellOwnerType.Alliance;
 
-                var isCity = cell.ObjectType == KingdomCellObjectType.Object_City;
+                var isCity = cell.ObjectType == KingdomCellObjectType.UserCity;
                 // A resource counts as enemy only while a march occupies it.
-                var isResource = cell.ObjectType == KingdomCellObjectType.ObjectResources &&
+                var isResource = cell.ObjectType == KingdomCellObjectType.ResourceGenerator &&
                                  objectData.MarchId != null;
                 var isSatellite = satelliteData != null
                                   && ((satelliteData.Owner != null

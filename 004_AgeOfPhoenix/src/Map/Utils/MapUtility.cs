@@ -29,7 +29,7 @@ namespace Map.Utils
             {
                 case KingdomCellObjectType.Monster:
                     return Game.Data.GetMonsterKindStr(cellObject.MonsterKindId);
-                case KingdomCellObjectType.Generator:
+                case KingdomCellObjectType.ResourceGenerator:
                     // A camp is a generator with a monster kind. It is named after the monster,
                     // not the generator.
                     if (!cellObject.IsCamp())
@@ -50,7 +50,7 @@ namespace Map.Utils
                     }
                     return string.Format("{0}_camp",
                         Game.Data.GetMonsterKindStr(cellObject.MonsterKindId));
-                case KingdomCellObjectType.Citadel:
+                case KingdomCellObjectType.NpcCitadel:
                     // The level is padded to two digits, so level 3 gives Citadel_lv03, and level
                     // 9 is capped to Citadel_lv05.
                     return string.Format("Citadel_lv{0:00}", System.Math.Min(MAX_LEVEL, cellObject.ObjectLevel));
@@ -64,7 +64,7 @@ namespace Map.Utils
         /// </summary>
         public static bool IsCamp(this KingdomCellObjectRpc cellObject)
         {
-            return cellObject != null && cellObject.ObjectType == (int) KingdomCellObjectType.Generator && cellObject.MonsterKindId != 0;
+            return cellObject != null && cellObject.ObjectType == (int) KingdomCellObjectType.ResourceGenerator && cellObject.MonsterKindId != 0;
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Map.Utils
                     return string.Format("Assets/Kingdom/Mobs/{0}/{0}",
                         Game.Data.GetMonsterKindStr(cellObject.MonsterKindId));
 
-                case KingdomCellObjectType.Generator:
+                case KingdomCellObjectType.ResourceGenerator:
                     if (!cellObject.IsCamp())
                     {
                         var generatorType = (KingdomCellGeneratorType)cellObject.GeneratorKind;
@@ -100,7 +100,7 @@ namespace Map.Utils
 
                     return string.Format("Assets/Kingdom/MapObjects/Camp/{0}",
                     cellObject.ToPrefabName());
-                case KingdomCellObjectType.Citadel:
+                case KingdomCellObjectType.NpcCitadel:
                     return string.Format("Assets/Kingdom/MapObjects/Citadel/{0}",
                                 cellObject.ToPrefabName());
             }

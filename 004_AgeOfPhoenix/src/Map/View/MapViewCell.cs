@@ -128,7 +128,7 @@ namespace Map.View
                 {
                     case KingdomCellObjectType.Observatory:
                     case KingdomCellObjectType.Mill:
-                    case KingdomCellObjectType.City:
+                    case KingdomCellObjectType.UserCity:
                         // Gives a fixed yaw that depends only on the cell, in the range [125,
                         // 245), so the same building always faces the same way.
                         const float rangeMin = 125;

@@ -47,7 +47,7 @@ namespace Map.View.Controllers
         /// </summary>
         private void UpdateHandler(Objects.MapCell cell)
         {
-            if (cell.ObjectType == KingdomCellObjectType.Deposit)
+            if (cell.ObjectType == KingdomCellObjectType.ResourceGenerator)
             {
                 // The key check prevents Dictionary.Add from throwing when a later update arrives
                 // for a deposit that already has an effect.
@@ -82,7 +82,7 @@ namespace Map.View.Controllers
         /// </summary>
         private void AddHanlder(Objects.MapCell cell)
         {
-            if (cell.ObjectType == KingdomCellObjectType.Deposit && cell.Data.MarchId != null)
+            if (cell.ObjectType == KingdomCellObjectType.ResourceGenerator && cell.Data.MarchId != null)
             {
                 var view = Factory.Pop();
                 view.SetContent(ViewContext, ViewContext.EffectsPrefabPathProvider.GetActiveDepositPrefabPath(), cell.Point);

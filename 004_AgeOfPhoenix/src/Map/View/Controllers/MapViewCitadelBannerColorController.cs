@@ -28,7 +28,7 @@ namespace Map.View.Controllers
 
         private void CellHandler(MapCell mapCell)
         {
-            if (mapCell.ObjectType == KingdomCellObjectType.KingdomCapital && mapCell.Data != null)
+            if (mapCell.ObjectType == KingdomCellObjectType.NpcCitadel && mapCell.Data != null)
             {
                 // Assumes the add or update signal only fires for cells that have a view. A null
                 // here would throw on the next line.

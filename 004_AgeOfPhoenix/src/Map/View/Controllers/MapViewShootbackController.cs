@@ -78,7 +78,7 @@ namespace Map.View.Controllers
         {
             // A cell that stops being a resource loses its effect; the march lists stay so it can
             // come back when the cell is added again.
-            if (cell.Data.ObjectType != (int)KingdomCellObjectType.Resource)
+            if (cell.Data.ObjectType != (int)KingdomCellObjectType.ResourceGenerator)
                 CellRemoveHandler(cell.Point);
         }
 
@@ -95,7 +95,7 @@ namespace Map.View.Controllers
         {
             // Creates the effect when a resource cell appears that already has marches of other
             // users aimed at it; marches by its owner are skipped.
-            if (cell.ObjectType == KingdomCellObjectType.Resource && !_cells.TryGetValue(cell.Point, out var effect))
+            if (cell.ObjectType == KingdomCellObjectType.ResourceGenerator && !_cells.TryGetValue(cell.Point, out var effect))
                 if (_marchTo.TryGetValue(cell.Point, out var ids) && ids.Count != 0 && ids.Any(marchId =>
                 {
                     return cell.Data.CityOwnerId != null && cell.Data.CityOwnerId.Id != marchId.UserId.Id;
@@ -129,7 +129,7 @@ namespace Map.View.Controllers
         {
             switch (march.MarchKind)
             {
-                case MarchKind.Attack:
+                case MarchKind.ArmyMarch:
                 {
                     var marchId = march.March.MarchId;
                     var to = march.March.To;
@@ -176,7 +176,7 @@ namespace Map.View.Controllers
                             var viewCell = _cellController.Get(toPoint);
                             // Effect only for an owned resource cell not owned by the attacking
                             // user.
-                            if (viewCell != null && viewCell.Data.ObjectType == (int)KingdomCellObjectType.Resource &&
+                            if (viewCell != null && viewCell.Data.ObjectType == (int)KingdomCellObjectType.ResourceGenerator &&
                                 viewCell.Data.CityOwnerId != null && viewCell.Data.CityOwnerId.Id != marchId.UserId.Id)
                             {
                                 var cellInstance = Instantiate(toPoint, ViewContext, viewCell);

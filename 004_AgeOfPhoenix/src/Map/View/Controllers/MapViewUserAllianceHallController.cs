@@ -175,16 +175,16 @@ namespace Map.View.Controllers
             var renderer = transform.GetComponent<Renderer>();
             switch (bonusKind)
             {
-                case AllianceHallBonusKind.Building:
+                case AllianceHallBonusKind.BuildingBonusKind:
                 renderer.sharedMaterial = _view.BuildingBonusKind;
                 break;
-                case AllianceHallBonusKind.MiningSpeed:
+                case AllianceHallBonusKind.MiningSpeedBonusKind:
                 renderer.sharedMaterial = _view.MiningSpeedBonusKind;
                 break;
-                case AllianceHallBonusKind.Research:
+                case AllianceHallBonusKind.ResearchBonusKind:
                 renderer.sharedMaterial = _view.ResearchBonusKind;
                 break;
-                case AllianceHallBonusKind.TroopTraining:
+                case AllianceHallBonusKind.TroopsTrainingBonusKind:
                 renderer.sharedMaterial = _view.TroopsTrainingBonusKind;
                 break;
                 default:

@@ -123,11 +123,11 @@ namespace AgeOfPhoenix.Client.System.Scripts
         {
             switch (@this.TriggerAction)
             {
-                case QuestTrigger.Building:
+                case QuestTrigger.BuildTrigger:
                     return LoadIcon(@this.TriggerBuilding.BuildingType, @this.TriggerBuilding.Level);
-                case QuestTrigger.TroopLevel:
+                case QuestTrigger.TrainTrigger:
                     return LoadExternalSprite(@this.TriggerUnitId.GetUnitIdPreviewPath());
-                case QuestTrigger.TechLevel:
+                case QuestTrigger.ResearchTrigger:
                     return LoadIcon(Game.Data.GetDescriptorForResearch(@this.TriggerTech.ResearchId));
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -416,7 +416,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
         /// </summary>
         public static AsyncSprite LoadNpcPreview(KingdomCellObjectType type, int level)
         {
-            return LoadKingdomCellPreview(type, KingdomCellGeneratorType.Unspecified, 0, level, null);
+            return LoadKingdomCellPreview(type, KingdomCellGeneratorType.EmptyGenerator, 0, level, null);
         }
 
         private static AsyncSprite LoadKingdomCellPreview(KingdomCellObjectType type,
@@ -445,21 +445,21 @@ namespace AgeOfPhoenix.Client.System.Scripts
                     }
                     return LoadExternalSprite(icon);
 
-                case KingdomCellObjectType.City:
+                case KingdomCellObjectType.UserCity:
                     // The city picture grows one step for every 5 levels and is limited to 1..5.
                     // Levels 1–4 give 1, 5–9 give 2, and 20 or more give 5.
                     return LoadExternalSprite(string.Format("user_city{0}", (1 + level / 5).Clamp(1, 5)));
-                case KingdomCellObjectType.Empty:
+                case KingdomCellObjectType.EmptyKingdomCell:
                     return LoadExternalSprite("EmptyKingdomCell");
                 case KingdomCellObjectType.Barbarians:
                     // Only five orc pictures are used, so higher levels reuse npc_orcs5.
                     level = Mathf.Clamp(level, 1, 5);
                     return LoadExternalSprite(string.Format("npc_orcs{0}", level));
 
-                case KingdomCellObjectType.Citadel:
+                case KingdomCellObjectType.NpcCitadel:
                     return LoadExternalSprite("npc_citadel");
 
-                case KingdomCellObjectType.Satellite:
+                case KingdomCellObjectType.SatelliteCity:
                 case KingdomCellObjectType.Resource:
                     // The level is already at least 1 here, so the result is effectively 1..5.
                     return LoadExternalSprite(string.Format("npc_village{0}", Mathf.Clamp(level, 0, 5)));
@@ -468,7 +468,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
                 case KingdomCellObjectType.AllianceHall:
                     // A hall cell without a hall id gets no picture.
                     return allianceHallId == null ? null : LoadAHPreview(allianceHallId.Id);
-                case KingdomCellObjectType.PassiveRuin:
+                case KingdomCellObjectType.PassiveRuins:
                     return LoadExternalSprite(string.Format("passive_ruins{0}", Mathf.Max(1, level - 1)));
 
             }
@@ -554,7 +554,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
         public static AsyncSprite LoadMonsterBackgroundBig(this BiomeZoneEnum @this)
         {
             // The Error biome falls back to the Default background.
-            var monsterKind = @this == BiomeZoneEnum.Error ? BiomeZoneEnum.Default.ToString() : @this.ToString();
+            var monsterKind = @this == BiomeZoneEnum.UndefinedBiome ? BiomeZoneEnum.UndefinedBiome.ToString() : @this.ToString();
             return LoadPreview("MapObjects/Monster_big_background/" + monsterKind);
         }
 
@@ -772,7 +772,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
         /// </summary>
         public static AsyncSprite LoadAllianceRankSmallIcon(this AllianceMemberRank rank)
         {
-            if (rank == AllianceMemberRank.ArGeneral || rank == AllianceMemberRank.ArPrivate)
+            if (rank == AllianceMemberRank.General || rank == AllianceMemberRank.Rookie)
                 return null;
 
             return LoadExternalSprite(string.Format("rank_{0}_small", rank.ToString().ToLower()));

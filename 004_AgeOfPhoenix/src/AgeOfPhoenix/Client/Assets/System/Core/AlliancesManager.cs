@@ -127,7 +127,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         public bool IamRecruiter
         {
-            get { return Game.State.StartUserInfo.AllianceMemberRoles.Contains((int)AllianceMemberRole.Recruiter); }
+            get { return Game.State.StartUserInfo.AllianceMemberRoles.Contains((int)AllianceMemberRole.RecruiterRole); }
         }
 
         public bool CanDeleteWallMessages
@@ -140,7 +140,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             get
             {
                 return Game.State.StartUserInfo.Rank == AllianceMemberRank.Chief ||
-                       Game.State.StartUserInfo.Rank == AllianceMemberRank.DeputyChief;
+                       Game.State.StartUserInfo.Rank == AllianceMemberRank.General;
             }
         }
 
@@ -233,7 +233,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             _rankChangedData = new MemberRankChangedData() { OldRank = oldRank, NewRank = status.NewRank };
             // Serf is the rank for having no alliance, so dropping to it is treated as being
             // expelled.
-            if (status.NewRank == AllianceMemberRank.Serf)
+            if (status.NewRank == AllianceMemberRank.NotAMember)
             {
                 ClearMyAllianceInfo();
             }
@@ -241,7 +241,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             {
                 // A climb from Serf to any higher rank means the player has just joined, and join
                 // listeners fire before the alliance info is fetched.
-                if (oldRank == AllianceMemberRank.Serf && status.NewRank > AllianceMemberRank.Serf)
+                if (oldRank == AllianceMemberRank.NotAMember && status.NewRank > AllianceMemberRank.NotAMember)
                 {
                     NotifyJoinToAlliance();
                 }
@@ -566,7 +566,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         /// </summary>
         public void OpenAllianceTab()
         {
-            if (Game.State.StartUserInfo.Rank == AllianceMemberRank.Serf)
+            if (Game.State.StartUserInfo.Rank == AllianceMemberRank.NotAMember)
             {
                 var createTab = Game.UI.GetTab<Alliance_CreateTab>(WindowId.AllianceCreate);
                 createTab.Open();
@@ -619,9 +619,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         /// </summary>
         public void ReloadAllianceInterfaceIfNeeded(AllianceMemberRank oldRank, AllianceMemberRank newRank)
         {
-            bool needReload = oldRank == AllianceMemberRank.Serf || newRank == AllianceMemberRank.Serf;
-            needReload = needReload || newRank >= AllianceMemberRank.DeputyChief;
-            needReload = needReload || oldRank >= AllianceMemberRank.DeputyChief;
+            bool needReload = oldRank == AllianceMemberRank.NotAMember || newRank == AllianceMemberRank.NotAMember;
+            needReload = needReload || newRank >= AllianceMemberRank.General;
+            needReload = needReload || oldRank >= AllianceMemberRank.General;
             if (Game.UI.Manager.GetCurrentController() != null)
             {
                 var window = Game.UI.Manager.GetCurrentController() as GenericWindow;
@@ -675,7 +675,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 return false;
             }
             var timerInfo = Game.Timers.GetTimerInfo(timerId);
-            if (timerInfo != null && timerInfo.TimerKind == TimerKind.Construction)
+            if (timerInfo != null && timerInfo.TimerKind == TimerKind.BuildTimer)
             {
                 // Assumes a construction timer always belongs to a city cell; a null cell would
                 // throw here.
@@ -686,8 +686,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 }
             }
             return timerInfo != null &&
-                ( timerInfo.TimerKind == TimerKind.Construction || 
-                  timerInfo.TimerKind == TimerKind.Healing);
+                ( timerInfo.TimerKind == TimerKind.BuildTimer || 
+                  timerInfo.TimerKind == TimerKind.HealTimer);
         }
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             {
                 return false;
             }
-            if (timerInfo.TimerKind == TimerKind.Construction)
+            if (timerInfo.TimerKind == TimerKind.BuildTimer)
             {
                 var cell = Game.State.City.GetCellWithTimer(timerId);
                 if (cell.State == BuildingCellState.VIP)
@@ -717,8 +717,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     return false;
                 }
             }
-            return  (timerInfo.TimerKind == TimerKind.Construction ||
-                    timerInfo.TimerKind == TimerKind.Healing);
+            return  (timerInfo.TimerKind == TimerKind.BuildTimer ||
+                    timerInfo.TimerKind == TimerKind.HealTimer);
         }
 
         public void SendResourcesHelp(UserInfoCropped userInfo)

@@ -43,7 +43,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             // Every cell is reset to Clear first, so cells absent from the list end up empty.
             for (int i = 0; i < Cells.Length; i++)
             {
-                Cells[i] = new CityCell() {State = BuildingCellState.Clear};
+                Cells[i] = new CityCell() {State = BuildingCellState.EmptyCell};
             }
 
             foreach (var bInfo in buildings.Buildings)
@@ -87,7 +87,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 {
                     // Only Locked or Busy cells count; a cell holding the building in another
                     // state is skipped.
-                    if (cell.State == BuildingCellState.Locked || cell.State == BuildingCellState.Busy)
+                    if (cell.State == BuildingCellState.NotAvailable || cell.State == BuildingCellState.Upgrading)
                     {
                         return new CityCellId(i);
                     }
@@ -105,7 +105,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             for (int i = 0; i < Cells.Length; i++)
             {
                 var cityCellId = new CityCellId() { Id = i };
-                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Success)
+                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Empty)
                 {
                     continue;
                 }
@@ -123,7 +123,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             for (int i = 0; i < Cells.Length; i++)
             {
                 var cityCellId = new CityCellId() { Id = i };
-                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Success)
+                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Empty)
                 {
                     continue;
                 }
@@ -142,7 +142,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             foreach (var place in availablePlaces)
             {
                 var cityCellId = new CityCellId() { Id = place };
-                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Success)
+                if (CanBuildThere(Game.Data, cityCellId, buildingType) != ErrorMessageId.Empty)
                 {
                     continue;
                 }
@@ -156,21 +156,21 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         public int GetBuildinsCountWithLevel(BuildingWithLevel buildingWithLevel)
         {
             // Counts Busy cells whose building has this type at the given level or higher.
-            return Cells.Where(b => b != null && b.State == BuildingCellState.Busy && b.Building.BuildingType == buildingWithLevel.BuildingType && b.Building.Level >= buildingWithLevel.Level).ToList().Count;
+            return Cells.Where(b => b != null && b.State == BuildingCellState.Upgrading && b.Building.BuildingType == buildingWithLevel.BuildingType && b.Building.Level >= buildingWithLevel.Level).ToList().Count;
         }
 
         private void FireUpdate(CityCellId cellId, CityCell cell, BuildAction action)
         {
             switch (action)
             {
-                case BuildAction.Destroy:
-                    cell.State = BuildingCellState.Clear;
+                case BuildAction.Destroyed:
+                    cell.State = BuildingCellState.EmptyCell;
                     cell.Building = null;
                     break;
-                case BuildAction.ClearTask:
+                case BuildAction.Cancelled:
                     // On ClearTask a level 0 building leaves the cell Clear and any higher level
                     // makes it Busy; this reads Building, so it must not be null.
-                    cell.State = cell.Building.Level == 0 ? BuildingCellState.Clear : BuildingCellState.Busy;
+                    cell.State = cell.Building.Level == 0 ? BuildingCellState.EmptyCell : BuildingCellState.Upgrading;
                     break;
             }
 
@@ -180,7 +180,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         public List<CityCell> GetEmptyCityCells()
         {
-            return Cells.Where(cell => cell.State == BuildingCellState.Clear).ToList();
+            return Cells.Where(cell => cell.State == BuildingCellState.EmptyCell).ToList();
         }
     }
 }

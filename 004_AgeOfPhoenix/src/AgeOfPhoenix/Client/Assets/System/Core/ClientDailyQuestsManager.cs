@@ -29,11 +29,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         }
 
         public int TotalCountQuests {
-            get { return _questsContainer == null ? 0 : _questsContainer.Quests.Count(q => q.QuestState == DailyQuestState.Active); }
+            get { return _questsContainer == null ? 0 : _questsContainer.Quests.Count(q => q.QuestState == DailyQuestState.QuestStartedState); }
         }
 
         public int TotalCountCompletedQuests {
-            get { return _questsContainer == null ? 0 : _questsContainer.Quests.Count(q => q.QuestState == DailyQuestState.Completed); }
+            get { return _questsContainer == null ? 0 : _questsContainer.Quests.Count(q => q.QuestState == DailyQuestState.QuestCompletedState); }
         }
 
         public string ActiveTimer {
@@ -61,18 +61,18 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         public int GetCountQuestsByKind(DailyQuestKind kind) {
             return _questsContainer == null
                 ? 0
-                : _questsContainer.Quests.Count(q => q.QuestKind == kind && q.QuestState == DailyQuestState.Active);
+                : _questsContainer.Quests.Count(q => q.QuestKind == kind && q.QuestState == DailyQuestState.QuestStartedState);
         }
 
         public int GetCountCompletedQuestsByKind(DailyQuestKind kind) {
             return _questsContainer == null
                 ? 0
-                : _questsContainer.Quests.Count(q => q.QuestKind == kind && q.QuestState == DailyQuestState.Completed);
+                : _questsContainer.Quests.Count(q => q.QuestKind == kind && q.QuestState == DailyQuestState.QuestCompletedState);
         }
 
         public bool HaveQuestsByKind(DailyQuestKind kind) {
             return _questsContainer != null &&
-                   _questsContainer.Quests.Any(q => q.QuestKind == kind && q.QuestState < DailyQuestState.Claimed);
+                   _questsContainer.Quests.Any(q => q.QuestKind == kind && q.QuestState < DailyQuestState.QuestCollectedState);
         }
 
         public void QuestStatusChanged(DailyQuestInfo questInfo) {
@@ -88,7 +88,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
                 if (_questsContainer.Quests[i].QuestId.Id == questInfo.QuestId.Id) {
                     // Quests that are claimed or past it leave the list; the others are replaced
                     // with the new info.
-                    if (questInfo.QuestState >= DailyQuestState.Claimed) {
+                    if (questInfo.QuestState >= DailyQuestState.QuestCollectedState) {
                         _questsContainer.Quests.RemoveAt(i);
                     } else {
                         _questsContainer.Quests[i] = questInfo;
@@ -149,13 +149,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
 
         public bool HaveActiveQuestForKind(DailyQuestKind kind) {
             return _questsContainer != null &&
-                   _questsContainer.Quests.Any(q => q.QuestKind == kind && q.QuestState == DailyQuestState.InProgress);
+                   _questsContainer.Quests.Any(q => q.QuestKind == kind && q.QuestState == DailyQuestState.QuestStartedState);
         }
 
         public TimerId GetCurrentActiveTimer() {
             TimerInfo returnTimer = null;
             foreach (var timer in Game.Timers.GetAllTimers()) {
-                if (timer.TimerKind != TimerKind.Construction && timer.TimerKind != TimerKind.Heal) {
+                if (timer.TimerKind != TimerKind.BuildTimer && timer.TimerKind != TimerKind.HealTimer) {
                     continue;
                 }
 
@@ -167,7 +167,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
                 // timer is only picked if it is the first matching one, and a later construction
                 // timer that finishes sooner takes its place.
                 if (returnTimer != null && returnTimer.FinishTime > timer.FinishTime &&
-                    timer.TimerKind == TimerKind.Construction) {
+                    timer.TimerKind == TimerKind.BuildTimer) {
                     returnTimer = timer;
                 }
             }

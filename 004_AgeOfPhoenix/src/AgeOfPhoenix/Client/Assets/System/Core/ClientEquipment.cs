@@ -23,12 +23,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         public void ApplyChange(EquipmentInventoryDelta delta) {
             foreach (var change in delta.Delta) {
                 switch (change.Action) {
-                    case EquipmentAction.AddEquipment:
+                    case EquipmentAction.Added:
                         // Add throws if the UID is already present, so a duplicate add delta fails
                         // the whole apply.
                         Items.Add(change.Item.UID, change.Item);
                         break;
-                    case EquipmentAction.ChangeNestsCount:
+                    case EquipmentAction.GemsStateChanged:
                     case EquipmentAction.SizeUpdate:
                     case EquipmentAction.Repair:
                         // Updates replace the whole item: remove then add, so a UID missing
@@ -36,7 +36,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
                         Items.Remove(change.Item.UID);
                         Items.Add(change.Item.UID, change.Item);
                         break;
-                    case EquipmentAction.Remove:
+                    case EquipmentAction.Discarded:
                         Items.Remove(change.Item.UID);
                         break;
                     default:

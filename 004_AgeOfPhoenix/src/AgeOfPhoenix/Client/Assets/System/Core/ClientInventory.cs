@@ -51,7 +51,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         /// <summary>
         /// Shows the current energy as a fraction of the energy maximum from boosts.
         /// </summary>
-        public float EnergyFillProgress { get { return (float)Energy.Count / Game.State.BoostsBag.GetCurrentValue(BoostKind.EnergyMaxValue); } }
+        public float EnergyFillProgress { get { return (float)Energy.Count / Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue); } }
 
         public List<EquipmentItem> GetEquipmentItems(EquipmentKind kind)
         {
@@ -362,7 +362,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             foreach (InventoryItem item in inventoryDelta.Items.ToList())
             {
                 if (item.IsResource()
-                    || item.Kind == ItemKind.VipCurrency)
+                    || item.Kind == ItemKind.VipPoints)
                 {
                     // Runs before ApplyChange stores the new items, so Get still returns the old
                     // projected count and the difference is the change. For example, a new Count

@@ -128,13 +128,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
             switch (notif.Kind)
             {
-                case InventoryDeltaKind.QuestCompleted:
+                case InventoryDeltaKind.QuestOpenedDelta:
                     Notify(new ClientNotification(NotificationEvent.LootChestOpened, notif.LootBag.Items));
                     break;
                 case InventoryDeltaKind.DQReward:
                     Notify(new ClientNotification(NotificationEvent.DailyQuestCollected, notif.LootBag.Items));
                     break;
-                case InventoryDeltaKind.DailyLootChest:
+                case InventoryDeltaKind.DailyChestOpenedDelta:
                     Notify(new ClientNotification(NotificationEvent.DailyChestOpened, notif.LootBag.Items));
                     break;
                 // Collecting and opening a daily chest map to different handlers: collect shows a
@@ -145,31 +145,31 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 case InventoryDeltaKind.DailyLootChestOpen:
                     OnLootChestOpened(notif);
                     break;
-                case InventoryDeltaKind.CraftEquipment:
+                case InventoryDeltaKind.CraftFinishedDelta:
                     Notify(new ClientNotification(NotificationEvent.ItemCrafted, notif.LootBag.Items));
                     break;
-                case InventoryDeltaKind.FuseGem:
+                case InventoryDeltaKind.FuseFinishedDelta:
                     Notify(new ClientNotification(NotificationEvent.GemFused, notif.LootBag.Items));
                     break;
-                case InventoryDeltaKind.BoosterCard:
+                case InventoryDeltaKind.CardAppliedDelta:
                     OnCardApplied(notif);
                     break;
-                case InventoryDeltaKind.MarchCompleted:
+                case InventoryDeltaKind.MarchArrivedDelta:
                     Notify(new ClientNotification(NotificationEvent.MarchArrived, notif.LootBag.Items));
                     break;
                 case InventoryDeltaKind.IpPurchased:
                     Notify(new ClientNotification(NotificationEvent.Purchased, notif.LootBag.Items));
                     break;
-                case InventoryDeltaKind.ConvoyCollected:
+                case InventoryDeltaKind.ConvoyArrivedDelta:
                     Notify(new ClientNotification(NotificationEvent.ConvoyArrived, notif.LootBag.Items));
                     break;
-                case InventoryDeltaKind.FuseFiveGems:
+                case InventoryDeltaKind.CombineFinishedDelta:
                     Notify(new ClientNotification(NotificationEvent.GemFused, notif.LootBag.Items));
                     break;
                 case InventoryDeltaKind.NumQuestLootChestOpen:
                     Notify(new ClientNotification(NotificationEvent.LootChestOpened, notif.LootBag.Items));
                     break;
-                case InventoryDeltaKind.QuestLootChestOpen:
+                case InventoryDeltaKind.LootChestOpenedDelta:
                     Notify(new ClientNotification(NotificationEvent.LootChestOpened, notif.LootBag.Items));
                     break;
                 case InventoryDeltaKind.IrkPurchased:
@@ -177,7 +177,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     break;
                 // Only the first item is named in the text; any further items in the bag are not
                 // shown.
-                case InventoryDeltaKind.GoldPurchased:
+                case InventoryDeltaKind.PurchasedDelta:
                 {
                     var msg = ScriptLocalization.BoughtForGold_Notif;
                     var item = notif.LootBag.Items.First();
@@ -223,7 +223,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
             switch ((ReportKind) report.Report.ReportKind)
             {
-                case ReportKind.PersonalLadderReward:
+                case ReportKind.PersonalLadderWinReportKind:
                 {
                     var goal = ((LadderGoalKind) report.Report.LadderEventReport.EventGoalKind).GetLocalizedName().GetColoredText(Color.white);
                     var text = string.Format(ScriptLocalization.LadderPersonal_Notif, goal);
@@ -234,7 +234,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     Notify(new ClientNotification(NotificationEvent.Ladder, report.Report.LadderEventReport.AcquiredReward.Items));
                     break;
                 }
-                case ReportKind.AllianceLadderReward:
+                case ReportKind.AllianceLadderWinReportKind:
                 {
                     var goal = ((LadderGoalKind) report.Report.LadderEventReport.EventGoalKind).GetLocalizedName().GetColoredText(Color.white);
                     var text = string.Format(ScriptLocalization.LadderAlliance_Notif, goal);
@@ -251,7 +251,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
             switch (state)
             {
-                case DailyQuestState.Completed:
+                case DailyQuestState.QuestCompletedState:
                     Notify(
                         new ClientNotification(NotificationEvent.DailyQuestCompleted, ScriptLocalization.NotifDailyQuest));
                     break;
@@ -292,7 +292,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         private void OnBuildingChanged(BuildingChangedNotification notif)
         {
-            if (notif.Action == BuildAction.BuildAction_EndOfWork)
+            if (notif.Action == BuildAction.Builded)
             {
                 var msg = string.Empty;
                 // Level 1 at end of work means a new building; any higher level is reported as an
@@ -343,7 +343,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         {
             // Cancelled upgrades produce no message; other actions still need the timer to be
             // gone.
-            if (notif.ResearchAction == ResearchAction.UpgradeCancel)
+            if (notif.ResearchAction == ResearchAction.ResearchCancelled)
                 return;
             var researchInfo = notif.ResearchInfo;
             if (researchInfo.TimerId == null || Game.Timers.GetTimerInfo(researchInfo.TimerId) == null)
@@ -362,7 +362,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             var msg = string.Empty;
             switch (notif.Action)
             {
-                case UserArmyStateChangeType.Train:
+                case UserArmyStateChangeType.TrainStarted:
                     // Only a single-unit-type training result is reported; batches of several
                     // types produce no text.
                     if (trainResult.Count == 1)
@@ -374,17 +374,17 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     }
 
                     break;
-                case UserArmyStateChangeType.Heal:
+                case UserArmyStateChangeType.HealStarted:
                     // Healing finishes when a healing queue is deleted; other queue changes are
                     // ignored.
-                    if (notif.Delta.HealingQueuesDeltas.Any(a => a.ChangeKind == HealingQueueChangeKind.Deleted))
+                    if (notif.Delta.HealingQueuesDeltas.Any(a => a.ChangeKind == HealingQueueChangeKind.HealingQueueRemoved))
                     {
                         msg = ScriptLocalization.NotifHealingFinished;
                         Notify(new ClientNotification(NotificationEvent.ArmyHealed, msg));
                     }
 
                     break;
-                case UserArmyStateChangeType.Resurrection:
+                case UserArmyStateChangeType.Resurrected:
                     msg = ScriptLocalization.NotifResurrectionFinished;
                     Notify(new ClientNotification(NotificationEvent.ArmyResurrected, msg));
                     break;
@@ -396,7 +396,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             var msg = string.Empty;
             switch ((MarchState) notif.MarchState)
             {
-                case MarchState.Return:
+                case MarchState.MovingBackward:
                     // A returning march is reported only when its timer is absent or at 100
                     // percent, so the state change at the start of the return does not fire.
                     if (notif.TimerInfo != null)
@@ -405,9 +405,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     msg = ScriptLocalization.NotifMarchReturned;
                     Notify(new ClientNotification(NotificationEvent.MarchReturned, msg));
                     break;
-                case MarchState.Gather:
-                case MarchState.Siege:
-                case MarchState.Combat:
+                case MarchState.Gathering:
+                case MarchState.SiegingSatelliteCity:
+                case MarchState.Engaged:
                 case MarchState.DeliverGoods:
                     msg = ScriptLocalization.NotifMarchDestination;
                     Notify(new ClientNotification(NotificationEvent.MarchDestination, msg));

@@ -5,8 +5,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Client.Api.Rpc;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Facebook;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Pirates;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Pirates.Mission;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Promotions;
 using Facebook.Unity;
 using MelteLio.StrategyX.Client.Assets.System.Core;
@@ -24,11 +22,9 @@ using MelteLio.StrategyX.Client.Assets.Map.Managment.UI.UI_AllianceHall;
 using MelteLio.StrategyX.Common.Infrastructure.Map;
 using ITimerManager = MelteLio.StrategyX.Common.ResourceSystem.ITimerManager;
 using AgeOfPhoenix.Client.Assets.System.Core.AllianceShop;
-using AgeOfPhoenix.Client.Assets.System.Core.Campaign;
 using AgeOfPhoenix.Client.Assets.System.Core.Counselor;
 using AgeOfPhoenix.Client.Assets.System.Core.FreeShield;
 using AgeOfPhoenix.Client.Assets.System.Core.RewardChests;
-using AgeOfPhoenix.Client.Assets.System.Core.Satellite;
 using AgeOfPhoenix.Client.Assets.System.Core.ServerMaintenance;
 using AgeOfPhoenix.Client.Assets.System.Core.Tutorials.Missions.Atlantis;
 using AgeOfPhoenix.Client.Assets.System.Core.Tutorials.Missions.ServerMaintenance;
@@ -409,7 +405,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 			// restart and then restarts the whole game.
 			notifications.SubscribeNotifyServerMaintenance(lifetime, info =>
 				{
-					Game.Root.LastError = ErrorMessageId.SERVER_IS_TEMP_UNAVAILABLE;
+					Game.Root.LastError = ErrorMessageId.ServerIsUnreachable;
 					Game.Root.RestartGame();
 				});
 			notifications.SubscribeBuildingChanged(lifetime, notification => _cityManager.SetCell(notification.CellId, notification.Building, notification.Action));

@@ -11,17 +11,17 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         /// </summary>
         public static string GetSocialPrefix(this SocialLinkKind kind) {
             switch (kind) {
-                case SocialLinkKind.SocialLinkKindFacebook:
+                case SocialLinkKind.FB:
                     return "fb";
-                case SocialLinkKind.SocialLinkKindGameCenter:
+                case SocialLinkKind.GameCenter:
                     return "gc";
-                case SocialLinkKind.SocialLinkKindGooglePlay:
+                case SocialLinkKind.GooglePlayService:
                     return "gp";
-                case SocialLinkKind.SocialLinkKindVkontakte:
+                case SocialLinkKind.Vk:
                     return "vkwebgl_";
-                case SocialLinkKind.SocialLinkKindOdnoklassniki:
+                case SocialLinkKind.Ok:
                     return "ok_";
-                case SocialLinkKind.SocialLinkKindMail:
+                case SocialLinkKind.MailRu:
                     return "mrg_";
                 case SocialLinkKind.SocialLinkKindMailWebGl:
                     return "mrgwebgl_";
@@ -36,17 +36,17 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
             // an id containing "fb" elsewhere is classified as Facebook before any later check. A
             // null socialId throws.
             if (socialId.Contains("fb"))
-                return SocialLinkKind.SocialLinkKindFacebook;
+                return SocialLinkKind.FB;
             if (socialId.Contains("gc"))
-                return SocialLinkKind.SocialLinkKindGameCenter;
+                return SocialLinkKind.GameCenter;
             if (socialId.Contains("gp"))
-                return SocialLinkKind.SocialLinkKindGooglePlay;
+                return SocialLinkKind.GooglePlayService;
             if (socialId.Contains("vkwebgl_"))
-                return SocialLinkKind.SocialLinkKindVkontakte;
+                return SocialLinkKind.Vk;
             if (socialId.Contains("ok_"))
-                return SocialLinkKind.SocialLinkKindOdnoklassniki;
+                return SocialLinkKind.Ok;
             if (socialId.Contains("mrg_"))
-                return SocialLinkKind.SocialLinkKindMail;
+                return SocialLinkKind.MailRu;
             if (socialId.Contains("mrgwebgl_"))
                 return SocialLinkKind.SocialLinkKindMailWebGl;
 
@@ -74,11 +74,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
                 return null;
             
             switch (kind.Value) {
-                case SocialLinkKind.SocialLinkKindFacebook:
+                case SocialLinkKind.FB:
                     return AgeOfPhoenix.Client.System.Scripts.Facebook.FBService.Instance;
-                case SocialLinkKind.SocialLinkKindGameCenter:
+                case SocialLinkKind.GameCenter:
                     return AgeOfPhoenix.Client.System.Scripts.GameCenter.GameCenterService.Instance;
-                case SocialLinkKind.SocialLinkKindGooglePlay:
+                case SocialLinkKind.GooglePlayService:
                     return AgeOfPhoenix.Client.System.Scripts.GooglePlay.GooglePlayService.Instance;
             }
 

@@ -137,7 +137,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         private List<AutoHealArmyData> GetNewHealingQueues(List<AutoHealArmyData> source, List<HealingQueueDelta> deltaList) {
             var sourcesList = source;
             foreach (var delta in deltaList) {
-                if (delta.ChangeKind == HealingQueueChangeKind.Remove) {
+                if (delta.ChangeKind == HealingQueueChangeKind.HealingQueueRemoved) {
                     return source.Where(s => !s.TimerId.Equals(delta.AssociatedTimerId)).ToList();
                 }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Hope.Utils;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;

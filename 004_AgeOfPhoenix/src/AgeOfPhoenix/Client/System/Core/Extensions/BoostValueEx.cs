@@ -131,19 +131,19 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 			var spriteName = string.Empty;
 			switch (@this)
 			{
-				case BuildingType.Stone:
+				case BuildingType.Quarry:
 					spriteName = "44_stone_capacity";
 					break;
 				case BuildingType.Farm:
 					spriteName = "45_food_capacity";
 					break;
-				case BuildingType.Iron:
+				case BuildingType.Mine:
 					spriteName = "47_iron_capacity";
 					break;
-				case BuildingType.Silver:
+				case BuildingType.Villa:
 					spriteName = "48_silver_capacity";
 					break;
-				case BuildingType.LumberMill:
+				case BuildingType.Sawmill:
 					spriteName = "46_wood";
 					break;
 			}

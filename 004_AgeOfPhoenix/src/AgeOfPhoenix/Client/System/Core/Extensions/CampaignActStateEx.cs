@@ -1,6 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
-using Dest.Math;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -5,7 +5,6 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
-using SmartMax.Promises;
 using MelteLio.StrategyX.Common.Api;
 using I2.Loc;
 using UnityEngine;

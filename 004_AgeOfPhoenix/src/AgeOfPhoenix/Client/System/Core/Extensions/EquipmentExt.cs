@@ -39,21 +39,21 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         {
             switch (slot)
             {
-                case EquipmentSlot.LeftHand:
-                case EquipmentSlot.RightHand:
-                case EquipmentSlot.TwoHands:
+                case EquipmentSlot.WeaponLeftArmSlot:
+                case EquipmentSlot.WeaponRightArmSlot:
+                case EquipmentSlot.WeaponBothArmsSlot:
                     return categoryKind == EquipmentKind.Weapon;
 
-                case EquipmentSlot.Boots:
+                case EquipmentSlot.LegsSlot:
                     return categoryKind == EquipmentKind.Boots;
 
-                case EquipmentSlot.Necklace:
+                case EquipmentSlot.NeckSlot:
                     return categoryKind == EquipmentKind.Amulets;
 
-                case EquipmentSlot.Helmet:
+                case EquipmentSlot.HeadSlot:
                     return categoryKind == EquipmentKind.Helmets;
 
-                case EquipmentSlot.ArmourBreastPlate:
+                case EquipmentSlot.ChestSlot:
                     return categoryKind == EquipmentKind.Armor;
 
                 default:
@@ -70,11 +70,11 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         {
             switch (item.Rarity)
             {
-                case ItemRarityKind.Common:
-                case ItemRarityKind.Fine:
+                case ItemRarityKind.Simple:
+                case ItemRarityKind.Usual:
                     return 1;
 
-                case ItemRarityKind.Superior:
+                case ItemRarityKind.Unusual:
                 case ItemRarityKind.Epic:
                     return 2;
 
@@ -106,21 +106,21 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         {
             switch (slot)
             {
-                case EquipmentSlot.LeftHand:
-                case EquipmentSlot.RightHand:
-                case EquipmentSlot.TwoHands:
+                case EquipmentSlot.WeaponLeftArmSlot:
+                case EquipmentSlot.WeaponRightArmSlot:
+                case EquipmentSlot.WeaponBothArmsSlot:
                     return EquipmentKind.Weapon;
 
-                case EquipmentSlot.Boots:
+                case EquipmentSlot.LegsSlot:
                     return EquipmentKind.Boots;
 
-                case EquipmentSlot.Necklace:
+                case EquipmentSlot.NeckSlot:
                     return EquipmentKind.Amulets;
 
-                case EquipmentSlot.Helmet:
+                case EquipmentSlot.HeadSlot:
                     return EquipmentKind.Helmets;
 
-                case EquipmentSlot.ArmourBreastPlate:
+                case EquipmentSlot.ChestSlot:
                     return EquipmentKind.Armor;
 
                 default:

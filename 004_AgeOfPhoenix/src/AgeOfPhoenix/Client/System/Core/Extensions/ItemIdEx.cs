@@ -20,11 +20,11 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                 case ItemKind.Iron:
                 case ItemKind.Gold:
                 case ItemKind.Gems:
-                case ItemKind.FoodCard:
-                case ItemKind.WoodCard:
-                case ItemKind.StoneCard:
-                case ItemKind.IronCard:
-                case ItemKind.GoldCard:
+                case ItemKind.CardFood:
+                case ItemKind.CardWood:
+                case ItemKind.CardStone:
+                case ItemKind.CardIron:
+                case ItemKind.CardGold:
                 case ItemKind.ResGiftbox:
                     // Resource cards and gift boxes count as Resources, the same as raw resources.
                     return ItemCategory.Resources;
@@ -58,7 +58,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     return ItemCategory.Equipment;
                 case ItemKind.Gem:
                     return ItemCategory.Gem;
-                case ItemKind.GemMaterial:
+                case ItemKind.Material:
                     return ItemCategory.Material;                 
                 
                 case ItemKind.MonsterMoveResourceBooster:
@@ -75,7 +75,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 	            case ItemKind.Hero:
 	            case ItemKind.Infantry:
 	            case ItemKind.Cavalry:
-	            case ItemKind.Artillery:
+	            case ItemKind.Siege:
 	            case ItemKind.Peasant:
                     return ItemCategory.Unit;
                     
@@ -181,8 +181,8 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
         public static bool IsResourceCard(this ItemId @this)
         {
-            return @this.Kind == ItemKind.FoodCard || @this.Kind == ItemKind.IronCard || @this.Kind == ItemKind.WoodCard ||
-                   @this.Kind == ItemKind.StoneCard || @this.Kind == ItemKind.GoldCard;
+            return @this.Kind == ItemKind.CardFood || @this.Kind == ItemKind.CardIron || @this.Kind == ItemKind.CardWood ||
+                   @this.Kind == ItemKind.CardStone || @this.Kind == ItemKind.CardGold;
         }
         
         /// <summary>

@@ -20,14 +20,14 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     return CombatUnitKind.Cavalry;
                 case ItemKind.Infantry:
                     return CombatUnitKind.Infantry;
-                case ItemKind.Artillery:
-                    return CombatUnitKind.Artillery;
+                case ItemKind.Siege:
+                    return CombatUnitKind.Siege;
                 case ItemKind.Peasant:
                     return CombatUnitKind.Peasant;
                 case ItemKind.Thief:
                     return CombatUnitKind.Thief;
                 default:
-                    return CombatUnitKind.UnknownUnitKind;
+                    return CombatUnitKind.UnknownType;
             }
         }
 
@@ -49,10 +49,10 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                 case ItemKind.Gold:
                     return ResourceType.Gold;
                 // The plural item kind Gems maps to the singular resource type Gem.
-                case ItemKind.Gems:
+                case ItemKind.Gem:
                     return ResourceType.Gem;
                 default:
-                    return ResourceType.UnknownType;
+                    return ResourceType.UnknownResource;
             }
         }
     }

@@ -17,7 +17,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         {
             switch (@this.TriggerAction)
             {
-                case QuestTrigger.BuildOrUpgradeBuilding:
+                case QuestTrigger.BuildTrigger:
                     return string.Format(
                         ScriptLocalization.Get(
                             @this.TriggerBuilding.Level == 1 ?
@@ -25,12 +25,12 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                             : Game.UI.GetTab<QuestInfoTab>(WindowId.QuestInfo).TemplateUpgradeNameKey
                         ),
                         @this.TriggerBuilding.BuildingType.GetLocalizedName());
-                case QuestTrigger.TrainUnit:
+                case QuestTrigger.TrainTrigger:
                     // The count is formatted with thousands separators before being put into the
                     // template.
                     return string.Format(ScriptLocalization.Get($"Quests_Train{@this.TriggerUnitId}_Name"),
                         @this.TriggerCount.ToCommaString());
-                case QuestTrigger.UpgradeResearch:
+                case QuestTrigger.ResearchTrigger:
                     return string.Format(ScriptLocalization.Get(Game.UI.GetTab<QuestInfoTab>(WindowId.QuestInfo).TemplateResearchNameKey),
                         new ItemId(@this.TriggerTech.ResearchId).GetLocalizedName());
                 default:
@@ -46,7 +46,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
             switch (@this.TriggerAction)
             {
-                case QuestTrigger.BuildOrUpgradeBuilding:
+                case QuestTrigger.BuildTrigger:
                     return string.Format(
                         ScriptLocalization.Get(
                             @this.TriggerBuilding.Level == 1 ?
@@ -55,12 +55,12 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                             ),
                         @this.TriggerBuilding.BuildingType.GetLocalizedName(),
                         @this.TriggerBuilding.Level);
-                case QuestTrigger.TrainUnit:
+                case QuestTrigger.TrainTrigger:
                     // The closing tag is added after Format, so the template's text after the
                     // placeholder also ends up inside the colored span.
                     return string.Format(ScriptLocalization.Get($"Quests_Train{@this.TriggerUnitId}_Desc"),
                         lPref + @this.TriggerCount.ToCommaString()) + rPref;
-                case QuestTrigger.UpgradeResearch:
+                case QuestTrigger.ResearchTrigger:
                     return string.Format(ScriptLocalization.Get(Game.UI.GetTab<QuestInfoTab>(WindowId.QuestInfo).TemplateResearchDescKey),
                          new ItemId(@this.TriggerTech.ResearchId).GetLocalizedName(), @this.TriggerTech.Level);
                 default:

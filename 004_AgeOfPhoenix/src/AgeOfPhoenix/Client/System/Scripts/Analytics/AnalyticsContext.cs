@@ -386,7 +386,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
             LogEvent(ECombineMaterials, new Dictionary<string, object>
             {
                 {"materialId", materialId},
-                {"newRarity", ItemRarityKind.Mythical == currentRarity ? currentRarity : currentRarity + 1},
+                {"newRarity", ItemRarityKind.Legendary == currentRarity ? currentRarity : currentRarity + 1},
                 {"forgeLevel", forgeLevel}
             }, typeof(TuneAnalyticsStrategy));
         }
@@ -396,7 +396,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
             LogEvent(EFuseGem, new Dictionary<string, object>
             {
                 {"gemId", gemId},
-                {"newRarity", ItemRarityKind.Mythical == currentRarity ? currentRarity : currentRarity + 1},
+                {"newRarity", ItemRarityKind.Legendary == currentRarity ? currentRarity : currentRarity + 1},
                 {"workshopLevel", workshopLevel},
                 {"forGold", forGold}
             }, typeof(TuneAnalyticsStrategy));

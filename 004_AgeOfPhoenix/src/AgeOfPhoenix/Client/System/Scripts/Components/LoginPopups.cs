@@ -111,7 +111,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components
 		/// </summary>
 		private void Start()
 		{
-			bool debugLoginButtonEnabled = Assets.System.Core.Game.Game.IsDebug;
+			bool debugLoginButtonEnabled = Assets.System.Core.Game.IsDebug;
 			_debugLoginButton.SetActive(debugLoginButtonEnabled);
 		}
 	}

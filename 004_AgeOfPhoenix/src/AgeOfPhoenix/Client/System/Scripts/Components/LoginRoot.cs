@@ -56,7 +56,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components
             else
                 Game.ShouldRestartGameAfterPause = true;
             // An outdated client keeps pinging the server after the error window is shown.
-            if(reason == ErrorMessageId.CurrentVersionNotActual)
+            if(reason == ErrorMessageId.UnsupportedClientVersion)
                 Game.ConnectionManager.StartPingCoroutine();
         }
 
@@ -192,11 +192,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components
             }
             // An error carried over from the previous session is shown instead of connecting;
             // pinging starts and the error is reset so it is shown only once.
-            if (Game.Root.LastError != ErrorMessageId._)
+            if (Game.Root.LastError != ErrorMessageId.Empty)
             {
                 ShowConnectionProblemWindow(Game.Root.LastError);
                 Game.ConnectionManager.StartPingCoroutine();
-                Game.Root.LastError = ErrorMessageId._;
+                Game.Root.LastError = ErrorMessageId.Empty;
                 yield break;
             }
             // Shows a new hint every 4 units on the timeline until StopHintsRoutine removes the

@@ -28,7 +28,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.IAP
         private Action<PurchaseEventArgs> _successAction;
         private Action<Product, PurchaseFailureReason> _failAction;
         private IDisposable _purchasingCookie;
-        private StoreKind _currentStore = StoreKind.GooglePlay;
+        private StoreKind _currentStore = StoreKind.GooglePlayStore;
         private readonly List<Action> _purchaseInitializedListeners = new List<Action>();
 
         private IAPService()
@@ -195,7 +195,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.IAP
                 }
             }
             else if (validation.ErrorMessageId == ErrorMessageId.PurchaseAlreadyExistsInHistory || 
-                validation.ErrorMessageId == ErrorMessageId.PurchaseConsumed)
+                validation.ErrorMessageId == ErrorMessageId.ProductAlreadyConsumed)
             {
                 // The server already has this purchase, so it is confirmed to clear it from the
                 // store queue, but the caller still hears of a failure.

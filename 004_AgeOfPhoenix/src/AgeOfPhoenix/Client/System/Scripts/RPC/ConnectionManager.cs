@@ -14,11 +14,9 @@ using AgeOfPhoenix.Client.System.Scripts.Facebook;
 using AgeOfPhoenix.Client.System.Scripts.GameCenter;
 using AgeOfPhoenix.Client.System.Scripts.GooglePlay;
 using AgeOfPhoenix.Client.System.Scripts.IAP;
-using UnityEngine.SocialPlatforms.GameCenter;
 using UnityEngine.Networking;
 using AgeOfPhoenix.Client.System.Scripts.LoadingScreen;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
-using UnityEngine.SocialPlatforms;
 using AgeOfPhoenix.ResourceSystem;
 using MelteLio.StrategyX.Common.ResourceSystem;
 using MelteLio.StrategyX.Client.Assets.MRGC;
@@ -221,7 +219,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC {
             }
 
             try {
-                ActiveWatcher.ConnectionFail(ErrorMessageId.ConnectionFail);
+                ActiveWatcher.ConnectionFail(ErrorMessageId.ServerIsUnreachable);
             } catch (Exception e) {
                 Debug.LogException(e);
             }
@@ -365,7 +363,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC {
             // Yields one frame first so the status and progress set just before can be shown.
             yield return null;
             if (!IsNetworkReachable()) {
-                ConnectionFail(ErrorMessageId.NetworkNotReachable);
+                ConnectionFail(ErrorMessageId.NoInternetConnection);
             }
         }
 
@@ -451,7 +449,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC {
                 Game.LoadGameData(Game.ExternalDataLoader);
             } catch (Exception e) {
                 Debug.LogException(e);
-                ConnectionFail(ErrorMessageId.ConnectionFail);
+                ConnectionFail(ErrorMessageId.ServerIsUnreachable);
             }
             return new UnityTools.Threading.UnityTaskWebGL()
                 .Resolve();

@@ -12,14 +12,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
 			// fall back to the kind's generic name.
 			switch ((ProviderKind) boostId.ProviderKind)
 			{
-				case ProviderKind.Building:
+				case ProviderKind.BuildingProvider:
 					return LocalizationExt.GetLocalizedName(boostId.BuildingTypeWithCellId.BuildingType);
-				case ProviderKind.EquipmentItem:
+				case ProviderKind.HeroEquipmentProvider:
 					var equipmentItem = Game.State.Equipment.GetEx(boostId.EquipmentItemUID);
 					return LocalizationExt.GetLocalizedName(Game.Data.GetEquipmentItemDescriptor(equipmentItem.CroppedId()));
-				case ProviderKind.Research:
+				case ProviderKind.ResearchProvider:
 					return LocalizationExt.GetLocalizedName(Game.Data.GetDescriptorForResearch(boostId.ResearchId.Id));
-				case ProviderKind.Talent:
+				case ProviderKind.HeroTalentProvider:
 					return LocalizationExt.GetLocalizedName(Game.Data.GetDescriptorForTalent(boostId.TalentId));
 				default:
 					return ((ProviderKind) boostId.ProviderKind).GetLocalizedName();

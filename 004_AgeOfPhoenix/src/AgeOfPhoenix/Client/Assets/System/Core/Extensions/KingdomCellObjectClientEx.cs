@@ -28,26 +28,26 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
                             return "C_RuinsNpc_Name";
 
                         return Game.Data.GetMonsterKindStr(cellObj.MonsterKindId);
-                    case KingdomCellObjectType.Generator:
+                    case KingdomCellObjectType.ResourceGenerator:
                         // A generator with monster kind id 0 is keyed by its generator kind name.
                         // Any other id is a monster camp.
                         if (cellObj.MonsterKindId == 0)
                             return ((KingdomCellGeneratorType) cellObj.GeneratorKind).ToString();
 
                         return "monster_camp_title";
-                    case KingdomCellObjectType.City:
+                    case KingdomCellObjectType.UserCity:
                         return string.IsNullOrEmpty(cellObj.CityName) ? "UserCity" : cellObj.CityName;
-                    case KingdomCellObjectType.NpcVillage:
+                    case KingdomCellObjectType.NPC_Village:
                         return "C_FriendVillageNpc_Name";
-                    case KingdomCellObjectType.OrcVillage:
+                    case KingdomCellObjectType.NPC_Orcs:
                         return "C_OrcVillageNpc_Name";
                     case KingdomCellObjectType.Altar:
                         return "C_CitadelNpc_Name";
-                    case KingdomCellObjectType.Ruins:
+                    case KingdomCellObjectType.PassiveRuins:
                         // Named ruins use "Ruins_Name". NPC ruins, ruins whose city name contains
                         // "NPC", and unnamed ruins use the unnamed title.
                         return cellObj.IsNpc || cellObj.CityName.Contains("NPC") || (cellObj.CityName.IsNullOrEmpty())?"UnnamedRuins_Title":"Ruins_Name";
-                    case KingdomCellObjectType.Satellite:
+                    case KingdomCellObjectType.SatelliteCity:
                         return "Satellite_Name";
                 }
             return "westeland";
@@ -59,12 +59,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
         /// </summary>
         public static string GetName(this KingdomCellObjectRpc cellObj)
         {
-            if (cellObj != null && cellObj.ObjectType == (int) KingdomCellObjectType.City)
+            if (cellObj != null && cellObj.ObjectType == (int) KingdomCellObjectType.UserCity)
                 return string.IsNullOrEmpty(cellObj.CityName) ? I2.Loc.ScriptLocalization.UserCity : cellObj.CityName;
 
             if (cellObj != null && cellObj.ObjectType == (int) KingdomCellObjectType.AllianceHall)
                 return Assets.System.Core.Game.State.AllianceHallManager.GetAllianceHallInfo(cellObj.AllianceHallId).Info.GetLocalizedName();
-            if (cellObj != null && cellObj.ObjectType == (int)KingdomCellObjectType.Ruins)
+            if (cellObj != null && cellObj.ObjectType == (int)KingdomCellObjectType.PassiveRuins)
             {
                 // The named-ruins text formats the city name into the localized template.
                 if (!cellObj.IsNpc && cellObj.CityName!="NPC" && !string.IsNullOrEmpty(cellObj.CityName))
@@ -135,23 +135,23 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
                     }
 
                     return I2.Loc.ScriptLocalization.invader_description;
-                case KingdomCellObjectType.Generator:
+                case KingdomCellObjectType.ResourceGenerator:
                     if (cellObj.MonsterKindId == 0)
                         return
                             I2.Loc.ScriptLocalization.Get((KingdomCellGeneratorType)cellObj.GeneratorKind + "_description");
                     
                     return I2.Loc.ScriptLocalization.monster_camp_description;
-                case KingdomCellObjectType.City:
+                case KingdomCellObjectType.UserCity:
                     return I2.Loc.ScriptLocalization.user_city_description;
-                case KingdomCellObjectType.OrcVillage:
+                case KingdomCellObjectType.NPC_Orcs:
                     return I2.Loc.ScriptLocalization.C_OrcVillageNpc_Desc;
-                case KingdomCellObjectType.NpcVillage: 
+                case KingdomCellObjectType.NPC_Village: 
                     return I2.Loc.ScriptLocalization.C_FriendVillageNpc_Desc;
                 case KingdomCellObjectType.Altar:
                     return I2.Loc.ScriptLocalization.Get("C_CitadelNpc_Desc");
-                case KingdomCellObjectType.Ruins:
+                case KingdomCellObjectType.PassiveRuins:
                     return I2.Loc.ScriptLocalization.Ruins_Desc;
-                case KingdomCellObjectType.Satellite:
+                case KingdomCellObjectType.SatelliteCity:
                     return I2.Loc.ScriptLocalization.Satellite_Desc;
             }
             return I2.Loc.ScriptLocalization.Westeland_description;

@@ -215,7 +215,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.City
 	        
 			switch (cityCell.State)
 			{
-			case BuildingCellState.Completed:
+			case BuildingCellState.Normal:
 			    if (building == null)
 			    {
 			        // A cell that appears already completed counts as a new building, so the start
@@ -243,7 +243,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.City
 				}
 				_onBuildingStarted.Fire();
 			    break;
-		    case BuildingCellState.Destroying:
+		    case BuildingCellState.Deconstructing:
 				Remove( cellId.Id );
 			    break;
 			case BuildingCellState.Upgrading:

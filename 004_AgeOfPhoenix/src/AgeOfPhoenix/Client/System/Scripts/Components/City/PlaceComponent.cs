@@ -95,7 +95,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.City
       // compile error.
       Invoke("ClickOnPlate", 1);
 
-      if (State == BuildingCellState.Free)
+      if (State == BuildingCellState.EmptyCell)
         transform.GetChild(0).gameObject.SetActive(true);
     }
   }

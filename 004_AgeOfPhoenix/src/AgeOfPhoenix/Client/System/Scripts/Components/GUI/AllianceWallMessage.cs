@@ -119,7 +119,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
 			
 			// Selectable when the user may remove wall messages and the message is on their own
 			// alliance's wall. Their own messages are always selectable.
-			IsSelectable = State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.RemoveWallMessage) && State.AlliancesManager.IsMyAlliance(message.AllianceMessageId.AllianceId);
+			IsSelectable = State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.DeleteWallMessage) && State.AlliancesManager.IsMyAlliance(message.AllianceMessageId.AllianceId);
 			IsSelectable |= IsOwnMessage;
 			
 			MakeBindReadyAndRebindAll();

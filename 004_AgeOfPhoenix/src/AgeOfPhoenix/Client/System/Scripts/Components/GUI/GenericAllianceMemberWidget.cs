@@ -176,7 +176,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
             // own roles.
             if (_user.IsPunishedByAlliance())
             {
-                FillRole(AllianceMemberRole.Leader);
+                FillRole(AllianceMemberRole.ChiefRole);
                 return;
             }
 

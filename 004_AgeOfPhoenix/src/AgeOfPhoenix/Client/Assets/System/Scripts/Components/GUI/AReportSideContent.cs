@@ -29,8 +29,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 switch (_report.ReportKind)
                 {
-                    case ReportKind.PVEBattle:
-                    case ReportKind.Resource:
+                    case ReportKind.MonsterReportKind:
+                    case ReportKind.ResourceGatheringReportKind:
                     case ReportKind.PVEBattle2013:
                         return _type == ReportContentType.Left;
                     default:

@@ -104,7 +104,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // The busy state is set before the login request goes out.
             StartLinking();
-            Game.State.SocialManager.LoginService(SocialLinkKind.Facebook)
+            Game.State.SocialManager.LoginService(SocialLinkKind.FB)
                  .Then(res =>
                  {
                      // The linked-account check runs only after a successful login.
@@ -119,7 +119,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         public void UnlinkFB()
         {
-            Game.State.SocialManager.UnlinkService(SocialLinkKind.Facebook);
+            Game.State.SocialManager.UnlinkService(SocialLinkKind.FB);
             RebindAll();
         }
 
@@ -130,7 +130,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // Android uses Google Play; every other platform uses Game Center.
             if(Application.platform == RuntimePlatform.Android)
             {
-                kind = SocialLinkKind.GooglePlay;
+                kind = SocialLinkKind.GooglePlayService;
             }
             else
             {
@@ -163,7 +163,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             
             if(Application.platform == RuntimePlatform.Android)
             {
-                kind = SocialLinkKind.GooglePlay;
+                kind = SocialLinkKind.GooglePlayService;
             }
             else
             {

@@ -36,7 +36,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [Bindable(ReturnType = typeof(SocialLinkKind))]
         public Enum SocialEnum
         {
-            get { return SocialLinkKind.GooglePlay; }
+            get { return SocialLinkKind.GooglePlayService; }
         }
         
         public override void Open()
@@ -69,7 +69,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // Android uses Google Play; every other platform uses Game Center.
             if(Application.platform == RuntimePlatform.Android)
             {
-                kind = SocialLinkKind.GooglePlay;
+                kind = SocialLinkKind.GooglePlayService;
             }
             else
             {
@@ -82,7 +82,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         public void RestoreFromFB()
         {
-            ProcessRestoring(SocialLinkKind.Facebook);
+            ProcessRestoring(SocialLinkKind.FB);
         }
 
         void ProcessRestoring(SocialLinkKind kind)

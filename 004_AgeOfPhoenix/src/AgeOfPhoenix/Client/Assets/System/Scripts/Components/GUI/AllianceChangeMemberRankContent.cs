@@ -76,7 +76,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 var rank = kinds[i];
                 // Leader and Pending can never be assigned from this dialog.
-                if (rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.Leader || rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.Pending)
+                if (rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.Chief || rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.NotAMember)
                 {
                     continue;
                 }

@@ -131,7 +131,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             foreach (var role in _toggles)
             {
-                var interactable = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChiefMayChangeRankAndRoles);
+                var interactable = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAHRole);
                 role.interactable = interactable;
 
                 if (role.Id == (int) AllianceRole.Punished || !interactable)

@@ -68,7 +68,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 // Read from the start user info rather than the alliance manager, so it can lag
                 // behind a join or an expel until UpdateAllianceBanner raises it again.
-                return Game.State.StartUserInfo.Rank != AllianceMemberRank.NONE;
+                return Game.State.StartUserInfo.Rank != AllianceMemberRank.NotAMember;
             }
         }
 
@@ -231,7 +231,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // Barracks count as present only when the highest-level military building has a level
             // above zero; a placed but unbuilt cell does not count.
-            var building = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.MILITARY);
+            var building = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Barracks);
             if (building != null)
             {
                 var cell = Game.State.City.GetCell(building);

@@ -6,7 +6,6 @@ using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using Binding;
 using I2.Loc;
-using UnityEngine.Serialization;
 using Object = UnityEngine.Object;
 using AgeOfPhoenix.Client.Assets.System.Core;
 
@@ -31,7 +30,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
                 // A lot fixed to one building offers only that building, and the temple rule below
                 // does not apply to it.
-                if (sender.ExactBuilding != BuildingType.None)
+                if (sender.ExactBuilding != BuildingType.EmptyBuilding)
                 {
                     listToShow.Add(sender.ExactBuilding);
                 }

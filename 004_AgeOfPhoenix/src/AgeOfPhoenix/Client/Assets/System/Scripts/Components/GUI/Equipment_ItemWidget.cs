@@ -219,7 +219,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     break;
                 default:
                     content = string.Format(ScriptLocalization.GemSlotInfoContent,
-                        ItemRarityKind.Uncommon.GetLocalizedNameColored());
+                        ItemRarityKind.Usual.GetLocalizedNameColored());
                     break;
             }
             Game.UI.OpenPopup(PopupId.OkDialogPopUp,

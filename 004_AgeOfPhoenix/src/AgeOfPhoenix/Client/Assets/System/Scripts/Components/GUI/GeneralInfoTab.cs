@@ -406,7 +406,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					}
 					
 					_contentType = ContentType.Research;
-					_buildingType = MelteLio.StrategyX.Common.Api.BuildingType.Undefined;
+					_buildingType = MelteLio.StrategyX.Common.Api.BuildingType.EmptyBuilding;
 					_researchId = researchId;
 					_nextLevel = researchInfo.Research.Level + 1;
 
@@ -545,11 +545,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			MelteLio.StrategyX.Common.Api.BuildingType buildingType, int nextLevel, bool isMaxLevel = false)
 		{
 			// Only these resource buildings carry a capacity row; others get null and no row.
-			bool isBuildWithCapacity = (_buildingType == MelteLio.StrategyX.Common.Api.BuildingType.WarehouseBuilding ||
-			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.FarmBuilding ||
-			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.MineBuilding ||
-			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.SawMillBuilding ||
-			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.VaultBuilding);
+			bool isBuildWithCapacity = (_buildingType == MelteLio.StrategyX.Common.Api.BuildingType.StoreHouse ||
+			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.Farm ||
+			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.Mine ||
+			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.Sawmill ||
+			                            _buildingType == MelteLio.StrategyX.Common.Api.BuildingType.StoreHouse);
 			
 			if (!isBuildWithCapacity)
 			{
@@ -610,7 +610,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					NextLevel = nextLevel,
 					Kind = simpleBoostValue.Kind,
 					Value = (ulong)((prevBoost == null) ? 0 : prevBoost.Value),
-					ValueNext = (simpleBoostValue.Kind == BoostKind.MonsterLevel) ? (ulong)Data.GetMonsterLevelByUnlockResearchId(_researchId.Id) : simpleBoostValue.Value,
+					ValueNext = (simpleBoostValue.Kind == BoostKind.MonsterAttackLevelValue) ? (ulong)Data.GetMonsterLevelByUnlockResearchId(_researchId.Id) : simpleBoostValue.Value,
 					ValueMax = (boostValue == null) ? 0ul : (ulong)boostValue.Value,
 				});
 			}
@@ -637,7 +637,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			CityCell cell = Game.State.City.GetCell(_buildingCellId);
 
 			// Locked means an upgrade is running: show the timer plus the boosts it will grant.
-			if (cell.State == BuildingCellState.Locked)
+			if (cell.State == BuildingCellState.NotAvailable)
 			{
 				InitializeTimer(cell.TimerId, true);
 
@@ -649,7 +649,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					bld.XP,
 					bld.Influence);
 			}
-			else if (cell.State == BuildingCellState.Destroying)
+			else if (cell.State == BuildingCellState.Deconstructing)
 			{
 				InitializeTimer(cell.TimerId, false);
 			}
@@ -663,7 +663,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			ResearchInfo researchInfo = Game.State.ResearchLab.GetResearch(_researchId.Id);
 
-			if (researchInfo.State == ResearchState.InProgress)
+			if (researchInfo.State == ResearchState.ResearchUpgrading)
 			{
 				InitializeTimer(researchInfo.TimerId, true);
 
@@ -729,7 +729,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					_splashEffect.Play();
 					break;
 				}
-				case BuildingCellState.Locked:
+				case BuildingCellState.NotAvailable:
 				{
 					TimerId timerId = Game.State.City.GetCell(_buildingCellId).TimerId;
 
@@ -741,7 +741,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					InitializeTimer(timerId);
 					break;
 				}
-				case BuildingCellState.Destroying:
+				case BuildingCellState.Deconstructing:
 				{
 					TimerId timerId = Game.State.City.GetCell(_buildingCellId).TimerId;
 
@@ -782,7 +782,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					break;
 				}
 
-				case ResearchState.InProgress:
+				case ResearchState.ResearchUpgrading:
 				{
 					if (researchInfo.TimerId == null)
 						return;

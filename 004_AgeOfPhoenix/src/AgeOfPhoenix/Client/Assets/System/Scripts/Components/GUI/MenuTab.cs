@@ -114,7 +114,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         public void ShowAcademy()
         {
-            Game.UI.GetTab<GeneralInfoTab>(WindowId.Academy).Open(BuildingType.TechnologyLab);
+            Game.UI.GetTab<GeneralInfoTab>(WindowId.Academy).Open(BuildingType.Academy);
         }
 
         public void ShowForge()
@@ -130,7 +130,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 // The first matching quest is taken; if no quest builds a level 1 forge, the
                 // button does nothing.
                 QuestDescriptor quest = Game.Data.GetAllQuests().FirstOrDefault(q =>
-                    q.TriggerAction == QuestTrigger.Build && q.TriggerBuilding.BuildingType == BuildingType.Forge &&
+                    q.TriggerAction == QuestTrigger.BuildTrigger && q.TriggerBuilding.BuildingType == BuildingType.Forge &&
                     q.TriggerBuilding.Level == 1);
 
                 if (quest != null)
@@ -143,7 +143,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         public void ShowHero()
         {
             // The hero window is opened with the wall's cell id.
-            Game.UI.GetTab(WindowId.HeroHouseWide, 1).Open(Game.State.City.GetCellId(BuildingType.Wall));
+            Game.UI.GetTab(WindowId.HeroHouseWide, 1).Open(Game.State.City.GetCellId(BuildingType.Walls));
         }
 
         public void ShowBlacklist()
@@ -186,7 +186,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             else
             {
                 QuestDescriptor quest = Game.Data.GetAllQuests().FirstOrDefault(q =>
-                    q.TriggerAction == QuestTrigger.Build && q.TriggerBuilding.BuildingType == BuildingType.Workshop &&
+                    q.TriggerAction == QuestTrigger.BuildTrigger && q.TriggerBuilding.BuildingType == BuildingType.Workshop &&
                     q.TriggerBuilding.Level == 1);
 
                 if (quest != null)

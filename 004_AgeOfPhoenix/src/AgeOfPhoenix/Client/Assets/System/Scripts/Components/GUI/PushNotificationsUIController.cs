@@ -21,10 +21,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [Bindable]
         public bool IsCriticalNotificationsOn
         {
-            get { return preferences.HasFlag(NotificationPreferenceKind.Critical); }
+            get { return preferences.HasFlag(NotificationPreferenceKind.CriticalNotification); }
             set
             {
-                preferences.SetFlag(NotificationPreferenceKind.Critical, value);
+                preferences.SetFlag(NotificationPreferenceKind.CriticalNotification, value);
                 _hasChanges = true;
 
             }
@@ -33,10 +33,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [Bindable]
         public bool IsOtherNotificationsOn
         {
-            get { return preferences.HasFlag(NotificationPreferenceKind.Other); }
+            get { return preferences.HasFlag(NotificationPreferenceKind.UsualNotification); }
             set
             {
-                preferences.SetFlag(NotificationPreferenceKind.Other, value);
+                preferences.SetFlag(NotificationPreferenceKind.UsualNotification, value);
                 _hasChanges = true;
             }
         }

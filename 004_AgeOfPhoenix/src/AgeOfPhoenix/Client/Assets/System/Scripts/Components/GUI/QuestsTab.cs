@@ -202,13 +202,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			// Triggers without an icon here log an error and keep the category without an icon.
 			switch (desc.Key)
 			{
-				case QuestTrigger.QuestBuildBuilding:
+				case QuestTrigger.BuildTrigger:
 					widget.Icon = Game.ResourceProvider.GetSprite(_iconBuild);
 					break;
-				case QuestTrigger.QuestTrainTroop:
+				case QuestTrigger.TrainTrigger:
 					widget.Icon = Game.ResourceProvider.GetSprite(_iconTrain);
 					break;
-				case QuestTrigger.QuestResearchTechnology:
+				case QuestTrigger.ResearchTrigger:
 					widget.Icon = Game.ResourceProvider.GetSprite(_iconResearch);
 					break;
 				default:

@@ -42,7 +42,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			// The panel binds only for monster battle reports; otherwise it is marked not ready,
 			// so the getters are never read with a null report.
-			if (report != null && report.ReportKind == (int)ReportKind.MonsterBattleReport) {
+			if (report != null && report.ReportKind == (int)ReportKind.MonsterReportKind) {
 				this._monsterReport = report.MonsterBattleReport;
 				base.Init (report);
 			} else {

@@ -24,7 +24,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public override void Init (ReportWrapper report)
 		{
 			// Same guard as the energy panel: any other report kind leaves the bindings unready.
-			if (report != null && report.ReportKind == (int)ReportKind.MonsterBattleReport) {
+			if (report != null && report.ReportKind == (int)ReportKind.MonsterReportKind) {
 				this._monsterReport = report.MonsterBattleReport;
 				base.Init (report);
 			} else {

@@ -28,10 +28,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			{
 				switch ((ReportKind)_report.ReportKind)
 				{
-				case ReportKind.Reinforcement:
-				case ReportKind.ReinforcementBack:
+				case ReportKind.ReinforcementReportKind:
 					return IsInitiator ? I2.Loc.ScriptLocalization.Sender : I2.Loc.ScriptLocalization.Receiver;
-				case ReportKind.Spy:
+				case ReportKind.EspionageReportKind:
 					return IsInitiator ? I2.Loc.ScriptLocalization.Spied : I2.Loc.ScriptLocalization.Defender;
 				default:
 					return IsInitiator ? I2.Loc.ScriptLocalization.Attacker : I2.Loc.ScriptLocalization.Defender;
@@ -75,7 +74,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				{
 					// Without user info only monster reports have a value to show, taken from the
 					// monster battle report; other kinds show "0".
-					return _report.ReportKind != (int)ReportKind.Monster
+					return _report.ReportKind != (int)ReportKind.MonsterReportKind
 						? "0"
 						: _report.MonsterBattleReport.Influence.ToResourceString();
 				}
@@ -91,7 +90,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				// Reinforcement reports always count as a win. Otherwise the XOR flips the result
 				// per side: the initiator wins only when the attacker won, the target only when it
 				// did not.
-				return _report.ReportKind == (int)ReportKind.ReinforcementBack || _report.ReportKind == (int)ReportKind.Reinforcement ||
+				return _report.ReportKind == (int)ReportKind.ReinforcementReportKind || _report.ReportKind == (int)ReportKind.ReinforcementReportKind ||
 					(IsInitiator ^ _report.GetBattleResult() != BattleResult.AttackerWon);
 			}
 		}

@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// <summary>
         /// True only while the active research is in progress.
         /// </summary>
-        private bool IsReserchUpgrading { get { return Game.State.ResearchLab.ActiveResearch != null && Game.State.ResearchLab.ActiveResearch.State == ResearchState.InProgress; } }
+        private bool IsReserchUpgrading { get { return Game.State.ResearchLab.ActiveResearch != null && Game.State.ResearchLab.ActiveResearch.State == ResearchState.ResearchUpgrading; } }
 
 		protected override void ActivateCore(object data)
 		{
@@ -74,7 +74,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		public override void Open()
 		{
-            var cell = City.GetCellId(BuildingType.Lab);
+            var cell = City.GetCellId(BuildingType.Academy);
             // The window opens only when the city has a lab cell.
             if (cell != null)
                 OpenWindow(cell);
@@ -82,7 +82,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		public void OpenEconomic()
 		{
-			Game.UI.GetTab<ResearchTreeTab>(WindowId.ResearchCards).Open(ResearchVisualGroup.Economic);
+			Game.UI.GetTab<ResearchTreeTab>(WindowId.ResearchCards).Open(ResearchVisualGroup.Economy);
 		}
 
 		public void OpenEspionage()
@@ -107,7 +107,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		public void OpenBeasts()
 		{
-			Game.UI.GetTab<ResearchTreeTab>(WindowId.ResearchCards).Open(ResearchVisualGroup.Beasts);
+			Game.UI.GetTab<ResearchTreeTab>(WindowId.ResearchCards).Open(ResearchVisualGroup.Beast);
 		}
 
         protected override void DeactivateCore()

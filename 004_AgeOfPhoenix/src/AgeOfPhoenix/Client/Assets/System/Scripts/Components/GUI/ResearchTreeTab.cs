@@ -111,7 +111,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private void CheckOnActiveResearch(ResearchTreeCard card)
         {
             var activeResearch = Game.State.ResearchLab.ActiveResearch;
-            if (activeResearch == null || activeResearch.State != ResearchState.InProgress)
+            if (activeResearch == null || activeResearch.State != ResearchState.ResearchUpgrading)
                 return;
             if (Game.State.ResearchLab.ActiveResearch.Research.ResearchId == card.ResearchDescriptor.ResearchId)
             {

@@ -65,7 +65,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private bool CanLinkFacebook()
         {
-            var fb = GetLinkInfo(SocialLinkKind.Facebook);
+            var fb = GetLinkInfo(SocialLinkKind.FB);
             // Facebook is never offered on WebGL here. Elsewhere it is offered only when no
             // Facebook link exists yet.
             return Application.platform != RuntimePlatform.WebGLPlayer && fb == null;
@@ -75,7 +75,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             switch ((SocialLinkKind)SocialKind)
             {
-                case SocialLinkKind.PlayGames:
+                case SocialLinkKind.GooglePlayService:
                 case SocialLinkKind.GameCenter:
                     var playGames = GetLinkInfo((SocialLinkKind)SocialKind);
                     return playGames == null;
@@ -132,16 +132,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 switch (JalmeRen.WebGL.IFrameParameters.SocialId)
                 {
                     case JalmeRen.WebGL.SocialId.Vk:
-                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.Vkontakte;
+                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.Vk;
                         break;
                     case JalmeRen.WebGL.SocialId.Fb:
-                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.Facebook;
+                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.FB;
                         break;
                     case JalmeRen.WebGL.SocialId.Ok:
-                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.Odnoklassniki;
+                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.Ok;
                         break;
                     case JalmeRen.WebGL.SocialId.MRGC:
-                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.Mailru;
+                        socialAccount.SocialLinkKindId = (int)SocialLinkKind.MailRu;
                         break;
                     default:
                         // Any other network returns here, which also skips the rebind at the end.
@@ -160,7 +160,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 {
                     // An entry carrying only a kind id stands for a service that is not yet
                     // linked.
-                    var fb = new SocialLinkInfo { SocialLinkKindId = (int)SocialLinkKind.Facebook };
+                    var fb = new SocialLinkInfo { SocialLinkKindId = (int)SocialLinkKind.FB };
                     _accountsList.Add(fb);
                 }
 

@@ -115,7 +115,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				// Alliance membership reports for the chief take their name from a key built from
 				// the action kind, for example "ChiefReport_" + kind + "_Name", instead of the
 				// generic report kind name.
-				case ReportKind.ChiefAllianceMembershipChangeId:
+				case ReportKind.ChiefReportMembershipChanged:
 
 					reportString = ScriptLocalization.Get("ChiefReport_" + _report.Report.AllianceMembershipChangeReportForChief.ActionKind + "_Name");
 					break;

@@ -69,13 +69,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     // Only the trigger kind of the current quest is watched; each change re-runs
                     // this check, which can hide the flag once the goal is met.
                     switch (quest.TriggerAction) {
-                        case QuestTrigger.BuildBuilding:
+                        case QuestTrigger.BuildTrigger:
                             Game.State.City.ListenCityCellChange(_questFlagLifetime.Lifetime, (a, b) => ValidateQuestFlag());
                             break;
-                        case QuestTrigger.UpgradeTech:
+                        case QuestTrigger.ResearchTrigger:
                             Game.State.ResearchLab.ListenResearchesChange(_questFlagLifetime.Lifetime, a => ValidateQuestFlag());
                             break;
-                        case QuestTrigger.TrainUnit:
+                        case QuestTrigger.TrainTrigger:
                             Game.State.UserArmy.ListenArmyChange(_questFlagLifetime.Lifetime, a => ValidateQuestFlag());
                             break;
                     }
@@ -125,7 +125,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             var res = false;
             if (quest != null) {
                 switch (quest.TriggerAction) {
-                    case QuestTrigger.BuildBuilding:
+                    case QuestTrigger.BuildTrigger:
                         var building = quest.TriggerBuilding;
                         if (building != null) {
                             var buildingCells = Game.State.City.GetAllBuildings();
@@ -137,11 +137,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                             res = result == null;
                         }
                         break;
-                    case QuestTrigger.UpgradeTech:
+                    case QuestTrigger.ResearchTrigger:
                         var curResearch  = Game.State.ResearchLab.ActiveResearch;
                         var techForQuest = quest.TriggerTech;
                         if (curResearch != null && techForQuest != null && curResearch.Research != null &&
-                            curResearch.State == ResearchState.Active) {
+                            curResearch.State == ResearchState.ResearchUpgrading) {
                             // Invalid only when the active research is this tech at exactly the
                             // next level.
                             var sameBuilding = techForQuest.ResearchId == curResearch.Research.ResearchId;
@@ -151,7 +151,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                             res = true;
                         }
                         break;
-                    case QuestTrigger.TrainUnit:
+                    case QuestTrigger.TrainTrigger:
                         if (!string.IsNullOrEmpty(quest.TriggerUnitId)) {
                             var kind = new ItemId(quest.TriggerUnitId).Kind.ToCombatUnitKind();
                             var queue = Game.State.UserArmy.Training;

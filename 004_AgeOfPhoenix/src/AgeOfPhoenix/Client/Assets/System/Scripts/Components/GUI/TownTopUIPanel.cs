@@ -159,7 +159,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [Bindable]
         private string EnergyRemainTimeText
         {
-            get { return Game.State.Hero.EnergyRecoveryTime(Game.State.BoostsBag.GetCurrentValue(BoostKind.EnergyRecoveryTimeSpentBoost)).ToTimerStr(); }
+            get { return Game.State.Hero.EnergyRecoveryTime(Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyRegenerationPercent)).ToTimerStr(); }
         }
 
         [Bindable]
@@ -167,7 +167,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // The timer is shown only while over a minute is left in total, counted with the
             // energy recovery boost.
-            get { return Game.State.Hero.EnergyRecoveryTime(Game.State.BoostsBag.GetCurrentValue(BoostKind.EnergyRecoveryTimeSpentBoost)).TotalMinutes > 0; }
+            get { return Game.State.Hero.EnergyRecoveryTime(Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyRegenerationPercent)).TotalMinutes > 0; }
         }
 
         [Bindable]
@@ -319,7 +319,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 // quest name, or always during the tutorial.
                 if (rnd % 2 == 0 || task.IsNullOrEmpty() || Game.State.CampaignManager.IsTutorialEnabled())
                 {
-                    if (Game.State.CampaignManager.CurrentAct != null && Game.State.CampaignManager.CurrentAct.Status != CampaignItemStatus.Finished)
+                    if (Game.State.CampaignManager.CurrentAct != null && Game.State.CampaignManager.CurrentAct.Status != CampaignItemStatus.CI_Claimed)
                     {
                         string actQuestTask = Game.State.CampaignManager.CurrentAct.GetShortTask();
                         if (actQuestTask.IsNullOrEmpty() && Game.State.CampaignManager.CurrentAct.ActiveQuests.Count > 0)
@@ -365,7 +365,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 return Game.State.CampaignManager.State != null
                     && Game.State.CampaignManager.CurrentAct != null
-                    && Game.State.CampaignManager.CurrentAct.Status == CampaignItemStatus.Completed;
+                    && Game.State.CampaignManager.CurrentAct.Status == CampaignItemStatus.CI_Completed;
             }
         }
         #endregion Last Quest variables
@@ -794,7 +794,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
             Game.State.Inventory.OnListenInventoryChanged(LifetimeDefinition.Lifetime, items =>
             {
-                if (items.Items.Any(item => item.Kind == ItemKind.HeroXP))
+                if (items.Items.Any(item => item.Kind == ItemKind.CardXP))
                 {
                     RaisePropertyChanged("XpProgress");
                     RaisePropertyChanged("HalfXpProgress");

@@ -117,7 +117,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             if (_upgradeEffect != null)
                 _upgradeEffect.material = new Material(_upgradeEffect.material);
-            if (IsTraining && _trainingTimer != null) _trainingTimer.Initialize(TimerKind.TrainCombatUnit);
+            if (IsTraining && _trainingTimer != null) _trainingTimer.Initialize(TimerKind.TrainTimer);
         }
 
         public void OpenInfo()

@@ -343,7 +343,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             Debug.LogWarning("[UIManager] - ShowError: " + errorMessageId);
             // Lack of money gets its own popup; every other id is looked up under "ErrorMessages/"
             // plus the enum name.
-            if (errorMessageId == ErrorMessageId.NOT_ENOUGH_MONEY)
+            if (errorMessageId == ErrorMessageId.NotEnoughGold)
             {
                 Game.UI.OpenPopup(PopupId.NotEnoughGoldPopup, null);
                 return;

@@ -269,7 +269,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			// Looks for the quest whose trigger is building this type at level 1; with none, all
 			// windows are closed instead.
-			var quest = Game.Data.GetAllQuests().FirstOrDefault(q => q.TriggerAction == QuestTrigger.ConstructBuilding
+			var quest = Game.Data.GetAllQuests().FirstOrDefault(q => q.TriggerAction == QuestTrigger.BuildTrigger
 			                                                         && q.TriggerBuilding.BuildingType == br.BuildingType && q.TriggerBuilding.Level == 1);
 			if(quest != null)
 			{

@@ -206,13 +206,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     var monsterKindStr = Game.Data.GetMonsterKindStr(_watchTowerObj.MonsterKindId);
                     return IconPreloader.LoadMonsterIcon(monsterKindStr);
 
-                case KingdomCellObjectType.Generator:
+                case KingdomCellObjectType.ResourceGenerator:
                     var generatorKind = (KingdomCellGeneratorType)_watchTowerObj.GeneratorKind;
                     return IconPreloader.LoadResourceGeneratorPreview(generatorKind, _watchTowerObj.ObjectLevel);
 
                 case KingdomCellObjectType.Watchtower:
                     // Maps level 1..21 onto icon tiers 1..5, e.g. level 10 gives ceil(2.38) = 3.
-                    return IconPreloader.LoadIcon(BuildingType.Observatory, Mathf.CeilToInt((_watchTowerObj.ObjectLevel / 21f) * 5));//21- максимальный левел обсерватории
+                    return IconPreloader.LoadIcon(BuildingType.WatchTower, Mathf.CeilToInt((_watchTowerObj.ObjectLevel / 21f) * 5));//21- максимальный левел обсерватории
 
                 default:
                     return null;

@@ -2,7 +2,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
-using UnityEngine.Internal;
 using Utils.Behaviours;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.Kingdom

@@ -43,7 +43,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             {
                 // Request needs: no current alliance, admission by request, no request already
                 // sent, and the same kingdom.
-                return ShowBottomButtons && Game.State.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.SendJoinRequest && 
+                return ShowBottomButtons && Game.State.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.Closed && 
                     !Game.State.AlliancesManager.IsSubmissionRequestSent(_info.AllianceId) && _info.AllianceId.KingdomId == Game.State.StartUserInfo.KingdomId;
             }
         }
@@ -54,7 +54,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             get
             {
                 // Immediate join has the same rules as a request, but for open alliances.
-                return ShowBottomButtons && Game.State.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.ImmediateJoin && 
+                return ShowBottomButtons && Game.State.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.Open && 
                     !Game.State.AlliancesManager.IsSubmissionRequestSent(_info.AllianceId) && !Game.State.AlliancesManager.IsMyAlliance(_info) && _info.AllianceId.KingdomId == Game.State.StartUserInfo.KingdomId;
             }
         }

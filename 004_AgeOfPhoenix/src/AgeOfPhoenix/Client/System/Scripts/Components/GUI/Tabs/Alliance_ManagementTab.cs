@@ -26,7 +26,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAdmissionSetup);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAdmissionType);
             }
         }
         [Bindable]
@@ -34,7 +34,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewIncomingRequests);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewSubmissionRequests);
             }
         }
         [Bindable]
@@ -44,7 +44,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             {
                 // This checks the ViewIncomingRequests permission, the same check used for
                 // incoming requests, not a separate one for sent invitations.
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewIncomingRequests);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewSubmissionRequests);
             }
         }
 
@@ -65,7 +65,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceName);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceNameAction);
             }
         }
         [Bindable]
@@ -73,7 +73,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceBanner);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceBannerAction);
             }
         }
         [Bindable]
@@ -81,7 +81,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceDescription);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceDescriptionAction);
             }
         }
         [Bindable]
@@ -95,7 +95,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.DisbandAlliance);
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.DisbandAllianceAction);
             }
         }
 
@@ -136,7 +136,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             var rank = Game.State.StartUserInfo.Rank;
             // The tab is shown only for the Leader rank. Other ranks are hidden even if they hold
             // some management permissions.
-            return rank == AllianceMemberRank.Leader;
+            return rank == AllianceMemberRank.Chief;
         }
 
         public void ChangeAllianceAdmission()
@@ -151,7 +151,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         public void ViewSentInvitations()
         {
-            UI.GetTab<Alliance_InvitationsTab>(WindowId.AllianceInvitations).Open(SubmissionType.Outcoming);
+            UI.GetTab<Alliance_InvitationsTab>(WindowId.AllianceInvitations).Open(SubmissionType.Sent);
         }
 
         public void ChangeAllianceName()

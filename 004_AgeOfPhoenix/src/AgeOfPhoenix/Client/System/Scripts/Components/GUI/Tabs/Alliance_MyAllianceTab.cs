@@ -38,7 +38,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				return State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ManageMail);
+				return State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.SendAllianceMessageToAllMembers);
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				return State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewInvites);
+				return State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewSubmissionRequests);
 			}
 		}
 
@@ -103,7 +103,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				return State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewInvites);
+				return State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ViewSubmissionRequests);
 			}
 		}
 
@@ -296,12 +296,12 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
 		public void ViewIncomingRequests()
 		{
-			UI.GetTab<Alliance_InvitationsTab>(WindowId.AllianceInvitations).Open(SubmissionType.In);
+			UI.GetTab<Alliance_InvitationsTab>(WindowId.AllianceInvitations).Open(SubmissionType.Incoming);
 		}
 
 		public void ViewSentInvitations()
 		{
-			UI.GetTab<Alliance_InvitationsTab>(WindowId.AllianceInvitations).Open(SubmissionType.Out);
+			UI.GetTab<Alliance_InvitationsTab>(WindowId.AllianceInvitations).Open(SubmissionType.Sent);
 		}
 	}
 }

@@ -95,7 +95,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             }
 
             // Last() throws if the chapter has neither claimed acts nor a current act.
-            if (_actsEntryList.Last().Status != CampaignItemStatus.Completed)
+            if (_actsEntryList.Last().Status != CampaignItemStatus.CI_Completed)
             {
                 _actsItemList.Last().OpenFullView();
             }
@@ -235,7 +235,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             var currentAct = State.CampaignManager.CurrentAct;
 
-            if (currentAct.Status == CampaignItemStatus.InProgress)
+            if (currentAct.Status == CampaignItemStatus.CI_Started)
             {
                 var localizedString = ScriptLocalization.Get(string.Format("CampaignMini{0}_Text_Chapter{1}",
                     currentAct.ActId.Id, currentAct.GetChapterIndex() + 1));

@@ -248,11 +248,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         public void AHShieldOn()
         {
-            Assets.System.Core.Game.Rpc.Cheat_SetAllianceHallStates(new MelteLio.StrategyX.Common.Api.Cheaty_SetAllianceHallEventStateMsg {State = MelteLio.StrategyX.Common.Api.AllianceHallState.ShieldActive});
+            Assets.System.Core.Game.Rpc.Cheat_SetAllianceHallStates(new MelteLio.StrategyX.Common.Api.Cheaty_SetAllianceHallEventStateMsg {State = MelteLio.StrategyX.Common.Api.AllianceHallState.ShieldsUp});
         }
         public void AHShieldOff()
         {
-            Assets.System.Core.Game.Rpc.Cheat_SetAllianceHallStates(new MelteLio.StrategyX.Common.Api.Cheaty_SetAllianceHallEventStateMsg { State = MelteLio.StrategyX.Common.Api.AllianceHallState.ShieldReadyToEnable });
+            Assets.System.Core.Game.Rpc.Cheat_SetAllianceHallStates(new MelteLio.StrategyX.Common.Api.Cheaty_SetAllianceHallEventStateMsg { State = MelteLio.StrategyX.Common.Api.AllianceHallState.ShieldsDown });
         }
         public void KillCurrentUser()
         {
@@ -274,7 +274,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             // Each one runs 30 minutes, and both are removed 100 minutes from now. DateTime.UtcNow
             // is read separately for each field.
             Assets.System.Core.Game.Rpc.Cheat_RegisterUpcomingLadder(new MelteLio.StrategyX.Common.Api.Cheaty_RegisterUpcomingLadderMsg { LadderId = new MelteLio.StrategyX.Common.Api.LadderDescriptorId { GoalKind = MelteLio.StrategyX.Common.Api.LadderGoalKind.Tournament, ParticipantKind = MelteLio.StrategyX.Common.Api.LadderParticipantKind.Kingdom }, UTCStartTicks = DateTime.UtcNow.AddMinutes(5).Ticks, UTCFinishTicks = DateTime.UtcNow.AddMinutes(35).Ticks, UTCRemoveTicks = DateTime.UtcNow.AddMinutes(100).Ticks });
-            Assets.System.Core.Game.Rpc.Cheat_RegisterUpcomingLadder(new MelteLio.StrategyX.Common.Api.Cheaty_RegisterUpcomingLadderMsg { LadderId = new MelteLio.StrategyX.Common.Api.LadderDescriptorId { GoalKind = MelteLio.StrategyX.Common.Api.LadderGoalKind.Tournament, ParticipantKind = MelteLio.StrategyX.Common.Api.LadderParticipantKind.User }, UTCStartTicks = DateTime.UtcNow.AddMinutes(10).Ticks, UTCFinishTicks = DateTime.UtcNow.AddMinutes(40).Ticks, UTCRemoveTicks = DateTime.UtcNow.AddMinutes(100).Ticks }); 
+            Assets.System.Core.Game.Rpc.Cheat_RegisterUpcomingLadder(new MelteLio.StrategyX.Common.Api.Cheaty_RegisterUpcomingLadderMsg { LadderId = new MelteLio.StrategyX.Common.Api.LadderDescriptorId { GoalKind = MelteLio.StrategyX.Common.Api.LadderGoalKind.Tournament, ParticipantKind = MelteLio.StrategyX.Common.Api.LadderParticipantKind.UserParticipantKind }, UTCStartTicks = DateTime.UtcNow.AddMinutes(10).Ticks, UTCFinishTicks = DateTime.UtcNow.AddMinutes(40).Ticks, UTCRemoveTicks = DateTime.UtcNow.AddMinutes(100).Ticks }); 
         }
 
         public void CompleteCampaignAct()
@@ -329,7 +329,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             // The role change targets only the current user, identified by the id from the start
             // info.
-            var cheatBanMsg = new MelteLio.StrategyX.Common.Api.CheatBanInfo { Info = new MelteLio.StrategyX.Common.Api.BanInfo { UserId = Assets.System.Core.Game.State.StartUserInfo.UserId }, NewRole = MelteLio.StrategyX.Common.Api.ChatRoleKind.User };
+            var cheatBanMsg = new MelteLio.StrategyX.Common.Api.CheatBanInfo { Info = new MelteLio.StrategyX.Common.Api.BanInfo { UserId = Assets.System.Core.Game.State.StartUserInfo.UserId }, NewRole = MelteLio.StrategyX.Common.Api.ChatRoleKind.Regular };
             Assets.System.Core.Game.Rpc.CheatInstantChatRoleUpdate(cheatBanMsg);
         }
 

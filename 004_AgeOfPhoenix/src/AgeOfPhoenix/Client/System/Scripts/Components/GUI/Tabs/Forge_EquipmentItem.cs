@@ -145,7 +145,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             _requirementPrefab.gameObject.SetActive(false);
             ResetItems(_requirementsContainer, _requirementPrefab, _recipeDesc.CroppedIngredientIds, SetupRequirement);
             var validCraftComponentsList =
-                _bestCraftIngredientsPresented.Where(i => i != ItemRarityKind.Empty).ToList();
+                _bestCraftIngredientsPresented.Where(i => i != ItemRarityKind.None).ToList();
             // Probabilities are computed only once at least four ingredients are owned. A missing
             // ingredient adds Empty to the list and is filtered out, so it does not count.
             _craftingPercents = validCraftComponentsList.Count < 4
@@ -165,7 +165,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 // Only unequipped copies count; the rarity of the first match is used, and it is
                 // not necessarily the best one.
                 var rarity = HaveEquipment(AllItems, id);
-                widget.SetValue("Meet", rarity != ItemRarityKind.Empty);
+                widget.SetValue("Meet", rarity != ItemRarityKind.None);
 
                 widget.Click = () =>
                 {
@@ -179,10 +179,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 };
                 _bestCraftIngredientsPresented.Add(rarity);
             }
-            if (id.Kind == ItemKind.EquipmentMaterial)
+            if (id.Kind == ItemKind.Material)
             {
                 var rarity = HaveMaterial(id);
-                widget.SetValue("Meet", rarity != ItemRarityKind.Empty);
+                widget.SetValue("Meet", rarity != ItemRarityKind.None);
                 _bestCraftIngredientsPresented.Add(rarity);
             }
         }
@@ -239,17 +239,17 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             // stock, so the best owned material is reported.
             if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Legendary).Str) > 0)
                 return ItemRarityKind.Legendary;
-            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Mythic).Str) > 0)
-                return ItemRarityKind.Mythic;
+            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Legendary).Str) > 0)
+                return ItemRarityKind.Legendary;
             if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Epic).Str) > 0)
                 return ItemRarityKind.Epic;
             if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Rare).Str) > 0)
                 return ItemRarityKind.Rare;
-            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Uncommon).Str) > 0)
-                return ItemRarityKind.Uncommon;
-            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Common).Str) > 0)
-                return ItemRarityKind.Common;
-            return ItemRarityKind.Empty;
+            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Usual).Str) > 0)
+                return ItemRarityKind.Usual;
+            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Simple).Str) > 0)
+                return ItemRarityKind.Simple;
+            return ItemRarityKind.None;
         }
 
         private ItemRarityKind HaveEquipment(IEnumerable<EquipmentItem> items, ItemId croppedId)
@@ -260,7 +260,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 if (id.CroppedId == croppedId.Str && !item.IsEquipped)
                     return id.Rarity;
             }
-            return ItemRarityKind.Empty;
+            return ItemRarityKind.None;
         }
 
         public object GetTutorialValue()

@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 {
                     _forgeResearchId =
                         Game.Data.GetAllResearches()
-                            .First(r => r.Levels[0].Boosts.Any(b => b.Kind == BoostKind.ForgeUnlockSets)).ResearchId;
+                            .First(r => r.Levels[0].Boosts.Any(b => b.Kind == BoostKind.SetTierUnlock)).ResearchId;
                 }
                 return _forgeResearchId;
             }
@@ -129,7 +129,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             // A set passes only if its piece count matches and its tier is at or below the current
             // ForgeUnlockSetsTier boost value.
             return (equipmentCount == -1 || equipmentCount == set.EquipmentComponentsCroppedIds.Count) &&
-                   Game.State.BoostsBag.GetCurrentValue(BoostKind.ForgeUnlockSetsTier) >= (ulong) descriptor.Tier;
+                   Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) >= (ulong) descriptor.Tier;
         }
 
         public void OpenSetResearch()

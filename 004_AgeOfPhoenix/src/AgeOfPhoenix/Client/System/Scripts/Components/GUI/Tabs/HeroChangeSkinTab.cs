@@ -98,13 +98,13 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         
         private void InitCard()
         {
-            _cardItem = Game.State.Inventory.GetEx(ItemKind.ChooseHeroSkinCard.ToString());
+            _cardItem = Game.State.Inventory.GetEx(ItemKind.CardChangeHero.ToString());
             RaisePropertyChanged("CardCountText");
         }
 	    
         private void OnInventoryChanged_UpdateState(InventoryItems items)
         {
-            if (items.Items.Any(item => (item.Kind == ItemKind.AddedHeroSkin || item.Kind == ItemKind.ChooseHeroSkinCard)))
+            if (items.Items.Any(item => (item.Kind == ItemKind.AddedHeroSkin || item.Kind == ItemKind.CardChangeHero)))
             {
                 InitCard();
             }
@@ -171,7 +171,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 _onPopUpCancel = true;
                 Game.UI.OpenPopup(PopupId.BuyCardPopup, new BuyCardContent.Data
                 {
-                    itemKind = ItemKind.ChooseHeroSkinCard,
+                    itemKind = ItemKind.CardChangeHero,
                     BuyAndApply = true,
                     OnApplyAction = () => ApplySkin(_selectedIndex)
                 });

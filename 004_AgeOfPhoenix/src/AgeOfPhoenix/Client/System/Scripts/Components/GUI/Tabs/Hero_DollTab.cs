@@ -162,7 +162,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return State.BoostsBag.GetCurrentValue(BoostKind.HeroMaxEnergy).ToCommaString();
+                return State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue).ToCommaString();
             }
         }
 
@@ -239,7 +239,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetSlotIcon(EquipmentSlot.TwoHanded); //hint должно быть для weapon но мне нужно отображать секиру для секери\щита и секары для секиры
+                return GetSlotIcon(EquipmentSlot.WeaponBothArmsSlot); //hint должно быть для weapon но мне нужно отображать секиру для секери\щита и секары для секиры
             }
         }
 
@@ -249,7 +249,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return IsItemInSet(EquipmentSlot.TwoHanded);
+                return IsItemInSet(EquipmentSlot.WeaponBothArmsSlot);
             }
         }
 
@@ -263,7 +263,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetRarity(EquipmentSlot.TwoHanded);
+                return GetRarity(EquipmentSlot.WeaponBothArmsSlot);
             }
         }
         /// <summary>
@@ -278,7 +278,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetSlotIcon(EquipmentSlot.Amulet);
+                return GetSlotIcon(EquipmentSlot.NeckSlot);
             }
         }
 
@@ -288,7 +288,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return IsItemInSet(EquipmentSlot.Amulet);
+                return IsItemInSet(EquipmentSlot.NeckSlot);
             }
         }
 
@@ -298,7 +298,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetRarity(EquipmentSlot.Amulet);
+                return GetRarity(EquipmentSlot.NeckSlot);
             }
         }
 
@@ -307,7 +307,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetSlotIcon(EquipmentSlot.Helmet);
+                return GetSlotIcon(EquipmentSlot.HeadSlot);
             }
         }
 
@@ -317,7 +317,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return IsItemInSet(EquipmentSlot.Helmet);
+                return IsItemInSet(EquipmentSlot.HeadSlot);
             }
         }
 
@@ -327,7 +327,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetRarity(EquipmentSlot.Helmet);
+                return GetRarity(EquipmentSlot.HeadSlot);
             }
         }
 
@@ -336,7 +336,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetSlotIcon(EquipmentSlot.Armor);
+                return GetSlotIcon(EquipmentSlot.ChestSlot);
             }
         }
 
@@ -346,7 +346,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return IsItemInSet(EquipmentSlot.Armor);
+                return IsItemInSet(EquipmentSlot.ChestSlot);
             }
         }
 
@@ -356,7 +356,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetRarity(EquipmentSlot.Armor);
+                return GetRarity(EquipmentSlot.ChestSlot);
             }
         }
 
@@ -365,7 +365,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetSlotIcon(EquipmentSlot.RightHanded);
+                return GetSlotIcon(EquipmentSlot.WeaponRightArmSlot);
             }
         }
 
@@ -375,7 +375,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return IsItemInSet(EquipmentSlot.RightHanded);
+                return IsItemInSet(EquipmentSlot.WeaponRightArmSlot);
             }
         }
 
@@ -385,7 +385,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetRarity(EquipmentSlot.RightHanded);
+                return GetRarity(EquipmentSlot.WeaponRightArmSlot);
             }
         }
 
@@ -395,7 +395,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetSlotIcon(EquipmentSlot.Boots);
+                return GetSlotIcon(EquipmentSlot.LegsSlot);
             }
         }
 
@@ -405,7 +405,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return IsItemInSet(EquipmentSlot.Boots);
+                return IsItemInSet(EquipmentSlot.LegsSlot);
             }
         }
 
@@ -415,7 +415,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return GetRarity(EquipmentSlot.Boots);
+                return GetRarity(EquipmentSlot.LegsSlot);
             }
         }
 
@@ -461,7 +461,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         public override void Open()
         {
-            CityCellId baseHeroCell = State.City.GetCellId(BuildingType.BaseHero);
+            CityCellId baseHeroCell = State.City.GetCellId(BuildingType.HeroHouse);
             OpenWindow(baseHeroCell);
         }
 
@@ -727,7 +727,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 return new ItemId(item.EquipmentDescriptorWithLevelCroppedId).Rarity;
             }
 
-            return ItemRarityKind.Common;
+            return ItemRarityKind.Simple;
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             if (item == null)
             {
                 //Раз нет слота Weapon то или секира или щит - иначе будет задница при подсчете дамага
-                if ((slot == EquipmentSlot.TwoHanded || slot == EquipmentSlot.RightHanded))
+                if ((slot == EquipmentSlot.WeaponBothArmsSlot || slot == EquipmentSlot.WeaponRightArmSlot))
                 {
                     item = GetEquipmentItems(EquipmentSlot.Weapon).FirstOrDefault(i => i.IsEquipped);
                     if (item != null)
@@ -800,27 +800,27 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             switch (slot)
             {
-                case EquipmentSlot.TwoHanded:
+                case EquipmentSlot.WeaponBothArmsSlot:
                 {
                     return IconPreloader.LoadIcon(EquipmentKind.Weapon);
                 }
-                case EquipmentSlot.RightHanded:
+                case EquipmentSlot.WeaponRightArmSlot:
                 {
                     return IconPreloader.LoadIcon(EquipmentKind.Weapon, true);
                 }
-                case EquipmentSlot.Boots:
+                case EquipmentSlot.LegsSlot:
                 {
                     return IconPreloader.LoadIcon(EquipmentKind.Boots);
                 }
-                case EquipmentSlot.Amulet:
+                case EquipmentSlot.NeckSlot:
                 {
                     return IconPreloader.LoadIcon(EquipmentKind.Amulets);
                 }
-                case EquipmentSlot.Helmet:
+                case EquipmentSlot.HeadSlot:
                 {
                     return IconPreloader.LoadIcon(EquipmentKind.Helmets);
                 }
-                case EquipmentSlot.Armor:
+                case EquipmentSlot.ChestSlot:
                 {
                     return IconPreloader.LoadIcon(EquipmentKind.Armor);
                 }
@@ -870,27 +870,27 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             {
                 case 0:
                 {
-                    return EquipmentSlot.TwoHanded;
+                    return EquipmentSlot.WeaponBothArmsSlot;
                 }
                 case 4:
                 {
-                    return EquipmentSlot.RightHanded;
+                    return EquipmentSlot.WeaponRightArmSlot;
                 }
                 case 1:
                 {
-                    return EquipmentSlot.Amulet;
+                    return EquipmentSlot.NeckSlot;
                 }
                 case 2:
                 {
-                    return EquipmentSlot.Helmet;
+                    return EquipmentSlot.HeadSlot;
                 }
                 case 3:
                 {
-                    return EquipmentSlot.Armor;
+                    return EquipmentSlot.ChestSlot;
                 }
                 case 5:
                 {
-                    return EquipmentSlot.Boots;
+                    return EquipmentSlot.LegsSlot;
                 }
             }
 

@@ -222,9 +222,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
                 return false;
 
             if(hallId != null)
-                return _allianceHalls[hallId].AllianceHallKindState == (int)AllianceHallState.Working;
+                return _allianceHalls[hallId].AllianceHallKindState == (int)AllianceHallState.ShieldsUp;
             else
-                return _allianceHalls.First().Value.AllianceHallKindState == (int)AllianceHallState.Working;
+                return _allianceHalls.First().Value.AllianceHallKindState == (int)AllianceHallState.ShieldsUp;
         }
         /// <summary>
         /// Returns null until storage for the hall has been fetched or pushed by a notification.

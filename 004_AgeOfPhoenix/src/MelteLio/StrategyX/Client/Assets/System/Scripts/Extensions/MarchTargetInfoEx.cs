@@ -15,11 +15,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
             // kind are read, and the other fields may be unset.
             switch ((MarchTargetKind)info.MarchTargetKind)
             {
-                case MarchTargetKind.User:
+                case MarchTargetKind.UserTargetKind:
                     return info.UserInfo.UserName;
-                case MarchTargetKind.AllianceHall:
+                case MarchTargetKind.AllianceHallTargetKind:
                     return info.AllianceHallInfo.GetLocalizedName();
-                case MarchTargetKind.NpcCitadel:
+                case MarchTargetKind.NpcCitadelTargetKind:
                     // An NPC citadel has no info object, so one fixed localized name is used for
                     // all of them.
                     return ScriptLocalization.Get("C_CitadelNpc_Name");
@@ -34,11 +34,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
         {
             switch ((MarchTargetKind)info.MarchTargetKind)
             {
-                case MarchTargetKind.User:
+                case MarchTargetKind.UserTargetKind:
                     return IconPreloader.LoadAvatar(info.UserInfo);
-                case MarchTargetKind.AllianceHall:
+                case MarchTargetKind.AllianceHallTargetKind:
                     return IconPreloader.LoadAHPreview(info.AllianceHallInfo);
-                case MarchTargetKind.NpcCitadel:
+                case MarchTargetKind.NpcCitadelTargetKind:
                     return IconPreloader.LoadNpcPreview(KingdomCellObjectType.NpcCitadel);
                 default:
                     // Callers must handle a null icon for unknown kinds.
@@ -53,9 +53,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
         {
             switch ((MarchTargetKind)info.MarchTargetKind)
             {
-                case MarchTargetKind.User:
+                case MarchTargetKind.UserTargetKind:
                     return info.UserInfo.UserLocation.ToTagString();
-                case MarchTargetKind.AllianceHall:
+                case MarchTargetKind.AllianceHallTargetKind:
                     return info.AllianceHallInfo.Location.ToTagString();
                 default:
                     return string.Empty;
@@ -69,9 +69,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
         {
             switch ((MarchTargetKind)info.MarchTargetKind)
             {
-                case MarchTargetKind.User:
+                case MarchTargetKind.UserTargetKind:
                     return info.UserInfo.AllianceInfo;
-                case MarchTargetKind.AllianceHall:
+                case MarchTargetKind.AllianceHallTargetKind:
                     return info.AllianceHallInfo.AllianceInfoCropped;
                 default:
                     return null;
@@ -86,10 +86,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
         {
             switch ((MarchTargetKind)info.MarchTargetKind)
             {
-                case MarchTargetKind.User:
+                case MarchTargetKind.UserTargetKind:
                     info.UserInfo.UserLocation.Open();
                     break;
-                case MarchTargetKind.AllianceHall:
+                case MarchTargetKind.AllianceHallTargetKind:
                     info.AllianceHallInfo.Location.Open();
                     break;
                 default:
@@ -102,10 +102,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
         {
             switch ((MarchTargetKind)info.MarchTargetKind)
             {
-                case MarchTargetKind.User:
+                case MarchTargetKind.UserTargetKind:
                     info.UserInfo.ShowInfo();
                     break;
-                case MarchTargetKind.AllianceHall:
+                case MarchTargetKind.AllianceHallTargetKind:
                     info.AllianceHallInfo.ShowInfo();
                     break;
                 default:

@@ -250,7 +250,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 // The button is disabled while the request is in flight so a second tap cannot
                 // send a second attack; it is enabled again only on failure.
                 EnableOneHit = false;
-                Game.State.MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.OneHit).Then(serverAnswer =>
+                Game.State.MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.UsualAttack).Then(serverAnswer =>
                 {
                     if (serverAnswer.Result)
                     {
@@ -275,7 +275,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             if (CheckHit(true))
             {
                 EnableEnchanceHit = false;
-                Game.State.MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.EnchancedHit).Then(serverAnswer =>
+                Game.State.MapManager.Context.UserMarches.AttackMonster(_location, HeroAttackType.SerialAttack).Then(serverAnswer =>
                 {
                     if (serverAnswer.Result)
                     {

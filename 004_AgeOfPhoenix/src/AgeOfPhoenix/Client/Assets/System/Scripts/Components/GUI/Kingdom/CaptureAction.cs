@@ -134,7 +134,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             var haveShrineOfWar = City.BuildingContstructed(BuildingType.ShrineOfWar);
             // A target counts as allied when it has an alliance or its level is 15 or more.
             var enemyInAlliance = _cellObj.ContextAllianceInfoCropped != null || (_cellObj.ObjectLevel >= 15);
-            var hasRights = AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.AllianceHallOnslaught);
+            var hasRights = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InitiateJointAttackAction);
 
             if (userInAlliance && haveShrineOfWar && enemyInAlliance && hasRights)
             {

@@ -34,7 +34,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     return false;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.Citadel)
+                if (_cellObj.ObjectType == KingdomCellObjectType.NpcCitadel)
                 {
                     return true;
                 }
@@ -107,7 +107,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // Citadels get the "PlayerInfo:" heading. Held capture and spawn cells get
                 // "Captured_by", and so does anything hidden while ShowInfo is false.
-                return ((this.ShowInfo && (this._cellObj.ObjectType != KingdomCellObjectType.Citadel))) ? I2.Loc.ScriptLocalization.Get("Captured_by") : string.Format("{0}:", I2.Loc.ScriptLocalization.Get("PlayerInfo"));
+                return ((this.ShowInfo && (this._cellObj.ObjectType != KingdomCellObjectType.NpcCitadel))) ? I2.Loc.ScriptLocalization.Get("Captured_by") : string.Format("{0}:", I2.Loc.ScriptLocalization.Get("PlayerInfo"));
             }
         }
 
@@ -169,7 +169,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 // only once the player's Town Plaza is above level 6.
                 return _cellObj != null &&
                        !State.AlliancesManager.IsMyAlliance(_cellObj.ContextAllianceInfoCropped) &&
-                       _cellObj.ObjectLevel <= 6 && State.City.GetMaxLevelBuildingByType(BuildingType.TownPlaza).Level > 6;
+                       _cellObj.ObjectLevel <= 6 && State.City.GetMaxLevelBuildingByType(BuildingType.Citadel).Level > 6;
             }
         }
 

@@ -28,7 +28,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     return string.Empty;
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.Citadel)
+                if (_cellObj.ObjectType == KingdomCellObjectType.NpcCitadel)
                 {
                     return I2.Loc.ScriptLocalization.your_town;
                 }
@@ -45,11 +45,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     // holders. Outgoing and returning armies get their own text, and anything else
                     // reads as free.
                     var marchInfo = State.MapManager.Context.UserMarches.GetPlayerMarchToLocation( _location );
-                    if ( marchInfo != null && marchInfo.MarchState == MarchState.March )
+                    if ( marchInfo != null && marchInfo.MarchState == MarchState.MovingForward )
                     {
                         return I2.Loc.ScriptLocalization.player_go_to_capture;
                     }
-                    else if ( marchInfo != null && marchInfo.MarchState == MarchState.Return )
+                    else if ( marchInfo != null && marchInfo.MarchState == MarchState.MovingBackward )
                     {
                         return I2.Loc.ScriptLocalization.PlayerArmyMovingBackward;
                     }
@@ -72,7 +72,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     return false;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.Citadel)
+                if (_cellObj.ObjectType == KingdomCellObjectType.NpcCitadel)
                 {
                     // Citadels show only when the citadel is the player's own city.
                     return State.MapManager.Context.User.IsPlayerCityCell(_location);

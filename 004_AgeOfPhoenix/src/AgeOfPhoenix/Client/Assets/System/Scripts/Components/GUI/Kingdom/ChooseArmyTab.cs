@@ -64,7 +64,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     return false;
                 return AgeOfPhoenix.Client.Assets.System.Core.Game.State.UserArmy.CityArmy
                     .Where(troop => _data.Predicate(troop.CombatUnitType))
-                    .Any(troop => troop.CombatUnitType.Kind == CombatUnitKind.Beast);
+                    .Any(troop => troop.CombatUnitType.Kind == CombatUnitKind.Beasts);
             }
         }
 
@@ -114,7 +114,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 return (ulong) (_currentArmyState == null
                     ? 0
                     : _currentArmyState.Troops
-                        .Where(t => t.CombatUnitType.Kind != CombatUnitKind.Beast)
+                        .Where(t => t.CombatUnitType.Kind != CombatUnitKind.Beasts)
                         .Sum(t => t.Amount));
             }
         }
@@ -132,7 +132,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         public ulong BeastsMaxHeadcount
         {
             get
-            { return AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.GetCurrentValue(BoostKind.BeastsMaxHeadcount); }
+            { return AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.GetCurrentValue(BoostKind.BeastsMaxSizeInMarchValue); }
         }
         [Bindable]
         public string BeastsHeadcountText
@@ -150,7 +150,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 return (ulong) (_currentArmyState == null
                     ? 0
                     : _currentArmyState.Troops
-                        .Where(t => t.CombatUnitType.Kind == CombatUnitKind.Beast)
+                        .Where(t => t.CombatUnitType.Kind == CombatUnitKind.Beasts)
                         .Sum(t => t.Amount * Game.Data.GetDescriptorForCombatUnit(t.CombatUnitType).Size));
             }
         }
@@ -263,7 +263,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             });
         }
 
-        private bool CheckForAbility(Predicate<CombatUnitType> predicate, MarchKind marchKind = MarchKind.Attack)
+        private bool CheckForAbility(Predicate<CombatUnitType> predicate, MarchKind marchKind = MarchKind.ArmyMarch)
         {
             var canAttack =
                 AgeOfPhoenix.Client.Assets.System.Core.Game.State.UserArmy.CityArmy.Any(
@@ -275,7 +275,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             }
 
             // Refuses a new march once the active march count reaches the boost-defined maximum.
-            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.GetCurrentValue(BoostKind.MaxMarches) <= (ulong)Game.State.MapManager.Context.UserMarches.Count)
+            if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchesNumberValue) <= (ulong)Game.State.MapManager.Context.UserMarches.Count)
             {
                 Game.UI.OpenPopup(PopupId.OkDialogPopUp,
                     new OkContent.Data {Content = ScriptLocalization.MarchLimitReached});
@@ -298,7 +298,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             switch (marchKind)
             {
-                case MarchKind.SendReinforcement:
+                case MarchKind.ReinforcingMarch:
                     return ScriptLocalization.not_enough_army_reinforcement;
                 default:
                     return ScriptLocalization.not_enough_army;
@@ -307,27 +307,27 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
         public void OpenAttack(KingdomLocation target)
         {
-            Open(target, MarchKind.Attack, unitType => unitType.Kind != CombatUnitKind.Spy);
+            Open(target, MarchKind.ArmyMarch, unitType => unitType.Kind != CombatUnitKind.Spies);
         }
 
         public void OpenAttackAllianceHall(KingdomLocation target, AllianceHallId hallId)
         {
-            Open(target, MarchKind.Attack, unitType => unitType.Kind != CombatUnitKind.Spy, null, hallId);
+            Open(target, MarchKind.ArmyMarch, unitType => unitType.Kind != CombatUnitKind.Spies, null, hallId);
         }
 
         public void OpenSpy(KingdomLocation target)
         {
-            Open(target, MarchKind.Spy, unitType => unitType.Kind == CombatUnitKind.Spy);
+            Open(target, MarchKind.SpyMarch, unitType => unitType.Kind == CombatUnitKind.Spies);
         }
 
         public void OpenSpyAllianceHall(KingdomLocation target, AllianceHallId hallId)
         {
-            Open(target, MarchKind.Spy, unitType => unitType.Kind == CombatUnitKind.Spy, null, hallId);
+            Open(target, MarchKind.SpyMarch, unitType => unitType.Kind == CombatUnitKind.Spies, null, hallId);
         }
 
         public void OpenReinforcement(KingdomLocation target, UserId userId)
         {
-            Open(target, MarchKind.SendReinforcement, unitType => unitType.Kind != CombatUnitKind.Beast, userId);
+            Open(target, MarchKind.ReinforcingMarch, unitType => unitType.Kind != CombatUnitKind.Beasts, userId);
         }
 
         /// <summary>
@@ -338,8 +338,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             OpenWindow(new Data
             {
                 Target = target,
-                Kind = MarchKind.SendReinforcement,
-                Predicate = unitType => unitType.Kind != CombatUnitKind.Spy,
+                Kind = MarchKind.ReinforcingMarch,
+                Predicate = unitType => unitType.Kind != CombatUnitKind.Spies,
                 SatelliteId = satelliteId
             });
         }
@@ -347,18 +347,18 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         public void OpenReinforcementAllianceHall(KingdomLocation target, AllianceHallId hallId, bool closeAllUIOnSuccess=true)
         {
             _closeAllUIOnSuccess = closeAllUIOnSuccess;
-            Open(target, MarchKind.SendReinforcement, unitType => unitType.Kind != CombatUnitKind.Beast, null, hallId);
+            Open(target, MarchKind.ReinforcingMarch, unitType => unitType.Kind != CombatUnitKind.Beasts, null, hallId);
         }
 
         public void OpenJoinToJointAttack(KingdomLocation target, MarchId jointAttackMarchId)
         {
             Predicate<CombatUnitType> predicate =
-                unitType => unitType.Kind != CombatUnitKind.Spy && unitType.Kind != CombatUnitKind.Beast;
+                unitType => unitType.Kind != CombatUnitKind.Spies && unitType.Kind != CombatUnitKind.Beasts;
             if (!CheckForAbility(predicate)) return;
             OpenWindow(new Data
             {
                 Target = target,
-                Kind = MarchKind.JointAttackJoin,
+                Kind = MarchKind.JointAttackParticipantMarch,
                 Predicate = predicate,
                 JointAttackMarchId = jointAttackMarchId
             });
@@ -367,13 +367,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         public void OpenCampaignSpendArmy(KingdomLocation target, CampaignActOrQuestRequest req, ulong maxHeadcount)
         {
             Predicate<CombatUnitType> predicate =
-                unitType => unitType.Kind != CombatUnitKind.Spy && unitType.Kind != CombatUnitKind.Beast;
+                unitType => unitType.Kind != CombatUnitKind.Spies && unitType.Kind != CombatUnitKind.Beasts;
             if (!CheckForAbility(predicate)) return;
             OpenWindow(new Data
             {
                 Target = target,
                 CampaignSpendArmyRequest = req,
-                Kind = MarchKind.SendReinforcement,
+                Kind = MarchKind.ReinforcingMarch,
                 Predicate = predicate,
                 IsNpc = true,
             });
@@ -385,13 +385,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         public void OpenNpcJointAttack(KingdomLocation target, JointAttackStartSpan jointAttackStartSpan)
         {
             Predicate<CombatUnitType> predicate =
-                unitType =>  unitType.Kind != CombatUnitKind.Spy && unitType.Kind != CombatUnitKind.Beast;
-            if (!CheckForAbility(predicate, MarchKind.NpcJointAttack))
+                unitType =>  unitType.Kind != CombatUnitKind.Spies && unitType.Kind != CombatUnitKind.Beasts;
+            if (!CheckForAbility(predicate, MarchKind.JoinAttackMarch))
                 return;
             OpenWindow(new Data
             {
                 Target = target,
-                Kind = MarchKind.NpcJointAttack,
+                Kind = MarchKind.JoinAttackMarch,
                 Predicate = predicate,
                 IsNpc = true,
                 JointAttackStartSpan = jointAttackStartSpan,
@@ -442,7 +442,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 return;
             foreach (var item in _items)
             {
-                if (item.Key.Kind == CombatUnitKind.Beast)
+                if (item.Key.Kind == CombatUnitKind.Beasts)
                     item.Value.SetupValue(0, false);
                 else
                 {
@@ -461,7 +461,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         private void OnBoostsChanged(SimpleBoostsList boosts)
         {
             // Only capacity-related boosts trigger a recompute; other boost changes are ignored.
-            if (boosts.Boosts.Exists(boost => (boost.Kind == BoostKind.ArmyMaxHeadcount ||
+            if (boosts.Boosts.Exists(boost => (boost.Kind == BoostKind.MarchCapacityValue ||
                                                boost.Kind == BoostKind.HeroMarchCapacity)))
                 UpdateState();
         }
@@ -499,7 +499,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             var troopSelectItem = gObj.GetComponent<TroopSelectItem>();
             if (isNew)
             {
-                if (troop.CombatUnitType.Kind == CombatUnitKind.Beast)
+                if (troop.CombatUnitType.Kind == CombatUnitKind.Beasts)
                 {
                     troopSelectItem.OnValueChanged += OnBeastCountChanged;
                 }
@@ -569,7 +569,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 if (_items.Count <= 0)
                     break;
                 var findedLastNotDefaultUnitItem = _items.LastOrDefault(i =>
-                    i.Key.Kind != CombatUnitKind.Beast &&
+                    i.Key.Kind != CombatUnitKind.Beasts &&
                     i.Value.Value != 0);
                 var itemToChange = findedLastNotDefaultUnitItem.Value;
                 if (itemToChange == null)
@@ -591,7 +591,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 // BeastsHeadcount exceeds its limit, because BeastsHeadcount only sums non-zero
                 // beast selections.
                 var findedLastNotDefaultBeastResearch = _items.Last(i =>
-                    i.Key.Kind == CombatUnitKind.Beast &&
+                    i.Key.Kind == CombatUnitKind.Beasts &&
                     i.Value.Value != 0);
                 var itemToChange = findedLastNotDefaultBeastResearch.Value;
                 if (itemToChange == null)
@@ -654,29 +654,29 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             // on and isDefeat.
             var needAlert = _data.Kind != MarchKind.Camp ||
                             _data.Kind != MarchKind.Mining ||
-                            _data.Kind != MarchKind.Attack ||
-                            _data.Kind != MarchKind.SendReinforcement;
+                            _data.Kind != MarchKind.ArmyMarch ||
+                            _data.Kind != MarchKind.ReinforcingMarch;
 
             var isDefeat = false;
 
             switch ((KingdomCellObjectType) cell.ObjectType)
             {
-                case KingdomCellObjectType.AllianceHallConquered:
+                case KingdomCellObjectType.AllianceHall:
                     isDefeat = !Game.State.AlliancesManager.IsMyAlliance(cell.AllianceHallConqueror);
                     break;
-                case KingdomCellObjectType.GeneratorResourceField:
+                case KingdomCellObjectType.ResourceGenerator:
                     // A resource field counts as hostile only while another march occupies it.
                     isDefeat = cell.MarchId != null;
                     break;
-                case KingdomCellObjectType.City:
+                case KingdomCellObjectType.UserCity:
                     // A city is a defeat target when it belongs to another alliance, or when it is
                     // our own alliance's city but the march is a joint attack.
                     isDefeat = !Game.State.AlliancesManager.IsMyAlliance(cell.CityAllianceId) ||
                                (Game.State.AlliancesManager.IsMyAlliance(cell.CityAllianceId) &&
-                                (_data.Kind == MarchKind.JointAttackJoin ||
-                                 _data.Kind == MarchKind.NpcJointAttack));
+                                (_data.Kind == MarchKind.JointAttackParticipantMarch ||
+                                 _data.Kind == MarchKind.JoinAttackMarch));
                     break;
-                case KingdomCellObjectType.Satellite:
+                case KingdomCellObjectType.SatelliteCity:
                     if (cell.SatelliteData.SiegeData != null)
                     {
                         // While a satellite is under siege, sending there counts unless our own
@@ -713,8 +713,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             switch (_data.Kind)
             {
-                case MarchKind.Attack:
-                case MarchKind.Spy:
+                case MarchKind.ArmyMarch:
+                case MarchKind.SpyMarch:
                     // On a tutorial target no march is sent; the tutorial is notified and a
                     // successful ack is simulated so the UI closes as usual.
                     if (Game.State.MapManager.Tutorial.CheckForTutorial(_data.Target))
@@ -728,11 +728,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                             _heroInfo.IsHeroChosen, _data.HallId).Then(UpdateCanAttack);
                     }
                     break;
-                case MarchKind.SendReinforcement:
+                case MarchKind.ReinforcingMarch:
                     Game.State.MapManager.Context.UserMarches.StartReinfocementMarsh(_currentArmyState, _data.Target,
                         _heroInfo.IsHeroChosen, GetTargetId()).Then(UpdateCanAttack);
                     break;
-                case MarchKind.NpcJointAttack:
+                case MarchKind.JoinAttackMarch:
                     var req = new JointAttackRequest
                     {
                         Army = _currentArmyState,
@@ -743,7 +743,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                        };
                     Game.Rpc.InitiateJointAttack(req).Then(UpdateCanAttack);
                     break;
-                case MarchKind.JointAttackJoin:
+                case MarchKind.JointAttackParticipantMarch:
                     var participantCharacteristics = new JointAttackParticipantCharacteristics();
                     participantCharacteristics.Army = _currentArmyState;
                     participantCharacteristics.WithHero = _heroInfo.IsHeroChosen;
@@ -811,7 +811,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
             foreach (var troop in list)
             {
-                var troopIsBeast = troop.CombatUnitType.Kind == CombatUnitKind.Beast;
+                var troopIsBeast = troop.CombatUnitType.Kind == CombatUnitKind.Beasts;
                 var beast = AgeOfPhoenix.Client.Assets.System.Core.Game.State.ResearchLab.GetResearch("Tech100");
                 // Beasts are skipped until the research is above level 0. Only non-beasts consume
                 // availableHeadcount, which matches the separate beast limit in

@@ -116,7 +116,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom {
                         
                         // When the new type is NONE, nothing is left to show, so the popup closes
                         // without reopening.
-                        if (cellobj.ObjectType != (int) KingdomCellObjectType.NONE)
+                        if (cellobj.ObjectType != (int) KingdomCellObjectType.EmptyKingdomCell)
                         {
                             Game.UI.OpenMapObject(_location);
                         }

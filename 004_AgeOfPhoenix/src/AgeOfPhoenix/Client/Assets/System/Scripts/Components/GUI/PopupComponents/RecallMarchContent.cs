@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             if (_marchId == null)
                 return;
 
-            _item = Game.State.Inventory.GetEx(ItemKind.AbortMarch.ToString());
+            _item = Game.State.Inventory.GetEx(ItemKind.CardRecallMarch.ToString());
             _itemWidget.Init(_item, dontShowDetails: false);
             _itemWidget.ApplyAction = (id) =>
             {
@@ -51,7 +51,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
 
             _timer.Initialize(_marchInfo.TimerInfo.Id);
             // A returning march counts its timer the other way.
-            _timer.Inverse = _marchInfo.MarchState == MarchState.Returning;
+            _timer.Inverse = _marchInfo.MarchState == MarchState.MovingBackward;
 
             // Destination cell is fetched asynchronously; RecallMarch reads its type and fails if
             // this has not arrived.
@@ -77,7 +77,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             var marchInfo = Game.State.MapManager.Context.UserMarches.GetMarchInfo(_marchId);
 
             _timer.Initialize(marchInfo.TimerInfo.Id);
-            _timer.Inverse = marchInfo.MarchState == MarchState.Returning;
+            _timer.Inverse = marchInfo.MarchState == MarchState.MovingBackward;
 
         }
 

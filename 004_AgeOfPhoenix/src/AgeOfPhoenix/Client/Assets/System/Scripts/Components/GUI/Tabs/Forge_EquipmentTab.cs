@@ -56,7 +56,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         /// Found once, from the first research whose level 0 has an UnlockEquipmentItem boost.
         /// First throws if no research matches.
         /// </summary>
-        private string ForgeResearchId { get { return string.IsNullOrEmpty(_forgeResearchId) ? _forgeResearchId = Game.Data.GetAllResearches().First(r => r.Levels[0].Boosts.Any(b => b.Kind == BoostKind.UnlockEquipmentItem)).ResearchId : _forgeResearchId; } }
+        private string ForgeResearchId { get { return string.IsNullOrEmpty(_forgeResearchId) ? _forgeResearchId = Game.Data.GetAllResearches().First(r => r.Levels[0].Boosts.Any(b => b.Kind == BoostKind.ItemTierUnlock)).ResearchId : _forgeResearchId; } }
 
         /// <summary>
         /// One saved position per set tab (tabs 0 to 3), so _selectedTabIndex must stay below 4.
@@ -166,7 +166,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             var setDescr = Game.Data.GetEquipmentSetDescriptor(descriptor.CroppedId);
             return setDescr.CanCraft &&
             (equipmentCount == -1 || equipmentCount == setDescr.EquipmentComponentsCroppedIds.Count) &&
-            !(Game.State.BoostsBag.GetCurrentValue(BoostKind.UnlockEquipmentSet) < (ulong)descriptor.Tier);
+            !(Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) < (ulong)descriptor.Tier);
         }
 
         public void Open(EquipmentKind kind)
@@ -184,7 +184,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // one, and stops. It opens nothing when no such quest exists.
             if (cityCell is null || forgeLevel == 0)
             {
-                var quest = Game.Data.GetAllQuests().FirstOrDefault(q => q.TriggerAction == QuestTrigger.Build
+                var quest = Game.Data.GetAllQuests().FirstOrDefault(q => q.TriggerAction == QuestTrigger.BuildTrigger
                                                                          && q.TriggerBuilding.BuildingType == BuildingType.Forge && q.TriggerBuilding.Level == 1);
                 if (quest is object)
                 {
@@ -450,10 +450,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
                 if (recipeDescr.Tier == 0) return false;
                 // Set pieces need the set unlock boost at least at their tier, on top of the item
                 // unlock check below.
-                if (!string.IsNullOrEmpty(recipeDescr.CroppedSetId) && Game.State.BoostsBag.GetCurrentValue(BoostKind.UnlockEquipmentSet) < (ulong)recipeDescr.Tier) return false;
+                if (!string.IsNullOrEmpty(recipeDescr.CroppedSetId) && Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) < (ulong)recipeDescr.Tier) return false;
                 return recipeDescr.CanCraft &&
                        recipeDescr.EquipmentSlot.IsInCategory(_equipmentKind) &&
-                       !(Game.State.BoostsBag.GetCurrentValue(BoostKind.UnlockEquipmentItem) < (ulong)recipeDescr.Tier);
+                       !(Game.State.BoostsBag.GetCurrentValue(BoostKind.ItemTierUnlock) < (ulong)recipeDescr.Tier);
             }
             catch
             {

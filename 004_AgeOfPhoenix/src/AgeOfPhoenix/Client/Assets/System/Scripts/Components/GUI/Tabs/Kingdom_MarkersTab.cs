@@ -101,7 +101,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                return (int)Game.State.BoostsBag.GetCurrentValue(BoostKind.MaxBookmarksByGold);
+                return (int)Game.State.BoostsBag.GetCurrentValue(BoostKind.LandmarkMaxAmount);
             }
         }
         #endregion

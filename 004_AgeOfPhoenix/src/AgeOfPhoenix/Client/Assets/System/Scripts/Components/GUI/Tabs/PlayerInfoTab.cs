@@ -60,7 +60,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         [Binding.Bindable]
         public bool ShowInviteToAllianceButton {
             get {
-                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InviteUser) && !Game.State.AlliancesManager.IsMyAlliance( _userStats.UserInfo.AllianceInfo ) && _userStats.UserInfo.KingdomId == Game.State.StartUserInfo.KingdomId;
+                return Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InviteNewUser) && !Game.State.AlliancesManager.IsMyAlliance( _userStats.UserInfo.AllianceInfo ) && _userStats.UserInfo.KingdomId == Game.State.StartUserInfo.KingdomId;
             }
         }
 
@@ -236,13 +236,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
             // Sums are ulong; an empty list yields 0 for each total.
             ulong produced = 0;
-            rStat.Where(t => t.ChangeType == ResourceChangeType.ProducedByResourceProductionBuilding).ForEach(r => produced += r.Amount);
+            rStat.Where(t => t.ChangeType == ResourceChangeType.ProducedInResourceLocations).ForEach(r => produced += r.Amount);
 
             ulong producedInTown = 0;
-            rStat.Where(t => t.ChangeType == ResourceChangeType.ProducedByTown).ForEach(r => producedInTown += r.Amount);
+            rStat.Where(t => t.ChangeType == ResourceChangeType.ProducedInTown).ForEach(r => producedInTown += r.Amount);
 
             ulong stolen = 0;
-            rStat.Where(t => t.ChangeType == ResourceChangeType.PlayerStolen).ForEach(r => stolen += r.Amount);
+            rStat.Where(t => t.ChangeType == ResourceChangeType.StolenFromOtherPlayers).ForEach(r => stolen += r.Amount);
 
             dict.Add("ProducedResourcesStat", DataFormatEx.ToCommaString(produced));
             dict.Add("ProducedResourcesInTownStat", DataFormatEx.ToCommaString(producedInTown));

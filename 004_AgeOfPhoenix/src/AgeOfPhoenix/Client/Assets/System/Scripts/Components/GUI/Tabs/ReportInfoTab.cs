@@ -62,7 +62,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 				{
 					case ReportKind.ArmyReturningFromScouting:
 					case ReportKind.ArmyReturningFromAttack:
-					case ReportKind.ReinforcementReturning:
+					case ReportKind.ReinforcementReportKind:
 					case ReportKind.ResourcesReturning:
 						return ScriptLocalization.Success;
 
@@ -113,7 +113,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		[Bindable(ReturnType = typeof(ReportKind))]
 		public Enum ReportType
 		{
-			get { return _report == null ? ReportKind.SuccessfulScouting : _report.Report.ReportKind; }
+			get { return _report == null ? ReportKind.EspionageReportKind : _report.Report.ReportKind; }
 		}
 
 		[Bindable]
@@ -132,7 +132,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 					case ReportKind.ResourcesReturning:
 						return ScriptLocalization.Received;
 
-					case ReportKind.ResourcesArrivalToSpot:
+					case ReportKind.ResourceGatheringReportKind:
 						return ScriptLocalization.Resources;
 
 					default:
@@ -153,10 +153,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 				switch (_report.Report.ReportKind)
 				{
-					case ReportKind.ReinforcementReturning:
+					case ReportKind.ReinforcementReportKind:
 						return ScriptLocalization.Reinforcement;
 
-					case ReportKind.ResourcesArrivalToSpot:
+					case ReportKind.ResourceGatheringReportKind:
 						return ScriptLocalization.ArmyProvider_Name;
 
 					default:

@@ -241,11 +241,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 if (!CanShowDetailedView) return null;
                 switch ((SatelliteEventType)GetEventDesc().SatelliteEventType)
                 {
-                    case SatelliteEventType.TradeEvent:
+                    case SatelliteEventType.Trade:
                         return IconPreloader.LoadExternalSprite("act_1");
                     case SatelliteEventType.Espionage:
                         return IconPreloader.LoadExternalSprite("act_7");
-                    case SatelliteEventType.Invasion:
+                    case SatelliteEventType.Uprising:
                         return IconPreloader.LoadExternalSprite("act_11");
                 }
                 // Unlisted event types fall back to the trade image.
@@ -272,7 +272,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                if (GetEventDesc() != null && GetEventDesc().SatelliteEventType == (int) SatelliteEventType.Invasion)
+                if (GetEventDesc() != null && GetEventDesc().SatelliteEventType == (int) SatelliteEventType.Uprising)
                     return ScriptLocalization.Claim;
                 return ScriptLocalization.Send_Hint;
             }
@@ -447,7 +447,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             SatelliteCheckResponse request = new SatelliteCheckResponse()
             {
                 SatelliteId = SatelliteData.SatelliteId,
-                Code = isPositive ? SatelliteCheckResponseCode.Accept : SatelliteCheckResponseCode.Decline
+                Code = isPositive ? SatelliteCheckResponseCode.PositiveResponse : SatelliteCheckResponseCode.NegativeResponse
             };
             Game.Rpc.ResolveSatelliteCheck(request).Then(r =>
             {

@@ -82,11 +82,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 // Rebellion and any cause not listed here both use the uprising text.
                 switch (_satelliteData.LostCause.Cause)
                 {
-                    case SatelliteLostCause.CapturedByEnemy:
+                    case SatelliteLostCause.CapturedCause:
                         return ScriptLocalization.SatelliteCapturedByEnemyReportKind_Desc;
-                    case SatelliteLostCause.BrokeFree:
+                    case SatelliteLostCause.AbandonedCause:
                         return ScriptLocalization.SatelliteBrokeFreeReportKind_Desc;
-                    case SatelliteLostCause.Rebellion:
+                    case SatelliteLostCause.UprisedCause:
                         return ScriptLocalization.SatelliteShort_Uprising;
                     default:
                         return ScriptLocalization.SatelliteShort_Uprising;

@@ -58,7 +58,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 					Game.UI.Manager.CloseAll();
 
 				// ждем бесплатное ускорение
-				if (cell.State == BuildingCellState.Ready && Game.UI.Manager.GetCurrentTab() is GeneralInfoTab)
+				if (cell.State == BuildingCellState.Normal && Game.UI.Manager.GetCurrentTab() is GeneralInfoTab)
 					FindButtonInCoroutine(Game.UI.Manager.GetCurrentTab().transform, null, TutorialAnchorKind.ButtonBoostFree);
 			});
 		}
@@ -157,7 +157,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 				{
 					// Reached only when a quest is set; when the queue is empty and no quest is
 					// set, this dereferences null.
-					if (_currentQuest.Descriptor.Building.BuildingType == BuildingType.TownHall)
+					if (_currentQuest.Descriptor.Building.BuildingType == BuildingType.Citadel)
 						popup.ShowSmallLocale("CampaignTut13_Text", mainPopupPosition);
 					else
 						popup.ShowSmallLocale("CampaignTut6_Text", mainPopupPosition);
@@ -192,12 +192,12 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 		{
 			if (_currentQuest == null) return;
 			
-			if (_currentQuest.Descriptor.Building.BuildingType == BuildingType.TownHall)
+			if (_currentQuest.Descriptor.Building.BuildingType == BuildingType.Citadel)
 			{
 				// Only a town hall below level 2 is a target; when none is left, nothing is
 				// highlighted.
 				var th = Game.State.City.GetAllBuildingWithCells()
-					.Where(c => c.Cell.Building.BuildingType == BuildingType.TownHall && c.Cell.Building.Level < 2)
+					.Where(c => c.Cell.Building.BuildingType == BuildingType.Citadel && c.Cell.Building.Level < 2)
 					.ToList();
 	
 				if (th.Count == 0) return;
@@ -232,8 +232,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 			
 			// The first active quest in list order wins, so the order of ActiveQuests sets the
 			// guide order.
-			if (_act.ActiveQuests.Any(q => q.Status == CampaignItemStatus.Active))
-				_currentQuest = _act.ActiveQuests.First(q => q.Status == CampaignItemStatus.Active);
+			if (_act.ActiveQuests.Any(q => q.Status == CampaignItemStatus.CI_Started))
+				_currentQuest = _act.ActiveQuests.First(q => q.Status == CampaignItemStatus.CI_Started);
 			else
 				_currentQuest = null;
 

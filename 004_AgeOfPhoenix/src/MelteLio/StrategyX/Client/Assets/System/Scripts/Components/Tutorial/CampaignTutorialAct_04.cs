@@ -133,7 +133,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 			popup.ShowSmallLocale("CampaignTut7_Text", mainPopupPosition);
 			
 			// The lab stays highlighted only until a research timer exists.
-			ShowBuilding(BuildingType.ResearchLab, () => _researchTimer == null);
+			ShowBuilding(BuildingType.Academy, () => _researchTimer == null);
 		}
 
 		private void ProcessGeneralInfoTab(GeneralInfoTab tab)
@@ -144,7 +144,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 			// research window.
 			if (tab.GetTutorialValue() is BuildingType)
 			{
-				if ((BuildingType) tab.GetTutorialValue() != BuildingType.ResearchLab || IsComplete) return;
+				if ((BuildingType) tab.GetTutorialValue() != BuildingType.Academy || IsComplete) return;
 				
 				var window = tab.transform.parent.GetComponent<GenericWindow>();
 				// Points to the categories tab within the same window.
@@ -172,7 +172,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 			if (IsComplete) return;
 			
 			// показываем первую категорию
-			tab.InitResearchVisualGroupForTutorial(ResearchVisualGroup.Economic);
+			tab.InitResearchVisualGroupForTutorial(ResearchVisualGroup.Economy);
 			
 			utils.TryFindButton(tab.transform, null, TutorialAnchorKind.AcademyEconomic, ArrowDirection.ToDown);
 		}

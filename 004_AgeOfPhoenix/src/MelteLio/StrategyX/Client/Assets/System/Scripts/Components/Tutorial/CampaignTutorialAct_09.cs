@@ -40,7 +40,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
         /// re-locks the button on later updates.
         /// </summary>
         void TryLockKingdomButton() {
-            if (_act == null || _act.Status == CampaignItemStatus.Claimed) return;
+            if (_act == null || _act.Status == CampaignItemStatus.CI_Claimed) return;
             State.CityButtonsManager.SetButtonState(ButtonKind.BottomKingdom, CityButtonsManager.CityButtonState.Inactive);
         }
 

@@ -42,9 +42,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                 // Done when the act is Completed, or when it is a loot-claim act that has no quest
                 // left Active. && binds tighter than ||, so the quest check applies only to the
                 // loot-claim kind.
-                return this._act.Status == CampaignItemStatus.Completed ||
+                return this._act.Status == CampaignItemStatus.CI_Completed ||
                        this._act.Descriptor.ActKind == (int)CampaignActKindEnum.ActClaimLoot  &&
-                       !this._act.ActiveQuests.Any(q => q.Status == CampaignItemStatus.Active);
+                       !this._act.ActiveQuests.Any(q => q.Status == CampaignItemStatus.CI_Started);
             }
         }
 
@@ -184,7 +184,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
             foreach (var quest in this._act.ActiveQuests)
             {
-                if (quest.Status != CampaignItemStatus.Active) continue;
+                if (quest.Status != CampaignItemStatus.CI_Started) continue;
                 if (quest.Descriptor.Building != null)
                 {
                     buildings.Add(quest.Descriptor.Building);

@@ -138,7 +138,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             var all = Game.State.City.GetAllBuildingWithCells()
                 .Where(b =>
                 {
-                    return b.Cell.State == BuildingCellState.Ready
+                    return b.Cell.State == BuildingCellState.Normal
                            && b.Cell.Building.BuildingType == building.BuildingType
                            && b.Cell.Building.Level < building.Level;
                 });
@@ -175,7 +175,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
             var buildings = Game.State.City.GetAllBuildings().Where(b =>
                 b.Building.BuildingType == building.BuildingType && b.Building.Level < building.Level &&
-                b.State == BuildingCellState.InUpgrade);
+                b.State == BuildingCellState.Upgrading);
             buildTimer = null;
             foreach (var cell in buildings)
             {
@@ -207,7 +207,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                             var result = true;
                             result &= b.Cell.Building.BuildingType == build.BuildingType;
                             result &= b.Cell.Building.Level < build.Level;
-                            result &= b.Cell.State == BuildingCellState.Ready;
+                            result &= b.Cell.State == BuildingCellState.Normal;
                             return result;
                         });
                     if (all.Count() == 0) return;
@@ -244,7 +244,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                             var result = true;
                             result &= bb.Cell.Building.BuildingType == b.BuildingType;
                             result &= bb.Cell.Building.Level < b.Level;
-                            result &= bb.Cell.State == BuildingCellState.Ready;
+                            result &= bb.Cell.State == BuildingCellState.Normal;
                             return result;
                         });
                     if (all.Count() == 0) return;

@@ -200,7 +200,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
             // The general info tab is shared by buildings; only the weapon smithy continues the
             // walkthrough.
-            if (tab.BuildingType == BuildingType.WeaponSmithy)
+            if (tab.BuildingType == BuildingType.Forge)
             {
                 //находим кнопку вкладки
                 var goWnd = tab.ParentWindow as GenericWindow;

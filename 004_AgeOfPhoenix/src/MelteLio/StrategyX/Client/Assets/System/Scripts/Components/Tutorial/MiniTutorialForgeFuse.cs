@@ -90,7 +90,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
         private void ProcessGeneralInfoTab(GeneralInfoTab tab)
         {
-            if (tab.BuildingType == BuildingType.WeaponSmithy)
+            if (tab.BuildingType == BuildingType.Forge)
             {
                 var goWnd = tab.ParentWindow as GenericWindow;
                 // PC and other platforms use different materials tab types, so the arrow points at

@@ -39,7 +39,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         /// </summary>
         private void SetBuildingTarget()
         {
-            var cells = State.City.GetAllBuildingWithCells().Where(b => b.Cell.State == BuildingCellState.UnderConstruction).ToList();
+            var cells = State.City.GetAllBuildingWithCells().Where(b => b.Cell.State == BuildingCellState.Upgrading).ToList();
             if (cells.Count > 0)
             {   
                 foreach (var pair in cells)

@@ -136,7 +136,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
             switch (_visualGroup)
             {
-                case ResearchVisualGroup.Economic:
+                case ResearchVisualGroup.Economy:
                     return TutorialAnchorKind.AcademyEconomic;
                 case ResearchVisualGroup.Diplomacy:
                     return TutorialAnchorKind.AcademyLearning;

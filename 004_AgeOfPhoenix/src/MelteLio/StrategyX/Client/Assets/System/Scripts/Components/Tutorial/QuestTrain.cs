@@ -34,8 +34,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
         private void SetTutorialTarget()
         {
-            _isBeasts = new ItemId(_unitId).Kind == ItemKind.CombatUnitKind_Beast;
-            buildingTarget = _isBeasts ? BuildingType.BestialArena : BuildingType.Barracks;
+            _isBeasts = new ItemId(_unitId).Kind == ItemKind.Beasts;
+            buildingTarget = _isBeasts ? BuildingType.Menagerie : BuildingType.Barracks;
             // The highest-level building of the target type is preferred; without one, a free cell
             // for it is used instead.
             cell = State.City.GetCellIdOfMaxLevelBuilding(buildingTarget) ?? State.City.GetCellforBuilding(buildingTarget);

@@ -33,13 +33,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             // _currentStep null, and nothing starts.
             switch (questDescriptor.TriggerAction)
             {
-                case QuestTrigger.QuestTrigger_ResearchExecution:
+                case QuestTrigger.ResearchTrigger:
                     _currentStep = new QuestResearch(questDescriptor.TriggerTech, _lifetime);
                     break;
-                case QuestTrigger.QuestTrigger_BuildingReconstruction:
+                case QuestTrigger.BuildTrigger:
                     _currentStep = new QuestBuild(questDescriptor.TriggerBuilding, _lifetime);
                     break;
-                case QuestTrigger.QuestTrigger_TrainingUnit:
+                case QuestTrigger.TrainTrigger:
                     _currentStep = new QuestTrain(questDescriptor.TriggerUnitId, _lifetime);
                     break;
             }

@@ -147,7 +147,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 
         public IUnityTask GetUserForBan()
         {
-            return Game.Rpc.GetUserForBan(new ModeratorChat() {Chat = ChatKind.Universal, Culture = MyCulture})
+            return Game.Rpc.GetUserForBan(new ModeratorChat() {Chat = ChatKind.Kingdom, Culture = MyCulture})
                 .Then(
                     res =>
                     {

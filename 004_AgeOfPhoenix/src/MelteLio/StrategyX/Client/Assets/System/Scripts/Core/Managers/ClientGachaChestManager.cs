@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using FRP;
-using FRP.Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using MelteLio.StrategyX.Client.Assets.System.Core;

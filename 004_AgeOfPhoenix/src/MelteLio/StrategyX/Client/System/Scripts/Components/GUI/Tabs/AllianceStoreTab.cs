@@ -132,7 +132,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
                 return true;
             
             List<int> roles = Game.State.StartUserInfo.AllianceMemberRoles;
-            return roles.Contains((int)MelteLio.StrategyX.Common.Api.AllianceMemberRole.Leader)
+            return roles.Contains((int)MelteLio.StrategyX.Common.Api.AllianceMemberRole.ChiefRole)
                    || roles.Contains((int)MelteLio.StrategyX.Common.Api.AllianceMemberRole.Officer);
         }
 

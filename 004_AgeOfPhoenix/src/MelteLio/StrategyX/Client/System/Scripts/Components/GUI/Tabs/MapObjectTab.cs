@@ -63,7 +63,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
 
             // The object type is stored now so that later updates can tell a change of kind from a
             // change of state.
-            _type = _cellObj == null ? KingdomCellObjectType.None : (KingdomCellObjectType)_cellObj.ObjectType;
+            _type = _cellObj == null ? KingdomCellObjectType.EmptyKingdomCell : (KingdomCellObjectType)_cellObj.ObjectType;
             var kingdom = AgeOfPhoenix.Client.Assets.System.Core.Game.State.MapManager.Context.CurrentKingdom;
             var grid = kingdom.Grid;
             grid.SubscribeOnCellUpdated(Lifetime, OnCellObjectChanged);
@@ -117,7 +117,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
                         if (UI.Manager.GetCurrentController() == this)
                         {
                             Close();
-                            if (cell.ObjectType != (int)KingdomCellObjectType.None) UI.OpenMapObject(_location);
+                            if (cell.ObjectType != (int)KingdomCellObjectType.EmptyKingdomCell) UI.OpenMapObject(_location);
                         }
                         else
                         {

@@ -127,7 +127,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             {
                 // The cap comes from the boost value truncated to int, so a fractional boost such
                 // as 4.9 gives 4.
-                return (int)Game.State.BoostsBag.GetCurrentValue(BoostKind.MapBookmarksMax);
+                return (int)Game.State.BoostsBag.GetCurrentValue(BoostKind.LandmarkMaxAmount);
             }
         }
 

@@ -9,7 +9,6 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using UnityEngine.Serialization;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

@@ -7,7 +7,6 @@ using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using UnityEngine.Serialization;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

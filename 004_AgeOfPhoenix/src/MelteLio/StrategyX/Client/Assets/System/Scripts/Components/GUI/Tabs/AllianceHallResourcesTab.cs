@@ -66,7 +66,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 				return
 					CanMakeResourcesAction
 					&& _isTaxTimerOver
-					&& Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceHallTax);
+					&& Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.SetAHTaxAction);
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 				return
 					!_isTaxTimerOver
 					&& Game.State.AlliancesManager.AllianceActionIsAllowed(
-						AllianceManagementActionType.ChangeAllianceHallTax);
+						AllianceManagementActionType.SetAHTaxAction);
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 					CanMakeResourcesAction
 					&& _isConvoyAvailable
 					&& Game.State.AlliancesManager.AllianceActionIsAllowed(
-						AllianceManagementActionType.SendAllianceHallResourcesInvoy);
+						AllianceManagementActionType.SendAHResourcesAction);
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 				// tax now gets true only when another condition also fails.
 				return !_isTaxTimerOver
 						|| !CanMakeResourcesAction
-						|| !Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAllianceHallTax);
+						|| !Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.SetAHTaxAction);
 			}
 		}
 

@@ -192,7 +192,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
                 Rpc.ResolveSatelliteCheck(new SatelliteCheckResponse
                 {
                     SatelliteId = s.SatelliteId,
-                    Code = SatelliteCheckResponseCode.Resolve
+                    Code = SatelliteCheckResponseCode.PositiveResponse
                     
                 }).Then(r =>
                 {

@@ -226,7 +226,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
             // that failed.
             var userInAlliance = Game.State.AlliancesManager.UserAllianceInfo != null;
             var haveShrineOfWar = Game.State.City.BuildingContstructed(BuildingType.ShrineOfWar);
-            var hasRights = AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.AllianceHallOnslaught);
+            var hasRights = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InitiateJointAttackAction);
 
             if (userInAlliance && haveShrineOfWar && hasRights)
             {

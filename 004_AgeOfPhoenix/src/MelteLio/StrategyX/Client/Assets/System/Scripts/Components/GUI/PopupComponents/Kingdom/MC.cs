@@ -126,7 +126,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
             // attacks; if any is missing, a popup explains which ones.
             var youInAlliance = Game.State.AlliancesManager.UserAllianceInfo != null;
             var haveShrineOfWar = Game.State.City.BuildingContstructed(BuildingType.ShrineOfWar);
-            var hasRights = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.PrepareAttack);
+            var hasRights = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InitiateJointAttackAction);
 
             if (youInAlliance && haveShrineOfWar && hasRights)
             {

@@ -60,7 +60,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         private Enum QuestionType
         {
             // With no question loaded the view falls back to the general-comment layout.
-            get {  return _currentQuestion == null ? SurveyQuestionType.GeneralComment : _currentQuestion.QuestionType; }
+            get {  return _currentQuestion == null ? SurveyQuestionType.CommentOnly : _currentQuestion.QuestionType; }
         }
 
         [UsedImplicitly, Bindable]
@@ -226,7 +226,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                 {
                     // A general comment is a selectable answer of its own and is sent with the
                     // others.
-                    case SurveyQuestionType.GeneralComment:
+                    case SurveyQuestionType.CommentOnly:
                         _defaultInput.gameObject.SetActive(true);
                         _defaultInput.Init(_comment, null, () =>
                                                            {
@@ -284,10 +284,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         {
             switch (_currentQuestion.QuestionType)
             {
-                case SurveyQuestionType.MultiplyAnswer:
+                case SurveyQuestionType.CheckBox:
                     answer.IsOn = !answer.IsOn;
                     break;
-                case SurveyQuestionType.SingleAnswer:
+                case SurveyQuestionType.Radio:
                 case SurveyQuestionType.HiddenComment:
                     // Radio behaviour: exactly the clicked answer stays checked.
                     foreach (var item in _answers)
@@ -295,7 +295,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                         item.IsOn = item.Id == answer.Id;
                     }
                     break;
-                case SurveyQuestionType.GeneralComment:
+                case SurveyQuestionType.CommentOnly:
                     answer.IsOn = true;
                     break;
             }
