@@ -47,5 +47,15 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "NpcCitadel", Value = 9 )]
 		[XmlEnum( "NpcCitadel" )]
 		NpcCitadel = 9,
+		/// <summary>
+		/// An observatory (the watchtower) and a mill: cell types the client draws and that no other
+		/// member means.
+		/// </summary>
+		[ProtoEnum( Name = "Observatory", Value = 10 )]
+		[XmlEnum( "Observatory" )]
+		Observatory = 10,
+		[ProtoEnum( Name = "Mill", Value = 11 )]
+		[XmlEnum( "Mill" )]
+		Mill = 11,
 	}
 }

@@ -3,14 +3,11 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using System.Collections.Generic;
 using UnityEngine;
-using AgeOfPhoenix.Client.Assets.Scripts.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.System.Scripts.Tools;
 using MelteLio.StrategyX.Client.System.Scripts;
 using MelteLio.StrategyX.Client.System.Scripts.Extensions;
-using MelteLio.StrategyX.Client.Unity;
 using MelteLio.StrategyX.Common.Api;
 
 /// <summary>

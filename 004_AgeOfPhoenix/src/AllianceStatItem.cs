@@ -1,7 +1,5 @@
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.System.Scripts.Configs;
-using AgeOfPhoenix.Config.Client.View;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;

@@ -6,7 +6,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Client.System.Scripts;
-using MelteLio.StrategyX.Client.Unity;
 
 /// <summary>
 /// One battle report row in the alliance members' battles list. Its sides are arranged from the

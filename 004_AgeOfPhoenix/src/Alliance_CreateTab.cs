@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts;
 using UnityEngine;
 using Binding;
-using AgeOfPhoenix.Client.Assets.MainMenu.Scripts.Components.GUI.Windows;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine.UI;

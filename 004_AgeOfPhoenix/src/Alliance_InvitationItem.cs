@@ -144,7 +144,7 @@ public class Alliance_InvitationItem : APropertyBindableBehaviour
                 UI.Manager.ShowError(res.ErrorMessageId);
                 // A full alliance can never take this player, so the pending request is rejected
                 // at once, through the same RPC as the reject button.
-                if (res.ErrorMessageId == ErrorMessageId.ErrorMessageId_AllianceIsFull)
+                if (res.ErrorMessageId == ErrorMessageId.AllianceFull)
                 {
                     RejectRequest();
                 }

@@ -1,7 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Managers;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
-using AgeOfPhoenix.Logic.StateDependency;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 

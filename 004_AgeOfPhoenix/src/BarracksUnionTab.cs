@@ -1,11 +1,7 @@
 using System;
-using AgeOfPhoenix.Client.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Windows;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Windows.Barracks;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using UnityEngine;
 
 /// <summary>

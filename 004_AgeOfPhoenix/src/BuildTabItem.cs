@@ -2,7 +2,6 @@ using Binding;
 using UnityEngine;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Common;
 using AgeOfPhoenix.Client.System.Scripts;
 
 

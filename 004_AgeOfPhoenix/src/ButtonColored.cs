@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using AgeOfPhoenix.Client.Assets.System.Core.Utils;
 
 /// <summary>
 /// Button that swaps sprites and text colour per colour theme and enabled or disabled state.

@@ -8,6 +8,7 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using Assert = UnityEngine.Assertions.Assert;
+using Binding;
 
 /// <summary>
 /// Row for one campaign act: binds its texts and visibility flags to the act status, and rebuilds
@@ -333,7 +334,7 @@ public class CampaignActItem : APropertyBindableBehaviour
             if(ack.Result)
             {
                 AnalyticsContext.LogCampaignActFinishedEvent(_entry.ActId.Id);
-                _entry.Status = CampaignItemStatus.Claimed;
+                _entry.Status = CampaignItemStatus.CI_Claimed;
                 Game.UI.GetTopWindow<CampaignActClaimWindow>(WindowId.CampaignActClaim).Open(_entry);
                 // The act is rebound with the Claimed status, which hides the claim button and the
                 // reward panel.

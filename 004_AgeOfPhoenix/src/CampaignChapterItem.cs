@@ -5,6 +5,7 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
+using Binding;
 
 public class CampaignChapterItem : APropertyBindableBehaviour
 {

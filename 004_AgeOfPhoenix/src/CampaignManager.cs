@@ -225,7 +225,7 @@ public class CampaignManager : AClientManager
         // give 4 tasks.
         var challengeTaskCount = Convert.ToInt32(
             _currentActState.Status == CampaignItemStatus.CI_Started &&
-            _currentActState.Descriptor.ActKind != ActKind.Challenge);
+            (ActKind)_currentActState.Descriptor.ActKind != ActKind.Challenge);
         return challengeTaskCount + _currentActState.ActiveQuests.FindAll(q => q.Status == CampaignItemStatus.CI_Started).Count;
     }
 

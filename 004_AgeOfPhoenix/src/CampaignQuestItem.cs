@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
 using Utils;
+using Binding;
 
 public class CampaignQuestItem : APropertyBindableBehaviour, ITutorialValueObject
 {

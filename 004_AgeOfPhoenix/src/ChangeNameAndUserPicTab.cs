@@ -7,9 +7,7 @@ using AgeOfPhoenix.Client.System.Scripts;
 
 using UnityEngine;
 using UnityEngine.UI;
-using Binding = Framework.Binding;
 using S = I2.Loc.ScriptLocalization;
-using Framework.Binding.LookingGlass;
 using AgeOfPhoenix.Client.Assets.System.Core.Tutorial;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
@@ -350,9 +348,9 @@ public class ChangeNameAndUserPicTab : ATab
             // A true result means the social account is already linked elsewhere, so the conflict
             // popup is shown instead of linking.
             if (response.Result.Result)
-                UI.OpenPopup(PopupId.SocialLinkConflictPopup, new SocialLinkConflictContent.SocialData(response, SocialLinkKind.FaceBook));
+                UI.OpenPopup(PopupId.SocialLinkConflictPopup, new SocialLinkConflictContent.SocialData(response, SocialLinkKind.FB));
             else
-                State.SocialManager.LinkService(SocialLinkKind.FaceBook)
+                State.SocialManager.LinkService(SocialLinkKind.FB)
                                              .Then(resp =>
                                                          {
                                                              if (!resp.Result)

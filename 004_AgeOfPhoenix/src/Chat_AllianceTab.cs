@@ -11,7 +11,6 @@ using MelteLio.StrategyX.Common.Api;
 
 using UnityEngine;
 
-using Binding = Framework.Binding;
 using AgeOfPhoenix.Client.System.Scripts;
 
 #endregion

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.Extensions;
 using I2.Loc;
 
 using MelteLio.StrategyX.Client.Api.Lifetimes;
@@ -12,7 +11,6 @@ using MelteLio.StrategyX.Common.Api;
 
 using UnityEngine;
 
-using Binding = Framework.Binding;
 using System;
 using AgeOfPhoenix.Client.System.Scripts;
 

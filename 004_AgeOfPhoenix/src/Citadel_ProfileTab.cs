@@ -1,21 +1,14 @@
 using System;
 using Binding;
 using UnityEngine;
-using Binding.UnityUI;
 using UnityEngine.UI;
 using Image = UnityEngine.UI.Image;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.System.Scripts.IdentificationGUI;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.Assets.System.Scripts.IdentificationGUI;
-using AgeOfPhoenix.Client.System.Core.Models.GameObjects;
-using AgeOfPhoenix.Client.System.Core.Models.GameObjects.Inventory;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.System.Scripts.IdentificationGUI.AlliancesTab;
-using AgeOfPhoenix.Client.System.Scripts.IdentificationGUI.EquipmentTab;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 

@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
+using Binding;
 
 public class CityButton : APropertyBindableBehaviour, IPointerClickHandler, IHintInfo
 {

@@ -3,18 +3,14 @@
 using System;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using I2.Loc;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
-using MelteLio.StrategyX.Client.ClientCommon.Models;
-using MelteLio.StrategyX.Client.Extensions;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using UnityEngine.Events;
 

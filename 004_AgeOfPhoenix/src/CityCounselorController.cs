@@ -1,5 +1,4 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.GUI.Popups;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using BitBenderGames;
 using UnityEngine;

@@ -1,18 +1,14 @@
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
-using AgeOfPhoenix.Client.System.Scripts.Components.Widgets;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.Components.GUI;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
 
 public class CustomPrizeContent : PopupContent
 {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using Assets.System.Scripts;
-using Assets.System.Scripts.Components.GUI.Tutorial;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Socials.Managers;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using Binding;

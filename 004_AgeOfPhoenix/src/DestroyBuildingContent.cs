@@ -89,7 +89,7 @@ public class DestroyBuildingContent : PopupContent
             {
                 // A busy foreman gets its own popup; any other error shows the generic error
                 // message.
-                if(res.ErrorMessageId == ErrorMessageId.AnotherForemanIsAlreadyUpgradingBuilding)
+                if(res.ErrorMessageId == ErrorMessageId.BuildQueueIsNotEmpty)
                     Game.UI.OpenPopup(PopupId.UpgradingInProcessPopup);
                 else
                     Game.UI.Manager.ShowError(res.ErrorMessageId);

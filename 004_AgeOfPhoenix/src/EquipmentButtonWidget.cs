@@ -1,5 +1,4 @@
 using System;
-using AgeOfPhoenix.Client.System.Api.Messages;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using MelteLio.StrategyX.Client.Api;

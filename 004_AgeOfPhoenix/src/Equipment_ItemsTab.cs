@@ -6,7 +6,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Mvc;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 
 /// <summary>

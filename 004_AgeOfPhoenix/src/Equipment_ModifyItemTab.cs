@@ -7,7 +7,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine.EventSystems;
-using AgeOfPhoenix.Client.Mvc;
 
 /// <summary>
 /// Tab with no behaviour of its own beyond ATab.

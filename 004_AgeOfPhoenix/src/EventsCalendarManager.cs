@@ -5,17 +5,12 @@ using System.Collections;
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.System;
 using AgeOfPhoenix.Client.System.Core;
-using AgeOfPhoenix.Client.System.Core.Log;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using AgeOfPhoenix.Client.System.Core.Utils;
 using UnityTools.Threading;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Events;
-using AgeOfPhoenix.Client.Hud.Lifecycle;
-using AgeOfPhoenix.Client.Hud.Popups;
 using Void = MelteLio.StrategyX.Common.Api.Void;
 
 public class EventsCalendarManager : AClientManager

@@ -4,7 +4,6 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using MelteLio.StrategyX.Common.Api;
 using System.Linq;

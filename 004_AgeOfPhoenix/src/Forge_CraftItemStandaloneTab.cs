@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
 

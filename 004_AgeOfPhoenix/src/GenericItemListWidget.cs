@@ -7,11 +7,8 @@ using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Utils;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.MP.Components;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Popups.Forge.Craft;
 
 /// <summary>
 /// Item row with one slot per rarity, showing owned counts, handling a rarity pick and opening gem

@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using I2.Loc;
 using System;
-using AgeOfPhoenix.Client.System.Core.Logging;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;

@@ -3,10 +3,8 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.Assets.System.Core.Client;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Api.Extensions;
 using UnityEngine;
 using I2.Loc;
 

@@ -7,7 +7,6 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using Binding;
-using Common.Api.UnityLibrary;
 using DG.Tweening;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.SharedData.AppState;
 using UnityEngine;
 
 public class HospitalUnionTab : AnItemsTab

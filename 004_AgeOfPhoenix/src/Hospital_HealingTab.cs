@@ -442,10 +442,10 @@ public class Hospital_HealingTab : AnItemsTab
     {
         // One analytics event is logged per troop type in the request.
         troops.ForEach(item => AnalyticsContext.LogArmyEvent(
-            eventKind: "E_ArmyHeal",
-            troopAmount: item.Amount,
-            unitKind: item.CombatUnitType.Kind,
-            troopTier: item.CombatUnitType.GetTier(),
+            eventName: "E_ArmyHeal",
+            count: item.Amount,
+            kind: item.CombatUnitType.Kind,
+            tier: item.CombatUnitType.GetTier(),
             actionKind: actionKind));
     }
 

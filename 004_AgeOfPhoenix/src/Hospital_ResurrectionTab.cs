@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
@@ -131,7 +132,7 @@ public class Hospital_ResurrectionTab : AnItemsTab
     {
         // Price is asked for a batch of 100 and scaled down, e.g. a GoldPrice of 250 gives 2.5
         // gold per unit, keeping fractional unit prices.
-        ValidationResult result = RequirementsManager.ValidateCombatUnitRequirementForResurrect(new List<Troop> { new Troop(troop.CombatUnitType, 100) }, TimeSource.Now);
+        ValidationResult result = Game.RequirementsManager.ValidateCombatUnitRequirementForResurrect(new List<Troop> { new Troop(troop.CombatUnitType, 100) }, TimeSource.Now);
         float costInGold = result.GoldPrice * 0.01f;
         item.Initialize(troop, costInGold);
         item.OnCountChange += OnSliderChanged;

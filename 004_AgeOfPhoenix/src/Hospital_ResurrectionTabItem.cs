@@ -1,6 +1,7 @@
 using System;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 
@@ -142,7 +143,7 @@ public class Hospital_ResurrectionTabItem : APropertyBindableBehaviour
     {
         // The slider value is truncated to a whole number of troops.
         SelectedToResurrect = (ulong)sender.value;
-        ValidationResult result = RequirementsManager.ValidateCombatUnitRequirementForResurrect(new System.Collections.Generic.List<Troop> { new Troop(CurrentTroop.CombatUnitType, SelectedToResurrect) }, TimeSource.Now);
+        ValidationResult result = Game.RequirementsManager.ValidateCombatUnitRequirementForResurrect(new System.Collections.Generic.List<Troop> { new Troop(CurrentTroop.CombatUnitType, SelectedToResurrect) }, TimeSource.Now);
         // Total cost comes from the server rules for the exact amount, not from the per-unit
         // display price times the count.
         TotalCostToResurrectInGold = result.GoldPrice;

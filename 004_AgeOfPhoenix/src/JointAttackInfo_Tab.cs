@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Windows;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.UI.Widgets;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using I2.Loc;

@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Src.Core.Misc;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

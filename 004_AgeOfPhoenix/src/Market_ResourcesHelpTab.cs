@@ -81,7 +81,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
 
     [Bindable]
     private AsyncSprite PlayerIcon {
-        get { return _data.IsNpc ? IconPreloader.LoadNpcPreview(KingdomCellObjectType.Citadel) : IconPreloader.LoadAvatar(_data.UserInfo.UserAvatarInfo); }
+        get { return _data.IsNpc ? IconPreloader.LoadNpcPreview(KingdomCellObjectType.NpcCitadel) : IconPreloader.LoadAvatar(_data.UserInfo.UserAvatarInfo); }
     }
 
     [Bindable]

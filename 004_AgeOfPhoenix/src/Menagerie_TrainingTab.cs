@@ -5,6 +5,7 @@ using GameLogic.Map;
 using GameLogic.Units;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>
 /// Shows the first beast troop with a nonzero amount in the train queue and a timer for it.

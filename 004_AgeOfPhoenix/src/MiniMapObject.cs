@@ -160,7 +160,7 @@ public class MiniMapObject : APropertyBindableBehaviour
                 }
                 return "minimap_icon_city_green";
             }
-            case KingdomCellObjectType.Advertising:
+            case KingdomCellObjectType.AllianceHall:
             {
                 switch (Info.ahBoostKind)
                 {
@@ -189,7 +189,7 @@ public class MiniMapObject : APropertyBindableBehaviour
         float side = 75;
         switch (Info.type)
         {
-            case KingdomCellObjectType.Advertising:
+            case KingdomCellObjectType.AllianceHall:
                 side = 200;
                 break;
             case KingdomCellObjectType.PassiveRuins:

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.I2.Loc;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
@@ -148,7 +147,7 @@ public class MiniMapTab : AnItemsTab
 
         // Each call is a separate async request whose results arrive in any order and append to
         // _objectsList as they come.
-        SpawnWatchTowerObject(KingdomCellObjectType.Barbarian, KingdomCellGeneratorType.Watchtower);
+        SpawnWatchTowerObject(KingdomCellObjectType.Monster, KingdomCellGeneratorType.Watchtower);
 
         SpawnWatchTowerObject(KingdomCellObjectType.PassiveRuins, KingdomCellGeneratorType.Watchtower);
         SpawnWatchTowerObject(KingdomCellObjectType.SatelliteCity, KingdomCellGeneratorType.Watchtower);
@@ -190,7 +189,7 @@ public class MiniMapTab : AnItemsTab
                             .Init(Lifetime, new MiniMapObject.MiniMapObjectInfo
                             {
                                 location = cellInfo.UserLocation,
-                                type = KingdomCellObjectType.City,
+                                type = KingdomCellObjectType.UserCity,
                                 userCityRelation = MiniMapObject.UserCityRelation.Ally,
                                 name = cellInfo.CityName
                             });
@@ -454,7 +453,7 @@ public class MiniMapTab : AnItemsTab
         switch (type)
         {
             case MiniMapSortingItem.MiniMapSortingType.Monsters:
-                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.Barbarian)
+                _objectsList.Where(o => o.Info.type == KingdomCellObjectType.Monster)
                     .ForEach(a => a.SetShown(value));
                 break;
             case MiniMapSortingItem.MiniMapSortingType.MonsterLairs:

@@ -1,5 +1,4 @@
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
 
 /// <summary>
 /// Popup with no behaviour beyond the base open.

@@ -348,7 +348,7 @@ public class PersonalReportInfoTab : ATab
                 FillInfo(jointReport.AttackerInfo, IsAttackerWin, ButtleState.Attacker.GetLocalization());
                 
                 // The level is fixed at 1 and the location is taken from the report itself.
-                FillNPCInfo(report, KingdomCellObjectType.Npc, 1, report.GetLocation(), !IsAttackerWin, ButtleState.Defender.GetLocalization());
+                FillNPCInfo(report, KingdomCellObjectType.NpcCitadel, 1, report.GetLocation(), !IsAttackerWin, ButtleState.Defender.GetLocalization());
                 
                 FillAttackerLosses(jointReport.TotalSurvivedAttackerArmy, jointReport.SurvivedDefenderArmy, jointReport.TotalAttackerLosses, jointReport.DefenderLosses, IsAttackerWin);
                 break;

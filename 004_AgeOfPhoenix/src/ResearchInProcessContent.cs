@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
 
 /// <summary>
 /// Popup telling the player a research is already running, with a link to it.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Strategy.UI;
 using MelteLio.StrategyX.Common.Api;
 
 public class ScrollData:InfiniteScroll.ScrollPosition

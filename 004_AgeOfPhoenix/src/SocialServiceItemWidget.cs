@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.Events;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 public class SocialServiceItemWidget : APropertyBindableBehaviour
 {

@@ -1,18 +1,14 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Data;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Api;
 using MelteLio.StrategyX.Common.Api;
 using System;
-using AgeOfPhoenix.Client.Assets.System.Core.Pool;
-using MelteLio.StrategyX.Common.Unity.Data;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
-using MelteLio.StrategyX.Common.Api.Localization;
 
 /// <summary>
 /// Container tab that hosts one of the three staff pages inside its own items container and

@@ -7,7 +7,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using Binding;
 using DG.Tweening;
-using MelteLio.GarvoBex.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;

@@ -563,6 +563,13 @@ public class UIPrefabsConfig
         Map(PopupId.CustomPrizePopup, "UIPrefabs/Popups/CustomPrizePopup");
         Map(PopupId.KingdomInfoPopup, "UIPrefabs/Popups/KingdomInfoPopup");
         Map(PopupId.AllianceShopItemPopup, "UIPrefabs/Popups/AllianceShopItemPopup");
+        // Ids the code opens under other names share the template of the popup they show; the
+        // plain resource cell popup has its own.
+        Map(PopupId.Ok, "UIPrefabs/Popups/OkDialogPopUp");
+        Map(PopupId.StandardPopup, "UIPrefabs/Popups/OkDialogPopUp");
+        Map(PopupId.AllianceBannerEditor, "UIPrefabs/Popups/AllianceBannerEditorPopup");
+        Map(PopupId.MinePopUp, "UIPrefabs/Popups/MineCellPopUp");
+        Map(PopupId.PlainPopUP, "UIPrefabs/Popups/PlainPopUP");
 
         Map(TabId.AccountLinkingTab, "UIPrefabs/Tabs/Account/AccountLinkingTab");
         Map(TabId.AccountMenuTab, "UIPrefabs/Tabs/Account/AccountMenuTab");
@@ -676,6 +683,8 @@ public class UIPrefabsConfig
         Map(TabId.SatellitesTab, "UIPrefabs/Tabs/Satellites/SatellitesTab");
         Map(TabId.CampaignActTab, "UIPrefabs/Tabs/Campaign/CampaignActTab");
         Map(TabId.CampaignChapterTab, "UIPrefabs/Tabs/Campaign/CampaignChapterTab");
+        // The chapter map is the act tab, opened with the chapter index.
+        Map(TabId.Campaign_Map, "UIPrefabs/Tabs/Campaign/CampaignActTab");
         Map(TabId.MiniMapTab, "UIPrefabs/Tabs/MiniMap/MiniMapTab");
         Map(TabId.GachaChestTab, "UIPrefabs/Tabs/GachaChest/GachaChestTab");
         Map(TabId.ChatModerationTab, "UIPrefabs/Tabs/Chat/ChatModerationTab");

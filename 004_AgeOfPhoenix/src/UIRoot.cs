@@ -1,11 +1,7 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Common;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.DI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions.Linq;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
 using MelteLio.StrategyX.Client.Api.Extensions.Linq;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;

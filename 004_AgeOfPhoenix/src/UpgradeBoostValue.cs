@@ -1,5 +1,4 @@
 using MelteLio.StrategyX.Common.Api;
-using Scripts.Support.Calc;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using I2.Loc;
 using UnityEngine;

@@ -3,14 +3,11 @@ using System.Linq;
 using Binding;
 using I2.Loc;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Api.Utils;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;
-using MelteLio.StrategyX.Common.Utils.API;
-using MelteLio.StrategyX.Common.Utils.ServerAccess;
 
 using UnityEngine.Events;
 

@@ -1,6 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUIFsm.Window;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using I2.Loc;

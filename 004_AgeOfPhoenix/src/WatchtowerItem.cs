@@ -403,7 +403,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
             _needUpdate = true;
             switch (type)
             {
-                case KingdomCellObjectType.ResourceLocation:
+                case KingdomCellObjectType.ResourceGenerator:
                     Rpc.GetKingdomCellInfo(_obj.Location)
                         .Then(o => {
                             // Only the first resource entry's amount is shown.
@@ -411,10 +411,10 @@ public class WatchtowerItemGenerator : WatchtowerItem
                             _needUpdate = true;
                         });
                     break;
-                case KingdomCellObjectType.Ruins:
-                    RuinInDecline = info.RuinsData.PassiveRuinState == PassiveRuinState.Declining;
+                case KingdomCellObjectType.PassiveRuins:
+                    RuinInDecline = info.RuinsData.PassiveRuinState == PassiveRuinState.InDecline;
                     break;
-                case KingdomCellObjectType.Satellite:
+                case KingdomCellObjectType.SatelliteCity:
                     UserId userId = null;
                     if (info.SatelliteData.SiegeData != null && info.SatelliteData.SiegeData.StartedBy != null && info.SatelliteData.SiegeData.StartedBy.UserId != null)
                     {
@@ -550,12 +550,12 @@ public class WatchtowerItemGenerator : WatchtowerItem
                 // army one.
                 if (cell.SatelliteData != null) {
                     UI.Popups.PopupsTemplate.ShowRecallSatelliteSiegePopup(() => {
-                        MapManager.Context.UserMarches.RecallMarch(_marchInfo.MarchId);
+                        Game.State.MapManager.Context.UserMarches.RecallMarch(_marchInfo.MarchId);
                     });
                 }
                 else {
                     UI.Popups.PopupsTemplate.ShowRecallArmyPopup(() => {
-                        MapManager.Context.UserMarches.RecallMarch(_marchInfo.MarchId);
+                        Game.State.MapManager.Context.UserMarches.RecallMarch(_marchInfo.MarchId);
                     });
                 }
             });

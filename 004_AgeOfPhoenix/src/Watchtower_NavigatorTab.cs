@@ -13,6 +13,7 @@ using MelteLio.StrategyX.Common.Unity;
 using MelteLio.StrategyX.Common.Unity.GF;
 using UnityEngine;
 using UnityEngine.UI;
+using Binding;
 
 /// <summary>
 /// Finder tab listing map objects near the player, paged from the server and filtered by location
@@ -410,7 +411,7 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 		switch (locationType)
 		{
 			case ELocationType.Invader:
-				return KingdomCellObjectType.InvadersCamp;
+				return KingdomCellObjectType.Monster;
 			case ELocationType.Town:
 				return KingdomCellObjectType.UserCity;
 			case ELocationType.Farmlands:

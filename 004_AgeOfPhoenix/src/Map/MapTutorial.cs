@@ -6,7 +6,7 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Map.Objects;
 using Map.Utils;
 using Map.View;
-using MelteLio.StrategyX.Client.Api.DataFlow;
+using Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Utils
 {
     /// <summary>
-    /// Runs coroutines on a host behaviour, so they stop when the host is disabled or destroyed.
+    /// Runs coroutines on the host behaviour it is made with.
     /// </summary>
     public class CoroutineProvider : ICoroutineProvider
     {

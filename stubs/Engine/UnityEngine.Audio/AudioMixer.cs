@@ -29,6 +29,5 @@ namespace UnityEngine.Audio
     /// <summary>A group of a mixer that sources play into.</summary>
     public class AudioMixerGroup : Object
     {
-        public AudioMixer audioMixer { get; set; }
     }
 }

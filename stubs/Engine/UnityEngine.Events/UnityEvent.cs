@@ -5,10 +5,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
+    /// <summary>A listener with no arguments.</summary>
     public delegate void UnityAction();
 
+    /// <summary>A listener with one argument.</summary>
     public delegate void UnityAction<T0>(T0 arg0);
 
+    /// <summary>A listener with three arguments.</summary>
     public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
 
     /// <summary>The base of UnityEvents: a list of listeners called in the order they were added.</summary>

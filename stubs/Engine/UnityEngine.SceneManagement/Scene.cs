@@ -23,16 +23,6 @@ namespace UnityEngine.SceneManagement
             get { return _data != null ? _data.Name : null; }
         }
 
-        public int buildIndex
-        {
-            get { return _data != null ? _data.BuildIndex : -1; }
-        }
-
-        public bool isLoaded
-        {
-            get { return _data != null && _data.IsLoaded; }
-        }
-
         public bool IsValid()
         {
             return _data != null;
@@ -72,18 +62,15 @@ namespace UnityEngine.SceneManagement
         }
     }
 
-    /// <summary>What the stand-in keeps of a scene: its name, build index and root objects.</summary>
+    /// <summary>What the stand-in keeps of a scene: its name and root objects.</summary>
     internal sealed class SceneData
     {
         public readonly string Name;
-        public readonly int BuildIndex;
         public readonly List<Transform> Roots = new List<Transform>();
-        public bool IsLoaded = true;
 
-        public SceneData(string name, int buildIndex)
+        public SceneData(string name)
         {
             Name = name;
-            BuildIndex = buildIndex;
         }
 
         public void AddRoot(Transform root)

@@ -20,9 +20,9 @@ namespace UnityEngine.SceneManagement
         private static readonly List<KeyValuePair<string, Action>> _builders = new List<KeyValuePair<string, Action>>();
         private static readonly List<SceneData> _loaded = new List<SceneData>();
         private static readonly List<KeyValuePair<int, LoadSceneMode>> _pendingLoads = new List<KeyValuePair<int, LoadSceneMode>>();
-        private static readonly SceneData _dontDestroyOnLoad = new SceneData("DontDestroyOnLoad", -1);
+        private static readonly SceneData _dontDestroyOnLoad = new SceneData("DontDestroyOnLoad");
         /// <summary>Where registered prefabs sit: no scene of the game's.</summary>
-        internal static readonly SceneData AssetScene = new SceneData(string.Empty, -1);
+        internal static readonly SceneData AssetScene = new SceneData(string.Empty);
         private static SceneData _active;
         private static SceneData _building;
 
@@ -85,11 +85,6 @@ namespace UnityEngine.SceneManagement
             return new Scene(_loaded.Find(data => data.Name == name));
         }
 
-        public static Scene GetActiveScene()
-        {
-            return new Scene(Active());
-        }
-
         public static bool SetActiveScene(Scene scene)
         {
             if (scene.Data == null || !_loaded.Contains(scene.Data))
@@ -133,7 +128,7 @@ namespace UnityEngine.SceneManagement
             if (_active == null)
             {
                 // The engine always has a scene open; before the first load it is an empty, unnamed one.
-                _active = new SceneData(string.Empty, -1);
+                _active = new SceneData(string.Empty);
                 _loaded.Add(_active);
             }
             return _active;
@@ -149,7 +144,7 @@ namespace UnityEngine.SceneManagement
                     Unload(old);
                 }
             }
-            SceneData scene = new SceneData(entry.Key, buildIndex);
+            SceneData scene = new SceneData(entry.Key);
             _loaded.Add(scene);
             if (mode == LoadSceneMode.Single)
             {
@@ -179,7 +174,6 @@ namespace UnityEngine.SceneManagement
             {
                 Object.DestroyNow(root.gameObject);
             }
-            scene.IsLoaded = false;
             _loaded.Remove(scene);
             if (_active == scene)
             {

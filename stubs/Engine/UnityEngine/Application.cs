@@ -90,8 +90,10 @@ namespace UnityEngine
     /// <summary>Run-time data of the player and its host machine.</summary>
     public class Application
     {
+        /// <summary>Receives each log message.</summary>
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
+        /// <summary>Receives the advertising id.</summary>
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
         private static readonly string _root = Path.Combine(Path.GetTempPath(), "AgeOfPhoenix");

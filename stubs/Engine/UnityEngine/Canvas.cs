@@ -38,18 +38,11 @@ namespace UnityEngine
     }
 
     /// <summary>Alpha and interactability for a UI subtree.</summary>
-    public sealed class CanvasGroup : Component, ICanvasRaycastFilter
+    public sealed class CanvasGroup : Component
     {
         public float alpha { get; set; } = 1f;
 
         public bool interactable { get; set; } = true;
-
-        public bool blocksRaycasts { get; set; } = true;
-
-        public bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera)
-        {
-            return blocksRaycasts;
-        }
     }
 
     /// <summary>Hands a UI element's mesh to the canvas; nothing is drawn here.</summary>
@@ -127,15 +120,12 @@ namespace UnityEngine
     public struct UICharInfo
     {
         public Vector2 cursorPos;
-        public float charWidth;
     }
 
     /// <summary>A line of laid-out text.</summary>
     public struct UILineInfo
     {
-        public int startCharIdx;
         public int height;
-        public float topY;
     }
 
     /// <summary>What a text layout is made for: size, spacing and the box it fills.</summary>
@@ -198,7 +188,7 @@ namespace UnityEngine
             float top = (1f - settings.pivot.y) * settings.generationExtents.y * scale;
             float x = left;
             float y = top;
-            _lines.Add(new UILineInfo { startCharIdx = 0, height = lineHeight, topY = y });
+            _lines.Add(new UILineInfo { height = lineHeight });
             for (int i = 0; i <= str.Length; i++)
             {
                 bool newline = i < str.Length && str[i] == '\n';
@@ -206,9 +196,9 @@ namespace UnityEngine
                 {
                     x = left;
                     y -= lineHeight;
-                    _lines.Add(new UILineInfo { startCharIdx = i, height = lineHeight, topY = y });
+                    _lines.Add(new UILineInfo { height = lineHeight });
                 }
-                _characters.Add(new UICharInfo { cursorPos = new Vector2(x, y), charWidth = newline ? 0f : charWidth });
+                _characters.Add(new UICharInfo { cursorPos = new Vector2(x, y) });
                 float w = i < str.Length && !newline ? charWidth : 0f;
                 _verts.Add(new UIVertex { position = new Vector3(x, y, 0f) });
                 _verts.Add(new UIVertex { position = new Vector3(x + w, y, 0f) });
@@ -218,7 +208,7 @@ namespace UnityEngine
                 {
                     x = left;
                     y -= lineHeight;
-                    _lines.Add(new UILineInfo { startCharIdx = i + 1, height = lineHeight, topY = y });
+                    _lines.Add(new UILineInfo { height = lineHeight });
                 }
                 else
                 {

@@ -14,6 +14,7 @@ namespace UnityEngine
         {
         }
 
+        /// <summary>A rect axis.</summary>
         public enum Axis
         {
             Horizontal = 0,
@@ -107,10 +108,15 @@ namespace UnityEngine
 
         public void SetSizeWithCurrentAnchors(Axis axis, float size)
         {
-            int i = (int)axis;
-            Vector2 delta = _sizeDelta;
-            delta[i] = size - ParentSize()[i] * (_anchorMax[i] - _anchorMin[i]);
-            _sizeDelta = delta;
+            Vector2 parentSize = ParentSize();
+            if (axis == Axis.Horizontal)
+            {
+                _sizeDelta.x = size - parentSize.x * (_anchorMax.x - _anchorMin.x);
+            }
+            else
+            {
+                _sizeDelta.y = size - parentSize.y * (_anchorMax.y - _anchorMin.y);
+            }
         }
 
         /// <summary>Fills the four world corners: bottom-left, top-left, top-right, bottom-right.</summary>

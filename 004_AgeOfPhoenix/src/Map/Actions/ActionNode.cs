@@ -1,4 +1,4 @@
-using MelteLio.StrategyX.Client.Api.DataFlow;
+using Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core.SharedLogic.Model.Resources;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using Map.Objects;
 using Map.Utils;
@@ -8,7 +7,6 @@ using Utils;
 using Utils.DataTypes;
 using Utils.Storage;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Client;
 using UnityEngine;
 using Utils.Common;
 

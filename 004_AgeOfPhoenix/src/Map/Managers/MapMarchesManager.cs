@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MelteLio.StrategyX.Client.Api.DataFlow;
+using Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 

@@ -2,11 +2,9 @@ using System;
 using Map.Utils;
 using Map.View.Controllers;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using ModelProvider.Map;
 using UnityEngine;
 using MelteLio.StrategyX.Common.Api;
 using Utils;
-using ModelProvider;
 
 namespace Map.View
 {

@@ -6,13 +6,14 @@ namespace UnityTools.Threading
     /// <summary>
     /// A promise of a result that arrives later, possibly from another thread. Callbacks given to
     /// Then run on the main thread once it is resolved or failed; Finished turns true after they
-    /// have run. Wait gives something a coroutine can yield on until then.
+    /// have run. Wait gives something a coroutine can yield on until then. No task reports
+    /// progress, so a progress callback is never called.
     /// </summary>
     public interface IUnityTask
     {
         bool Finished { get; }
 
-        IUnityTask Then(Action<IUnityTask> onResolved, Action<Exception> onFailed = null);
+        IUnityTask Then(Action<IUnityTask> onResolved, Action<Exception> onFailed = null, Action<float> onProgress = null);
 
         IUnityTask Resolve();
 
@@ -28,7 +29,7 @@ namespace UnityTools.Threading
     {
         T Result { get; }
 
-        IUnityTask<T> Then(Action<T> onResolved, Action<Exception> onFailed = null);
+        IUnityTask<T> Then(Action<T> onResolved, Action<Exception> onFailed = null, Action<float> onProgress = null);
 
         void Resolve(T value);
 

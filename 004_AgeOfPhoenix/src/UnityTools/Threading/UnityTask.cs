@@ -55,7 +55,7 @@ namespace UnityTools.Threading
             get { return _value; }
         }
 
-        public IUnityTask Then(Action<IUnityTask> onResolved, Action<Exception> onFailed = null)
+        public IUnityTask Then(Action<IUnityTask> onResolved, Action<Exception> onFailed = null, Action<float> onProgress = null)
         {
             AddCallback(onResolved == null ? null : new Action(() => onResolved(this)), onFailed);
             return this;
@@ -199,7 +199,7 @@ namespace UnityTools.Threading
             get { return Value == null ? default(T) : (T)Value; }
         }
 
-        public IUnityTask<T> Then(Action<T> onResolved, Action<Exception> onFailed = null)
+        public IUnityTask<T> Then(Action<T> onResolved, Action<Exception> onFailed = null, Action<float> onProgress = null)
         {
             AddCallback(onResolved == null ? null : new Action(() => onResolved(Result)), onFailed);
             return this;

@@ -21,6 +21,6 @@ namespace Map.View.Components
         /// <summary>
         /// Not serialized; whoever places the tile sets it.
         /// </summary>
-        public Map.Utils.Point Point { get; set; }
+        public Map.Point Point { get; set; }
     }
 }

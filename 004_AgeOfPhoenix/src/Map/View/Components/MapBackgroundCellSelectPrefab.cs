@@ -11,7 +11,7 @@ namespace Map.View.Components
         public MapBackgroundCellPrefab Prefab;
 
         public string Name;
-        public Map.Utils.Point Point;
+        public Map.Point Point;
 
         /// <summary>
         /// DestroyImmediate is used so it also works in the editor, where Destroy is not allowed

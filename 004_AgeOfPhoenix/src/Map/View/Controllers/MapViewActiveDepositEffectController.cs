@@ -2,7 +2,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using Map.View.Cells;
 using Utils;
 using Map.Utils;
-using AgeOfPhoenix.Client.Assets.System.Core.MapEffect;
 using MelteLio.StrategyX.Common.Api;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Map.Objects;
 using Map.View.Cells;
 using Map.View.Components;
-using MelteLio.UnityExtensions;
 using UnityEngine;
 using Utils;
 using Map.Controllers;

@@ -3,7 +3,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using Map.Managers;
 using Map.Objects;
 using Map.View.Cells;
-using MelteLio.UnityExtensions;
 using UnityEngine;
 using Utils;
 using Map.Utils;
@@ -18,7 +17,7 @@ namespace Map.View.Controllers
     public class MapViewBookmarkController : MapViewController
     {
 
-		private static readonly PoolFactory<MapViewBookmark> Pool = new Utils.PoolFactory<Map.View.Cells.MapViewBookmark>(() => new MapViewBookmark());
+		private static readonly PoolFactory<MapViewBookmark> Pool = new global::Utils.PoolFactory<Map.View.Cells.MapViewBookmark>(() => new MapViewBookmark());
 
         private Dictionary<MapPoint, MapViewBookmark> _map;
         private Map.Managers.MapBookmarkManager _bookmark;

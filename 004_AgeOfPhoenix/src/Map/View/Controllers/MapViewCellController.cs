@@ -344,7 +344,7 @@ namespace Map.View.Controllers
                 foreach (var point in points)
                 {
                     var dataCell = _grid.Get(point);
-                    if (dataCell != null && dataCell.ObjectType != KingdomCellObjectType.None)
+                    if (dataCell != null && dataCell.ObjectType != KingdomCellObjectType.EmptyKingdomCell)
                     {
                         result = true;
                         break;

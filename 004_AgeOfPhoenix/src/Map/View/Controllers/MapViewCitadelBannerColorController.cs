@@ -4,7 +4,6 @@ using Map.Providers;
 using Map.View.Components;
 using Map.View.Prefabs;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using MelteLio.UnityExtensions;
 using UnityEngine;
 
 namespace Map.View.Controllers

@@ -2,8 +2,6 @@ using Map.Converters;
 using Map.Objects;
 using Map.Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using ModelProvider;
-using ModelProvider.Decor;
 using UnityEngine;
 using System.Collections.Generic;
 using System;

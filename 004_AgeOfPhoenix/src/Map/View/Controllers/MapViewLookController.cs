@@ -1,7 +1,6 @@
 using System;
 using Map.Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using ModelProvider.Map;
 using UnityEngine;
 using MelteLio.StrategyX.Common.Api;
 using Utils;

@@ -58,7 +58,7 @@ namespace Map.View.Controllers
 
         private void UpdateCellHandler(MapCell cell)
         {
-            if (cell.ObjectType == KingdomCellObjectType.SatelliteEventAnchor)
+            if (cell.ObjectType == KingdomCellObjectType.SatelliteCity)
             {
                 // Indexer rather than Add, so an update for an anchor not yet seen through the add
                 // handler is still tracked.
@@ -77,7 +77,7 @@ namespace Map.View.Controllers
 
         private void AddCellHandler(MapCell cell)
         {
-            if (cell.ObjectType == KingdomCellObjectType.SatelliteEventAnchor && cell.Data.SatelliteData != null)
+            if (cell.ObjectType == KingdomCellObjectType.SatelliteCity && cell.Data.SatelliteData != null)
             {
                 // Add throws if the point is already tracked; an add for a point before its
                 // removal would fail here.

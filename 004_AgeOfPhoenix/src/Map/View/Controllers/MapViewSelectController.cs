@@ -8,7 +8,6 @@ namespace Map.View.Controllers
     using MelteLio.StrategyX.Common.Api;
     using UnityEngine;
     using Utils;
-    using Point = Utils.MapPoint;
 
 	/// <summary>
 	/// Turns map taps into a cell highlight, then after the highlight duration opens that cell's
@@ -17,7 +16,7 @@ namespace Map.View.Controllers
 	public class MapViewSelectController : MapViewController
     {
         private float _duration;
-        private ICoroutineProvider _coroutineProvider;
+        private global::Utils.ICoroutineProvider _coroutineProvider;
         private Coroutine _coroutineStart;
         private LifetimeDefinition _lifetime;
         private MapViewGridDecorController _decorController;

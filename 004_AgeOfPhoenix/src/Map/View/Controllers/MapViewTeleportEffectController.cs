@@ -7,7 +7,7 @@ using static Utils.ResourceManager;
 namespace Map.View.Controllers
 {
     /// <summary>
-    /// Plays teleport-in or teleport-out animations on island and universe cells. This happens only
+    /// Plays teleport-in or teleport-out animations on city cells. This happens only
     /// for notified grid changes, not for the initial load.
     /// </summary>
     public class MapViewTeleportEffectController : MapViewController
@@ -56,7 +56,7 @@ namespace Map.View.Controllers
 
         private void CellAddHandler(MapCell mapCell, bool isNotification)
         {
-            if (mapCell.ObjectType == KingdomCellObjectType.Island || mapCell.ObjectType == KingdomCellObjectType.Universe)
+            if (mapCell.ObjectType == KingdomCellObjectType.UserCity)
             {
                 if (isNotification)
                 {
@@ -72,7 +72,7 @@ namespace Map.View.Controllers
 
         private void CellRemoveHandler(MapCell mapCell, bool isNotification)
         {
-            if (mapCell.ObjectType == KingdomCellObjectType.Island || mapCell.ObjectType == KingdomCellObjectType.Universe)
+            if (mapCell.ObjectType == KingdomCellObjectType.UserCity)
             {
                 if (isNotification)
                 {

@@ -4,7 +4,6 @@ using Map.Objects;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.GD;
-using MelteLio.StrategyX.Resources;
 using System.Collections.Generic;
 using UnityEngine;
 using Utils;

@@ -451,7 +451,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
                     return LoadExternalSprite(string.Format("user_city{0}", (1 + level / 5).Clamp(1, 5)));
                 case KingdomCellObjectType.EmptyKingdomCell:
                     return LoadExternalSprite("EmptyKingdomCell");
-                case KingdomCellObjectType.Barbarians:
+                case KingdomCellObjectType.NPC_Orcs:
                     // Only five orc pictures are used, so higher levels reuse npc_orcs5.
                     level = Mathf.Clamp(level, 1, 5);
                     return LoadExternalSprite(string.Format("npc_orcs{0}", level));
@@ -460,7 +460,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
                     return LoadExternalSprite("npc_citadel");
 
                 case KingdomCellObjectType.SatelliteCity:
-                case KingdomCellObjectType.Resource:
+                case KingdomCellObjectType.NPC_Village:
                     // The level is already at least 1 here, so the result is effectively 1..5.
                     return LoadExternalSprite(string.Format("npc_village{0}", Mathf.Clamp(level, 0, 5)));
 

@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core.Attributes;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.GD;
-using MelteLio.StrategyX.Common.GD.City;
-using MelteLio.StrategyX.Common.GD.Troops;
-using MelteLio.StrategyX.Common.GD.Levels;
 using MelteLio.StrategyX.Common.ResourceSystem;
 using Utils;
 

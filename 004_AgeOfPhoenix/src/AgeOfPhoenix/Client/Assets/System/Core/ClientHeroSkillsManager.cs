@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.System;
 using AgeOfPhoenix.Client.System.Core;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 
-using MelteLio.StrategyX.Client.Assets.Scripts.Core.GD;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.Root.Shared;
 using AgeOfPhoenix.Client.System.Audio;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

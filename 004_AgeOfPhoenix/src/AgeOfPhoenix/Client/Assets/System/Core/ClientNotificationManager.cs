@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using Assets.System.Dictionaries.Campaign;
 using Map.Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Client;
-using MelteLio.StrategyX.Common.Unity;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core
 {

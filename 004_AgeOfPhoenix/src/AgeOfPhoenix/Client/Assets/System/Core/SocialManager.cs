@@ -11,7 +11,6 @@ using UnityTools.Threading;
 using AgeOfPhoenix.Client.System;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Network;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core {
     /// <summary>

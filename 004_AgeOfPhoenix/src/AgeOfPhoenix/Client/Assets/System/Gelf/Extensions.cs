@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
-using AgeOfPhoenix.Client.Assets.System.IO.Compression;
+using System.IO.Compression;
 
 namespace AgeOfPhoenix.Client.Assets.System.Gelf {
     internal static class Extensions {

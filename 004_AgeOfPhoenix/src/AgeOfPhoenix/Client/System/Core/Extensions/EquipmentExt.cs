@@ -62,7 +62,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         }
 
         /// <summary>
-        /// Gem slot count by rarity. Common and Fine give 1, Superior and Epic 2, Rare 3. Legendary
+        /// Gem slot count by rarity. Simple and Usual give 1, Unusual and Epic 2, Rare 3. Legendary
         /// gives 4 only once the player's Altar has reached level 21, otherwise 3. Any other rarity
         /// gives 0.
         /// </summary>

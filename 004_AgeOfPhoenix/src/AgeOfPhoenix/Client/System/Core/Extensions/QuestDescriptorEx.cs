@@ -1,7 +1,6 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 

@@ -227,7 +227,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
             LogEvent(eventName, eventData);
         }
 
-        public static void LogArmyEvent(string eventName, ulong count, CombatUnitKind kind, int tier, ActionKind? actionKind)
+        public static void LogArmyEvent(string eventName, ulong count, CombatUnitKind kind, int tier, ActionKind? actionKind = null)
         {
             // Sent only to JalmeRenAnalyticsStrategy. A null actionKind is sent as an empty
             // string rather than omitted.

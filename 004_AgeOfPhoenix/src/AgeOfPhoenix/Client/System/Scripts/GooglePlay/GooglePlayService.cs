@@ -1,12 +1,12 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using UnityTools.Threading;
 

@@ -1,5 +1,6 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Analytics;
 using AgeOfPhoenix.Client.System.Core.Extensions;
@@ -48,6 +49,20 @@ namespace AgeOfPhoenix.Client.System.Scripts.IAP
                 DontDestroyOnLoad(_instance.gameObject);
                 return _instance;
             }
+        }
+
+        /// <summary>
+        /// Asks the store for the product of every price tier; the store answers in OnInitialized
+        /// or OnInitializeFailed.
+        /// </summary>
+        public void Init()
+        {
+            var builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
+            foreach (var productId in GDConsts.ProductsByPrice.Values)
+            {
+                builder.AddProduct(productId, ProductType.Consumable);
+            }
+            UnityPurchasing.Initialize(this, builder);
         }
 
         public void OnInitialized(IStoreController controller, IExtensionProvider extensions)
@@ -194,7 +209,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.IAP
                     FBService.Instance.LogPurchase(e);
                 }
             }
-            else if (validation.ErrorMessageId == ErrorMessageId.PurchaseAlreadyExistsInHistory || 
+            else if (validation.ErrorMessageId == ErrorMessageId.ProductAlreadyConsumed || 
                 validation.ErrorMessageId == ErrorMessageId.ProductAlreadyConsumed)
             {
                 // The server already has this purchase, so it is confirmed to clear it from the

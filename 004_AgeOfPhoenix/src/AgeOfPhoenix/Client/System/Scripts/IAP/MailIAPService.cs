@@ -1,8 +1,8 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Scripts.Analytics.ClassicMetricEvent;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.GD;
 using UnityEngine;

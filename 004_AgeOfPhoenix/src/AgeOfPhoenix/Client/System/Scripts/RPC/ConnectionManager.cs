@@ -14,13 +14,8 @@ using AgeOfPhoenix.Client.System.Scripts.Facebook;
 using AgeOfPhoenix.Client.System.Scripts.GameCenter;
 using AgeOfPhoenix.Client.System.Scripts.GooglePlay;
 using AgeOfPhoenix.Client.System.Scripts.IAP;
-using UnityEngine.Networking;
-using AgeOfPhoenix.Client.System.Scripts.LoadingScreen;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
-using AgeOfPhoenix.ResourceSystem;
 using MelteLio.StrategyX.Common.ResourceSystem;
-using MelteLio.StrategyX.Client.Assets.MRGC;
-using MelteLio.StrategyX.Common.Time;
 using MelteLio.StrategyX.Client.Api;
 using I2.Loc;
 using Debug = UnityEngine.Debug;
@@ -424,7 +419,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC {
                             Game.ExternalDataLoader.SaveGD(data.Bytes);
                         } catch (Exception e) {
                             Debug.LogError(ScriptLocalization.Error + ", " + e.Message);
-                            ConnectionFail(ErrorMessageId.ConnectionFail);
+                            ConnectionFail(ErrorMessageId.ServerIsUnreachable);
                         }
                     }).Wait();
             } else {
@@ -467,11 +462,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC {
                         Game.State.Load(state);
                     } catch (Exception e) {
                         Debug.LogException(e);
-                        ConnectionFail(ErrorMessageId.ConnectionFail);
+                        ConnectionFail(ErrorMessageId.ServerIsUnreachable);
                     }
                 }, ex => {
                     Debug.LogException(ex);
-                    ConnectionFail(ErrorMessageId.ConnectionFail);
+                    ConnectionFail(ErrorMessageId.ServerIsUnreachable);
                 });
         }
 

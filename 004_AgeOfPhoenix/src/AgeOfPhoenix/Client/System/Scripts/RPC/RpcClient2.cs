@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
-using MelteLio.StrategyX.Client.Api.DataFlow;
+using Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.RPC;
 using MelteLio.StrategyX.Common;

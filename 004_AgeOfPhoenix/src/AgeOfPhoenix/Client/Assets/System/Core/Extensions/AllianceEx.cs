@@ -1,6 +1,5 @@
 namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions {
 	using AgeOfPhoenix.Client.System.Core.Extensions;
-	using AgeOfPhoenix.Client.System.Scripts.Utilities;
 	using I2.Loc;
 	using MelteLio.StrategyX.Common.Api;
 	using UnityEngine;

@@ -1,8 +1,6 @@
 namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions {
 	using MelteLio.StrategyX.Common.Api;
 	using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-	using Scripts.Utilities;
-	using Scripts.Components.GUI.Windows.WorldMapWindow;
 	using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 	using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
 

@@ -41,7 +41,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
                         return "C_FriendVillageNpc_Name";
                     case KingdomCellObjectType.NPC_Orcs:
                         return "C_OrcVillageNpc_Name";
-                    case KingdomCellObjectType.Altar:
+                    case KingdomCellObjectType.NpcCitadel:
                         return "C_CitadelNpc_Name";
                     case KingdomCellObjectType.PassiveRuins:
                         // Named ruins use "Ruins_Name". NPC ruins, ruins whose city name contains
@@ -147,7 +147,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
                     return I2.Loc.ScriptLocalization.C_OrcVillageNpc_Desc;
                 case KingdomCellObjectType.NPC_Village: 
                     return I2.Loc.ScriptLocalization.C_FriendVillageNpc_Desc;
-                case KingdomCellObjectType.Altar:
+                case KingdomCellObjectType.NpcCitadel:
                     return I2.Loc.ScriptLocalization.Get("C_CitadelNpc_Desc");
                 case KingdomCellObjectType.PassiveRuins:
                     return I2.Loc.ScriptLocalization.Ruins_Desc;

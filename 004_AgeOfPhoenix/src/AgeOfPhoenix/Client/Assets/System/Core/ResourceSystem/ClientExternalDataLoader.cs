@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.ResourceSystem;
 using MelteLio.StrategyX.Common;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using Descriptors = MelteLio.StrategyX.Common.Descriptors;
 

@@ -48,7 +48,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.City
       OnStateMachineEnter(animator, 0);
     }
 
-    [System.Serializable]
+    [global::System.Serializable]
     private struct StateChance
     {
       public int State;

@@ -6,12 +6,10 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.System.Scripts.Configs;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Chat;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Config;
 using UnityEngine;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI

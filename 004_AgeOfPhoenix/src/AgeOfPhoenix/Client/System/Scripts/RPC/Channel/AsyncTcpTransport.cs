@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
-using MelteLio.StrategyX.Client.Api.DataFlow;
+using Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.RPC;
 using MelteLio.StrategyX.Common.Api;

@@ -4,7 +4,6 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Extensions {
 	using I2.Loc;
 	using MelteLio.StrategyX.Common.Api;
 	using global::System.Collections.Generic;
-	using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Popup;
 
 	/// <summary>
 	/// Shop uses loyalty points and Store uses prestige points. Every switch here keeps that

@@ -1,5 +1,4 @@
 using System;
-using AgeOfPhoenix.Client.System.Core.Mail;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;

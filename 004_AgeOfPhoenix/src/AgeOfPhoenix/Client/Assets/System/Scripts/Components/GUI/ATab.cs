@@ -3,10 +3,8 @@ using System.Collections;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.System.Scripts.Configs;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using MelteLio.StrategyX.Common.Config;
 using UnityEngine;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI

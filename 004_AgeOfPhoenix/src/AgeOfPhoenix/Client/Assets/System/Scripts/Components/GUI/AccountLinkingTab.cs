@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Config.Client.View;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
@@ -110,7 +109,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                      // The linked-account check runs only after a successful login.
                      if( res == true )
                      {
-                        ProcessLinking(SocialLinkKind.Facebook);
+                        ProcessLinking(SocialLinkKind.FB);
                      }
                      
                      LoginResponce(res);
@@ -188,7 +187,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 {
                     // The social account already belongs to another user, so the player resolves
                     // it in the conflict popup. The busy state stays on meanwhile.
-                    if (response.Result.Result == true && response.LinkedUser.UserId.Equals(State.StartUserInfo.UserId) == false)
+                    if (response.Result.Result == true && response.LinkedUser.UserId.Equals(Game.State.StartUserInfo.UserId) == false)
                     {
                         UI.OpenPopup(PopupId.SocialLinkConflictPopup, new SocialLinkConflictContent.SocialData(response, kind));
                         StartLinking();
@@ -197,7 +196,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     {
                         // Otherwise the account is linked to the current user. A failure shows the
                         // server's error, and the busy state clears either way.
-                        State.SocialManager
+                        Game.State.SocialManager
                              .LinkService(kind)
                              .Then(resp =>
                              {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -1,9 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Constants;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Helpers;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Windows;
-using MelteLio.MonoBehavior;
 using MelteLio.StrategyX.Common.Utils;
 using System;
 using System.Linq;

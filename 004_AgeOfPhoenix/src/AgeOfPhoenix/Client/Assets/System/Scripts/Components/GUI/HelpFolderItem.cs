@@ -4,8 +4,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
 using MelteLio.StrategyX.Client.Assets.Imported_Systems.Layout;
-using MelteLio.StrategyX.Common.Api.Emums;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.SharedData.AppState;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using I2.Loc;

@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,6 +2,7 @@ using System;
 using Map.Utils;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
@@ -258,7 +259,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					{
 						Game.UI.Manager.ShowError(serverAnswer.ErrorMessageId);
 					}
-					AnalyticsContext.LogMarchCancelledEvent((MarchKind)_march.MarchKind, (KingdomCellObjectType)_destinationCell.ObjectType, _march.DestinationLocation.ToShortString(), State.Hero.InMarch);
+					AnalyticsContext.LogMarchCancelledEvent((MarchKind)_march.MarchKind, (KingdomCellObjectType)_destinationCell.ObjectType, _march.DestinationLocation.ToShortString(), Game.State.Hero.InMarch);
 				});
 			});
 		}

@@ -1,5 +1,4 @@
 using System;
-using AgeOfPhoenix.Client.Assets.I2.Loc;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using MelteLio.StrategyX.Common.Api;

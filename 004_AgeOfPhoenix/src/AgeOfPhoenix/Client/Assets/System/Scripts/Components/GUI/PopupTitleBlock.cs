@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,10 +1,8 @@
 using Binding;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Logging;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -6,6 +6,7 @@ using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using Utils;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -1,5 +1,4 @@
 using System;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Settings;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Settings;
@@ -7,7 +6,7 @@ using AgeOfPhoenix.Client.System.Scripts;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.Audio;
+using Binding;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI {
    /// <summary>

@@ -2,7 +2,6 @@ using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Core;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.TutorialSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

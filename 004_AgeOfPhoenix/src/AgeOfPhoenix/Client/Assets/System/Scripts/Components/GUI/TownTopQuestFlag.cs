@@ -3,11 +3,11 @@ using System.Collections;
 using System.Linq;
 using Utils;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using MelteLio.StrategyX.Common.Unity;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

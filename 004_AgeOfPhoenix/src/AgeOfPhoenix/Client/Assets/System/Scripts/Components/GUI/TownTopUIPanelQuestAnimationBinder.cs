@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Binding;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using Utils;
 using Utils.Tweens;

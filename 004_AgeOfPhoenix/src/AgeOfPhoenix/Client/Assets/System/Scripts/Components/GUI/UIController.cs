@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using MelteLio.StrategyX.Common.Unity;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

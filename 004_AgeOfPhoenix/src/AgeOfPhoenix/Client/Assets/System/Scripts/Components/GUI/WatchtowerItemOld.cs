@@ -210,7 +210,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     var generatorKind = (KingdomCellGeneratorType)_watchTowerObj.GeneratorKind;
                     return IconPreloader.LoadResourceGeneratorPreview(generatorKind, _watchTowerObj.ObjectLevel);
 
-                case KingdomCellObjectType.Watchtower:
+                case KingdomCellObjectType.Observatory:
                     // Maps level 1..21 onto icon tiers 1..5, e.g. level 10 gives ceil(2.38) = 3.
                     return IconPreloader.LoadIcon(BuildingType.WatchTower, Mathf.CeilToInt((_watchTowerObj.ObjectLevel / 21f) * 5));//21- максимальный левел обсерватории
 

@@ -3,7 +3,6 @@ using I2.Loc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.System.Scripts.Components.GUI.Shells;
 using UnityEngine;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI

@@ -8,8 +8,8 @@ using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity.GF;
 using UnityEngine;
+using Binding;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

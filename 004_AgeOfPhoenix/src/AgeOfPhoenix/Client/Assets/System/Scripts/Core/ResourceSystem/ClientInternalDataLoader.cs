@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using AgeOfPhoenix.Client.Assets.System.IO.Compression;
+using System.IO.Compression;
 using AgeOfPhoenix.Client.Assets.System.Core.ResourceSystem;
 using MelteLio.StrategyX.Common;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -221,11 +220,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Core.ResourceSystem
 
 
         /// <summary>
-        /// Uses Android Java interop (UnityPlayer.currentActivity.getFilesDir), so this only works
-        /// on an Android device.
+        /// On Android, uses Java interop (UnityPlayer.currentActivity.getFilesDir); elsewhere, the
+        /// persistent data path.
         /// </summary>
         private string GetTempPath()
         {
+            if (Application.platform != RuntimePlatform.Android)
+                return Application.persistentDataPath;
+
             var jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject currentActivity = jo.GetStatic<AndroidJavaObject>("currentActivity");
             string persistentDataPath = currentActivity.Call<AndroidJavaObject>("getFilesDir").Call<string>("getPath");

@@ -4,7 +4,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.Assets.MainMenu.Scripts.Components.GUI.Windows;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -2,7 +2,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Window;
 using AgeOfPhoenix.Client.System.Scripts;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
@@ -111,7 +110,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             Game.State.AlliancesManager.SubscribeAllianceInfoChanged(Lifetime, OnAllianceInfoChange);
             // The invites count is not re-read anywhere else, so both badge properties are raised
             // by hand when invites change.
-            AlliancesManager.SubscribeAllianceInvitesChanged(Lifetime, () =>
+            Game.State.AlliancesManager.SubscribeAllianceInvitesChanged(Lifetime, () =>
             {
                 RaisePropertyChanged("IncomingRequestsCount");
                 RaisePropertyChanged("ShowIncomingRequestsNotifications");

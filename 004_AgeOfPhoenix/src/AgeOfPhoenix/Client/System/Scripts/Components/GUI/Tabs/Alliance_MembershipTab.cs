@@ -4,7 +4,6 @@ using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Windows;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;

@@ -4,8 +4,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Windows;
-using AgeOfPhoenix.Client.Core.Utils;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -10,7 +10,6 @@ using AgeOfPhoenix.Client.System.Scripts.IAP;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.UserDataSnapshot;
 using UnityEngine;
 using UnityEngine.Purchasing;
 

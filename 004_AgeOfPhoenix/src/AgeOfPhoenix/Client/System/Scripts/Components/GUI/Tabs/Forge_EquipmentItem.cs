@@ -171,7 +171,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 {
                     // The rarity is captured when the widget is set up, so a click opens the
                     // ingredient's own recipe only if it was missing at that moment.
-                    if (rarity == ItemRarityKind.Empty)
+                    if (rarity == ItemRarityKind.None)
                     {
                         AgeOfPhoenix.Client.Assets.System.Core.Game.UI.Manager.SetBackCallback((global::System.Action)null);
                         AgeOfPhoenix.Client.Assets.System.Core.Game.UI.GetTab<Forge_CraftItemTab>(WindowId.CraftEquipmentItem).Open(AgeOfPhoenix.Client.Assets.System.Core.Game.Data.GetCraftRecipeDescriptor(id.CroppedId));
@@ -235,7 +235,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         private ItemRarityKind HaveMaterial(ItemId croppedId)
         {
-            // Checks from Legendary down to Common and returns the first rarity with a positive
+            // Checks from Legendary down to Simple and returns the first rarity with a positive
             // stock, so the best owned material is reported.
             if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Get(croppedId.GetWithRarity(ItemRarityKind.Legendary).Str) > 0)
                 return ItemRarityKind.Legendary;

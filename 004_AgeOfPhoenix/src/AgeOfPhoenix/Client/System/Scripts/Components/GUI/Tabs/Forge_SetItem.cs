@@ -1,12 +1,10 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Systems.Scripts;
 using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.System.Scripts.GUI.Widgets;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api;
 using MelteLio.StrategyX.Client.Api.Extenstions;

@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core;
-using AgeOfPhoenix.Client.System.Scripts.GUI.States.Game;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using AgeOfPhoenix.Client.Assets.System.IO.Compression;
+using System.IO.Compression;
 using BundleManifests.Serializations;
 using UnityEngine;
 using System;

@@ -1,5 +1,4 @@
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions {
-	using AgeOfPhoenix.Client.Assets.System.Scripts.Utilities;
 	using AgeOfPhoenix.Client.System.Scripts;
 	using I2.Loc;
 	using MelteLio.StrategyX.Common.Api;

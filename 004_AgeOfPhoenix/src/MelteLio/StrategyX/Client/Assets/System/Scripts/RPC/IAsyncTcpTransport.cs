@@ -1,4 +1,4 @@
-using MelteLio.StrategyX.Client.Api.DataFlow;
+using Utils;
 using MelteLio.StrategyX.Common.Api;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.RPC

@@ -3,8 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Scripts.Ext;
-using AgeOfPhoenix.Client.System.Scripts.Views;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

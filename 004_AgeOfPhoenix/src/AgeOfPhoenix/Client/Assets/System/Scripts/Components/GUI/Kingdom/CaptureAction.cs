@@ -1,9 +1,5 @@
-using AgeOfPhoenix.Client.Assets.System.Core.Controllers;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.CityComponents.QueueTimer;
-using AgeOfPhoenix.Client.System.Scripts.Ext;
-using AgeOfPhoenix.Client.System.Scripts.Views;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
@@ -37,7 +33,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                         // Hidden for the player's own march, any user city and an alliance hall
                         // held by the player's alliance; a hall held by another alliance is still
                         // shown.
-                        if (!(_cellObj.ObjectType == KingdomCellObjectType.UserMarch && userMarch.IsPlayerMarch(_cellObj.MarchId)) &&
+                        if (!(_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator && userMarch.IsPlayerMarch(_cellObj.MarchId)) &&
                             _cellObj.ObjectType != KingdomCellObjectType.UserCity &&
                             (_cellObj.ObjectType != KingdomCellObjectType.AllianceHall || !Game.State.AlliancesManager.IsMyAlliance(_cellObj.CityAllianceId))
                         )

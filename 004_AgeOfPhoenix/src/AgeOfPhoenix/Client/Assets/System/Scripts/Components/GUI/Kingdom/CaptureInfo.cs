@@ -6,7 +6,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
     using AgeOfPhoenix.Client.System.Scripts;
     using AgeOfPhoenix.Client.System.Core.Extensions;
     using Binding;
-    using Map.Objects;
+    using global::Map.Objects;
     using MelteLio.StrategyX.Client.Api.Lifetimes;
     using MelteLio.StrategyX.Common.Api;
     using UnityEngine;
@@ -34,16 +34,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     return false;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.NpcCitadel)
+                if (_cellObj.ObjectType == KingdomCellObjectType.UserCity)
                 {
                     return true;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.Capture)
+                if (_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator)
                 {
                     // A capture cell only has a holder to show while a march sits on it.
                     return _cellObj.MarchId != null;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.SpawnPlace)
+                if (_cellObj.ObjectType == KingdomCellObjectType.SatelliteCity)
                 {
                     // A spawn place counts as held only when its satellite data names an owner.
                     return (_cellObj.SatelliteData != null && _cellObj.SatelliteData.Owner != null);
@@ -107,7 +107,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // Citadels get the "PlayerInfo:" heading. Held capture and spawn cells get
                 // "Captured_by", and so does anything hidden while ShowInfo is false.
-                return ((this.ShowInfo && (this._cellObj.ObjectType != KingdomCellObjectType.NpcCitadel))) ? I2.Loc.ScriptLocalization.Get("Captured_by") : string.Format("{0}:", I2.Loc.ScriptLocalization.Get("PlayerInfo"));
+                return ((this.ShowInfo && (this._cellObj.ObjectType != KingdomCellObjectType.UserCity))) ? I2.Loc.ScriptLocalization.Get("Captured_by") : string.Format("{0}:", I2.Loc.ScriptLocalization.Get("PlayerInfo"));
             }
         }
 
@@ -208,7 +208,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             }
         }
 
-        private void OnCellObjRemoved(Map.Utils.MapPoint mapCell)
+        private void OnCellObjRemoved(global::Map.Utils.MapPoint mapCell)
         {
             if (mapCell == _location)
             {
@@ -244,7 +244,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                             RebindAll();
                         });
                         break;
-                    case KingdomCellObjectType.SpawnPlace:
+                    case KingdomCellObjectType.SatelliteCity:
                         userId = _cellObj.SatelliteData != null ? _cellObj.SatelliteData.Owner : null;
                         // A spawn place with no owner starts no request and no rebind, so the
                         // bindings keep whatever was last bound.

@@ -3,7 +3,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
     using Binding;
     using AgeOfPhoenix.Client.Assets.System.Core;
     using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-    using Map.Objects;
+    using global::Map.Objects;
     using MelteLio.StrategyX.Client.Api.Lifetimes;
     using MelteLio.StrategyX.Common.Api;
 
@@ -28,12 +28,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     return string.Empty;
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.NpcCitadel)
+                if (_cellObj.ObjectType == KingdomCellObjectType.UserCity)
                 {
                     return I2.Loc.ScriptLocalization.your_town;
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.Capture)
+                if (_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator)
                 {
                     // The player's own march on the cell outranks any march state.
                     if ( _cellObj.MarchId != null && State.IsPlayer( _cellObj.MarchId.UserId ) )
@@ -72,13 +72,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     return false;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.NpcCitadel)
+                if (_cellObj.ObjectType == KingdomCellObjectType.UserCity)
                 {
                     // Citadels show only when the citadel is the player's own city.
                     return State.MapManager.Context.User.IsPlayerCityCell(_location);
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.Capture)
+                if (_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator)
                 {
                     // Shown for free cells and the player's own captures. It is hidden for cells
                     // another player holds.
@@ -102,7 +102,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
         }
 
-        private void OnCellObjectChanged(Map.Utils.MapPoint cell)
+        private void OnCellObjectChanged(global::Map.Utils.MapPoint cell)
         {
             if (cell == _location)
             {

@@ -1,6 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Controls;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;

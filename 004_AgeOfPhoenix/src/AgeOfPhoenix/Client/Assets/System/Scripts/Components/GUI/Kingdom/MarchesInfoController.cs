@@ -2,7 +2,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity.Serializer;
 using UnityEngine;
 using UnityEngine.UI;
 

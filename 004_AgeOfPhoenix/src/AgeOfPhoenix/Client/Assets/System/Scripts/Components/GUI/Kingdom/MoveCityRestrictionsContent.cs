@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using AgeOfPhoenix.Client.Api;
-using AgeOfPhoenix.Client.Api.Game;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core;
 using MelteLio.StrategyX.Client.Api;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using DocumentBindingById = AgeOfPhoenix.Client.Api.Game.DocumentBindingById;
+using DocumentBindingById = Binding.DocumentBindingByIdAttribute;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 {

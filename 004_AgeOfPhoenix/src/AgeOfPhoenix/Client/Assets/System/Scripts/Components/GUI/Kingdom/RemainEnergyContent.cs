@@ -5,7 +5,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using UnityEngine;
-using DocumentBindingById = AgeOfPhoenix.Client.Api.Game.DocumentBindingById;
+using DocumentBindingById = Binding.DocumentBindingByIdAttribute;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 {

@@ -6,7 +6,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using Map.Utils;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 

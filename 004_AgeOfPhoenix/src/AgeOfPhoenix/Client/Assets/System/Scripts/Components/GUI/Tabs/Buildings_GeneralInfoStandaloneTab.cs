@@ -4,7 +4,6 @@ using Binding;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Common;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.UI;

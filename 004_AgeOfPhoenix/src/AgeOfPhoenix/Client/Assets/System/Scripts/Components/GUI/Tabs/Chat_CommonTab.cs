@@ -9,7 +9,6 @@ using MelteLio.StrategyX.Common.Api;
 
 using UnityEngine;
 
-using Binding = Framework.Binding;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

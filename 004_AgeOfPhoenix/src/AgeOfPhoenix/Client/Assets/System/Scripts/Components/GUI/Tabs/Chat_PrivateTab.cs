@@ -4,9 +4,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.System.Scripts.GUI;
 using Binding;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
@@ -14,7 +12,6 @@ using UnityEngine;
 using UnityTools.Threading;
 using Map.Utils;
 using I2.Loc;
-using AgeOfPhoenix.Client.Api;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

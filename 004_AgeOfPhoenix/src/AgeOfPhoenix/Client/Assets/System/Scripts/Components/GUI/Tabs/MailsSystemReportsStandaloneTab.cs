@@ -105,7 +105,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             {
                 _items.Clear();
 
-                ReportsManager.SystemReportsCache.ForEach(item => _items.Add(item));
+                Game.State.ReportsManager.SystemReportsCache.ForEach(item => _items.Add(item));
 
                 // Row 0 is active by default after a reload unless a stored selection is found.
                 _currentActiveItemIndex = 0;

@@ -81,7 +81,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             {
                 _items.Clear();
 
-                ReportsManager.SystemReportsCache.ForEach(item => _items.Add(item));
+                Game.State.ReportsManager.SystemReportsCache.ForEach(item => _items.Add(item));
 
                 if ( o.HasMore)
                     _items.Add( new PageLoader.PageLoaderData() );

@@ -5,12 +5,10 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.History;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Assets.Scripts.Components.GUI.PrimeItems;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Shared.UISymbols;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
 
@@ -137,7 +135,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
             // Tied to the tab's Lifetime, so the banned flag refreshes while the tab lives,
             // including after the block popup bans the user.
-            MailContactsManager.ListenBannedUsersListChanged(Lifetime, () => {
+            Game.State.MailContactsManager.ListenBannedUsersListChanged(Lifetime, () => {
                 RaisePropertyChanged("IsUserBanned");
             });
         }

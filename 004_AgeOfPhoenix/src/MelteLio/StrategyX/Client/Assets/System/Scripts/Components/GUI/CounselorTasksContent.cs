@@ -2,15 +2,11 @@
 
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Factories;
-using AgeOfPhoenix.Client.Assets.System.State;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.System.Scripts.Factories;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
-using MelteLio.StrategyX.Client.Extensions;
 using UnityEngine;
 
 #endregion

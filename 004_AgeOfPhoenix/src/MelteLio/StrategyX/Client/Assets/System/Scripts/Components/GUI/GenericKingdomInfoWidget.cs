@@ -1,8 +1,8 @@
 using Binding;
 using MelteLio.StrategyX.Client.Api;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;

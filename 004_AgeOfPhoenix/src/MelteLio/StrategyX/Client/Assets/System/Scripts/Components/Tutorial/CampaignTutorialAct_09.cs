@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial.CampaignTutorial;
 using MelteLio.StrategyX.Common.Api;
 using System.Linq;
-using MelteLio.StrategyX.Common.Api.Located;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
 

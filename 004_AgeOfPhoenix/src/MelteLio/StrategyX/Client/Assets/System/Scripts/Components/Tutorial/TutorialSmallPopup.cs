@@ -13,7 +13,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
         [SerializeField]
         private Transform tutorialObject;
         [SerializeField]
-        private PopupPosition targetPosition = PopupPosition.Midle;
+        private PopupPosition targetPosition = PopupPosition.Middle;
         [SerializeField]
         private Text text;
         [SerializeField]

@@ -10,6 +10,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
     using MelteLio.StrategyX.Client.Api.Lifetimes;
     using MelteLio.StrategyX.Client.Assets.System.Scripts.Utils;
+    using global::Utils;
     using MelteLio.StrategyX.Common.Api;
 
     using Game = AgeOfPhoenix.Client.Assets.System.Core.Game;

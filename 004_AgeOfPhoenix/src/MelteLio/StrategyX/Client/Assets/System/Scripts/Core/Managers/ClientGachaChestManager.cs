@@ -3,27 +3,17 @@ using System.Collections;
 using System.Collections.Generic;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using MelteLio.StrategyX.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.ResourceSystem;
-using AgeOfPhoenix.Client.System.Scripts.Ui;
-using AgeOfPhoenix.Client.System.Scripts.Ui.Systems;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using Facebook.Unity;
 using MelteLio.StrategyX.Client.Api;
 
-using MelteLio.StrategyX.Client.Assets.Scripts.Core;
-using MelteLio.StrategyX.Client.Assets.Scripts.Core.GD;
-using MelteLio.StrategyX.Client.Assets.Scripts.Core.ResourceSystem;
-using MelteLio.StrategyX.Client.Assets.Scripts.Core.State;
 
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Data;
 
 using MelteLio.StrategyX.Common.GD;
 using MelteLio.StrategyX.Common.ResourceSystem;
-using MelteLio.StrategyX.Common.StateSystem;
 using UnityEngine;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers

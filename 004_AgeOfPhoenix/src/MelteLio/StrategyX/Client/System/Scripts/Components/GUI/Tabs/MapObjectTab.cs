@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
-using AgeOfPhoenix.Client.Src.Core.Misc;
 using Binding;
 using I2.Loc;
 using Map.Managers;

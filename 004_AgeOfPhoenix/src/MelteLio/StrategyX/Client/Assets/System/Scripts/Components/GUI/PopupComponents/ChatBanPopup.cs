@@ -2,24 +2,18 @@
 
 using System;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Factories;
-using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
-using MelteLio.StrategyX.Client.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using Color = UnityEngine.Color;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
-using MelteLio.StrategyX.Client.Extensions;
 using MelteLio.StrategyX.Common.Api;
 
 #endregion

@@ -2,14 +2,11 @@
 
 using System;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using UnityEngine;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.State;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
-using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 
 #endregion

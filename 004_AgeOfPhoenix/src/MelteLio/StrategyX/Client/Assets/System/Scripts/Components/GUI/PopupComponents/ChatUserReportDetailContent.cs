@@ -1,23 +1,16 @@
 #region
 
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Factories;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using I2.Loc;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
-using MelteLio.StrategyX.Client.Extensions;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Factories;
-using AgeOfPhoenix.Client.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.IconComponents;
-using MelteLio.StrategyX.Client.Extensions;
 
 #endregion
 

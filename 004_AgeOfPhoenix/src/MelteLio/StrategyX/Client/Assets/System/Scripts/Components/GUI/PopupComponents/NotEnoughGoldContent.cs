@@ -1,9 +1,7 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Shared;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
 using MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents

@@ -1,9 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.Utils;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.Title;
-using AgeOfPhoenix.Client.System.Core.Utils;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;

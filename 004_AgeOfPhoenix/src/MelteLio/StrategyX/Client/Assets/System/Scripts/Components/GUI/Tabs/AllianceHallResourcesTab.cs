@@ -8,7 +8,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Api.Extensions.AllianceHallEx;
 using MelteLio.StrategyX.Common.ResourceSystem;
 using UnityEngine;
 using UnityTools.Threading;

@@ -1,13 +1,9 @@
-using AgeOfPhoenix.Client.Api;
-using AgeOfPhoenix.Client.Api.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Armory;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.UserAvatar;
 using Map.Objects;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
@@ -104,7 +100,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
             }).Then(r =>
             {
                 // The reply rebinds the panel so the attack actions appear or hide.
-                canAttack = r.NpcCitadelState == NpcCitadelState.Suppressed;
+                canAttack = r.NpcCitadelState == NpcCitadelState.Hostile;
                 RebindAll();
             });
 

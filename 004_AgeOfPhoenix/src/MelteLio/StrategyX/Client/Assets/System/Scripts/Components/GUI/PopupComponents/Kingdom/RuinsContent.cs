@@ -1,5 +1,3 @@
-using AgeOfPhoenix.Client.Api;
-using AgeOfPhoenix.Client.Api.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;

@@ -4,7 +4,6 @@ using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.Bag;
 using Binding;
 using I2.Loc;
 using JetBrains.Annotations;

@@ -1,13 +1,13 @@
 using System.Collections;
-using UnityEngine;
+using UnityTools.Threading;
 
-namespace UnityTools.Threading
+namespace UnityEngine
 {
     /// <summary>
     /// Starts a coroutine from a plain IEnumerator: on the given behaviour, or on the dispatcher.
     /// A coroutine yields on the result to wait until it is done.
     /// </summary>
-    public static class UnityTaskEx
+    public static class EnumeratorEx
     {
         public static Coroutine Wait(this IEnumerator routine, MonoBehaviour host = null)
         {
