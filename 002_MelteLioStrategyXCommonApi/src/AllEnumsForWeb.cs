@@ -124,6 +124,17 @@ namespace MelteLio.StrategyX.Common.Api
         [global::System.Xml.Serialization.XmlEnumAttribute("UndefinedLeague")]
         [global::ProtoBuf.ProtoEnum(Name = @"UndefinedLeague", Value = 7)]
         UndefinedLeague = 7,
+
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlEnumAttribute("Diplomat")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Diplomat", Value = 8)]
+        Diplomat = 8,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("SpecialArmor")]
+        [global::ProtoBuf.ProtoEnum(Name = @"SpecialArmor", Value = 9)]
+        SpecialArmor = 9,
     }
 
     [global::System.Xml.Serialization.XmlTypeAttribute(TypeName = "MaintenanceNotificationType")]
@@ -200,6 +211,41 @@ namespace MelteLio.StrategyX.Common.Api
         [global::System.Xml.Serialization.XmlEnumAttribute("JointAttackParticipantMarch")]
         [global::ProtoBuf.ProtoEnum(Name = @"JointAttackParticipantMarch", Value = 7)]
         JointAttackParticipantMarch = 7,
+        
+        /// <summary>
+        /// March kinds the client's map draws and counts and that no other member means: resource
+        /// gathering, a move between the player's own places, and a reputation boost.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlEnumAttribute("CollectResource")]
+        [global::ProtoBuf.ProtoEnum(Name = @"CollectResource", Value = 8)]
+        CollectResource = 8,
+        
+        [global::System.Xml.Serialization.XmlEnumAttribute("ObjectMove")]
+        [global::ProtoBuf.ProtoEnum(Name = @"ObjectMove", Value = 9)]
+        ObjectMove = 9,
+        
+        [global::System.Xml.Serialization.XmlEnumAttribute("ObjectReputationBoost")]
+        [global::ProtoBuf.ProtoEnum(Name = @"ObjectReputationBoost", Value = 10)]
+        ObjectReputationBoost = 10,
+
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlEnumAttribute("Camp")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Camp", Value = 11)]
+        Camp = 11,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("GenerationReinforcement")]
+        [global::ProtoBuf.ProtoEnum(Name = @"GenerationReinforcement", Value = 12)]
+        GenerationReinforcement = 12,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("Mining")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Mining", Value = 13)]
+        Mining = 13,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("Recall")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Recall", Value = 14)]
+        Recall = 14,
     }
 
     [global::System.Xml.Serialization.XmlTypeAttribute(TypeName = "MarchState")]
@@ -266,6 +312,41 @@ namespace MelteLio.StrategyX.Common.Api
         [global::System.Xml.Serialization.XmlEnumAttribute("SiegingSatelliteCity")]
         [global::ProtoBuf.ProtoEnum(Name = @"SiegingSatelliteCity", Value = 15)]
         SiegingSatelliteCity = 15,
+
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlEnumAttribute("DeliverGoods")]
+        [global::ProtoBuf.ProtoEnum(Name = @"DeliverGoods", Value = 16)]
+        DeliverGoods = 16,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("GoingForwardReversed")]
+        [global::ProtoBuf.ProtoEnum(Name = @"GoingForwardReversed", Value = 17)]
+        GoingForwardReversed = 17,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("InProcess")]
+        [global::ProtoBuf.ProtoEnum(Name = @"InProcess", Value = 18)]
+        InProcess = 18,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("Passing")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Passing", Value = 19)]
+        Passing = 19,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("Preparing")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Preparing", Value = 20)]
+        Preparing = 20,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("ReturningToLeave")]
+        [global::ProtoBuf.ProtoEnum(Name = @"ReturningToLeave", Value = 21)]
+        ReturningToLeave = 21,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("ReturningWithMonsterResource")]
+        [global::ProtoBuf.ProtoEnum(Name = @"ReturningWithMonsterResource", Value = 22)]
+        ReturningWithMonsterResource = 22,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("Start")]
+        [global::ProtoBuf.ProtoEnum(Name = @"Start", Value = 23)]
+        Start = 23,
     }
 
     [global::System.Xml.Serialization.XmlTypeAttribute(TypeName = "MarchTargetKind")]

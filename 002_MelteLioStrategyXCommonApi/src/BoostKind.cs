@@ -404,6 +404,159 @@ namespace MelteLio.StrategyX.Common.Api
     SetTierUnlock = 221,
     [ProtoBuf.ProtoEnum(Name = @"LandmarkMaxAmount", Value = 222)]
     [System.Xml.Serialization.XmlEnum(@"LandmarkMaxAmount")]
-    LandmarkMaxAmount = 222
+    LandmarkMaxAmount = 222,
+    /// <summary>
+    /// Named by the client (004), which handles them apart; no member above means the same.
+    /// </summary>
+    [ProtoBuf.ProtoEnum(Name = @"AllianceHallNews", Value = 226)]
+    [System.Xml.Serialization.XmlEnum(@"AllianceHallNews")]
+    AllianceHallNews = 226,
+    [ProtoBuf.ProtoEnum(Name = @"AtkSuccess", Value = 227)]
+    [System.Xml.Serialization.XmlEnum(@"AtkSuccess")]
+    AtkSuccess = 227,
+    [ProtoBuf.ProtoEnum(Name = @"ChargeRate", Value = 228)]
+    [System.Xml.Serialization.XmlEnum(@"ChargeRate")]
+    ChargeRate = 228,
+    [ProtoBuf.ProtoEnum(Name = @"CollectResource", Value = 229)]
+    [System.Xml.Serialization.XmlEnum(@"CollectResource")]
+    CollectResource = 229,
+    [ProtoBuf.ProtoEnum(Name = @"CollectResource100", Value = 230)]
+    [System.Xml.Serialization.XmlEnum(@"CollectResource100")]
+    CollectResource100 = 230,
+    [ProtoBuf.ProtoEnum(Name = @"CollectResource16H100", Value = 231)]
+    [System.Xml.Serialization.XmlEnum(@"CollectResource16H100")]
+    CollectResource16H100 = 231,
+    [ProtoBuf.ProtoEnum(Name = @"CollectResource24H100", Value = 232)]
+    [System.Xml.Serialization.XmlEnum(@"CollectResource24H100")]
+    CollectResource24H100 = 232,
+    [ProtoBuf.ProtoEnum(Name = @"CollectResource8H100", Value = 233)]
+    [System.Xml.Serialization.XmlEnum(@"CollectResource8H100")]
+    CollectResource8H100 = 233,
+    [ProtoBuf.ProtoEnum(Name = @"DamageAdd", Value = 234)]
+    [System.Xml.Serialization.XmlEnum(@"DamageAdd")]
+    DamageAdd = 234,
+    [ProtoBuf.ProtoEnum(Name = @"DamageSoloPercent", Value = 235)]
+    [System.Xml.Serialization.XmlEnum(@"DamageSoloPercent")]
+    DamageSoloPercent = 235,
+    [ProtoBuf.ProtoEnum(Name = @"DefSuccess", Value = 236)]
+    [System.Xml.Serialization.XmlEnum(@"DefSuccess")]
+    DefSuccess = 236,
+    [ProtoBuf.ProtoEnum(Name = @"ExpeditionSendReinforcement", Value = 237)]
+    [System.Xml.Serialization.XmlEnum(@"ExpeditionSendReinforcement")]
+    ExpeditionSendReinforcement = 237,
+    [ProtoBuf.ProtoEnum(Name = @"ExpeditionSendReinforcementReceive", Value = 238)]
+    [System.Xml.Serialization.XmlEnum(@"ExpeditionSendReinforcementReceive")]
+    ExpeditionSendReinforcementReceive = 238,
+    [ProtoBuf.ProtoEnum(Name = @"ExpeditionSendReinforcementSent", Value = 239)]
+    [System.Xml.Serialization.XmlEnum(@"ExpeditionSendReinforcementSent")]
+    ExpeditionSendReinforcementSent = 239,
+    [ProtoBuf.ProtoEnum(Name = @"FactionAccuracy", Value = 240)]
+    [System.Xml.Serialization.XmlEnum(@"FactionAccuracy")]
+    FactionAccuracy = 240,
+    [ProtoBuf.ProtoEnum(Name = @"FactionCritChance", Value = 241)]
+    [System.Xml.Serialization.XmlEnum(@"FactionCritChance")]
+    FactionCritChance = 241,
+    [ProtoBuf.ProtoEnum(Name = @"FactionEvasion", Value = 242)]
+    [System.Xml.Serialization.XmlEnum(@"FactionEvasion")]
+    FactionEvasion = 242,
+    [ProtoBuf.ProtoEnum(Name = @"FactionFatalDamage", Value = 243)]
+    [System.Xml.Serialization.XmlEnum(@"FactionFatalDamage")]
+    FactionFatalDamage = 243,
+    [ProtoBuf.ProtoEnum(Name = @"FactionHealth", Value = 244)]
+    [System.Xml.Serialization.XmlEnum(@"FactionHealth")]
+    FactionHealth = 244,
+    [ProtoBuf.ProtoEnum(Name = @"FactionMagicDamage", Value = 245)]
+    [System.Xml.Serialization.XmlEnum(@"FactionMagicDamage")]
+    FactionMagicDamage = 245,
+    [ProtoBuf.ProtoEnum(Name = @"FactionMagicDefense", Value = 246)]
+    [System.Xml.Serialization.XmlEnum(@"FactionMagicDefense")]
+    FactionMagicDefense = 246,
+    [ProtoBuf.ProtoEnum(Name = @"FactionPhysicalDamage", Value = 247)]
+    [System.Xml.Serialization.XmlEnum(@"FactionPhysicalDamage")]
+    FactionPhysicalDamage = 247,
+    [ProtoBuf.ProtoEnum(Name = @"FactionPhysicalDefense", Value = 248)]
+    [System.Xml.Serialization.XmlEnum(@"FactionPhysicalDefense")]
+    FactionPhysicalDefense = 248,
+    [ProtoBuf.ProtoEnum(Name = @"FarmProductionAdd", Value = 249)]
+    [System.Xml.Serialization.XmlEnum(@"FarmProductionAdd")]
+    FarmProductionAdd = 249,
+    [ProtoBuf.ProtoEnum(Name = @"GoalInfluence", Value = 250)]
+    [System.Xml.Serialization.XmlEnum(@"GoalInfluence")]
+    GoalInfluence = 250,
+    [ProtoBuf.ProtoEnum(Name = @"GoalInvaderMonster", Value = 251)]
+    [System.Xml.Serialization.XmlEnum(@"GoalInvaderMonster")]
+    GoalInvaderMonster = 251,
+    [ProtoBuf.ProtoEnum(Name = @"GoalMonster", Value = 252)]
+    [System.Xml.Serialization.XmlEnum(@"GoalMonster")]
+    GoalMonster = 252,
+    [ProtoBuf.ProtoEnum(Name = @"GoalPower", Value = 253)]
+    [System.Xml.Serialization.XmlEnum(@"GoalPower")]
+    GoalPower = 253,
+    [ProtoBuf.ProtoEnum(Name = @"GoalResourceProduction", Value = 254)]
+    [System.Xml.Serialization.XmlEnum(@"GoalResourceProduction")]
+    GoalResourceProduction = 254,
+    [ProtoBuf.ProtoEnum(Name = @"HeroMarchCapacity", Value = 255)]
+    [System.Xml.Serialization.XmlEnum(@"HeroMarchCapacity")]
+    HeroMarchCapacity = 255,
+    [ProtoBuf.ProtoEnum(Name = @"HpAdd", Value = 256)]
+    [System.Xml.Serialization.XmlEnum(@"HpAdd")]
+    HpAdd = 256,
+    [ProtoBuf.ProtoEnum(Name = @"HuntingWithoutWarningWindow", Value = 257)]
+    [System.Xml.Serialization.XmlEnum(@"HuntingWithoutWarningWindow")]
+    HuntingWithoutWarningWindow = 257,
+    [ProtoBuf.ProtoEnum(Name = @"IncreaseBoostTimeCap", Value = 258)]
+    [System.Xml.Serialization.XmlEnum(@"IncreaseBoostTimeCap")]
+    IncreaseBoostTimeCap = 258,
+    [ProtoBuf.ProtoEnum(Name = @"LumberMillProductionAdd", Value = 259)]
+    [System.Xml.Serialization.XmlEnum(@"LumberMillProductionAdd")]
+    LumberMillProductionAdd = 259,
+    [ProtoBuf.ProtoEnum(Name = @"MoveDoubleTime", Value = 260)]
+    [System.Xml.Serialization.XmlEnum(@"MoveDoubleTime")]
+    MoveDoubleTime = 260,
+    [ProtoBuf.ProtoEnum(Name = @"MoveSpeed", Value = 261)]
+    [System.Xml.Serialization.XmlEnum(@"MoveSpeed")]
+    MoveSpeed = 261,
+    [ProtoBuf.ProtoEnum(Name = @"NodeWorkersForBuilds", Value = 262)]
+    [System.Xml.Serialization.XmlEnum(@"NodeWorkersForBuilds")]
+    NodeWorkersForBuilds = 262,
+    [ProtoBuf.ProtoEnum(Name = @"NurseryCanBeDisabled", Value = 263)]
+    [System.Xml.Serialization.XmlEnum(@"NurseryCanBeDisabled")]
+    NurseryCanBeDisabled = 263,
+    [ProtoBuf.ProtoEnum(Name = @"RaidedResourcesPercent", Value = 264)]
+    [System.Xml.Serialization.XmlEnum(@"RaidedResourcesPercent")]
+    RaidedResourcesPercent = 264,
+    [ProtoBuf.ProtoEnum(Name = @"ResearchDistanceAdd", Value = 265)]
+    [System.Xml.Serialization.XmlEnum(@"ResearchDistanceAdd")]
+    ResearchDistanceAdd = 265,
+    [ProtoBuf.ProtoEnum(Name = @"ResearchMarchTimePercent", Value = 266)]
+    [System.Xml.Serialization.XmlEnum(@"ResearchMarchTimePercent")]
+    ResearchMarchTimePercent = 266,
+    [ProtoBuf.ProtoEnum(Name = @"ResearchRangeAdd", Value = 267)]
+    [System.Xml.Serialization.XmlEnum(@"ResearchRangeAdd")]
+    ResearchRangeAdd = 267,
+    [ProtoBuf.ProtoEnum(Name = @"SpdAdd", Value = 268)]
+    [System.Xml.Serialization.XmlEnum(@"SpdAdd")]
+    SpdAdd = 268,
+    [ProtoBuf.ProtoEnum(Name = @"SpendEnergy", Value = 269)]
+    [System.Xml.Serialization.XmlEnum(@"SpendEnergy")]
+    SpendEnergy = 269,
+    [ProtoBuf.ProtoEnum(Name = @"StoneMineProductionAdd", Value = 270)]
+    [System.Xml.Serialization.XmlEnum(@"StoneMineProductionAdd")]
+    StoneMineProductionAdd = 270,
+    [ProtoBuf.ProtoEnum(Name = @"TradeConvoyMaxSentAllowed", Value = 271)]
+    [System.Xml.Serialization.XmlEnum(@"TradeConvoyMaxSentAllowed")]
+    TradeConvoyMaxSentAllowed = 271,
+    [ProtoBuf.ProtoEnum(Name = @"TrainingSpeedTimerValue_CraftStart", Value = 272)]
+    [System.Xml.Serialization.XmlEnum(@"TrainingSpeedTimerValue_CraftStart")]
+    TrainingSpeedTimerValue_CraftStart = 272,
+    [ProtoBuf.ProtoEnum(Name = @"TrainingUnit", Value = 273)]
+    [System.Xml.Serialization.XmlEnum(@"TrainingUnit")]
+    TrainingUnit = 273,
+    [ProtoBuf.ProtoEnum(Name = @"TrainingUnitVipLevel", Value = 274)]
+    [System.Xml.Serialization.XmlEnum(@"TrainingUnitVipLevel")]
+    TrainingUnitVipLevel = 274,
+    [ProtoBuf.ProtoEnum(Name = @"VolumeAdd", Value = 275)]
+    [System.Xml.Serialization.XmlEnum(@"VolumeAdd")]
+    VolumeAdd = 275,
   }
 }

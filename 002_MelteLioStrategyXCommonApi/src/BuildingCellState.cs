@@ -28,6 +28,15 @@ namespace MelteLio.StrategyX.Common.Api
     /// </summary>
     [ProtoBuf.ProtoEnum(Name = @"NotAvailable", Value = 4)]
     [System.Xml.Serialization.XmlEnum(@"NotAvailable")]
-    NotAvailable = 4
+    NotAvailable = 4,
+    /// <summary>
+    /// Named by the client (004), which handles them apart; no member above means the same.
+    /// </summary>
+    [ProtoBuf.ProtoEnum(Name = @"Building", Value = 5)]
+    [System.Xml.Serialization.XmlEnum(@"Building")]
+    Building = 5,
+    [ProtoBuf.ProtoEnum(Name = @"VIP", Value = 6)]
+    [System.Xml.Serialization.XmlEnum(@"VIP")]
+    VIP = 6,
   }
 }

@@ -105,6 +105,37 @@ namespace MelteLio.StrategyX.Common.Api
         [ProtoEnum(Name = "WatchTower", Value = 20)]
         [XmlEnum("WatchTower")]
         WatchTower = 20,
+
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [ProtoEnum(Name = "Altar", Value = 21)]
+        [XmlEnum("Altar")]
+        Altar = 21,
+
+        [ProtoEnum(Name = "Builder", Value = 22)]
+        [XmlEnum("Builder")]
+        Builder = 22,
+
+        [ProtoEnum(Name = "Embassy", Value = 23)]
+        [XmlEnum("Embassy")]
+        Embassy = 23,
+
+        [ProtoEnum(Name = "Hiding", Value = 24)]
+        [XmlEnum("Hiding")]
+        Hiding = 24,
+
+        [ProtoEnum(Name = "Inn", Value = 25)]
+        [XmlEnum("Inn")]
+        Inn = 25,
+
+        [ProtoEnum(Name = "Temple", Value = 26)]
+        [XmlEnum("Temple")]
+        Temple = 26,
+
+        [ProtoEnum(Name = "Terminal", Value = 27)]
+        [XmlEnum("Terminal")]
+        Terminal = 27,
   }
   
 }

@@ -54,5 +54,16 @@ namespace MelteLio.StrategyX.Common.Api
         [ProtoEnum(Name = @"Reserved5", Value = 9)]
         [XmlEnum("Reserved5")]
         Reserved5 = 9,
+
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [ProtoEnum(Name = @"ShieldFree", Value = 10)]
+        [XmlEnum("ShieldFree")]
+        ShieldFree = 10,
+
+        [ProtoEnum(Name = @"SolarEclipse", Value = 11)]
+        [XmlEnum("SolarEclipse")]
+        SolarEclipse = 11,
     }
 }

@@ -115,7 +115,16 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         [ProtoEnum(Name=@"A_HelpNpcCitadel", Value=22)]
         [XmlEnum("A_HelpNpcCitadel")]
-        A_HelpNpcCitadel = 22
+        A_HelpNpcCitadel = 22,
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [ProtoEnum(Name=@"ShakeBuildingForResource", Value=23)]
+        [XmlEnum("ShakeBuildingForResource")]
+        ShakeBuildingForResource = 23,
+        [ProtoEnum(Name=@"ActClaimLoot", Value=24)]
+        [XmlEnum("ActClaimLoot")]
+        ActClaimLoot = 24,
 
     }
 }

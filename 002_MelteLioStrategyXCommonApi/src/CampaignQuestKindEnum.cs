@@ -180,7 +180,16 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         [ProtoEnum(Name=@"Q_DestroyNpcOrcsVillage", Value=36)]
         [XmlEnum("Q_DestroyNpcOrcsVillage")]
-        Q_DestroyNpcOrcsVillage = 36
+        Q_DestroyNpcOrcsVillage = 36,
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [ProtoEnum(Name=@"QuickBuildingConstruction", Value=37)]
+        [XmlEnum("QuickBuildingConstruction")]
+        QuickBuildingConstruction = 37,
+        [ProtoEnum(Name=@"ConvertAndSaveGold", Value=38)]
+        [XmlEnum("ConvertAndSaveGold")]
+        ConvertAndSaveGold = 38,
 
     }
 }

@@ -41,5 +41,32 @@ namespace MelteLio.StrategyX.Common.Api
     [ProtoEnum(Name = "UnknownType", Value = 7)]
     [XmlEnum("UnknownType")]
     UnknownType = 7,
+    /// <summary>
+    /// Named by the client (004), which handles them apart; no member above means the same.
+    /// </summary>
+    [ProtoEnum(Name = "Hero", Value = 8)]
+    [XmlEnum("Hero")]
+    Hero = 8,
+    [ProtoEnum(Name = "Learner", Value = 9)]
+    [XmlEnum("Learner")]
+    Learner = 9,
+    [ProtoEnum(Name = "Peasant", Value = 10)]
+    [XmlEnum("Peasant")]
+    Peasant = 10,
+    [ProtoEnum(Name = "Thief", Value = 11)]
+    [XmlEnum("Thief")]
+    Thief = 11,
+    [ProtoEnum(Name = "Transport", Value = 12)]
+    [XmlEnum("Transport")]
+    Transport = 12,
+    [ProtoEnum(Name = "Trap", Value = 13)]
+    [XmlEnum("Trap")]
+    Trap = 13,
+    [ProtoEnum(Name = "FooTraps", Value = 14)]
+    [XmlEnum("FooTraps")]
+    FooTraps = 14,
+    [ProtoEnum(Name = "Worker", Value = 15)]
+    [XmlEnum("Worker")]
+    Worker = 15,
   }
 }

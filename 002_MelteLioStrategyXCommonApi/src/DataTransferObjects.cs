@@ -19,7 +19,16 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum(Name=@"AllianceQuest", Value=2), System.Xml.Serialization.XmlEnum(Name="AllianceQuest")]
 		AllianceQuest = 2,
 		[ProtoEnum(Name=@"PremiumQuest", Value=3), System.Xml.Serialization.XmlEnum(Name="PremiumQuest")]
-		PremiumQuest = 3
+		PremiumQuest = 3,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum(Name=@"Build", Value=4), System.Xml.Serialization.XmlEnum(Name="Build")]
+		Build = 4,
+		[ProtoEnum(Name=@"Fight", Value=5), System.Xml.Serialization.XmlEnum(Name="Fight")]
+		Fight = 5,
+		[ProtoEnum(Name=@"FightHunting", Value=6), System.Xml.Serialization.XmlEnum(Name="FightHunting")]
+		FightHunting = 6,
 	}
 	
 	[ProtoContract(Name=@"DailyQuestState"), System.Xml.Serialization.XmlType(TypeName="DailyQuestState")]
@@ -78,7 +87,14 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum(Name=@"Discarded", Value=4), System.Xml.Serialization.XmlEnum(Name="Discarded")]
 		Discarded = 4,
 		[ProtoEnum(Name=@"GemsStateChanged", Value=5), System.Xml.Serialization.XmlEnum(Name="GemsStateChanged")]
-		GemsStateChanged = 5
+		GemsStateChanged = 5,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum(Name=@"SizeUpdate", Value=6), System.Xml.Serialization.XmlEnum(Name="SizeUpdate")]
+		SizeUpdate = 6,
+		[ProtoEnum(Name=@"Repair", Value=7), System.Xml.Serialization.XmlEnum(Name="Repair")]
+		Repair = 7,
 	}
 	
 	[ProtoContract(Name=@"EquipmentSlot"), System.Xml.Serialization.XmlType(TypeName="EquipmentSlot")]
@@ -102,7 +118,14 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum(Name=@"HeadSlot", Value=16), System.Xml.Serialization.XmlEnum(Name="HeadSlot")]
 		HeadSlot = 16,
 		[ProtoEnum(Name=@"ChestSlot", Value=32), System.Xml.Serialization.XmlEnum(Name="ChestSlot")]
-		ChestSlot = 32
+		ChestSlot = 32,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum(Name=@"UnknownEquipmentSlot", Value=0), System.Xml.Serialization.XmlEnum(Name="UnknownEquipmentSlot")]
+		UnknownEquipmentSlot = 0,
+		[ProtoEnum(Name=@"Weapon", Value=33), System.Xml.Serialization.XmlEnum(Name="Weapon")]
+		Weapon = 33,
 	}
 	
 }

@@ -659,5 +659,14 @@ namespace MelteLio.StrategyX.Common.Api
         [XmlEnum("CannotBuyItemsFromAllianceShop")]
         [ProtoEnum(Name="CannotBuyItemsFromAllianceShop", Value=143)]
         CannotBuyItemsFromAllianceShop = 143,
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [XmlEnum("ResourceNotEnough")]
+        [ProtoEnum(Name="ResourceNotEnough", Value=144)]
+        ResourceNotEnough = 144,
+        [XmlEnum("SocialLoginFailed")]
+        [ProtoEnum(Name="SocialLoginFailed", Value=145)]
+        SocialLoginFailed = 145,
     }
 }

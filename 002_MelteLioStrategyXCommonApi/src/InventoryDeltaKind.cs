@@ -76,5 +76,26 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "GachaChestApplied", Value = 25 )]
 		[XmlEnum( "GachaChestApplied" )]
 		GachaChestApplied = 25,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum( Name = "DQReward", Value = 26 )]
+		[XmlEnum( "DQReward" )]
+		DQReward = 26,
+		[ProtoEnum( Name = "DailyLootChestCollect", Value = 27 )]
+		[XmlEnum( "DailyLootChestCollect" )]
+		DailyLootChestCollect = 27,
+		[ProtoEnum( Name = "DailyLootChestOpen", Value = 28 )]
+		[XmlEnum( "DailyLootChestOpen" )]
+		DailyLootChestOpen = 28,
+		[ProtoEnum( Name = "IpPurchased", Value = 29 )]
+		[XmlEnum( "IpPurchased" )]
+		IpPurchased = 29,
+		[ProtoEnum( Name = "IrkPurchased", Value = 30 )]
+		[XmlEnum( "IrkPurchased" )]
+		IrkPurchased = 30,
+		[ProtoEnum( Name = "NumQuestLootChestOpen", Value = 31 )]
+		[XmlEnum( "NumQuestLootChestOpen" )]
+		NumQuestLootChestOpen = 31,
 	}
 }

@@ -30,5 +30,11 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "In8Hour", Value = 5 )]
 		[XmlEnum( "In8Hour" )]
 		In8Hour = 5,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum( Name = "Immediately", Value = 0 )]
+		[XmlEnum( "Immediately" )]
+		Immediately = 0,
 	}
 }

@@ -29,5 +29,14 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "Blue", Value = 5 )]
 		[XmlEnum( "Blue" )]
 		Blue = 5,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum( Name = "Mark", Value = 6 )]
+		[XmlEnum( "Mark" )]
+		Mark = 6,
+		[ProtoEnum( Name = "Other", Value = 7 )]
+		[XmlEnum( "Other" )]
+		Other = 7,
 	}
 }

@@ -34,5 +34,11 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "FightForAllianceHall", Value = 7 )]
 		[XmlEnum( "FightForAllianceHall" )]
 		FightForAllianceHall = 7,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum( Name = "Tournament", Value = 8 )]
+		[XmlEnum( "Tournament" )]
+		Tournament = 8,
 	}
 }

@@ -16,5 +16,11 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "UserParticipantKind", Value = 2 )]
 		[XmlEnum( "UserParticipantKind" )]
 		UserParticipantKind = 2,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum( Name = "Kingdom", Value = 3 )]
+		[XmlEnum( "Kingdom" )]
+		Kingdom = 3,
 	}
 }

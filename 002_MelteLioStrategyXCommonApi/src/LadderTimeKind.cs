@@ -19,5 +19,14 @@ namespace MelteLio.StrategyX.Common.Api
 		[ProtoEnum( Name = "UpcomingLadder", Value = 3 )]
 		[XmlEnum( "UpcomingLadder" )]
 		UpcomingLadder = 3,
+		/// <summary>
+		/// Named by the client (004), which handles them apart; no member above means the same.
+		/// </summary>
+		[ProtoEnum( Name = "Daily", Value = 4 )]
+		[XmlEnum( "Daily" )]
+		Daily = 4,
+		[ProtoEnum( Name = "Event", Value = 5 )]
+		[XmlEnum( "Event" )]
+		Event = 5,
 	}
 }

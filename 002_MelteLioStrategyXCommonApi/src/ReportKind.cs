@@ -75,6 +75,15 @@ namespace MelteLio.StrategyX.Common.Api
     /// <summary>
     /// Highest value in the enum; a 32-bit field easily holds it, though it is encoded as a varint.
     /// </summary>
-    [XmlEnum("ChiefReportMembershipChanged")] [ProtoEnum(Name = @"ChiefReportMembershipChanged", Value = 2001)] ChiefReportMembershipChanged = 2001
+    [XmlEnum("ChiefReportMembershipChanged")] [ProtoEnum(Name = @"ChiefReportMembershipChanged", Value = 2001)] ChiefReportMembershipChanged = 2001,
+    /// <summary>
+    /// Named by the client (004), which handles them apart; no member above means the same.
+    /// </summary>
+    [XmlEnum("ArmyReturningFromAttack")] [ProtoEnum(Name = @"ArmyReturningFromAttack", Value = 2002)] ArmyReturningFromAttack = 2002,
+    [XmlEnum("ArmyReturningFromScouting")] [ProtoEnum(Name = @"ArmyReturningFromScouting", Value = 2003)] ArmyReturningFromScouting = 2003,
+    [XmlEnum("InvasionFailure")] [ProtoEnum(Name = @"InvasionFailure", Value = 2004)] InvasionFailure = 2004,
+    [XmlEnum("JudgementReport")] [ProtoEnum(Name = @"JudgementReport", Value = 2005)] JudgementReport = 2005,
+    [XmlEnum("PVEBattle2013")] [ProtoEnum(Name = @"PVEBattle2013", Value = 2006)] PVEBattle2013 = 2006,
+    [XmlEnum("ResourcesReturning")] [ProtoEnum(Name = @"ResourcesReturning", Value = 2007)] ResourcesReturning = 2007,
   }
 }

@@ -15,6 +15,10 @@ namespace MelteLio.StrategyX.Common.Api
     [XmlEnum("Military")] [ProtoEnum(Name = @"Military", Value = 2)] Military = 2,
     [XmlEnum("Research")] [ProtoEnum(Name = @"Research", Value = 3)] Research = 3,
     [XmlEnum("Invaders")] [ProtoEnum(Name = @"Invaders", Value = 4)] Invaders = 4,
-    [XmlEnum("Beast")] [ProtoEnum(Name = @"Beast", Value = 5)] Beast = 5
+    [XmlEnum("Beast")] [ProtoEnum(Name = @"Beast", Value = 5)] Beast = 5,
+    /// <summary>
+    /// Named by the client (004), which handles them apart; no member above means the same.
+    /// </summary>
+    [XmlEnum("Diplomacy")] [ProtoEnum(Name = @"Diplomacy", Value = 6)] Diplomacy = 6,
   }
 }

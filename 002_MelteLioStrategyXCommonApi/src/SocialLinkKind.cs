@@ -12,6 +12,10 @@ namespace MelteLio.StrategyX.Common.Api
         MyWorld = 4,
         GameCenter = 5,
         GooglePlayService = 6,
-        Vk = 7
+        Vk = 7,
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        SocialLinkKindMailWebGl = 8,
     }
 }

@@ -135,5 +135,14 @@ namespace MelteLio.StrategyX.Common.Api {
         [ProtoEnum(Name=@"TaskKillUnitInHallT5", Value=60)]
         [XmlEnum(@"TaskKillUnitInHallT5")]
         TaskKillUnitInHallT5 = 60,
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [ProtoEnum(Name=@"ChampionshipPoint", Value=61)]
+        [XmlEnum(@"ChampionshipPoint")]
+        ChampionshipPoint = 61,
+        [ProtoEnum(Name=@"LongevityPoint", Value=62)]
+        [XmlEnum(@"LongevityPoint")]
+        LongevityPoint = 62,
     }
 }

@@ -75,5 +75,53 @@ namespace MelteLio.StrategyX.Common.Api {
         [ProtoEnum(Name=@"MarchingInJointAttackTimer", Value=17)]
         [XmlEnum(@"MarchingInJointAttackTimer")]
         MarchingInJointAttackTimer = 17,
+        /// <summary>
+        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// </summary>
+        [ProtoEnum(Name=@"Building", Value=18)]
+        [XmlEnum(@"Building")]
+        Building = 18,
+        [ProtoEnum(Name=@"CityGwBuilding", Value=19)]
+        [XmlEnum(@"CityGwBuilding")]
+        CityGwBuilding = 19,
+        [ProtoEnum(Name=@"CraftQueue", Value=20)]
+        [XmlEnum(@"CraftQueue")]
+        CraftQueue = 20,
+        [ProtoEnum(Name=@"EventTimer", Value=21)]
+        [XmlEnum(@"EventTimer")]
+        EventTimer = 21,
+        [ProtoEnum(Name=@"FactionEntryCooldown", Value=22)]
+        [XmlEnum(@"FactionEntryCooldown")]
+        FactionEntryCooldown = 22,
+        [ProtoEnum(Name=@"HealHero", Value=23)]
+        [XmlEnum(@"HealHero")]
+        HealHero = 23,
+        [ProtoEnum(Name=@"InfinityResearch", Value=24)]
+        [XmlEnum(@"InfinityResearch")]
+        InfinityResearch = 24,
+        [ProtoEnum(Name=@"LandmarkUpgrade", Value=25)]
+        [XmlEnum(@"LandmarkUpgrade")]
+        LandmarkUpgrade = 25,
+        [ProtoEnum(Name=@"MineGwBuilding", Value=26)]
+        [XmlEnum(@"MineGwBuilding")]
+        MineGwBuilding = 26,
+        [ProtoEnum(Name=@"OnslaughtCooldown", Value=27)]
+        [XmlEnum(@"OnslaughtCooldown")]
+        OnslaughtCooldown = 27,
+        [ProtoEnum(Name=@"PeaceShield", Value=28)]
+        [XmlEnum(@"PeaceShield")]
+        PeaceShield = 28,
+        [ProtoEnum(Name=@"Recharge", Value=29)]
+        [XmlEnum(@"Recharge")]
+        Recharge = 29,
+        [ProtoEnum(Name=@"Research", Value=30)]
+        [XmlEnum(@"Research")]
+        Research = 30,
+        [ProtoEnum(Name=@"SystemTimers", Value=31)]
+        [XmlEnum(@"SystemTimers")]
+        SystemTimers = 31,
+        [ProtoEnum(Name=@"TutorialTimer", Value=32)]
+        [XmlEnum(@"TutorialTimer")]
+        TutorialTimer = 32,
     }
 }

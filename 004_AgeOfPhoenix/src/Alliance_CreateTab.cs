@@ -6,6 +6,7 @@ using Binding;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.System.Audio;
 
 /// <summary>
 /// Tab for founding an alliance; name, tag, description, banner and language are collected here and

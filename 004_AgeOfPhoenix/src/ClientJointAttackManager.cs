@@ -44,7 +44,7 @@ public class ClientJointAttackManager
 	{
 		// For these ranks the count is cleared locally; for any other rank it is fetched from the
 		// server before notifying.
-		if (status.NewRank == AllianceMemberRank.Lead || status.NewRank == AllianceMemberRank.Member)
+		if (status.NewRank == AllianceMemberRank.Chief || status.NewRank == AllianceMemberRank.Rookie)
 		{
 			_jointAttackCount = 0;
 			EmptyNotifyOnAllianceMemberRankChanged();

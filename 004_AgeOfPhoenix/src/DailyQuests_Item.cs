@@ -6,6 +6,7 @@ using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
+using AgeOfPhoenix.Client.System.Audio;
 
 public class DailyQuests_Item : APropertyBindableBehaviour
 {

@@ -234,12 +234,12 @@ public class DailyQuests_Tab : AnItemsTab
     private ItemKind GetBoostCard()
     {
         if (_questsKind == DailyQuestKind.AllianceQuest)
-            return ItemKind.DailyQuestRefreshBoost_T3_Alliance;
+            return ItemKind.CardRefreshClanQuest;
 
         if (_questsKind == DailyQuestKind.PremiumQuest)
-            return ItemKind.DailyQuestRefreshBoost_T3_VIP;
+            return ItemKind.CardRefreshVipQuest;
 
-        return ItemKind.DailyQuestRefreshBoost_T3_Commander;
+        return ItemKind.CardRefreshDailyQuest;
     }
 
     public void OpenVipStatus()

@@ -40,7 +40,7 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
 
     [Bindable] private bool ShowTimer
     {
-        get { return _ladder.LadderInfo.TimeKind != TimeKindType.N; }
+        get { return _ladder.LadderInfo.TimeKind != (int)LadderTimeKind.UpcomingLadder; }
     }
 
     [Bindable] private string TimerText
@@ -200,12 +200,12 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
         }
 
         // For kind N the timer counts down to the start time; for kind S to the end time.
-        if (_ladder.LadderInfo.TimeKind == TimeKindType.N)
+        if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.UpcomingLadder)
         {
             var ts = new TimeSpan(_ladder.LadderInfo.UTCStartTicks);
             return ts.Subtract(new TimeSpan(DateTime.UtcNow.Ticks)).ToTimerStr();
         }
-        if (_ladder.LadderInfo.TimeKind == TimeKindType.S)
+        if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.ActiveLadder)
         {
             var ts = new TimeSpan(_ladder.LadderInfo.UTCEndTicks);
             return ts.Subtract(new TimeSpan(DateTime.UtcNow.Ticks)).ToTimerStr();
@@ -220,7 +220,7 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
     protected void LoadNextPage()
     {
         // For kind N no participants are requested; only the loader entry is cleared.
-        if (_ladder.LadderInfo.TimeKind == TimeKindType.N)
+        if (_ladder.LadderInfo.TimeKind == (int)LadderTimeKind.UpcomingLadder)
         {
             AddLoaderIfNeeded(false);
             return;

@@ -61,7 +61,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
                 return I2.Loc.ScriptLocalization.Get("BoostEventDescShort");
             case CalendarEventKind.Monsters:
                 return I2.Loc.ScriptLocalization.Get("MonsterEventDescShort");
-            case CalendarEventKind.TeleportEvent:
+            case CalendarEventKind.AllianceHallCycle:
                 // The localization key is built from the alliance hall state, so each state needs
                 // its own "AH…Event_Name" and "AH…Event_Desc" entries.
                 return I2.Loc.ScriptLocalization.Get($"AH{_calendarEvent.CurrentAllianceHallState}Event_Name");
@@ -78,7 +78,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
                 return _calendarEvent.KingdomEventDerscriptor.Boost.GetLocalizedName();
             case CalendarEventKind.Monsters:
                 return I2.Loc.ScriptLocalization.Get("MonsterEventDesc");
-            case CalendarEventKind.TeleportEvent:
+            case CalendarEventKind.AllianceHallCycle:
                 return I2.Loc.ScriptLocalization.Get($"AH{_calendarEvent.CurrentAllianceHallState}Event_Desc");
             default:
                 return string.Empty;
@@ -93,7 +93,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
                 return IconPreloader.LoadEventIcon(_calendarEvent.KingdomEventDerscriptor.Boost.Kind);
             case CalendarEventKind.Monsters:
                 return IconPreloader.LoadEventMonsterIcon(Game.Data.GetMonsterKindStr(_calendarEvent.MonsterKindId));
-            case CalendarEventKind.TeleportEvent:
+            case CalendarEventKind.AllianceHallCycle:
                 // The sprite name follows the same per-state pattern as the localization keys.
                 return IconPreloader.LoadExternalSprite($"ah_{_calendarEvent.CurrentAllianceHallState}_event");
             default:

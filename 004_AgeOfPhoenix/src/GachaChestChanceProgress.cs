@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.System.Audio;
 
 /// <summary>
 /// Rarity odds bar: each rarity segment's width follows its probability, and an arrow sweeps across

@@ -108,7 +108,7 @@ public class GenericAllianceInfoWidget : APropertyBindableBehaviour
         {
             // Join is offered only when the player has no alliance and this alliance admits
             // freely. Request admission is covered by ShowSendButton.
-            return StateEx.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.Open;
+            return Game.State.AlliancesManager.UserAllianceInfo == null && _info.AdmissionType == AllianceAdmissionType.Open;
         }
     }
 
@@ -119,9 +119,9 @@ public class GenericAllianceInfoWidget : APropertyBindableBehaviour
         {
             // Also hides once an entry request to this alliance is recorded as sent, so the same
             // request is not offered twice.
-            return StateEx.AlliancesManager.UserAllianceInfo == null
+            return Game.State.AlliancesManager.UserAllianceInfo == null
                    && _info.AdmissionType == AllianceAdmissionType.Closed
-                   && !StateEx.AlliancesManager.IsSubmissionRequestSent(_info.AllianceId);
+                   && !Game.State.AlliancesManager.IsSubmissionRequestSent(_info.AllianceId);
         }
     }
 
@@ -252,14 +252,14 @@ public class GenericAllianceInfoWidget : APropertyBindableBehaviour
     /// </summary>
     private bool ShowAttentionPopup()
     {
-        if (StateEx.AlliancesManager.UserAllianceInfo == null)
+        if (Game.State.AlliancesManager.UserAllianceInfo == null)
         {
             return false;
         }
 
         UI.OpenPopup(PopupId.OkDialogPopUp, new Data
         {
-            Content = string.Format(ScriptLocalization.AlNowYouAreMember, StateEx.AlliancesManager.UserAllianceInfo.GetNameWithTag())
+            Content = string.Format(ScriptLocalization.AlNowYouAreMember, Game.State.AlliancesManager.UserAllianceInfo.GetNameWithTag())
         });
         return true;
     }

@@ -18,6 +18,14 @@ using ItemData = MelteLio.StrategyX.Common.Api.IncomingAttackData;
 /// </summary>
 public class IncomingAttackListTab : AnItemsTab
 {
+    /// <summary>
+    /// Where this tab stands in the IncomingAttacks window (UIPrefabsConfig), for GetTab.
+    /// </summary>
+    public enum IncomingAttackType
+    {
+        RecourceProtection,
+    }
+
     [SerializeField] private IncomingAttackItem _item;
 
     [Bindable]

@@ -32,6 +32,7 @@ using StrategyX.Client.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using MelteLio.StrategyX.Common.Api;
 
 public partial class Market_ResourcesHelpTab : AnItemsTab {
     /// <summary>

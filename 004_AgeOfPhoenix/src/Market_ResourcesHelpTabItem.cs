@@ -9,6 +9,7 @@ using GameLogic.Resources;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using MelteLio.StrategyX.Common.Api;
 
 /// <summary>
 /// One slider row for a single resource. Its maximum is the smaller of the amount owned and the

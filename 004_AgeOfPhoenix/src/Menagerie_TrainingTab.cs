@@ -6,6 +6,7 @@ using GameLogic.Units;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using MelteLio.StrategyX.Common.Api;
 
 /// <summary>
 /// Shows the first beast troop with a nonzero amount in the train queue and a timer for it.
@@ -52,7 +53,7 @@ public class Menagerie_TrainingTab : ATab
     /// </summary>
     public override void Open()
     {
-        var cellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
+        var cellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Menagerie);
         if (cellId == null)
         {
             return;
@@ -79,7 +80,7 @@ public class Menagerie_TrainingTab : ATab
             action == global::Assets.Scripts.Components.Timers.TimerManager.TimerAction.Finished)
         {
             var t = Timers.GetTimerInfo(timerId);
-            if (t != null && t.TimerKind == TimerKind.BeastsTraining)
+            if (t != null && t.TimerKind == TimerKind.BeastsTrainTimer)
             {
                 SetupTimer();
                 RebindAll();
@@ -100,7 +101,7 @@ public class Menagerie_TrainingTab : ATab
     {
         if (HasTrainings)
         {
-            _timer.Initialize(TimerKind.BeastsTraining);
+            _timer.Initialize(TimerKind.BeastsTrainTimer);
         }
     }
 }

@@ -8,6 +8,7 @@ using GameLogic.Traits;
 using GameLogic.Units;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using MelteLio.StrategyX.Common.Api;
 
 /// <summary>
 /// Lists the menagerie unit types, each with the total amount the user has.
@@ -34,7 +35,7 @@ public class Menagerie_TroopsTab : AnItemsTab
 
     public override void Open()
     {
-        var cellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Beastiary);
+        var cellId = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Menagerie);
         if (cellId == null)
         {
             return;

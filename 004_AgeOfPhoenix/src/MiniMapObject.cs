@@ -164,13 +164,13 @@ public class MiniMapObject : APropertyBindableBehaviour
             {
                 switch (Info.ahBoostKind)
                 {
-                    case BoostKind.Labor:
+                    case BoostKind.TrainSpeedPercent:
                         return "minimap_icon_ah_army";
-                    case BoostKind.Gathering:
+                    case BoostKind.MiningSpeedPercent:
                         return "minimap_icon_ah_resources";
-                    case BoostKind.GeneralPersonalExperience:
+                    case BoostKind.ResearchSpeedPercent:
                         return "minimap_icon_ah_research";
-                    case BoostKind.Construction:
+                    case BoostKind.BuildingSpeedPercent:
                         return "minimap_icon_ah_build";
                 }
                 return "minimap_icon_ah_army";

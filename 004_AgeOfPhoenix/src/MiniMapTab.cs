@@ -147,28 +147,28 @@ public class MiniMapTab : AnItemsTab
 
         // Each call is a separate async request whose results arrive in any order and append to
         // _objectsList as they come.
-        SpawnWatchTowerObject(KingdomCellObjectType.Monster, KingdomCellGeneratorType.Watchtower);
+        SpawnWatchTowerObject(KingdomCellObjectType.Monster, KingdomCellGeneratorType.EmptyGenerator);
 
-        SpawnWatchTowerObject(KingdomCellObjectType.PassiveRuins, KingdomCellGeneratorType.Watchtower);
-        SpawnWatchTowerObject(KingdomCellObjectType.SatelliteCity, KingdomCellGeneratorType.Watchtower);
+        SpawnWatchTowerObject(KingdomCellObjectType.PassiveRuins, KingdomCellGeneratorType.EmptyGenerator);
+        SpawnWatchTowerObject(KingdomCellObjectType.SatelliteCity, KingdomCellGeneratorType.EmptyGenerator);
 
         SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.FoodGenerator,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Brick,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.WoodGenerator,
             false);
         SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.StoneGenerator,
             false);
         SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.IronGenerator,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Crystal,
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.SilverGenerator,
             false);
-        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Coupon, 
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.GoldGenerator, 
             false);
 
         // The Resource type paired with the Watchtower generator and the lair flag set requests
         // monster lairs; the sorting filter tells these apart from plain resources by
         // isMonsterLair.
-        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.Watchtower, 
+        SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.EmptyGenerator, 
             true);
 
         if (Game.State.AlliancesManager.UserAllianceId != null)

@@ -26,7 +26,7 @@ public class NotEnoughMaterialsContent : PopupContent
 
     public void GoToWatchtower_Locations()
     {
-        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, (long)Watchtower_NavigatorTab.Tabs.Locations).Open();
+        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, (int)Watchtower_NavigatorTab.Tabs.Locations).Open();
     }
 
     public void GoToShopItems()
@@ -37,7 +37,7 @@ public class NotEnoughMaterialsContent : PopupContent
     public void GoToWatchtower_Monsters()
     {
         // Opens the same Locations tab as the locations route but passes the invader filter.
-        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, (long)Watchtower_NavigatorTab.Tabs.Locations).Open(ELocationType.Invader);
+        Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, (int)Watchtower_NavigatorTab.Tabs.Locations).Open(ELocationType.Invader);
     }
     
     public void GoToHeroHouse()

@@ -67,7 +67,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
         {
             // Popup is dismissed before the army window opens.
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
                     unitType => unitType.Kind != CombatUnitKind.Hero && unitType.Kind != CombatUnitKind.Learner, _userId, _targetData.HallId, selected);
             return;
         }
@@ -75,7 +75,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
        if(_targetData.isNpc)
         {
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).OpenNpcJointAttack(_targetData.Location, selected);
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).OpenNpcJointAttack(_targetData.Location, selected);
        }
        else
        {
@@ -91,7 +91,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
             }
 
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (long)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
                     unitType => unitType.Kind != CombatUnitKind.Hero && unitType.Kind != CombatUnitKind.Learner, _userId, _targetData.HallId, selected);
         });
        }

@@ -34,7 +34,7 @@ public class PersonalReportHeroInfo : MonoBehaviour
 
 	public void Init(ReportWrapper report)
 	{
-		if (report.ReportKind != ReportKind.MonsterReportKind)
+		if ((ReportKind)report.ReportKind != ReportKind.MonsterReportKind)
 		{
 			return;
 		}

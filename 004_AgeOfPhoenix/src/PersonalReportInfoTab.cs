@@ -833,7 +833,7 @@ public class PersonalReportInfoTab : ATab
         else
         {
             // Vector2.left and Vector2.right tell the short hero panel which side it sits on.
-            _heroInfoShort.InstantiatePrefab(panel.Container).Init(info1.HeroInfo, info1.HeroExperienceBefore, info1.GainedHeroExperience, Vector2.left);
+            _heroInfoShort.InstantiatePrefab(panel.Container).Init(info1.HeroInfo, info1.HeroExperienceBefore, (long)info1.GainedHeroExperience, Vector2.left);
         }
 
         if (info2 == null || info2.HeroInfo == null)
@@ -842,7 +842,7 @@ public class PersonalReportInfoTab : ATab
         }
         else
         {
-            _heroInfoShort.InstantiatePrefab(panel.Container).Init(info2.HeroInfo, info2.HeroExperienceBefore, info2.GainedHeroExperience, Vector2.right);
+            _heroInfoShort.InstantiatePrefab(panel.Container).Init(info2.HeroInfo, info2.HeroExperienceBefore, (long)info2.GainedHeroExperience, Vector2.right);
         }
     }
 
@@ -879,6 +879,6 @@ public class PersonalReportInfoTab : ATab
         Game.State.ReportsManager.DeleteReport(_report);
         
         // After deletion the screen goes back instead of moving to a neighbouring report.
-        Manager.Back();
+        UI.Manager.Back();
     }
 }

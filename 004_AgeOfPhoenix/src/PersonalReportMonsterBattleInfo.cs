@@ -15,7 +15,7 @@ public class PersonalReportMonsterBattleInfo : MonoBehaviour
 
 	public void Init(ReportWrapper report)
 	{
-		if (report.ReportKind != ReportKind.MonsterReportKind)
+		if ((ReportKind)report.ReportKind != ReportKind.MonsterReportKind)
 		{
 			return;
 		}

@@ -30,7 +30,7 @@ public class PersonalReportMonsterInfo : MonoBehaviour
 
 	public void Init(ReportWrapper report)
 	{
-		if (report.ReportKind != ReportKind.MonsterReportKind)
+		if ((ReportKind)report.ReportKind != ReportKind.MonsterReportKind)
 		{
 			return;
 		}

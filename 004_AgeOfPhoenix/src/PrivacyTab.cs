@@ -3,6 +3,7 @@ using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Common.Api;
 using JalmeRen.WebGL;
+using SocialId = JalmeRen.WebGL.SocialId;
 using I2.Loc;
 using UnityEngine;
 

@@ -1076,8 +1076,8 @@ public class PurchaseShopItemsTab : AnItemsTab
 				return ItemKind.Food;
 			case ResourceType.Stone:
 				return ItemKind.Stone;
-			case ResourceType.Cyrstal:
-				return ItemKind.Crystal;
+			case ResourceType.Silver:
+				return ItemKind.Silver;
 			case ResourceType.Wood:
 				return ItemKind.Wood;
 			default:

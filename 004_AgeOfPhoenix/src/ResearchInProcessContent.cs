@@ -19,7 +19,7 @@ public class ResearchInProcessContent : PopupContent
         CloseSelf();
         if (Game.State.ResearchLab.ActiveResearch != null)
         {
-            Game.UI.GetTab<GeneralInfoTab>(WindowId.GeneralInformation, (long) GeneralInfoTab.Tabs.ResearchDescription)
+            Game.UI.GetTab<GeneralInfoTab>(WindowId.GeneralInformation, (int) GeneralInfoTab.Tabs.ResearchDescription)
                 .Open(Game.State.ResearchLab.ActiveResearch.Research.ResearchId, -1);
         }
     }

@@ -76,7 +76,7 @@ public class ResearchTreeCard : APropertyBindableBehaviour, ITutorialValueObject
         // Other states leave the animation as it was.
         switch (info.State)
         {
-            case ResearchState.NotExists:
+            case ResearchState.ResearchNormal:
                 StopUpgradeAnimation();
                 break;
 

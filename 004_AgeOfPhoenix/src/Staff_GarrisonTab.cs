@@ -105,7 +105,7 @@ public class Staff_GarrisonTab : AnItemsTab
     {
         _garrisons =Game.State.MapManager.Context.UserMarches.GetList()
             .Where(info => info.MarchState == MarchState.MovingBackward ||
-                           info.MarchState == MarchState.AtTargetPosition ||
+                           info.MarchState == MarchState.Camping ||
                            info.MarchState == MarchState.Reinforcing).ToList();
 
         // Reset before RebindAll so the item callbacks can sum the counts again from zero.
@@ -130,7 +130,7 @@ public class Staff_GarrisonTab : AnItemsTab
             (uint)
             Game.State.MapManager.Context.UserMarches.GetList()
                 .Where(info => info.MarchState == MarchState.MovingBackward ||
-                               info.MarchState == MarchState.AtTargetPosition ||
+                               info.MarchState == MarchState.Camping ||
                                info.MarchState == MarchState.Reinforcing).Count();
     }
 

@@ -13,6 +13,7 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core.Timers;
 using I2.Loc;
 using Utils;
+using MelteLio.StrategyX.Common.Api;
 
     /// <summary>
     /// Side panel that shows one widget per running countdown and lets the list fold away through a

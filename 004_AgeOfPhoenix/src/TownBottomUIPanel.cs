@@ -97,7 +97,7 @@ using Lifetimes = MelteLio.GarvoBex.Client.Api.Lifetimes;
 
         public void OnIncomingAttacksClick()
 	    {
-	        Game.UI.GetTab<IncomingAttackListTab>(WindowId.IncomingAttacks, IncomingAttackListTab.IncomingAttackType.RecourceProtection).Open();
+	        Game.UI.GetTab<IncomingAttackListTab>(WindowId.IncomingAttacks, (int)IncomingAttackListTab.IncomingAttackType.RecourceProtection).Open();
 	    }
 
         public void OnFreeShieldClick()

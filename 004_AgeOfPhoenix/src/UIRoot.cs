@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
-using MelteLio.StrategyX.Client.Api.Extensions.Linq;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

@@ -205,7 +205,7 @@ public class VipStatus_Tab : AnItemsTab
     private void OnInventoryChanged(InventoryItems list)
     {
         // Only changes that include VIP shop tokens trigger a refresh.
-        if (list.Items.Exists(item => item.Kind == ItemKind.ShopExpToken))
+        if (list.Items.Exists(item => item.Kind == ItemKind.CardVipPoints))
         {
             // Renew already rebinds, so no extra RebindAll is needed here.
             Renew();

@@ -22,6 +22,14 @@ using Binding;
 public class Watchtower_NavigatorTab: ATab, IContentFiller
 {
 	/// <summary>
+	/// Where this tab stands in the Watchtower window (UIPrefabsConfig), for GetTab.
+	/// </summary>
+	public enum Tabs
+	{
+		Locations = 1,
+	}
+
+	/// <summary>
 	/// Town levels are offered in bands of CITY_LEVEL_STEP: 21 / 3 gives seven bands, 1-3 up to
 	/// 19-21.
 	/// </summary>
@@ -177,7 +185,7 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
     {
         // Only a change to the radius boost alters the search area, so other boost changes leave
         // the list as it is.
-        var radiusBoost = boosts.Boosts.Any(boost => boost.Kind == BoostType.Watchtower_Radius);
+        var radiusBoost = boosts.Boosts.Any(boost => boost.Kind == BoostKind.WatchTowerRangeValue);
 		if (radiusBoost)
 		{
 		    RaisePropertyChanged("SearchRangeValue");

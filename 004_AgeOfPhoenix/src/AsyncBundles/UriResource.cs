@@ -1,3 +1,4 @@
+using BundleManifests;
 using BundleManifests.Serializations;
 
 namespace AsyncBundles

@@ -108,7 +108,7 @@ namespace Map
 				{
 					Amount = 400,
 					Delta = 0,
-					ResourceType = ResourceType.Bandages
+					ResourceType = ResourceType.Food
 				};
 
 				TutorialCellInfo = new KingdomCellInfo()
@@ -122,7 +122,7 @@ namespace Map
 				TutorialObject = new KingdomCellObjectRpc()
 				{
 					ObjectType = (int)KingdomCellObjectType.ResourceGenerator,
-					GeneratorKind = (int)ResourceType.Clay,
+					GeneratorKind = (int)ResourceType.Food,
 					ObjectLevel = 1,
 					MarchId = null,
 					MarchAllianceId = null

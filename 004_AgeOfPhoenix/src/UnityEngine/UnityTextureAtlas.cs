@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Client.Api.Utils.AsyncImage;
+using Utils.AsyncImage;
 
 namespace UnityEngine
 {

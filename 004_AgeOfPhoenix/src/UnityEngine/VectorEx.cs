@@ -11,6 +11,15 @@ namespace UnityEngine
             return vector;
         }
 
+        /// <summary>
+        /// The vector with its y taken from the other one.
+        /// </summary>
+        public static Vector3 YFrom(this Vector3 vector, Vector3 other)
+        {
+            vector.y = other.y;
+            return vector;
+        }
+
         public static Vector2 SetY(this Vector2 vector, float y)
         {
             vector.y = y;

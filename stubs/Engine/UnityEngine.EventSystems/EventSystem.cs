@@ -16,6 +16,17 @@ namespace UnityEngine.EventSystems
             get { return _systems.Count > 0 ? _systems[0] : null; }
         }
 
+        /// <summary>No pointer input reaches the stand-in, so no pointer is ever over an object.</summary>
+        public bool IsPointerOverGameObject()
+        {
+            return false;
+        }
+
+        public bool IsPointerOverGameObject(int pointerId)
+        {
+            return false;
+        }
+
         protected override void OnEnable()
         {
             base.OnEnable();

@@ -20,6 +20,7 @@ namespace UnityEngine
     public struct Touch
     {
         public Vector2 position { get; set; }
+        public int fingerId { get; set; }
     }
 
     /// <summary>Input state: nothing pressed, the mouse at the origin, no touches.</summary>

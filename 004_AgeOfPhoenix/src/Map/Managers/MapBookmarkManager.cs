@@ -4,11 +4,9 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using Map.Objects;
 using Map.Utils;
 using Utils;
-using Utils.DataTypes;
 using Utils.Storage;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using Utils.Common;
 
 namespace Map.Managers
 {

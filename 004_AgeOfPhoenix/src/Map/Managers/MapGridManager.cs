@@ -127,12 +127,12 @@ namespace Map.Managers
 			MapCell oldCell;
 			// Creates a cell only for an unknown point with a real object; a type of NONE always
 			// removes the cell instead.
-			if (!_cells.TryGetValue(cell, out oldCell) && data.ObjectType != KingdomCellObjectRpcTypes.OBJECTTYPE_NONE)
+			if (!_cells.TryGetValue(cell, out oldCell) && data.ObjectType != (int) KingdomCellObjectType.EmptyKingdomCell)
 			{
 				_cells[cell] = oldCell = new MapCell {X = cell.x, Y = cell.y, Data = data};
 				OnCellAdded(oldCell, isNotification);
 			}
-			else if (data.ObjectType == KingdomCellObjectRpcTypes.OBJECTTYPE_NONE)
+			else if (data.ObjectType == (int) KingdomCellObjectType.EmptyKingdomCell)
 			{
 				Remove(cell, isNotification);
 			}

@@ -182,7 +182,7 @@ namespace Map.Managers
 
         private bool IsValidMarchKind(MarchKind kind)
         {
-            return kind == MarchKind.ArmyMarch || kind == MarchKind.GvgAttack || kind == MarchKind.GvgRetreat;
+            return kind == MarchKind.ArmyMarch || kind == MarchKind.JoinAttackMarch || kind == MarchKind.JointAttackParticipantMarch;
         }
 
         /// <summary>

@@ -101,9 +101,9 @@ namespace Map.Managers
 						},
 						exception =>
 						{
-							// A failed cell info request is reported as CELL_NOT_FREE even though
+							// A failed cell info request is reported as CannotTeleportCity even though
 							// the teleport has already been applied locally.
-							task.Resolve(BoolAck.False(ErrorMessageId.CELL_NOT_FREE));
+							task.Resolve(BoolAck.False(ErrorMessageId.CannotTeleportCity));
 						}
                     );
                 }

@@ -4,7 +4,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Client;
 using MelteLio.StrategyX.Common.KingdomObjectsEx;
 using Map.Managers;
 using Map.Objects;
@@ -12,8 +11,8 @@ using Map.Utils;
 using UnityEngine;
 using UnityTools.Threading;
 using Utils;
-using Utils.Common;
 using Utils.Storage;
+using AgeOfPhoenix.Client.System.Audio;
 
 namespace Map.Managers
 {

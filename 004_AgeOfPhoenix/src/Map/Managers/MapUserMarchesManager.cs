@@ -8,7 +8,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Timers;
 using MelteLio.StrategyX.Common.Api;
 using Utils;
-using Utils.Extensions;
 
 namespace Map.Managers
 {
@@ -39,7 +38,7 @@ namespace Map.Managers
         }
 
         /// <summary>
-        /// The march map is not changed here; the march leaves only when a CheckOut state arrives
+        /// The march map is not changed here; the march leaves only when a Returned state arrives
         /// through Update.
         /// </summary>
         public IUnityTask<BoolAck> RecallMarch(MarchId marchId)
@@ -149,7 +148,7 @@ namespace Map.Managers
             {
                 return _map.Values.Count(m =>
                     (m.MarchState == (int) MarchState.MovingForward || m.MarchState == (int) MarchState.Camping ||
-                     m.MarchState == (int) MarchState.Gathering || m.MarchState == (int)MarchState.Waiting) 
+                     m.MarchState == (int) MarchState.Gathering || m.MarchState == (int)MarchState.WaitingForJointAttackResults) 
                     && m.MarchKind != (int) MarchKind.CollectResource);
             }
         }
@@ -266,9 +265,9 @@ namespace Map.Managers
                 _timers.RemoveTimer(currentInfo.TimerInfo.Id);
             }
 
-            // CheckOut means the march has ended; it is removed, and the signal fires only if it
+            // Returned means the march has ended; it is removed, and the signal fires only if it
             // was tracked.
-            if (info.MarchState == (int) MarchState.CheckOut)
+            if (info.MarchState == (int) MarchState.Returned)
             {
                 if (_map.Remove(info.MarchId))
                 {

@@ -47,17 +47,16 @@ namespace Map.Managers
         }
 
         /// <summary>
-        /// A war march must be Moving or Drilling, of kind GvgAttack, Army, GvgRetreat or
-        /// Satellites, and have a destination set.
+        /// A war march must be moving forward or gathering, of kind JoinAttack, Army (which also
+        /// sieges satellites) or JointAttackParticipant, and have a destination set.
         /// </summary>
         public bool IsWarMarch(MarchInfo marchInfo)
         {
             return (marchInfo.MarchState == (int) MarchState.MovingForward ||
                     marchInfo.MarchState == (int) MarchState.Gathering) &&
-                   (marchInfo.MarchKind == (int) MarchKind.GvgAttack ||
+                   (marchInfo.MarchKind == (int) MarchKind.JoinAttackMarch ||
                     marchInfo.MarchKind == (int) MarchKind.ArmyMarch
-                    || marchInfo.MarchKind == (int) MarchKind.GvgRetreat
-                    || marchInfo.MarchKind == (int) MarchKind.Satellites) && marchInfo.DestinationInfo != null;
+                    || marchInfo.MarchKind == (int) MarchKind.JointAttackParticipantMarch) && marchInfo.DestinationInfo != null;
         }
     }
 }

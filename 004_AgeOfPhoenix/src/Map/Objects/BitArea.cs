@@ -1,4 +1,4 @@
-using Utils.Collections;
+using System.Collections;
 
 namespace Map.Objects
 {

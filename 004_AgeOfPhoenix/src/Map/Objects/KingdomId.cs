@@ -4,6 +4,16 @@ namespace Map.Objects
 	{
 		public int Id;
 
+		/// <summary>
+		/// No kingdom: the user's kingdom before it is known and after the map is disposed.
+		/// </summary>
+		public static readonly KingdomId A00 = new KingdomId(0);
+
+		/// <summary>
+		/// The map editor's kingdom; no server kingdom has a negative id.
+		/// </summary>
+		public static readonly KingdomId BarbarianKingdomId = new KingdomId(-1);
+
 		private KingdomId(int id)
 		{
 			this.Id = id;

@@ -149,15 +149,15 @@ namespace Map.Providers
             switch (marchKind)
             {
                 case MarchKind.ArmyMarch:
-                case MarchKind.ObjectGather:
+                case MarchKind.CollectResource:
                 case MarchKind.ObjectMove:
                 case MarchKind.HeroMarch:
                     return "Prefabs/Marches/" + marchKind;
                 // These kinds share the invest march asset.
                 case MarchKind.ObjectReputationBoost:
-                case MarchKind.ObjectInvest:
-                case MarchKind.HelpMilitaryCamp:
-                    return "Prefabs/Marches/" + MarchKind.ObjectInvest;
+                case MarchKind.TradeConvoyMarch:
+                case MarchKind.ReinforcingMarch:
+                    return "Prefabs/Marches/" + MarchKind.TradeConvoyMarch;
                 default:
                     return "Prefabs/Marches/" + marchKind;
             }
@@ -345,9 +345,9 @@ namespace Map.Providers
                         color = MarchColor.Gray;
                     }
                     break;
-                case MarchKind.ObjectGather:
-                case MarchKind.ObjectInvest:
-                case MarchKind.HelpMilitaryCamp:
+                case MarchKind.CollectResource:
+                case MarchKind.TradeConvoyMarch:
+                case MarchKind.ReinforcingMarch:
                     if (ownerType.IsSelf()
                         || (ownerType.IsClan() && moveType.Any(MarchMoveType.MoveToSelf, MarchMoveType.MoveFromSelf)))
                     {

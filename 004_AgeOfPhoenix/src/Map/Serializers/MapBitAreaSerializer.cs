@@ -1,3 +1,4 @@
+using System.Collections;
 using System.IO;
 using Map.Objects;
 using Utils.Collections;

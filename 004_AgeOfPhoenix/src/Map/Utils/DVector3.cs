@@ -43,10 +43,5 @@ namespace Map.Utils
         {
             return new DVector3(value.x, value.y, value.z);
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0}, {1}, {2})", x, y, z);
-        }
     }
 }

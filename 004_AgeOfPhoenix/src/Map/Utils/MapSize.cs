@@ -32,10 +32,5 @@ namespace Map.Utils
         {
             return Contains(point.x, point.y);
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0}x{1})", Width, Height);
-        }
     }
 }

@@ -38,9 +38,9 @@ namespace Map.Utils
                         switch (generatorType)
                         {
                             // All three metal kinds share one MetalGenerator prefab per level.
-                            case KingdomCellGeneratorType.MetalMiner:
-                            case KingdomCellGeneratorType.MetalMine:
-                            case KingdomCellGeneratorType.MetalStorage:
+                            case KingdomCellGeneratorType.IronGenerator:
+                            case KingdomCellGeneratorType.SilverGenerator:
+                            case KingdomCellGeneratorType.GoldGenerator:
                                 return string.Format("MetalGenerator_{0}", 
                                     System.Math.Min(MAX_LEVEL, cellObject.ObjectLevel));
                             default: return string.Format("{0}_{1}",
@@ -87,9 +87,9 @@ namespace Map.Utils
                         var generatorType = (KingdomCellGeneratorType)cellObject.GeneratorKind;
                         switch (generatorType)
                         {
-                            case KingdomCellGeneratorType.MetalMiner:
-                            case KingdomCellGeneratorType.MetalMine:
-                            case KingdomCellGeneratorType.MetalStorage:
+                            case KingdomCellGeneratorType.IronGenerator:
+                            case KingdomCellGeneratorType.SilverGenerator:
+                            case KingdomCellGeneratorType.GoldGenerator:
                                 return string.Format("Assets/Kingdom/MapObjects/MetalGenerator/{0}",
                                     cellObject.ToPrefabName());
                             default: return string.Format("Assets/Kingdom/MapObjects/{0}/{1}",

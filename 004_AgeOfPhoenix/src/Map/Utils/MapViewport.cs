@@ -1,4 +1,5 @@
 using System;
+using Map.Objects;
 
 namespace Map.Utils
 {
@@ -118,9 +119,9 @@ namespace Map.Utils
             }
         }
 
-        public override string ToString()
+        public static implicit operator MapArea(MapViewport viewport)
         {
-            return string.Format("(X:{0}, Y:{1}, W:{2}, H:{3})", X, Y, Width, Height);
+            return new MapArea { X = viewport.X, Y = viewport.Y, Width = viewport.Width, Height = viewport.Height };
         }
     }
 }

@@ -13,10 +13,5 @@ namespace Map.Utils
             this.x = x;
             this.y = y;
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0}:{1})", x, y);
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using Map.Controllers;
 using Map.Managers;
 using Map.Converters;
 using Map.View;

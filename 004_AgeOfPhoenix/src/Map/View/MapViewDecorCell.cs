@@ -1,7 +1,6 @@
 using System;
 using Map.Converters;
 using Map.Objects;
-using Map.Resources;
 using Map.Utils;
 using Map.View.Components;
 using Map.View.Cells;

@@ -2,7 +2,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using Map.Converters;
 using Map.Objects;
 using Map.Providers;
-using Map.Resources.Animator;
 using Map.Utils;
 using UnityEngine;
 using Utils;

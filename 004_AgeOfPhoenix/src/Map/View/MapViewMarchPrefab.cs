@@ -5,6 +5,7 @@ using Map.Providers;
 using UnityEngine;
 using Utils;
 using Utils.AsyncAudio;
+using AgeOfPhoenix.Client.System.Audio;
 
 namespace Map.View
 {

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using Map.View.ViewKingdom;
 using UnityEngine;
 using Map.Objects;
 using Map.View.Components;

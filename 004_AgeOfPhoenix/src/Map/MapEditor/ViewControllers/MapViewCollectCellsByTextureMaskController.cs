@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Map.Converters;
-using MelteLio.StrategyX.Client.Api.Common;
 using Utils;
 using UnityEngine;
 using Map.Utils;

@@ -1,4 +1,3 @@
-using BrushSuite;
 using Map.Converters;
 using Map.Objects;
 using Map.Utils;

@@ -1,5 +1,6 @@
 using System;
 using MelteLio.StrategyX.Common;
+using Map.Providers;
 using Map.View.Components;
 using Map.View.GUI;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

@@ -1,7 +1,7 @@
 using Map.Converters;
 using Map.Objects;
 using Map.Providers;
-using Map.Resources.Animator;
+using Map.Utils;
 using UnityEngine;
 
 namespace Map.View.Cells

@@ -22,10 +22,10 @@ namespace Map.View.Cells
 			// lifetime.
 			if(Factory == null)
 			{
-				Factory = new PoolFactory<GameObject>(create : () =>
+				Factory = new PoolFactory<GameObject>(factory : () =>
 				{
 					return new GameObject("Ray");
-				}, dispose : g =>
+				}, purge : g =>
 				{
 					GameObject.Destroy(g);
 				});

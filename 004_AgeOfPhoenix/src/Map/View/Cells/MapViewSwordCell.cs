@@ -1,5 +1,4 @@
 using Map.Utils;
-using MelteLio.StrategyX.Client.Api.Entities.Space;
 using UnityEngine;
 
 namespace Map.View.Cells

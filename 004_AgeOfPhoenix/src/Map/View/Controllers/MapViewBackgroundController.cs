@@ -4,7 +4,6 @@ using Map.View.Cells;
 using Map.View.Components;
 using UnityEngine;
 using Utils;
-using Map.Controllers;
 
 namespace Map.View.Controllers
 {

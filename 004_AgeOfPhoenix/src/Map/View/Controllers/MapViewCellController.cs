@@ -1,8 +1,8 @@
 using System.Linq;
 using System.Collections.Generic;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
+using MelteLio.StrategyX.Common.Api;
 using Map.View.Cells;
-using Map.View.Prefabs;
 using Utils;
 using Map.Managers;
 using Map.Utils;

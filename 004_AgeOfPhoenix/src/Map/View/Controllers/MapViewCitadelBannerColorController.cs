@@ -2,7 +2,6 @@ using MelteLio.StrategyX.Common.Api;
 using Map.Objects;
 using Map.Providers;
 using Map.View.Components;
-using Map.View.Prefabs;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
 

@@ -113,7 +113,7 @@ namespace Map.View.Controllers
             MapViewMarchContainer conteiner;
             if (_map.TryGetValue(marchId, out conteiner))
             {
-                if (conteiner.MarchKind == MarchKind.NPCAttackPlayer)
+                if (conteiner.MarchKind == MarchKind.HeroMarch)
                 {
                     var toCell = KingdomManager.Grid.Get(conteiner.March.To);
                     
@@ -168,7 +168,7 @@ namespace Map.View.Controllers
             {
                 // Any fight shown on a monster cell at either end of the march is stopped. The
                 // From end is checked first and only one of the two is stopped.
-                if (view.MarchKind == MarchKind.NPCAttackPlayer)
+                if (view.MarchKind == MarchKind.HeroMarch)
                 {
                     var fromCell = KingdomManager.Grid.Get(view.March.From);
                     var toCell = KingdomManager.Grid.Get(view.March.To);

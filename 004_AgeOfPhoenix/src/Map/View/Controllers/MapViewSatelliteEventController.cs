@@ -24,7 +24,7 @@ namespace Map.View.Controllers
 
         private string _prefabPath;
 
-        private static readonly PoolFactory<MapViewSatelliteEventCell> Factory = new PoolFactory<MapViewSatelliteEventCell>(() => new MapViewSatelliteEventCell());
+        private static readonly global::Utils.PoolFactory<MapViewSatelliteEventCell> Factory = new global::Utils.PoolFactory<MapViewSatelliteEventCell>(() => new MapViewSatelliteEventCell());
 
         private MapViewCellController _controller;
 

@@ -14,7 +14,7 @@ namespace Map.View.Controllers
     {
         private readonly Dictionary<Point, MapViewSwordCell> _map = new Dictionary<Point, MapViewSwordCell>();
 
-        private static readonly PoolFactory<MapViewSwordCell> _factory = new PoolFactory<MapViewSwordCell>(() => new MapViewSwordCell());
+        private static readonly global::Utils.PoolFactory<MapViewSwordCell> _factory = new global::Utils.PoolFactory<MapViewSwordCell>(() => new MapViewSwordCell());
 
         private MapViewCellController _controller;
 

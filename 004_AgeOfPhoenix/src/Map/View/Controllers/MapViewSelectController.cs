@@ -1,3 +1,4 @@
+using AgeOfPhoenix.Client.System.Audio;
 namespace Map.View.Controllers
 {
     using System.Collections;

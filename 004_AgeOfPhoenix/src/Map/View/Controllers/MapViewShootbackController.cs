@@ -190,7 +190,7 @@ namespace Map.View.Controllers
             }
         }
 
-        private static readonly PoolFactory<MapViewShootbackCell> CellFactory = new PoolFactory<MapViewShootbackCell>(() => new MapViewShootbackCell());
+        private static readonly global::Utils.PoolFactory<MapViewShootbackCell> CellFactory = new global::Utils.PoolFactory<MapViewShootbackCell>(() => new MapViewShootbackCell());
         private MapViewShootbackCell Instantiate(Point point, MapViewContext viewContext, MapViewCell cell)
         {
             var cellInstance = CellFactory.Pop();

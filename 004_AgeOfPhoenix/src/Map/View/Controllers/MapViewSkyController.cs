@@ -2,6 +2,7 @@ namespace Map.View.Controllers
 {
     using System.Collections.Generic;
     using MelteLio.StrategyX.Client.Api.Lifetimes;
+    using Converters;
     using Objects;
     using UnityEngine;
     using Utils;
@@ -18,7 +19,7 @@ namespace Map.View.Controllers
         private LifetimeDefinition _lifetimeDefinition;
         private bool _initialized;
 
-        private static readonly PoolFactory<MapViewSkyCell> Factory = new PoolFactory<MapViewSkyCell>(() => new MapViewSkyCell());
+        private static readonly global::Utils.PoolFactory<MapViewSkyCell> Factory = new global::Utils.PoolFactory<MapViewSkyCell>(() => new MapViewSkyCell());
 
         private static readonly MapSkyConverter _converter = new MapSkyConverter();
 
@@ -111,7 +112,7 @@ namespace Map.View.Controllers
                     clearablePoints.Add(cell.Key);
                 }
 
-            var viewableRegions = _converter.GetRegions(rect, ListPool<MapPoint>.Pop());
+            var viewableRegions = _converter.GetRegions(rect, ListPool<Point>.Pop());
 
             foreach (var region in viewableRegions)
                 if (!_map.ContainsKey(region))

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Map.Constrants;
 using Map.Converters;
-using Map.Math.Datas;
 using Map.Objects;
 using Map.Utils;
 using Map.View.Cells;

@@ -52,7 +52,7 @@ namespace Map.View.GUI
 
         public override void SetContent(KingdomCellObjectRpc data, CellOwnerType cellOwnerType, AllianceHallInfoCropped allianceHallInfo)
         {
-            if(data.ObjectType == KingdomObjectKindId.Monument)
+            if(data.ObjectType == (int) KingdomCellObjectType.PassiveRuins)
             {
                 // Monuments held by an NPC get a fixed localized title instead of a city name.
                 if (data.IsNpc || data.IsMyNpc)

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Managers;
 using AgeOfPhoenix.Client.System.Scripts.Extensions;
-using AgeOfPhoenix.Logic.StateDependency;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
 using UnityEngine.Audio;

@@ -679,15 +679,15 @@ namespace AgeOfPhoenix.Client.System.Scripts
         {
             switch (offer.BundleType2)
             {
-                case BankBundleType2.NotABundle:
+                case BankBundleType2.UndefinedBundleType:
                     return null;
-                case BankBundleType2.TroopsBundle:
+                case BankBundleType2.MilitaryBundle:
                     return LoadPreview("Bundles/military_bundle");
-                case BankBundleType2.EquipmentBundle:
+                case BankBundleType2.CraftBundle:
                     return LoadPreview("Bundles/craft_bundle");
                 case BankBundleType2.EconomyBundle:
                     return LoadPreview("Bundles/economy_bundle");
-                case BankBundleType2.MixBundle:
+                case BankBundleType2.GeneralBundle:
                     return LoadPreview("Bundles/general_bundle");
                 case BankBundleType2.BoosterBundle:
                     return LoadPreview("Bundles/booster_bundle");

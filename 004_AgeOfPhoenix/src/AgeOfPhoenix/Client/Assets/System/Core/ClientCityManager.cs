@@ -51,7 +51,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             // reset cells fire no event.
             foreach (var bInfo in buildings.Buildings)
             {
-                FireUpdate(bInfo.CellId, bInfo.Cell, BuildAction.Update);
+                FireUpdate(bInfo.CellId, bInfo.Cell, BuildAction.Init);
 
             }
         }

@@ -61,7 +61,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                 case ItemKind.Material:
                     return ItemCategory.Material;                 
                 
-                case ItemKind.MonsterMoveResourceBooster:
+                case ItemKind.Booster:
                     // Boosters "Booster25" to "Booster28" are listed as shields. Every other
                     // booster of this kind is a resource booster.
                     for (int i = 25; i <= 28; i++)
@@ -89,7 +89,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             switch (@this.Kind)
             {
                 // These boosters are named from their booster descriptor, not from an item key.
-                case ItemKind.MonsterMoveResourceBooster:
+                case ItemKind.Booster:
                     return Game.Data.GetBooster(@this.CroppedId).GetLocalizedName();
             }
             
@@ -119,7 +119,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         /// </summary>
         public static string GetLocalizedNumber(this ItemId @this, bool longLocalization = true)
         {
-            if (@this.Kind == ItemKind.MonsterMoveResourceBooster)
+            if (@this.Kind == ItemKind.Booster)
             {
                 var booster = Game.Data.GetBooster(@this.Str);
                 switch (booster.Value.Kind)
@@ -164,7 +164,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         {
             switch (@this.Kind)
             {
-                case ItemKind.MonsterMoveResourceBooster:
+                case ItemKind.Booster:
                     return Game.Data.GetBooster(@this.CroppedId).GetLocalizedDescription();
             }
             

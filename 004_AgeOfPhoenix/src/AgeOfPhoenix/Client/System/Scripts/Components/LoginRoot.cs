@@ -8,7 +8,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.Purchasing;
 using MelteLio.StrategyX.Client.Api;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
-using AgeOfPhoenix.Client.Assets.System.Scripts.RPC;
+using AgeOfPhoenix.Client.System.Audio;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using AgeOfPhoenix.Client.System.Core.Extensions;

@@ -8,10 +8,6 @@ using Facebook.Unity;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.Api.Models;
-using MelteLio.StrategyX.Common.Api.UnityExtensions;
-using MelteLio.StrategyX.Common.Facebook;
-using MelteLio.StrategyX.Common.Facebook.Model;
 using TuneSDK;
 using UnityEngine;
 using UnityEngine.Purchasing;
@@ -137,7 +133,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Facebook
                 {
                     if (OnInitialize != null)
                         OnInitialize();
-                });
+                }, "Exception while firing event FBService->OnInitialize: {0}");
                 
                 if (FB.IsLoggedIn)
                 {

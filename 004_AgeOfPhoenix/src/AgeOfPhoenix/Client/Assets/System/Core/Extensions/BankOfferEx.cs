@@ -13,19 +13,19 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
 			// Undefined returns null instead of a title. Any value not listed here throws.
 			switch (bankOffer.BundleType2)
 			{
-				case BankBundleType2.Undefined:
+				case BankBundleType2.UndefinedBundleType:
 					return null;
-				case BankBundleType2.Military:
+				case BankBundleType2.MilitaryBundle:
 					return ScriptLocalization.MilitaryBundle_Title;
-				case BankBundleType2.Craft:
+				case BankBundleType2.CraftBundle:
 					return ScriptLocalization.CraftBundle_Title;
-				case BankBundleType2.Economy:
+				case BankBundleType2.EconomyBundle:
 					return ScriptLocalization.EconomyBundle_Title;
-				case BankBundleType2.General:
+				case BankBundleType2.GeneralBundle:
 					return ScriptLocalization.GeneralBundle_Title;
-				case BankBundleType2.Booster:
+				case BankBundleType2.BoosterBundle:
 					return ScriptLocalization.BoosterBundle_Title;
-				case BankBundleType2.Gold:
+				case BankBundleType2.GoldBundle:
 					return ScriptLocalization.GoldBundle_Title;
 				default:
 					throw new global::System.ArgumentOutOfRangeException();

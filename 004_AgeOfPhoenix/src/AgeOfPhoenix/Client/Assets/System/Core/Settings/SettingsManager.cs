@@ -5,7 +5,6 @@ using I2.Loc;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using UnityTools.Console.Utils;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core.Settings {
 	using Utils.Prefs;

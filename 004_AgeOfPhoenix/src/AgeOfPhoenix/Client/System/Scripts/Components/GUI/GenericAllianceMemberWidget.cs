@@ -70,7 +70,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
             // The menu is enabled only for own-alliance rows. On the viewer's own row it is
             // enabled only when _ignoreMyself was cleared, which only the alliance-hall help
             // overloads do.
-            get { return _isMyAlliance && (StateEx.StartUserInfo.UserId.Id != _user.UserId.Id || !_ignoreMyself); }
+            get { return _isMyAlliance && (Game.State.StartUserInfo.UserId.Id != _user.UserId.Id || !_ignoreMyself); }
         }
 
         [Bindable]

@@ -25,7 +25,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private bool _initMode;
 
         [Binding.Bindable]
-        bool IsPunished => _roles.Contains((int) AllianceRole.Punished);
+        bool IsPunished => _roles.Contains((int) AllianceMemberRole.PunishedRole);
 
         [Binding.Bindable]
         public bool RankIsSelected(int rank) => (int) _selectedRank == rank;
@@ -108,11 +108,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// </summary>
         private void CheckForPunished()
         {
-            if (_toggles.Any(role => role.isOn && role.Id == (int) AllianceRole.Punished)) //punished
+            if (_toggles.Any(role => role.isOn && role.Id == (int) AllianceMemberRole.PunishedRole)) //punished
             {
                 _toggles.ForEach(item =>
                 {
-                    if (item.Id != (int) AllianceRole.Punished)
+                    if (item.Id != (int) AllianceMemberRole.PunishedRole)
                         item.isOn = false;
                 });
 
@@ -134,7 +134,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 var interactable = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.ChangeAHRole);
                 role.interactable = interactable;
 
-                if (role.Id == (int) AllianceRole.Punished || !interactable)
+                if (role.Id == (int) AllianceMemberRole.PunishedRole || !interactable)
                     continue;
 
                 role.interactable = !IsPunished;

@@ -5,6 +5,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Utils;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using Utils;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

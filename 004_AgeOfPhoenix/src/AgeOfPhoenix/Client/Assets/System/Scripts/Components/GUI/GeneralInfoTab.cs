@@ -22,6 +22,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 	/// </summary>
 	public class GeneralInfoTab : ATab, ITutorialValueObject
 	{
+		/// <summary>
+		/// Where this tab stands in the GeneralInformation window (UIPrefabsConfig), for GetTab.
+		/// </summary>
+		public enum Tabs
+		{
+			ResearchDescription,
+		}
+
 		#region Fields & Properties [SerializeField] protected
 
 		[SerializeField] protected UpgradePanel _upgradePanel;
@@ -213,7 +221,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				    CityDescriptor.IndestructibleBuilding.Contains(_buildingType) || TutorialManager.TutorialInProgress)
 					return DemolishAvailability.Hidden;
 				
-				if (_buildingType == BuildingType.HospitalBuilding)
+				if (_buildingType == BuildingType.Hospital)
 				{
 					// A hospital stays while it has wounded in the queue, and the last one can
 					// never be removed.
@@ -223,7 +231,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					}
 				}
 				
-				if (_buildingType == BuildingType.BarrackBuilding)
+				if (_buildingType == BuildingType.Barracks)
 				{
 					// Same rule for barracks and the training queue.
 					if (!Game.State.UserArmy.IsTrainQueueEmpty() || Game.State.City.GetAllStateBuildingsByType(_buildingType).Count <= 1)
@@ -361,7 +369,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					CityCell sourceCell = Game.State.City.GetCell(cellId);
 
 					// A destroyed cell cannot be shown, so the window navigates back instead.
-					if (sourceCell.State == BuildingCellState.Destroyed)
+					if (sourceCell.State == BuildingCellState.EmptyCell)
 					{
 						UI.Manager.Back(true);
 						return;
@@ -705,7 +713,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				return;
 			}
 
-			if (сellID.Id == _buildingCellId.Id && cityCell.State == BuildingCellState.Destroyed)
+			if (сellID.Id == _buildingCellId.Id && cityCell.State == BuildingCellState.EmptyCell)
 			{
 				UI.Manager.Back(true);
 				return;
@@ -713,7 +721,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 			switch (cityCell.State)
 			{
-				case BuildingCellState.Unlocked:
+				case BuildingCellState.Normal:
 				{
                     if (NeedGoBackInUIHistoryByDependenceBranch(cityCell.Building.Level))
                     {
@@ -770,7 +778,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 			switch (researchInfo.State)
 			{
-				case ResearchState.Unlocked:
+				case ResearchState.ResearchNormal:
 				{
                     if (NeedGoBackInUIHistoryByDependenceBranch(researchInfo.Research.Level))
                     {

@@ -16,7 +16,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // Met when the held count reaches the required count. For example, need 500 and hold
             // 500 gives true.
-            get { return _item.Count <= StateEx.Inventory.GetEx(_item.Itemid).Count; }
+            get { return _item.Count <= Game.State.Inventory.GetEx(_item.Itemid).Count; }
         }
 
         public void InitRequirement(InventoryItem item)

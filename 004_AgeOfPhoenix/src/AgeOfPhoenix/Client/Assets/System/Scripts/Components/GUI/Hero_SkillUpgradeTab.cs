@@ -59,7 +59,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 // Player-statistic skills spend HeroSkillPoints; every other visual group spends
                 // HeroSkillPointsInvaders. IsEnoughSkillPoint must use the same split.
-                var skillPoints = _skillDescriptor.VisualGroup == HeroTalentVisualGroup.PlayerStatistic ?
+                var skillPoints = _skillDescriptor.VisualGroup == HeroTalentVisualGroup.Main ?
                     Game.State.Inventory.HeroSkillPoints.Count :
                     Game.State.Inventory.HeroSkillPointsInvaders.Count;
 
@@ -96,7 +96,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                return _skillDescriptor.VisualGroup == HeroTalentVisualGroup.PlayerStatistic ?
+                return _skillDescriptor.VisualGroup == HeroTalentVisualGroup.Main ?
                     Game.State.Inventory.HeroSkillPoints.Count != 0 :
                     Game.State.Inventory.HeroSkillPointsInvaders.Count != 0;
             }

@@ -66,7 +66,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				case MarchState.Reinforcing:
 					key = "MarchStateReinforcing";
 					break;
-				case MarchState.Capturing:
+				case MarchState.SiegingSatelliteCity:
 					key = "Satellite_Capturing";
 					break;
 				default:

@@ -3,6 +3,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Settings;
 using AgeOfPhoenix.Client.System.Scripts;
+using AgeOfPhoenix.Client.System.Audio;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

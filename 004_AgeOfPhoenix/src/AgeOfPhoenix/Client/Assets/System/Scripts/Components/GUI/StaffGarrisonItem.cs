@@ -65,7 +65,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				// When a march has reached a destination owned by a player, the row shows that
 				// player's avatar; in every other case it shows the cell icon, or null until the
 				// cell arrives.
-				if (March != null && March.MarchState == (int)MarchStateType.reached_destination)
+				if (March != null && March.MarchState == (int)MarchState.Reinforcing)
 					if (March.DestinationInfo != null && March.DestinationInfo.UserInfo != null)
 						return IconPreloader.LoadAvatar(March.DestinationInfo.UserInfo, false);
 				return _cell == null ? null : _cell.GetIcon();
@@ -86,8 +86,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 			// The timer is initialized only for a march that is moving out or coming back; in
 			// other states it is left untouched.
-			if (March.MarchState == (int)MarchStateType.in_progress ||
-				March.MarchState == (int)MarchStateType.return_in_progress)
+			if (March.MarchState == (int)MarchState.MovingForward ||
+				March.MarchState == (int)MarchState.MovingBackward)
 			{
 				_timer.Initialize(March.TimerInfo.Id);
 			}

@@ -17,6 +17,7 @@ using AgeOfPhoenix.Client.Assets.System.Core.Utils;
 using System;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.Map;
 using AgeOfPhoenix.Client.System.Scripts;
+using AgeOfPhoenix.Client.System.Audio;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -516,7 +517,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 // Kinds other than Boost, Monsters and Ladder fall through and give no icon.
                 switch (eventsAndLaders[eventIconIndex].Kind)
                 {
-                    case CalendarEventKind.Boost:
+                    case CalendarEventKind.KingdomEvent:
                         eventIcon = IconPreloader.LoadEventIcon(eventsAndLaders[eventIconIndex].KingdomEventDerscriptor.Boost.Kind);
                         break;
 

@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Core.Extensions.Enumerations;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using I2.Loc;
 using System;

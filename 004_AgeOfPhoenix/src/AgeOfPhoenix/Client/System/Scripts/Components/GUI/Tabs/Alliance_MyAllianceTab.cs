@@ -48,7 +48,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			{
 				// Any role other than Member on its own allows joint attacks; a player holding
 				// Member among several roles is still blocked.
-				return !State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Member);
+				return !State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Rookie);
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			get
 			{
 				// Store management is allowed for a Chief or a Deputon.
-				return State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Chief) || State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Deputon);
+				return State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Chief) || State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.General);
 			}
 		}
 

@@ -21,6 +21,14 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
     /// </summary>
     public class Bank_Tab : AnItemsTab, IContentFiller
     {
+        /// <summary>
+        /// Where this tab stands in the BankOffers window (UIPrefabsConfig), for GetTab.
+        /// </summary>
+        public enum Tabs
+        {
+            Offers,
+        }
+
         [global::System.Serializable]
         public class BankTabScrollParams : frame8.Logic.Misc.Visual.UI.ScrollRectItemsAdapter.BaseParams
         {

@@ -8,6 +8,7 @@ using AgeOfPhoenix.Client.System.Core;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 {

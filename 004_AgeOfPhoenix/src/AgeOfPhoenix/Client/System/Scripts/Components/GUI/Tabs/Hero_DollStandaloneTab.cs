@@ -10,6 +10,7 @@ using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.Events;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 {

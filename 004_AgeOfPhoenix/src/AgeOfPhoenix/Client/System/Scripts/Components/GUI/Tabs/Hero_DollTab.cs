@@ -13,6 +13,8 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 {

@@ -13,6 +13,7 @@ using GameLogic.Window.Model;
 using StrategyX.Client.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using MelteLio.StrategyX.Common.Api;
 
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs

@@ -22,6 +22,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 {
     public class ChooseArmyTab : ATab
     {
+        /// <summary>
+        /// Where this tab stands in the ChooseArmy window (UIPrefabsConfig), for GetTab.
+        /// </summary>
+        public enum Tabs
+        {
+            Regular,
+        }
+
         private class Data
         {
             public KingdomLocation Target;

@@ -69,7 +69,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             hasTax = false;
             
             // Coins are never taxed, even on a deposit under an alliance hall.
-            if (Game.State.AllianceHallManager.GetAllianceHallForDeposite(location, out _ahInfo) && resourceInfo.ResourceType != ResourceType.Coin)
+            if (Game.State.AllianceHallManager.GetAllianceHallForDeposite(location, out _ahInfo) && resourceInfo.ResourceType != ResourceType.Gold)
             {
                 _tax = _ahInfo.CurrentTax;
                 hasTax = true;

@@ -66,9 +66,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
             List<BuildingType> list = new List<BuildingType>()
             {
-                BuildingType.Mint,
+                BuildingType.Villa,
                 BuildingType.Farm,
-                BuildingType.WoodCutter,
+                BuildingType.Sawmill,
                 BuildingType.Mine,
                 BuildingType.Quarry
             };

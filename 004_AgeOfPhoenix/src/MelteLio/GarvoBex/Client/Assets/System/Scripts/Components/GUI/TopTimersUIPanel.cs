@@ -12,6 +12,7 @@ using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core.Timers;
 using I2.Loc;
+using MelteLio.StrategyX.Common.Api;
 
 namespace MelteLio.GarvoBex.Client.Assets.System.Scripts.Components.GUI
 {

@@ -523,7 +523,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                     // Troops are shown as inventory items, with their unit type as the item id, so
                     // the same widget can render them; unlike resources, they get no hint on
                     // click.
-                    itemWidget.Init(new InventoryItem() { Amount = item.Amount, Itemid = item.CombatUnitType.ToString() }, false);
+                    itemWidget.Init(new InventoryItem() { Count = item.Amount, Itemid = item.CombatUnitType.ToString() }, false);
                     itemWidget.gameObject.SetActive(true);
                     itemWidget.MakeBindReadyAndRebindAll();
                 }

@@ -80,7 +80,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
         }
 
-        protected void FindButtonInCoroutine(Transform targetTransform, Transform targetContainer, TutorialAnchorKind anchorKind, ArrowDirection dir,
+        protected void FindButtonInCoroutine(Transform targetTransform, Transform targetContainer, TutorialAnchorKind anchorKind, ArrowDirection dir = ArrowDirection.ToUp,
             bool autorotate = false)
         {
             // Only one search coroutine runs per step; the previous one is stopped before a new

@@ -197,7 +197,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                     var cell = Game.State.City.GetCellIdOfMaxLevelBuilding(BuildingType.Mine);
                     Game.TutorialManager.TutorialCityController.SetFocusToBuilding(cell.Id);
                     break;
-                case CampaignActKindEnum.IncreaseMaxLevelOfTownHall:
+                case CampaignActKindEnum.A_HaveBuilding:
                     var build = act.Descriptor.Building;
                     // Level 1 needs no upgrade, so there is nothing to focus on.
                     if (build.Level == 1) return;
@@ -235,7 +235,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                     Game.TutorialManager.TutorialCityController.SetFocusToBuilding(goldSource.Id);
                     break;
 
-                case CampaignQuestKindEnum.IncreaseMaxLevelOfAnyBuilding:
+                case CampaignQuestKindEnum.Q_HaveBuilding:
                     var b = quest.Descriptor.Building;
                     if (b.Level == 1) return;
                     var all = Game.State.City.GetAllBuildingWithCells()

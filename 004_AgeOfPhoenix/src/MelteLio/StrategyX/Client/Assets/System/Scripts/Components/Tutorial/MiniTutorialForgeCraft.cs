@@ -11,6 +11,7 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using DG.Tweening.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 {

@@ -84,7 +84,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             _target = null;
         }
 
-        public void Show(Transform target, Transform targetContainer, ArrowDirection arrowDirection, bool autorotate = false)
+        public void Show(Transform target, Transform targetContainer = null, ArrowDirection arrowDirection = ArrowDirection.ToUp, bool autorotate = false)
         {
             // A null target hides the arrow immediately instead of keeping the old position.
             if (target == null)

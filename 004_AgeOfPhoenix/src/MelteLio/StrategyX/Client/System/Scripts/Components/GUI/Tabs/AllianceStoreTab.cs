@@ -133,7 +133,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             
             List<int> roles = Game.State.StartUserInfo.AllianceMemberRoles;
             return roles.Contains((int)MelteLio.StrategyX.Common.Api.AllianceMemberRole.ChiefRole)
-                   || roles.Contains((int)MelteLio.StrategyX.Common.Api.AllianceMemberRole.Officer);
+                   || roles.Contains((int)MelteLio.StrategyX.Common.Api.AllianceMemberRole.TreasurerRole);
         }
 
         public void SwitchExistsFilterState()

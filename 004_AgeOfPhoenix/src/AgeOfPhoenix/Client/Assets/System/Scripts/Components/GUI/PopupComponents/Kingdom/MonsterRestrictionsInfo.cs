@@ -30,7 +30,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             {
                 // True only when the sole failure is monster progress; the description then names
                 // the research that unlocks it.
-                return HaveRestrictions && _marchPrerequisites.FailedPrerequisitesID.Count == 1 && _marchPrerequisites.FailedPrerequisitesID.Contains(FailedMarchPrerequisitesId.MonsterRestrictProgress);
+                return HaveRestrictions && _marchPrerequisites.FailedPrerequisitesID.Count == 1 && _marchPrerequisites.FailedPrerequisitesID.Contains(FailedMarchPrerequisitesId.MonsterLevelTooHigh);
             }
         }
 

@@ -15,7 +15,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         {
             // Closes this popup first so the bank tab opens on top of the previous screen.
             this.CloseSelf();
-            Game.UI.GetTab<Bank_Tab>(WindowId.BankOffers, (long) Bank_Tab.Tabs.Offers).Open();
+            Game.UI.GetTab<Bank_Tab>(WindowId.BankOffers, (int) Bank_Tab.Tabs.Offers).Open();
         }
     }
 }

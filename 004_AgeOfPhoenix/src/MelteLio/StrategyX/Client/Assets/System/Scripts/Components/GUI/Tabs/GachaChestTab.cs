@@ -9,6 +9,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using AgeOfPhoenix.Client.System.Audio;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

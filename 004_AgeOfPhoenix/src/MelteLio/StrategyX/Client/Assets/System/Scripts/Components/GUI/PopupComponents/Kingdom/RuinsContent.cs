@@ -39,7 +39,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         [Binding.Bindable]
         public float ProgressValue => _timerInfo?.Progress ?? 0;
         [Binding.Bindable] 
-        private bool ShowLoot => _currentState == PassiveRuinState.Filled && !_char.ShowLootId.IsNullOrEmpty();
+        private bool ShowLoot => _currentState == PassiveRuinState.GeneratingReinforcements && !_char.ShowLootId.IsNullOrEmpty();
         [Binding.Bindable(ReturnType = typeof(PassiveRuinState))]
         private global::System.Enum RuinsState => _currentState;
         
@@ -100,7 +100,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
 
             // A filled ruin counts down to its next army refresh; any other state counts the
             // decline. Minutes are turned into seconds.
-            if (_currentState == PassiveRuinState.Filled)
+            if (_currentState == PassiveRuinState.GeneratingReinforcements)
             {
                 _timerInfo.StartTime = _ruinsData.LastArmyRefresh;
                 _timerInfo.Duration = _char.RefreshInMinutes * 60;

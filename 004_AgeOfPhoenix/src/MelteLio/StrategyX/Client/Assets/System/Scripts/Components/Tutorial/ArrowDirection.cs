@@ -1,0 +1,11 @@
+namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
+{
+    /// <summary>
+    /// Which way the tutorial arrow points at its target.
+    /// </summary>
+    public enum ArrowDirection
+    {
+        ToUp,
+        ToDown,
+    }
+}

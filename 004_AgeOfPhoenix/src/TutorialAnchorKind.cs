@@ -1,0 +1,38 @@
+/// <summary>
+/// Names the UI element a TutorialAnchor marks, so a tutorial step can find the button it points at.
+/// </summary>
+public enum TutorialAnchorKind
+{
+    none,
+    AcademyEconomic,
+    AcademyInviders,
+    AcademyLearning,
+    AcademyMilitary,
+    AcademySpy,
+    ButtonBoostFree,
+    ButtonBuild,
+    ButtonBuildForGold,
+    ButtonCampaignAction,
+    ButtonCampaignClaim,
+    ButtonCampaignQuestAction,
+    ButtonClaimLevelUp,
+    ButtonEquipmentCategory,
+    ButtonForgeCraft,
+    ButtonForgeFuse,
+    ButtonForgeItemCraft,
+    ButtonForgeMaterialSlot,
+    ButtonForgeRaritySlot,
+    ButtonForgeSelectRarity,
+    ButtonForgeWeapon,
+    ButtonHero,
+    ButtonHeroSkills,
+    ButtonQuests,
+    ButtonStartQuestInfo,
+    ButtonTrain,
+    ButtonUpgrade,
+    ButtonUpgradeHeroSkills,
+    ButtonVipInfo,
+    ButtonWeaponSlot,
+    ButtonWndExit,
+    ToggleChooseHero,
+}

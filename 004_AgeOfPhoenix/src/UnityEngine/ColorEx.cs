@@ -1,0 +1,14 @@
+namespace UnityEngine
+{
+    /// <summary>
+    /// A copy of a colour with another alpha.
+    /// </summary>
+    public static class ColorEx
+    {
+        public static Color WithAlpha(this Color color, float alpha)
+        {
+            color.a = alpha;
+            return color;
+        }
+    }
+}

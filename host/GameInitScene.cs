@@ -1,0 +1,67 @@
+// Part of the start program (see Program.cs): scene 0, GameInit. It holds GameInit and the objects that live for the
+// whole run (_static): Game with its StateManager, ConnectionManager and AudioManager.
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
+using AgeOfPhoenix.Client.System.Audio;
+using AgeOfPhoenix.Client.System.Scripts.RPC;
+using UnityEngine;
+using UnityEngine.Audio;
+
+namespace Host
+{
+    /// <summary>
+    /// Builds scene 0 and the assets its objects load.
+    /// </summary>
+    internal static class GameInitScene
+    {
+        public static void Build()
+        {
+            // Game comes first: the managers below it use what its Awake sets up.
+            var staticRoot = new GameObject("_static");
+            staticRoot.AddComponent<Game>();
+            Serialized.Child<StateManager>("StateManager", staticRoot);
+
+            var connectionManager = Serialized.Child<ConnectionManager>("ConnectionManager", staticRoot);
+            Serialized.Set(connectionManager, "_ssReachingServer", "ReachingServer");
+            Serialized.Set(connectionManager, "_ssLoginIn", "LoginIn");
+            Serialized.Set(connectionManager, "_ssEnterTheCity", "EnterTheCity");
+            Serialized.Set(connectionManager, "_ssFail", "Fail");
+
+            var audioManager = Serialized.Child<AudioManager>("AudioManager", staticRoot);
+            Serialized.Set(audioManager, "_music", new AudioMixer { name = "Music" });
+            Serialized.Set(audioManager, "_sound", new AudioMixer { name = "Sound" });
+            Serialized.Set(audioManager, "_groupLibrary", new AudioMixerGroup[0]);
+            RegisterAudioLibraries();
+
+            var gameInit = new GameObject("GameInit").AddComponent<GameInit>();
+            Serialized.Set(gameInit, "_static", staticRoot);
+        }
+
+        /// <summary>
+        /// The libraries AudioManager loads. No sound ships: the first lists the music themes of the start by name,
+        /// with no clip to load.
+        /// </summary>
+        private static void RegisterAudioLibraries()
+        {
+            foreach (var name in new[] { "Ambient", "Build-starts", "Kingdom", "Notifications", "Spinner", "UI_Sounds" })
+            {
+                var clips = new AudioLibrary.AudioClipInfo[0];
+                if (name == "Ambient")
+                {
+                    clips = new[] { Clip(AudioId.WarTheme, 1), Clip(AudioId.CityTheme, 2), Clip(AudioId.WorldTheme, 3) };
+                }
+                var library = new AudioLibrary { name = name };
+                Serialized.Set(library, "_clips", clips);
+                Resources.Register("AudioLibraries/" + name, library);
+            }
+        }
+
+        private static AudioLibrary.AudioClipInfo Clip(AudioId id, int key)
+        {
+            var clip = new AudioLibrary.AudioClipInfo();
+            Serialized.Set(clip, "_name", id.ToString());
+            Serialized.Set(clip, "_key", key);
+            return clip;
+        }
+    }
+}
