@@ -1,9 +1,11 @@
 // Part of the start program (see Program.cs): scene 0, GameInit. It holds GameInit and the objects that live for the
 // whole run (_static): Game with its StateManager, ConnectionManager and AudioManager.
 using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using AgeOfPhoenix.Client.System.Audio;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
+using AssetRefUtil;
 using UnityEngine;
 using UnityEngine.Audio;
 
@@ -19,7 +21,8 @@ namespace Host
             // Game comes first: the managers below it use what its Awake sets up.
             var staticRoot = new GameObject("_static");
             staticRoot.AddComponent<Game>();
-            Serialized.Child<StateManager>("StateManager", staticRoot);
+            var stateManager = Serialized.Child<StateManager>("StateManager", staticRoot);
+            Serialized.Set(stateManager, "_swapSceneScreenRef", new AssetRef { Path = RegisterSwapSceneScreen() });
 
             var connectionManager = Serialized.Child<ConnectionManager>("ConnectionManager", staticRoot);
             Serialized.Set(connectionManager, "_ssReachingServer", "ReachingServer");
@@ -35,6 +38,30 @@ namespace Host
 
             var gameInit = new GameObject("GameInit").AddComponent<GameInit>();
             Serialized.Set(gameInit, "_static", staticRoot);
+        }
+
+        /// <summary>
+        /// The fade screen StateManager shows while it switches states. Its animations end with the event
+        /// OnAnimationFinished: the one it starts with on showing (fading in) and the one "Open" leads to (fading out).
+        /// </summary>
+        private static string RegisterSwapSceneScreen()
+        {
+            const string path = "UIPrefabs/SwapSceneScreen";
+            var screen = new GameObject("SwapSceneScreen");
+            var controller = new RuntimeAnimatorController { name = "SwapSceneScreen" };
+            controller.defaultClip = FadeClip("FadeIn");
+            controller.triggerClips["Open"] = FadeClip("Open");
+            screen.AddComponent<Animator>().runtimeAnimatorController = controller;
+            screen.AddComponent<SwapSceneScreen>();
+            Resources.Register(path, screen);
+            return path;
+        }
+
+        private static AnimationClip FadeClip(string name)
+        {
+            var clip = new AnimationClip { name = name };
+            clip.events = new[] { new AnimationEvent { functionName = "OnAnimationFinished", time = 0.5f } };
+            return clip;
         }
 
         /// <summary>

@@ -42,6 +42,7 @@ namespace Host
             }
 
             PlayerPrefs.SetString(SettingsHelper.ServerHostnameParamKey, "127.0.0.1:" + port);
+            AnalyticsSink.Start();
             RegisterScenes();
             SceneManager.LoadScene(0);
 

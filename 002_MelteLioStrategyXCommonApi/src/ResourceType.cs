@@ -16,6 +16,8 @@ namespace MelteLio.StrategyX.Common.Api
     [XmlEnum("Iron")] [ProtoEnum(Name = @"Iron", Value = 3)] Iron = 3,
     [XmlEnum("Wood")] [ProtoEnum(Name = @"Wood", Value = 4)] Wood = 4,
     [XmlEnum("Silver")] [ProtoEnum(Name = @"Silver", Value = 5)] Silver = 5,
-    [XmlEnum("Gold")] [ProtoEnum(Name = @"Gold", Value = 6)] Gold = 6
+    [XmlEnum("Gold")] [ProtoEnum(Name = @"Gold", Value = 6)] Gold = 6,
+    [XmlEnum("Gem")] [ProtoEnum(Name = @"Gem", Value = 7)] Gem = 7,
+    [XmlEnum("Influence")] [ProtoEnum(Name = @"Influence", Value = 8)] Influence = 8
   }
 }

@@ -9,7 +9,6 @@ using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
-using ApiStatusCode = MelteLio.StrategyX.Common.Api.ApiStatusCode;
 using ChangeAllianceNameRequest = MelteLio.StrategyX.Common.Api.AllianceName;
 
 public class AllianceChangeNameContent : PopupContent

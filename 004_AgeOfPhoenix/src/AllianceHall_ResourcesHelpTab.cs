@@ -8,7 +8,6 @@ using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
-using MelteLio.StrategyX.Common.Api.Extensions.UserInfoEx;
 
 public partial class AllianceHall_ResourcesHelpTab : AnItemsTab
 {

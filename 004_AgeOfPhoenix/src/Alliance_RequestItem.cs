@@ -1,4 +1,3 @@
-using Common.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
@@ -94,7 +93,7 @@ public class Alliance_RequestItem : Binding.APropertyBindableBehaviour
         Rpc.AcceptIncomingAllianceInvitation(_invite.AllianceId).Then(res =>
         {
             if (!res.Result)
-                Core.Game.UI.Manager.ShowError(res.ErrorMessageId);
+                Game.UI.Manager.ShowError(res.ErrorMessageId);
         });
     }
 

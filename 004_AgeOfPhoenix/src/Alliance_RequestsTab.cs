@@ -98,7 +98,7 @@ public class Alliance_RequestsTab : AnItemsTab
     protected override void ActivateCore(object data)
     {
         // Init runs now and again on every invite change for the tab's lifetime.
-        Core.Game.State.AlliancesManager.SubscribeUserInvitesChanged(Lifetime, Init);
+        Game.State.AlliancesManager.SubscribeUserInvitesChanged(Lifetime, Init);
         Init();
     }
 
@@ -112,15 +112,15 @@ public class Alliance_RequestsTab : AnItemsTab
 
         // Init runs again on each invite change, so this subscription is added again each time
         // within the same Lifetime.
-        Core.Game.State.AlliancesManager.SubscribeAllianceInfoChanged(Lifetime, info =>
+        Game.State.AlliancesManager.SubscribeAllianceInfoChanged(Lifetime, info =>
         {
             // Once the player turns out to belong to the alliance, the request screens are closed
             // and the alliance tab opens instead.
-            if (!Core.Game.State.AlliancesManager.IsMyAlliance(info)) 
+            if (!Game.State.AlliancesManager.IsMyAlliance(info)) 
                 return;
 
-            Core.Game.UI.Manager.CloseAll();
-            Core.Game.State.AlliancesManager.OpenAllianceTab();
+            Game.UI.Manager.CloseAll();
+            Game.State.AlliancesManager.OpenAllianceTab();
         });
 
         MakeBindReadyAndRebindAll();
@@ -176,6 +176,6 @@ public class Alliance_RequestsTab : AnItemsTab
     {
         // The badge counts only incoming invites, from the manager rather than from the loaded
         // list.
-        return (uint)Core.Game.State.AlliancesManager.InInvitesCount;
+        return (uint)Game.State.AlliancesManager.InInvitesCount;
     }
 }

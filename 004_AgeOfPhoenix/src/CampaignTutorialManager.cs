@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using MelteLio.StrategyX.Client.Assets.System.Core.Settings;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial;

@@ -8,13 +8,11 @@ using AgeOfPhoenix.Client.System.Scripts;
 using UnityEngine;
 using UnityEngine.UI;
 using S = I2.Loc.ScriptLocalization;
-using AgeOfPhoenix.Client.Assets.System.Core.Tutorial;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Utils;
-using MelteLio.StrategyX.Common.UnityClient.Api;
 #endregion
 
 /// <summary>

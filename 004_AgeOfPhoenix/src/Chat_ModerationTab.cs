@@ -72,7 +72,7 @@ public class Chat_ModerationTab : AnItemsTab
       }
       else
       {
-        ErrorCode errorMessageId = res.Result.ErrorMessageId;
+        ErrorMessageId errorMessageId = res.Result.ErrorMessageId;
         Game.UI.Manager.ShowError(errorMessageId);
       }
     }, (Action<Exception>) null, (Action<float>) null);

@@ -8,7 +8,6 @@ using MelteLio.StrategyX.Common.ResourceSystem;
 using UnityEngine;
 using UnityEngine.UI;
 using I2.Loc;
-using MelteLio.StrategyX.Common.Api.Client;
 
 public class Citadel_StatInfoTab : AnItemsTab
 {

@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using UnityEngine;
-using UnityTools.Navigation;
 using System;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
 using MelteLio.StrategyX.Common.Api;

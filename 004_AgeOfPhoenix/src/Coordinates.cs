@@ -71,7 +71,7 @@ public class Coordinates
         var clicked = substrings.Find(s => Enumerable.Range(s.index, s.ContentLength).Contains(index));
         if (_text.OnClickEvent != null && clicked != null)
         {
-            _text.OnClickEvent(clicked.substringObject);
+            _text.OnClickEvent.Invoke(clicked.substringObject);
             return true;
         }
         return false;

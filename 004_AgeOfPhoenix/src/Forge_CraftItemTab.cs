@@ -12,7 +12,6 @@ using Binding;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
 using MelteLio.StrategyX.Common.Utils;
-using MelteLio.StrategyX.Common.Utils.Promises;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.UI;
@@ -107,7 +106,7 @@ public class Forge_CraftItemTab : AnItemsTab
         get
         {
             return Game.State.BoostsBag.DecreaseByPercent(_recipeDesc.CraftTimeInSecs,
-                ExtraBoostByStocks.BonusCraftSpeed).ToTimeString(false);
+                BoostKind.CraftingSpeedPercent).ToTimeString(false);
         }
     }
 
@@ -409,10 +408,10 @@ public class Forge_CraftItemTab : AnItemsTab
                     Title = ScriptLocalization.warning
                 });
                 break;
-            // Any resource shortfall opens the shop for honey specifically.
+            // Any resource shortfall opens the shop for food specifically.
             case ErrorMessageId.ResourceNotEnough:
                 Game.UI.GetTab<PurchaseShopItemsTab>(WindowId.PurchaseShopItems)
-                    .Open(ResourceType.Honey);
+                    .Open(ResourceType.Food);
                 break;
         }
     }

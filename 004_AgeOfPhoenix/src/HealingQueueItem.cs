@@ -3,7 +3,6 @@ using UnityEngine.UI.Extensions;
 using Binding;
 using DG.Tweening;
 using MelteLio.StrategyX.Common.Api;
-using frame8.Logic.Misc.Other.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Core;

@@ -3,7 +3,6 @@ using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Scripts.AdjustAnalytics;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;

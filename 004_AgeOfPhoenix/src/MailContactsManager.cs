@@ -7,7 +7,6 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using JetBrains.Annotations;
 using Map.Utils;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using MelteLio.StrategyX.Client.Api.State.PrivateMail;
 using MelteLio.StrategyX.Common.Api;
 using UnityTools.Threading;
 using Utils;

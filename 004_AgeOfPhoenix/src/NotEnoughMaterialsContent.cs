@@ -1,11 +1,7 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Core.GameApi;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.HeroStats;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Common;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Popups;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 

@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
-using AgeOfPhoenix.Client.Scripts.Components.Utils;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using UnityEngine;
 using Map.Utils;

@@ -13,11 +13,9 @@ using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api;
-using MelteLio.StrategyX.Client.Api.Enums;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
-using Utils.Extensions;
 
 public class PurchaseShopItemsTab : AnItemsTab
 {

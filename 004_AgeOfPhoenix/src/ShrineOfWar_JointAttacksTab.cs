@@ -24,7 +24,7 @@ public class ShrineOfWar_JointAttacksTab : AnItemsTab
 
     void RequestJointAttacks()
     {
-        GetAllJointAttacks(Void.Instance).Then(FillJointAttacks);
+        Game.Rpc.GetAllJointAttacks(Void.Instance).Then(FillJointAttacks);
     }
 
     void FillJointAttacks(JointAttacksList list)

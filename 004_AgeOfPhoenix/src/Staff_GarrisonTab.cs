@@ -104,9 +104,9 @@ public class Staff_GarrisonTab : AnItemsTab
     private void OnMarchStateChanged(MarchInfo marchInfo)
     {
         _garrisons =Game.State.MapManager.Context.UserMarches.GetList()
-            .Where(info => info.MarchState == MarchState.MovingBackward ||
-                           info.MarchState == MarchState.Camping ||
-                           info.MarchState == MarchState.Reinforcing).ToList();
+            .Where(info => info.MarchState == (int)MarchState.MovingBackward ||
+                           info.MarchState == (int)MarchState.Camping ||
+                           info.MarchState == (int)MarchState.Reinforcing).ToList();
 
         // Reset before RebindAll so the item callbacks can sum the counts again from zero.
         _totalTroopsInGarrisonsCount = 0;
@@ -129,9 +129,9 @@ public class Staff_GarrisonTab : AnItemsTab
         return
             (uint)
             Game.State.MapManager.Context.UserMarches.GetList()
-                .Where(info => info.MarchState == MarchState.MovingBackward ||
-                               info.MarchState == MarchState.Camping ||
-                               info.MarchState == MarchState.Reinforcing).Count();
+                .Where(info => info.MarchState == (int)MarchState.MovingBackward ||
+                               info.MarchState == (int)MarchState.Camping ||
+                               info.MarchState == (int)MarchState.Reinforcing).Count();
     }
 
     #endregion

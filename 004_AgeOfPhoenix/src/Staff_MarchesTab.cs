@@ -82,8 +82,8 @@ public class Staff_MarchesTab : AnItemsTab
     /// </summary>
     private void OnMarchStateChanged(MarchInfo marchInfo)
     {
-        _marches = Game.State.MapManager.Context.UserMarches.GetList().Where(info => info.MarchState == MarchState.Preparing
-        || info.MarchState == MarchState.InProcess).ToList();
+        _marches = Game.State.MapManager.Context.UserMarches.GetList().Where(info => info.MarchState == (int)MarchState.Preparing
+        || info.MarchState == (int)MarchState.InProcess).ToList();
         // The total is reset and then rebuilt one server reply at a time, so it grows as replies
         // come in; two refreshes close together can both add to it.
         _totalTroopsCount = 0;
@@ -111,8 +111,8 @@ public class Staff_MarchesTab : AnItemsTab
     {
         return
             (uint)
-            Game.State.MapManager.Context.UserMarches.GetList().Where(info => info.MarchState == MarchState.Preparing
-                                                                              || info.MarchState == MarchState.InProcess)
+            Game.State.MapManager.Context.UserMarches.GetList().Where(info => info.MarchState == (int)MarchState.Preparing
+                                                                              || info.MarchState == (int)MarchState.InProcess)
                 .Count();
     }
 

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A piece of a text that was replaced by a clickable link: where it stands, what it said, and the object a click
-/// passes on.
+/// A clickable part of a text: where it is in the shown string, what it replaced and the object a
+/// click on it hands on.
 /// </summary>
 public class SubstringInfo
 {
@@ -12,12 +12,4 @@ public class SubstringInfo
     public int ContentLength;
     public string original;
     public object substringObject;
-}
-
-/// <summary>
-/// What a clickable piece of text stands for.
-/// </summary>
-public enum SubstringType
-{
-    Location,
 }

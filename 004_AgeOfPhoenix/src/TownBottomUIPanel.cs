@@ -1,13 +1,10 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Core.Airships;
-using AgeOfPhoenix.Client.Assets.System.Core.UI;
 using Binding;
 using UnityEngine;
 using UnityEngine.UI;
-using AgeOfPhoenix.Client.Assets.System.Core.Marches;
 using AgeOfPhoenix.Client.Assets.System.Core.Timers;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using Lifetimes = MelteLio.GarvoBex.Client.Api.Lifetimes;
+using Lifetimes = MelteLio.StrategyX.Client.Api.Lifetimes;
 
 	/// <summary>
 	/// Bottom bar with buttons for alliance help, incoming attacks and the protection shield timer.
@@ -92,7 +89,7 @@ using Lifetimes = MelteLio.GarvoBex.Client.Api.Lifetimes;
 
         public void OnAllianceHelpClick()
         {
-            Game.UI.GetTab<Alliance_HelpUpgradeTab>(WindowId.AllianceHelpUpgrade, Alliance_HelpUpgradeTabType.UpgradeHelp).Open();
+            Game.UI.GetTab<Alliance_HelpUpgradeTab>(WindowId.AllianceHelpUpgrade, (int)Alliance_HelpUpgradeTabType.UpgradeHelp).Open();
 	    }
 
         public void OnIncomingAttacksClick()

@@ -52,7 +52,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
 	    _textDistance.text  = string.Format(ScriptLocalization.distance_to, (int)Game.State.MapManager.Context.User.Location.DistanceTo(_obj.Location));
 	    // The most recent march heading to this location in a returning, passing or
 	    // returning-to-leave state; null when there is none.
-	    var current = Game.State.MapManager.Context.UserMarches.GetList(null).FindLast(l => l.DestinationLocation.Equals(_obj.Location) && (l.MarchState == MarchState.MovingBackward || l.MarchState == MarchState.Passing || l.MarchState == MarchState.ReturningToLeave));
+	    var current = Game.State.MapManager.Context.UserMarches.GetList(null).FindLast(l => l.DestinationLocation.Equals(_obj.Location) && (l.MarchState == (int)MarchState.MovingBackward || l.MarchState == (int)MarchState.Passing || l.MarchState == (int)MarchState.ReturningToLeave));
 	    SetMarchState(current);
 
         // Drops every handler left over from an earlier use of this item so a reused row does not
@@ -84,7 +84,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
         var isCanceled = false;
         if(data != null)
         {
-            if ((data.MarchKind == MarchKind.Recall || data.MarchKind == MarchKind.ArmyMarch || data.MarchKind == MarchKind.GenerationReinforcement) && (data.MarchState == MarchState.MovingBackward || data.MarchState == MarchState.Passing || data.MarchState == MarchState.ReturningToLeave))
+            if ((data.MarchKind == (int)MarchKind.Recall || data.MarchKind == (int)MarchKind.ArmyMarch || data.MarchKind == (int)MarchKind.GenerationReinforcement) && (data.MarchState == (int)MarchState.MovingBackward || data.MarchState == (int)MarchState.Passing || data.MarchState == (int)MarchState.ReturningToLeave))
             {
                 // isCanceled means a march was already held, so the subclass refreshes whenever a
                 // previously tracked march is replaced or dropped.
@@ -357,7 +357,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
     private bool IsGathering
     {
         // Gathering counts only the two returning states, not Passing.
-        get { return _marchInfo != null && (_marchInfo.MarchState == MarchState.MovingBackward || _marchInfo.MarchState == MarchState.ReturningToLeave); }
+        get { return _marchInfo != null && (_marchInfo.MarchState == (int)MarchState.MovingBackward || _marchInfo.MarchState == (int)MarchState.ReturningToLeave); }
     }
 
     private bool InSiege { get; set; }

@@ -9,8 +9,6 @@ using I2.Loc;
 using MelteLio.StrategyX.Client.Api;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.ResourceSystem;
-using MelteLio.StrategyX.Common.Unity;
-using MelteLio.StrategyX.Common.Unity.GF;
 using UnityEngine;
 using UnityEngine.UI;
 using Binding;

@@ -64,7 +64,7 @@ namespace Binding
                     return;
                 // On a null texture or a reply for an older id, shows the preset avatar of the
                 // getter's current value.
-                SocialManager.GetSocialTexture2D(fbId, (tex, id) =>
+                Game.State.SocialManager.GetSocialTexture2D(fbId, (tex, id) =>
                 {
                     if (tex != null && fbId == id)
                     {

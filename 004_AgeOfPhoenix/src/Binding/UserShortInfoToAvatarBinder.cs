@@ -52,7 +52,7 @@ namespace Binding
                     if (asyncSprite.IsReady)
                         return;
 
-                    SocialManager.GetSocialTexture2D(fbId, (tex, id) =>
+                    Game.State.SocialManager.GetSocialTexture2D(fbId, (tex, id) =>
                     {
                         // Replies for an id other than the latest bind's are not shown.
                         if (tex != null && fbId == id)

@@ -1,13 +1,47 @@
-// Stand-in for UnityEngine.Animator, AnimatorStateInfo, RuntimeAnimatorController and StateMachineBehaviour
-// (Unity 5.5/5.6 AnimationModule). No animation runs: the animator keeps its parameters and the state it was told to
-// play; state machine behaviours are never entered.
+// Stand-in for UnityEngine.Animator, AnimatorStateInfo, RuntimeAnimatorController, AnimationClip, AnimationEvent and
+// StateMachineBehaviour (Unity 5.5/5.6 AnimationModule). No animation runs: the animator keeps its parameters and the
+// state it was told to play; state machine behaviours are never entered. What a clip's animation events send does
+// happen: the controller names the clip of the state the animator starts in (whenever it is enabled) and the clips
+// the triggers lead to, and each event is sent to the object's scripts at its time.
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
-    /// <summary>An animator controller asset.</summary>
+    /// <summary>An animator controller asset: here, the clips its states play, as far as their events go.</summary>
     public class RuntimeAnimatorController : Object
     {
+        private readonly Dictionary<string, AnimationClip> _triggerClips = new Dictionary<string, AnimationClip>();
+
+        /// <summary>The clip of the state the animator starts in (stand-in only).</summary>
+        public AnimationClip defaultClip { get; set; }
+
+        /// <summary>The clip of the state each trigger leads to, by trigger name (stand-in only).</summary>
+        public Dictionary<string, AnimationClip> triggerClips
+        {
+            get { return _triggerClips; }
+        }
+    }
+
+    /// <summary>An animation clip; only its events are kept.</summary>
+    public class AnimationClip : Object
+    {
+        private AnimationEvent[] _events = new AnimationEvent[0];
+
+        public AnimationEvent[] events
+        {
+            get { return _events; }
+            set { _events = value ?? new AnimationEvent[0]; }
+        }
+    }
+
+    /// <summary>A message a clip sends to the animated object's scripts at a time of the clip.</summary>
+    public sealed class AnimationEvent
+    {
+        public string functionName { get; set; }
+
+        public float time { get; set; }
     }
 
     /// <summary>Information about an animator state.</summary>
@@ -37,6 +71,39 @@ namespace UnityEngine
         public void SetTrigger(string name)
         {
             _triggers.Add(name);
+            AnimationClip clip;
+            if (runtimeAnimatorController != null && runtimeAnimatorController.triggerClips.TryGetValue(name, out clip))
+            {
+                Play(clip);
+            }
+        }
+
+        /// <summary>The engine enters the default state whenever the animator is enabled.</summary>
+        internal void EnterDefaultState()
+        {
+            if (runtimeAnimatorController != null)
+            {
+                Play(runtimeAnimatorController.defaultClip);
+            }
+        }
+
+        /// <summary>Sends each of the clip's events, at its time, to the scripts of the object that have its method.</summary>
+        private void Play(AnimationClip clip)
+        {
+            if (clip == null)
+            {
+                return;
+            }
+            foreach (AnimationEvent animationEvent in clip.events)
+            {
+                foreach (MonoBehaviour script in GetComponents<MonoBehaviour>())
+                {
+                    if (script.GetType().GetMethod(animationEvent.functionName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                    {
+                        EngineLoop.Invoke(script, animationEvent.functionName, animationEvent.time, 0f);
+                    }
+                }
+            }
         }
 
         public void ResetTrigger(string name)

@@ -168,6 +168,10 @@ namespace UnityEngine
                         _startQueue.Add(script);
                     }
                     SendMessage(component, "OnEnable");
+                    if (component is Animator)
+                    {
+                        ((Animator)component).EnterDefaultState();
+                    }
                 }
                 else
                 {

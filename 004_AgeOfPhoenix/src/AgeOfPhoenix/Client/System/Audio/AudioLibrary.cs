@@ -4,7 +4,6 @@ using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Extensions;
 using Utils.AsyncAudio;
-using Shared.Resources;
 using UnityEngine;
 using UnityEngine.Audio;
 

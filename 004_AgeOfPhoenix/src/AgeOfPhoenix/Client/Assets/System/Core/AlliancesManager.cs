@@ -4,12 +4,10 @@ using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using MelteLio.StrategyX.Client.Api.Connectivities.Requests;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
 using UnityTools.Threading;
-using UnityTools.Unity;
 using I2.Loc;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core

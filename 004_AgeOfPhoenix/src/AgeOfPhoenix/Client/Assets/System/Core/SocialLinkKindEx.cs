@@ -2,6 +2,7 @@ using System;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityTools.Threading;
+using AgeOfPhoenix.Client.System.Core.Extensions;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core {
     public static class SocialLinkKindEx {

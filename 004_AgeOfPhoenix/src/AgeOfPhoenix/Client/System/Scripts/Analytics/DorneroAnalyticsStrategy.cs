@@ -13,6 +13,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
 
     public class DorneroAnalyticsStrategy : IAnalytics
     {
+        public static string Domain = @"https://backoffice.example/aop/";
+
         public bool IsDebug
         {
             get { return false; }
@@ -37,7 +39,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
         public void LogEvent(string eventName, Dictionary<string, object> data = null)
         {
             var userId = Game.State.StartUserInfo.UserId.Id;
-            var sb = new StringBuilder(@"https://backoffice.example/aop/event.php?", 500);
+            var sb = new StringBuilder(Domain + "event.php?", 500);
             sb.AppendFormat("EventName={0}", global::System.Uri.EscapeUriString(eventName));
             sb.AppendFormat("&UserId={0}", global::System.Uri.EscapeUriString(userId.ToString()));
             if (data != null)

@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using MelteLio.StrategyX.Client.Api.UnityLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityTools.Threading;

@@ -80,12 +80,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
         public static AsyncSprite GetIcon(this MonsterBattleReport report)
         {
             string monsterObjectTypeStr = Assets.System.Core.Game.Data.GetMonsterKindStr(report.MonsterKindId);
-            return Scripts.IconPreloader.LoadMonsterIcon(monsterObjectTypeStr);
+            return Client.System.Scripts.IconPreloader.LoadMonsterIcon(monsterObjectTypeStr);
         }
         
         public static AsyncSprite GetIcon(this KingdomCellObjectRpc cellObj)
         {
-            return Scripts.IconPreloader.LoadPreview(cellObj);
+            return Client.System.Scripts.IconPreloader.LoadPreview(cellObj);
         }
 
         public static AsyncSprite GetBigIcon(this KingdomCellObjectRpc cellObj)
@@ -95,9 +95,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
                 if (Game.Data.IsNpcMonster(cellObj.MonsterKindId))
                 {
                     // All NPC monsters use the big icon of monster kind 1.
-                    return Scripts.IconPreloader.LoadMonsterIconBig(Game.Data.GetMonsterKindStr(1));
+                    return Client.System.Scripts.IconPreloader.LoadMonsterIconBig(Game.Data.GetMonsterKindStr(1));
                 }
-                return Scripts.IconPreloader.LoadMonsterIconBig(Game.Data.GetMonsterKindStr(cellObj.MonsterKindId));
+                return Client.System.Scripts.IconPreloader.LoadMonsterIconBig(Game.Data.GetMonsterKindStr(cellObj.MonsterKindId));
             }
 
             return null;
@@ -121,7 +121,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
             }
             var bioms = (BiomeZoneEnum) Game.Data.GetMonsterDescriptor(cellObj.MonsterKindId, cellObj.ObjectLevel).BiomeZone;
             
-            return Scripts.IconPreloader.LoadMonsterBackgroundBig(bioms);
+            return Client.System.Scripts.IconPreloader.LoadMonsterBackgroundBig(bioms);
         }
 
         public static string GetDescription(this KingdomCellObjectRpc cellObj)

@@ -25,7 +25,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Analytics
 
     public class JalmeRenAnalyticsStrategy : AgeOfPhoenix.Client.System.Scripts.Analytics.IAnalytics
     {
-        public static readonly string Domain = @"https://analytics.events.example/event.php?";
+        public static string Domain = @"https://analytics.events.example/event.php?";
         
         private string _advertisingId = string.Empty;
         private string _deepLink = string.Empty;

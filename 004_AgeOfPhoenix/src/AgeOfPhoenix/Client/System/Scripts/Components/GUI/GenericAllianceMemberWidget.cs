@@ -12,7 +12,6 @@ using MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.PopupComponent;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
 {

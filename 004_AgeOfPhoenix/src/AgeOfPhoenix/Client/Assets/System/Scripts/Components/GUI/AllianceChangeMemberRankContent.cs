@@ -12,7 +12,6 @@ using Binding;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.UI;
-using ApiStatusCode = MelteLio.StrategyX.Common.Api.ApiStatusCode;
 using ChangeMemberRankRequest = MelteLio.StrategyX.Common.Api.ChangeMemberRankRequest;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI

@@ -4,7 +4,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Core.UI;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using I2.Loc;

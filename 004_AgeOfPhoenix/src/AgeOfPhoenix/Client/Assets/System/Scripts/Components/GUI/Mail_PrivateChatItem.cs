@@ -4,13 +4,11 @@ using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.GameClient;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using Binding;
 using DG.Tweening;
-using Stores.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,6 +2,7 @@ using System;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
+using I2.Loc;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;

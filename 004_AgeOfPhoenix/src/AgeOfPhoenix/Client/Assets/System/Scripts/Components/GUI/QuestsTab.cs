@@ -6,7 +6,6 @@ using MelteLio.StrategyX.Common.Api;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using AgeOfPhoenix.Client.System.Scripts.Components.State;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;

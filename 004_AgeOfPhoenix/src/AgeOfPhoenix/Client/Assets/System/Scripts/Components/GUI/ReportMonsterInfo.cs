@@ -2,7 +2,6 @@ using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Objects.Kingdom;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using I2.Loc;
@@ -112,7 +111,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			// The jump to the map happens only if the same monster kind and level still occupy the
 			// cell; otherwise the player is told the invader was killed.
-			if (response == null || response.ObjectType != (int)MapObjectType.Monster || response.MonsterKindId != this._monsterReport.MonsterKindId || response.ObjectLevel != this._monsterReport.MonsterLevel) {
+			if (response == null || response.ObjectType != (int)KingdomCellObjectType.Monster || response.MonsterKindId != this._monsterReport.MonsterKindId || response.ObjectLevel != this._monsterReport.MonsterLevel) {
 				Game.UI.OpenPopup (PopupId.OkDialogPopUp, new OkContent.Data () { Content = ScriptLocalization.invader_was_killed });
 			} else {
 				Game.UI.OpenMapObject (this._monsterReport.MonsterLocation);

@@ -13,30 +13,16 @@ using I2.Loc;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.Assets.System.Core.Utils;
 using System;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.Map;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Audio;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.System.Core.UI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using AgeOfPhoenix.Client.Assets.System.Core.UI;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Common;
-using AgeOfPhoenix.Client.System.Scripts.Components.GUI.HomeBase;
-using Assets.System.Scripts.Components.GUI.TransitionAnimation;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Combat;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Common;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.System.Core.UI.Common.Interfaces;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Popups;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Popups.ChestsGacha;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using DG.Tweening;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Windows;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Support.Localization;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -6,6 +6,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
+using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI

@@ -3,7 +3,6 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using Binding;
 using UnityEngine.UI;
-using ApiStatusCode = MelteLio.StrategyX.Common.Api.ApiStatusCode;
 using ChangeAdmissionTypeRequest = MelteLio.StrategyX.Common.Api.ChangeAdmissionTypeRequest;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.PopupComponents

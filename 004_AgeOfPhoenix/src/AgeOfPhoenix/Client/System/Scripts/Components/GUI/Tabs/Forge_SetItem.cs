@@ -7,7 +7,6 @@ using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api;
-using MelteLio.StrategyX.Client.Api.Extenstions;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using System.Text.RegularExpressions;
 using System.Linq;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using MelteLio.StrategyX.Common.Unity.Helpers;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 {

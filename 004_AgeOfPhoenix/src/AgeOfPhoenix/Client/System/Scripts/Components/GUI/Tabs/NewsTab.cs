@@ -14,6 +14,7 @@ using StrategyX.Client.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using MelteLio.StrategyX.Common.Api;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs

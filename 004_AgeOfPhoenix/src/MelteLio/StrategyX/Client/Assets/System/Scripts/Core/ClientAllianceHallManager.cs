@@ -8,7 +8,6 @@ using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityTools.Threading;
 
-using MelteLio.StrategyX.Client.Api.Extensions;
 using MelteLio.StrategyX.Common.ResourceSystem;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core

@@ -4,7 +4,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
-using MelteLio.StrategyX.Client.Api.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.GD;

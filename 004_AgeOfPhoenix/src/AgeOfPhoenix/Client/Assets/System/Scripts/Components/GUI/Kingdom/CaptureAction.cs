@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
-using MelteLio.StrategyX.Client.Api.Extensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using Map.Managers;
@@ -33,9 +32,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                         // Hidden for the player's own march, any user city and an alliance hall
                         // held by the player's alliance; a hall held by another alliance is still
                         // shown.
-                        if (!(_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator && userMarch.IsPlayerMarch(_cellObj.MarchId)) &&
-                            _cellObj.ObjectType != KingdomCellObjectType.UserCity &&
-                            (_cellObj.ObjectType != KingdomCellObjectType.AllianceHall || !Game.State.AlliancesManager.IsMyAlliance(_cellObj.CityAllianceId))
+                        if (!(_cellObj.ObjectType == (int)KingdomCellObjectType.ResourceGenerator && userMarch.IsPlayerMarch(_cellObj.MarchId)) &&
+                            _cellObj.ObjectType != (int)KingdomCellObjectType.UserCity &&
+                            (_cellObj.ObjectType != (int)KingdomCellObjectType.AllianceHall || !Game.State.AlliancesManager.IsMyAlliance(_cellObj.CityAllianceId))
                         )
                         {
                             return true;
@@ -52,7 +51,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             get
             {
                 // Attack is offered only for cells with a march or for alliance halls.
-                return ShowSelf && (_cellObj.MarchId != null || _cellObj.ObjectType == KingdomCellObjectType.AllianceHall);
+                return ShowSelf && (_cellObj.MarchId != null || _cellObj.ObjectType == (int)KingdomCellObjectType.AllianceHall);
             }
         }
 

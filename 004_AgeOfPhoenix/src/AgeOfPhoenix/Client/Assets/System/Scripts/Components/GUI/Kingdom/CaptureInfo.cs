@@ -34,16 +34,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     return false;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.UserCity)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.UserCity)
                 {
                     return true;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.ResourceGenerator)
                 {
                     // A capture cell only has a holder to show while a march sits on it.
                     return _cellObj.MarchId != null;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.SatelliteCity)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.SatelliteCity)
                 {
                     // A spawn place counts as held only when its satellite data names an owner.
                     return (_cellObj.SatelliteData != null && _cellObj.SatelliteData.Owner != null);
@@ -107,7 +107,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // Citadels get the "PlayerInfo:" heading. Held capture and spawn cells get
                 // "Captured_by", and so does anything hidden while ShowInfo is false.
-                return ((this.ShowInfo && (this._cellObj.ObjectType != KingdomCellObjectType.UserCity))) ? I2.Loc.ScriptLocalization.Get("Captured_by") : string.Format("{0}:", I2.Loc.ScriptLocalization.Get("PlayerInfo"));
+                return ((this.ShowInfo && (this._cellObj.ObjectType != (int)KingdomCellObjectType.UserCity))) ? I2.Loc.ScriptLocalization.Get("Captured_by") : string.Format("{0}:", I2.Loc.ScriptLocalization.Get("PlayerInfo"));
             }
         }
 

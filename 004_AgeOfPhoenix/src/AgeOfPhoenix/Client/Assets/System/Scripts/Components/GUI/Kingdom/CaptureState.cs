@@ -28,12 +28,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     return string.Empty;
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.UserCity)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.UserCity)
                 {
                     return I2.Loc.ScriptLocalization.your_town;
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.ResourceGenerator)
                 {
                     // The player's own march on the cell outranks any march state.
                     if ( _cellObj.MarchId != null && State.IsPlayer( _cellObj.MarchId.UserId ) )
@@ -45,11 +45,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     // holders. Outgoing and returning armies get their own text, and anything else
                     // reads as free.
                     var marchInfo = State.MapManager.Context.UserMarches.GetPlayerMarchToLocation( _location );
-                    if ( marchInfo != null && marchInfo.MarchState == MarchState.MovingForward )
+                    if ( marchInfo != null && marchInfo.MarchState == (int)MarchState.MovingForward )
                     {
                         return I2.Loc.ScriptLocalization.player_go_to_capture;
                     }
-                    else if ( marchInfo != null && marchInfo.MarchState == MarchState.MovingBackward )
+                    else if ( marchInfo != null && marchInfo.MarchState == (int)MarchState.MovingBackward )
                     {
                         return I2.Loc.ScriptLocalization.PlayerArmyMovingBackward;
                     }
@@ -72,13 +72,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     return false;
                 }
-                if (_cellObj.ObjectType == KingdomCellObjectType.UserCity)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.UserCity)
                 {
                     // Citadels show only when the citadel is the player's own city.
                     return State.MapManager.Context.User.IsPlayerCityCell(_location);
                 }
 
-                if (_cellObj.ObjectType == KingdomCellObjectType.ResourceGenerator)
+                if (_cellObj.ObjectType == (int)KingdomCellObjectType.ResourceGenerator)
                 {
                     // Shown for free cells and the player's own captures. It is hidden for cells
                     // another player holds.

@@ -4,8 +4,6 @@ using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using Map.Managers;
-using Map.MapLogics;
-using Map.Navigation;
 using Map.Objects;
 using Map.Utils;
 using UnityEngine;

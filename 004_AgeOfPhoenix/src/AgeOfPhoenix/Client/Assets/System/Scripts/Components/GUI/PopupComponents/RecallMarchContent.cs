@@ -50,7 +50,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
 
             _timer.Initialize(_marchInfo.TimerInfo.Id);
             // A returning march counts its timer the other way.
-            _timer.Inverse = _marchInfo.MarchState == MarchState.MovingBackward;
+            _timer.Inverse = _marchInfo.MarchState == (int)MarchState.MovingBackward;
 
             // Destination cell is fetched asynchronously; RecallMarch reads its type and fails if
             // this has not arrived.
@@ -76,7 +76,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             var marchInfo = Game.State.MapManager.Context.UserMarches.GetMarchInfo(_marchId);
 
             _timer.Initialize(marchInfo.TimerInfo.Id);
-            _timer.Inverse = marchInfo.MarchState == MarchState.MovingBackward;
+            _timer.Inverse = marchInfo.MarchState == (int)MarchState.MovingBackward;
 
         }
 

@@ -8,7 +8,6 @@ using MelteLio.StrategyX.Client.Assets.System.Scripts.Chat;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
-using Debug = MelteLio.StrategyX.Common.Utils.Logger.Debug;
 using UnityTools.Threading;
 using System.Collections;
 using AgeOfPhoenix.Client.Assets.System.Core;

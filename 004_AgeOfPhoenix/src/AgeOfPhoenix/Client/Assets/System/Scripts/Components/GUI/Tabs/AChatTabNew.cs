@@ -4,7 +4,6 @@ using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCompon
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Chat;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
-using MelteLio.StrategyX.Common.System.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using UnityTools.Threading;

@@ -3,7 +3,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.System.Scripts.GUI.KingdomLocation;
 using Binding;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Chat;
 using MelteLio.StrategyX.Common.Api;
@@ -121,7 +120,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public void OpenPlayerInfo()
         {
-            Game.UI.GetTab<PlayerInfoTab>(WindowId.PlayerInfo, WindowTab.Description).Open(this._privateMessage.SenderUserId);
+            Game.UI.GetTab<PlayerInfoTab>(WindowId.PlayerInfo, (int)WindowTab.Description).Open(this._privateMessage.SenderUserId);
         }
 
         /// <summary>

@@ -11,8 +11,6 @@ using Binding;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
-using UnityTools.Helpers;
-using UnityTools.Math;
 using UnityTools.Threading;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs

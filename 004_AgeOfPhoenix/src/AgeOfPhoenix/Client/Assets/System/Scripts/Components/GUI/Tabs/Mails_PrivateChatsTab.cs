@@ -6,7 +6,6 @@ using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
 
-using TimeSpan = MelteLio.StrategyX.Common.Api.TimeSpan;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

@@ -1,11 +1,9 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-using AgeOfPhoenix.Client.Src.Core.Misc;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
-using MelteLio.StrategyX.Common.Unity;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

@@ -6,7 +6,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
-using Assets.Scripts.Components.GUI.PrimeItems;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.Utils;

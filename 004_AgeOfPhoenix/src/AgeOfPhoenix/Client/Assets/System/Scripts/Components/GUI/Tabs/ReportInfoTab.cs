@@ -282,7 +282,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 			var item = obj.GetComponent<GenericItemWidget>();
 			// The second argument is true for non-resource reports the user's side lost.
-			item.Init(reward, _report.Report.ReportKind != ReportKind.ResourcesReturning && !IsWinnerMeOrSameAlliance);
+			item.Init(reward, _report.Report.ReportKind != (int)ReportKind.ResourcesReturning && !IsWinnerMeOrSameAlliance);
 			item.MakeBindReadyAndRebindAll();
 		}
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
-using AgeOfPhoenix.Client.System.Core.Utils;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using Binding;
 using MelteLio.StrategyX.Common.Api;

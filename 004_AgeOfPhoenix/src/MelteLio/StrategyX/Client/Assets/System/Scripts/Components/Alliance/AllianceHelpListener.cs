@@ -1,4 +1,3 @@
-using MelteLio.StrategyX.Client.Api.Ui;
 using UnityEngine;
 using UnityEngine.UI;
 

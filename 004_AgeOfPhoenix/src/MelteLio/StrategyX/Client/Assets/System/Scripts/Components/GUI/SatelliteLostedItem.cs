@@ -173,7 +173,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             _satelliteData = data;
             // Takes the last matching retreat in list order. If none matches this is null, and
             // SetMarchState then clears _marchInfo.
-            var retreat = Game.State.MapManager.Context.UserMarches.GetList().FindLast(l => l.DestinationLocation.Equals(_satelliteData.Location) && l.MarchState == MarchStateKind.Retreat);
+            var retreat = Game.State.MapManager.Context.UserMarches.GetList().FindLast(l => l.DestinationLocation.Equals(_satelliteData.Location) && l.MarchState == (int)MarchState.MovingBackward);
             SetMarchState(retreat);
             RebindAll();
             MakeBindReadyAndRebindAll();
@@ -196,7 +196,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             if (data != null && data.DestinationLocation.Equals(_satelliteData.Location))
             {
                 _marchInfo = data;
-                _objectMarchTimer.SetActive(_marchInfo.MarchState == MarchStateKind.Retreat);
+                _objectMarchTimer.SetActive(_marchInfo.MarchState == (int)MarchState.MovingBackward);
                 RebindAll();
             }
             else

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.DragonView;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 

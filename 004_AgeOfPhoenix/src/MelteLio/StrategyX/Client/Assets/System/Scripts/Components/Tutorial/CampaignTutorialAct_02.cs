@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.DragonView;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 
 using MelteLio.StrategyX.Client.Api.Lifetimes;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.DragonView;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 
 using MelteLio.StrategyX.Client.Api.Lifetimes;

@@ -1,5 +1,4 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.DragonView;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 
 using DG.Tweening.Core;

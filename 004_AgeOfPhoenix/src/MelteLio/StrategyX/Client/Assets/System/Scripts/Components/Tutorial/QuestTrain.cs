@@ -6,7 +6,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.City;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.City;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Scripts.Components.City;

@@ -9,7 +9,6 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
     using DG.Tweening.Core;
 
     using MelteLio.StrategyX.Client.Api.Lifetimes;
-    using MelteLio.StrategyX.Client.Assets.System.Scripts.Utils;
     using global::Utils;
     using MelteLio.StrategyX.Common.Api;
 

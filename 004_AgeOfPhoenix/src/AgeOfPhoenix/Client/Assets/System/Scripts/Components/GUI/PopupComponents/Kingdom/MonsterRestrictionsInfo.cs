@@ -9,6 +9,7 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.RequirementsSystem.MarchRequirements;
 using AgeOfPhoenix.Client.System.Core.Extensions;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom
 {

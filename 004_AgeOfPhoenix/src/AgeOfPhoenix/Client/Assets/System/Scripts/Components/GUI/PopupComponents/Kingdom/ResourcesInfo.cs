@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using Map.Utils;
-using MelteLio.StrategyX.Client.Api.LifetimeExtensions;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using System;
