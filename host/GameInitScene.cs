@@ -22,7 +22,9 @@ namespace Host
             var staticRoot = new GameObject("_static");
             staticRoot.AddComponent<Game>();
             var stateManager = Serialized.Child<StateManager>("StateManager", staticRoot);
-            Serialized.Set(stateManager, "_swapSceneScreenRef", new AssetRef { Path = RegisterSwapSceneScreen() });
+            var swapSceneScreenRef = new AssetRef();
+            Serialized.Set(swapSceneScreenRef, "_path", RegisterSwapSceneScreen());
+            Serialized.Set(stateManager, "_swapSceneScreenRef", swapSceneScreenRef);
 
             var connectionManager = Serialized.Child<ConnectionManager>("ConnectionManager", staticRoot);
             Serialized.Set(connectionManager, "_ssReachingServer", "ReachingServer");

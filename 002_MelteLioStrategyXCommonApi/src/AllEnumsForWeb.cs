@@ -347,6 +347,10 @@ namespace MelteLio.StrategyX.Common.Api
         [global::System.Xml.Serialization.XmlEnumAttribute("Start")]
         [global::ProtoBuf.ProtoEnum(Name = @"Start", Value = 23)]
         Start = 23,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute("MARCH_STATE_KILL_COUNT")]
+        [global::ProtoBuf.ProtoEnum(Name = @"MARCH_STATE_KILL_COUNT", Value = 24)]
+        MARCH_STATE_KILL_COUNT = 24,
     }
 
     [global::System.Xml.Serialization.XmlTypeAttribute(TypeName = "MarchTargetKind")]

@@ -558,5 +558,8 @@ namespace MelteLio.StrategyX.Common.Api
     [ProtoBuf.ProtoEnum(Name = @"VolumeAdd", Value = 275)]
     [System.Xml.Serialization.XmlEnum(@"VolumeAdd")]
     VolumeAdd = 275,
+    [ProtoBuf.ProtoEnum(Name = @"EventFactor", Value = 276)]
+    [System.Xml.Serialization.XmlEnum(@"EventFactor")]
+    EventFactor = 276,
   }
 }

@@ -125,6 +125,42 @@ namespace MelteLio.StrategyX.Common.Api
         [ProtoEnum(Name=@"ActClaimLoot", Value=24)]
         [XmlEnum("ActClaimLoot")]
         ActClaimLoot = 24,
+        [ProtoEnum(Name=@"KingdomActTookCampaignLocation", Value=25)]
+        [XmlEnum("KingdomActTookCampaignLocation")]
+        KingdomActTookCampaignLocation = 25,
+        [ProtoEnum(Name=@"KingdomActInvadersDestroyed", Value=26)]
+        [XmlEnum("KingdomActInvadersDestroyed")]
+        KingdomActInvadersDestroyed = 26,
+        [ProtoEnum(Name=@"AttackFieldOrTownHall", Value=27)]
+        [XmlEnum("AttackFieldOrTownHall")]
+        AttackFieldOrTownHall = 27,
+        [ProtoEnum(Name=@"DefendFieldOrTownHall", Value=28)]
+        [XmlEnum("DefendFieldOrTownHall")]
+        DefendFieldOrTownHall = 28,
+        [ProtoEnum(Name=@"AnswerSomething", Value=29)]
+        [XmlEnum("AnswerSomething")]
+        AnswerSomething = 29,
+        [ProtoEnum(Name=@"CampaignRating", Value=30)]
+        [XmlEnum("CampaignRating")]
+        CampaignRating = 30,
+        [ProtoEnum(Name=@"CampaignPowerRating", Value=31)]
+        [XmlEnum("CampaignPowerRating")]
+        CampaignPowerRating = 31,
+        [ProtoEnum(Name=@"KingdomActWatchtower", Value=32)]
+        [XmlEnum("KingdomActWatchtower")]
+        KingdomActWatchtower = 32,
+        [ProtoEnum(Name=@"KingdomActDragonExpert", Value=33)]
+        [XmlEnum("KingdomActDragonExpert")]
+        KingdomActDragonExpert = 33,
+        [ProtoEnum(Name=@"KingdomActBuildingMaster", Value=34)]
+        [XmlEnum("KingdomActBuildingMaster")]
+        KingdomActBuildingMaster = 34,
+        [ProtoEnum(Name=@"KingdomActTreasureMap", Value=35)]
+        [XmlEnum("KingdomActTreasureMap")]
+        KingdomActTreasureMap = 35,
+        [ProtoEnum(Name=@"KingdomActDragonTame", Value=36)]
+        [XmlEnum("KingdomActDragonTame")]
+        KingdomActDragonTame = 36,
 
     }
 }

@@ -190,6 +190,18 @@ namespace MelteLio.StrategyX.Common.Api
         [ProtoEnum(Name=@"ConvertAndSaveGold", Value=38)]
         [XmlEnum("ConvertAndSaveGold")]
         ConvertAndSaveGold = 38,
+        [ProtoEnum(Name=@"BuildingUpgrade", Value=39)]
+        [XmlEnum("BuildingUpgrade")]
+        BuildingUpgrade = 39,
+        [ProtoEnum(Name=@"InventoryBuildingUpgrade", Value=40)]
+        [XmlEnum("InventoryBuildingUpgrade")]
+        InventoryBuildingUpgrade = 40,
+        [ProtoEnum(Name=@"BuildingOrItemUpgrade", Value=41)]
+        [XmlEnum("BuildingOrItemUpgrade")]
+        BuildingOrItemUpgrade = 41,
+        [ProtoEnum(Name=@"UniqueAreaScan", Value=42)]
+        [XmlEnum("UniqueAreaScan")]
+        UniqueAreaScan = 42,
 
     }
 }

@@ -361,10 +361,10 @@ namespace MelteLio.StrategyX.Common.Api
     [XmlType(TypeName="SatelliteSiegeData")]
     public class SatelliteSiegeData : IExtensible
     {
-        private string _StartedBy;
+        private global::MelteLio.StrategyX.Common.Api.ReportIdContainer _StartedBy;
         [ProtoMember(1, IsRequired = true, Name=@"StartedBy", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [XmlElement(@"StartedBy", Order = 1)]
-        public string StartedBy
+        public global::MelteLio.StrategyX.Common.Api.ReportIdContainer StartedBy
         {
             get { return _StartedBy; }
             set { _StartedBy = value; }
@@ -379,10 +379,10 @@ namespace MelteLio.StrategyX.Common.Api
             set { _StartedAt = value; }
         }
 
-        private string _BesiegerAllianceId;
+        private global::MelteLio.StrategyX.Common.Api.AllianceId _BesiegerAllianceId;
         [ProtoMember(3, IsRequired = true, Name=@"BesiegerAllianceId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [XmlElement(@"BesiegerAllianceId", Order = 3)]
-        public string BesiegerAllianceId
+        public global::MelteLio.StrategyX.Common.Api.AllianceId BesiegerAllianceId
         {
             get { return _BesiegerAllianceId; }
             set { _BesiegerAllianceId = value; }
@@ -449,10 +449,10 @@ namespace MelteLio.StrategyX.Common.Api
         /// A required string, so it must be non-null when written, even if the satellite has no
         /// owner.
         /// </summary>
-        private string _Owner;
+        private global::MelteLio.StrategyX.Common.Api.UserId _Owner;
         [ProtoMember(2, IsRequired = true, Name=@"Owner", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [XmlElement(@"Owner", Order = 2)]
-        public string Owner
+        public global::MelteLio.StrategyX.Common.Api.UserId Owner
         {
             get { return _Owner; }
             set { _Owner = value; }
@@ -495,10 +495,10 @@ namespace MelteLio.StrategyX.Common.Api
         /// <summary>
         /// A required string, under the same non-null rule as Owner.
         /// </summary>
-        private string _OwnerAllianceId;
+        private global::MelteLio.StrategyX.Common.Api.AllianceId _OwnerAllianceId;
         [ProtoMember(6, IsRequired = true, Name=@"OwnerAllianceId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [XmlElement(@"OwnerAllianceId", Order = 6)]
-        public string OwnerAllianceId
+        public global::MelteLio.StrategyX.Common.Api.AllianceId OwnerAllianceId
         {
             get { return _OwnerAllianceId; }
             set { _OwnerAllianceId = value; }

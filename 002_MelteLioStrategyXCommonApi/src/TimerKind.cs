@@ -123,5 +123,20 @@ namespace MelteLio.StrategyX.Common.Api {
         [ProtoEnum(Name=@"TutorialTimer", Value=32)]
         [XmlEnum(@"TutorialTimer")]
         TutorialTimer = 32,
+        [ProtoEnum(Name=@"Production", Value=33)]
+        [XmlEnum(@"Production")]
+        Production = 33,
+        [ProtoEnum(Name=@"BuildTrap", Value=34)]
+        [XmlEnum(@"BuildTrap")]
+        BuildTrap = 34,
+        [ProtoEnum(Name=@"TrapHealth", Value=35)]
+        [XmlEnum(@"TrapHealth")]
+        TrapHealth = 35,
+        [ProtoEnum(Name=@"Promotion", Value=36)]
+        [XmlEnum(@"Promotion")]
+        Promotion = 36,
+        [ProtoEnum(Name=@"ShieldCooldown", Value=37)]
+        [XmlEnum(@"ShieldCooldown")]
+        ShieldCooldown = 37,
     }
 }

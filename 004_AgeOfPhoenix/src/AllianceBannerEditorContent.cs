@@ -64,7 +64,7 @@ public class AllianceBannerEditorContent : PopupContent
     {
         _item = Game.State.Inventory.GetEx(Api.ItemKind.CardChangeAllianceBanner.ToString());
         var shopitem = Game.Data.GetShopItemById(_item.CroppedId);
-        _changeBannetItem.Init(shopitem, isItBonus: true);
+        _changeBannetItem.Init(shopitem, true);
         _changeBannetItem.gameObject.SetActive(true);
         _changeBannetItem.ApplyAction = delegate (Api.ItemId itemId)
         {

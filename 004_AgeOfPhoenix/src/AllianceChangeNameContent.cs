@@ -57,7 +57,7 @@ public class AllianceChangeNameContent : PopupContent
     {
         _item = Game.State.Inventory.GetEx(ItemKind.CardChangeAllianceName.ToString());
         var shopitem = Game.Data.GetShopItemById(_item.CroppedId);
-        RenameAllianceItem.Init(shopitem, isItBonus: true);
+        RenameAllianceItem.Init(shopitem, true);
         RenameAllianceItem.ApplyAction = delegate (ItemId itemId)
         {
             Rename();

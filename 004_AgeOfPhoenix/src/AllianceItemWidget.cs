@@ -68,7 +68,7 @@ public class AllianceItemWidget : GenericItemWidget
 
     public void Buy()
     {
-        int price = _item.GetItemPrice(_shopKind);
+        var price = _item.GetItemPrice(_shopKind);
         // Points are checked here, before the popup opens. When the price is more than the points
         // for this shop kind, only the not-enough-points message is shown.
         if (price > Game.State.AllianceShop.GetPoints(_shopKind))

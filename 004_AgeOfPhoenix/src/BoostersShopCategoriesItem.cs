@@ -128,7 +128,7 @@ public class BoostersShopCategoriesItem : APropertyBindableBehaviour
     {
         get
         {
-            return _timerInfo == null ? 0F : (float)_timerInfo.Progress();
+            return _timerInfo == null ? 0F : (float)_timerInfo.Progress(Game.TimeSource);
         }
     }
 
@@ -137,7 +137,7 @@ public class BoostersShopCategoriesItem : APropertyBindableBehaviour
     {
         get
         {
-            return _timerInfo == null ? "0" : _timerInfo.SecondsToFinish().ToTimeString(false);
+            return _timerInfo == null ? "0" : _timerInfo.SecondsToFinish(Game.TimeSource.Now).ToTimeString(false);
         }
     }
 
@@ -214,7 +214,7 @@ public class BoostersShopCategoriesItem : APropertyBindableBehaviour
                                       {
                                           if (!result.Result)
                                           {
-                                              Manager.ShowError(result.ErrorMessageId);
+                                              UI.Manager.ShowError(result.ErrorMessageId);
                                           }
                                           else
                                           {
@@ -236,7 +236,7 @@ public class BoostersShopCategoriesItem : APropertyBindableBehaviour
                                               {
                                                   if (!result.Result)
                                                   {
-                                                      Manager.ShowError(result.ErrorMessageId);
+                                                      UI.Manager.ShowError(result.ErrorMessageId);
                                                   }
                                               });
                     }

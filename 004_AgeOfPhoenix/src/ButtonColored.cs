@@ -1,3 +1,4 @@
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
@@ -43,7 +44,7 @@ public class ButtonColored : Button
          }
      }
 
-     public void SetButtonColor(EButtonColor color)
+     public void SetButtonColor(ButtonColor color)
      {
          CurrentSettings = _buttonStates.GetSettings(color);
      }

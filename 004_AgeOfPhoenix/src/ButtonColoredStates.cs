@@ -1,3 +1,4 @@
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using UnityEngine;
 using System.Linq;
 
@@ -6,7 +7,7 @@ public class ButtonColoredStates : ScriptableObject
      [SerializeField]
      public ButtonStateSettings[] ButtonStateSettings;
 
-     public ButtonStateSettings GetSettings(EButtonColor color)
+     public ButtonStateSettings GetSettings(ButtonColor color)
      {
          // Throws when no entry matches the colour, so every colour used must be listed in the
          // asset.

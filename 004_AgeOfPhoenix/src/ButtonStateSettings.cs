@@ -1,3 +1,4 @@
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using System;
 using UnityEngine;
 
@@ -7,7 +8,7 @@ public class ButtonStateSettings
      /// <summary>
      /// Lookup key; the first entry with this colour wins.
      /// </summary>
-     public EButtonColor ButtonColor;
+     public ButtonColor ButtonColor;
      public ButtonState NormalState;
      public ButtonState DisabledState;
 }

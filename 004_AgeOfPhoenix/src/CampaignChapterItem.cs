@@ -67,6 +67,6 @@ public class CampaignChapterItem : APropertyBindableBehaviour
     public void OnClick()
     {
         // The map tab receives the zero-based index, while localization keys use index + 1.
-        Game.UI.GetTab(WindowId.Campaign, TabId.Campaign_Map).Open(_index);
+        Game.UI.GetTab(WindowId.Campaign).Open(_index);
     }
 }

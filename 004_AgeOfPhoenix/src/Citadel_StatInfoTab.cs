@@ -214,7 +214,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     {
         // This picks up both the boost for this resource and the all-resource production boost. If
         // nothing matches, the Bonuses category is not added.
-        var bonuses = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot().Boosts.FindAll(b => b.BoostWithProvider.BoostKind == resourceBoostKind || b.BoostWithProvider.BoostKind == BoostKind.ResourceProductionSpeedPercent);
+        var bonuses = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot(true).Boosts.FindAll(b => b.BoostWithProvider.BoostKind == resourceBoostKind || b.BoostWithProvider.BoostKind == BoostKind.ResourceProductionSpeedPercent);
 
         if (bonuses.Count == 0)
             return;
@@ -590,7 +590,7 @@ public class Citadel_StatInfoTab : AnItemsTab
         var empty = true;
 
         // Any boost with a SatelliteId set counts as a satellite bonus, whatever its kind.
-        var bonuses = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot().Boosts.FindAll(b => b.BoostWithProvider.ProviderId.SatelliteId != null);
+        var bonuses = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot(true).Boosts.FindAll(b => b.BoostWithProvider.ProviderId.SatelliteId != null);
         foreach (var bonus in bonuses)
         {
             if (bonus != null && bonus.BoostWithProvider != null)

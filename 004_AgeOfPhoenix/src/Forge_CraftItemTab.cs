@@ -260,7 +260,7 @@ public class Forge_CraftItemTab : AnItemsTab
         // rarity counts as selectable; CloseItemRarityPanel takes back whichever rarity ends up
         // chosen.
         _selectedSlotItems[index] = null;
-        _availableIngredients[_rarityPanelItem.CroppedId].Add(_rarityPanelItem.Rarity);
+        _availableIngredients[_rarityPanelItem.CroppedId].Add(_rarityPanelItem.Rarity, 1);
 
         _activeRarity = _rarityPanelItem.Rarity;
 
@@ -333,7 +333,7 @@ public class Forge_CraftItemTab : AnItemsTab
     {
         // Takes the chosen rarity out of the pool again, balancing the Add made in
         // InitRarityPanelForItem.
-        _availableIngredients[_rarityPanelItem.CroppedId].Remove(_activeRarity);
+        _availableIngredients[_rarityPanelItem.CroppedId].Remove(_activeRarity, 1);
 
         ParentWindow.ResetTitle();
         // Reset to an empty id and index -1, the same values ActivateCore sets when no panel is
@@ -642,7 +642,7 @@ public class Forge_CraftItemTab : AnItemsTab
                     if (desc.CroppedId != needItemId.Str)
                         continue;
 
-                    found.Add(desc.Rarity);
+                    found.Add(desc.Rarity, 1);
                 }
             }
             else

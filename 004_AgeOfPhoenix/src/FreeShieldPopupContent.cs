@@ -55,7 +55,7 @@ public class FreeShieldPopupContent : PopupContent
 
             TimerInfo timer = Game.Timers.GetTimerInfo(data.TimerId);
             // A missing timer leaves only the label with no time after it.
-            return I2.Loc.ScriptLocalization.FreeShield_Unavailable + " " + (timer == null ? string.Empty : timer.SecondsToFinish().ToTimerStr());
+            return I2.Loc.ScriptLocalization.FreeShield_Unavailable + " " + (timer == null ? string.Empty : timer.SecondsToFinish(Game.TimeSource.Now).ToTimerStr());
         }
     }
 

@@ -79,7 +79,7 @@ public class Garrison_ReinforcementDetailTab : AnItemsTab
         }
         else
         {
-            UI.Manager.Back(useTransition: true);
+            UI.Manager.Back();
         }
     }
 
@@ -99,7 +99,7 @@ public class Garrison_ReinforcementDetailTab : AnItemsTab
             {
                 if (res.Result)
                 {
-                    UI.Manager.Back(useTransition: true);
+                    UI.Manager.Back();
                 }
                 else
                 {

@@ -30,7 +30,7 @@ public class GenericBoostTimerWidget : Binding.APropertyBindableBehaviour
 	{
 		get
 		{
-			return (float)_timerInfo.Progress();
+			return (float)_timerInfo.Progress(Game.TimeSource);
 		}
 	}
 
@@ -39,7 +39,7 @@ public class GenericBoostTimerWidget : Binding.APropertyBindableBehaviour
 	{
 		get
 		{
-			return _timerInfo.SecondsToFinish().ToTimeString();
+			return _timerInfo.SecondsToFinish(Game.TimeSource.Now).ToTimeString();
 		}
 	}
 

@@ -386,7 +386,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 		}
 	}
 
-	public void Init(MelteLio.StrategyX.Common.Api.ShopItemDescriptor shopItem, bool canApply)
+	public void Init(MelteLio.StrategyX.Common.Api.ShopItemDescriptor shopItem, bool canApply = true)
 	{
 		try
 		{
@@ -422,7 +422,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 			var shopBoosterDescriptor = Game.Data.GetBooster(shopItem.Id);
 			var itemId = new ItemId(shopItem.Id);
 			// Event-factor boosters are shown by kind and uid only, dropping the rest of the id.
-			if (shopBoosterDescriptor.Value.Kind == MelteLio.StrategyX.Common.Api.BoosterKind.EventFactor)
+			if (shopBoosterDescriptor.Value.Kind == MelteLio.StrategyX.Common.Api.BoostKind.EventFactor)
 				Init(ItemId.Make(itemId.Kind, itemId.Uid));
 			else
 				Init(itemId);

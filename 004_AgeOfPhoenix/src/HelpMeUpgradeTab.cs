@@ -208,7 +208,7 @@ public class Alliance_HelpMeUpgradeTab : AnItemsTab
         ClearContainer(_itemsContainer);
 
         // Only unfinished building and research timers count.
-        var timers = Game.Timers.GetAllTimers().Where(t => t.SecondsToFinish() > 0 && (t.TimerKind == TimerKind.BuildTimer || t.TimerKind == TimerKind.ResearchTimer)).ToArray();
+        var timers = Game.Timers.GetAllTimers().Where(t => t.SecondsToFinish(Game.TimeSource.Now) > 0 && (t.TimerKind == TimerKind.BuildTimer || t.TimerKind == TimerKind.ResearchTimer)).ToArray();
 
         // HaveRequests reflects running timers, even if none of them can ask for help and no row
         // is spawned.

@@ -64,8 +64,7 @@ public class InfiniteScroll : ScrollRect
     public bool Initialized { get; private set; }
 
     /// <summary>
-    /// Refreshes the rows in view on the next frame, going to the index given to
-    /// SetScrollIndexOnDelayedRefreshContent when there is one.
+    /// Refreshes the rows on the next frame.
     /// </summary>
     public bool MarkForRefresh
     {
@@ -136,9 +135,7 @@ public class InfiniteScroll : ScrollRect
         }
 
         Initialized = true;
-        int index = _delayedIndex;
-        _delayedIndex = -1;
-        Build(Math.Max(index, 0), 0f);
+        Build(Math.Max(_delayedIndex, 0), 0f);
         _onInitialized.Fire();
     }
 
@@ -148,8 +145,8 @@ public class InfiniteScroll : ScrollRect
     }
 
     /// <summary>
-    /// The next refresh goes to this row instead of keeping the rows in view; a negative index is
-    /// ignored.
+    /// The next refresh, or the first build, goes to this row instead of keeping the rows in view;
+    /// a negative index is ignored.
     /// </summary>
     public void SetScrollIndexOnDelayedRefreshContent(int index)
     {
@@ -157,7 +154,8 @@ public class InfiniteScroll : ScrollRect
     }
 
     /// <summary>
-    /// Fills the rows in view again in place, as the filler now gives them.
+    /// Fills the rows in view again in place, as the filler now gives them; a row set by
+    /// SetScrollIndexOnDelayedRefreshContent is gone to instead.
     /// </summary>
     public void RefreshContent()
     {
@@ -167,9 +165,9 @@ public class InfiniteScroll : ScrollRect
             return;
         }
 
-        if (_rows.Count == 0)
+        if (_delayedIndex >= 0 || _rows.Count == 0)
         {
-            Build(0, 0f);
+            Build(Math.Max(_delayedIndex, 0), 0f);
             return;
         }
 
@@ -211,12 +209,12 @@ public class InfiniteScroll : ScrollRect
     /// </summary>
     public void RefreshContent(int index, float offset)
     {
+        Initialize();
         if (!Initialized)
         {
+            // With no filler yet, the first build goes to the row.
             _delayedIndex = index;
-            Initialize();
-            if (!Initialized)
-                return;
+            return;
         }
         Build(index, offset);
     }
@@ -320,16 +318,7 @@ public class InfiniteScroll : ScrollRect
         if (_markForRefresh)
         {
             _markForRefresh = false;
-            if (_delayedIndex >= 0)
-            {
-                int index = _delayedIndex;
-                _delayedIndex = -1;
-                Build(index, 0f);
-            }
-            else
-            {
-                RefreshContent();
-            }
+            RefreshContent();
         }
 
         if (_scrollTarget.HasValue)
@@ -386,6 +375,7 @@ public class InfiniteScroll : ScrollRect
     /// </summary>
     private void Build(int index, float offset)
     {
+        _delayedIndex = -1;
         _scrollTarget = null;
         StopMovement();
         foreach (Row row in _rows)
@@ -436,6 +426,8 @@ public class InfiniteScroll : ScrollRect
         float viewStart = ViewportPosition;
         float viewEnd = viewStart + ViewportSize;
 
+        // Rows passed on the way are handed back at once, so a long scroll reuses a few objects.
+        DropOutside(viewStart, viewEnd);
         while (_rows[0].Position > viewStart && (_loop || _rows[0].Index > 0))
         {
             Row row = new Row();
@@ -443,6 +435,7 @@ public class InfiniteScroll : ScrollRect
             row.Position = _rows[0].Position - row.Size;
             _rows.Insert(0, row);
             Place(row);
+            DropOutside(viewStart, viewEnd);
         }
 
         while (_rows[_rows.Count - 1].End < viewEnd && (_loop || _rows[_rows.Count - 1].Index < count - 1))
@@ -452,8 +445,15 @@ public class InfiniteScroll : ScrollRect
             row.Position = _rows[_rows.Count - 1].End;
             _rows.Add(row);
             Place(row);
+            DropOutside(viewStart, viewEnd);
         }
+    }
 
+    /// <summary>
+    /// Hands back the rows wholly out of the view, keeping at least one to place the others by.
+    /// </summary>
+    private void DropOutside(float viewStart, float viewEnd)
+    {
         while (_rows.Count > 1 && _rows[0].End <= viewStart)
         {
             Recycle(_rows[0]);

@@ -107,7 +107,7 @@ public class JointAttackInfo_Tab : AnItemsTab
         else
         {
             // Missing info or a null attack id closes the window without delay.
-            Game.UI.Manager.Back(ignoreDelay: true);
+            Game.UI.Manager.Back();
         }
     }
 

@@ -63,7 +63,7 @@ public class JointAttack_TabItem : APropertyBindableBehaviour
         {
             // Only called when Init saw an arrival timer on a participant; otherwise 0 so the bar
             // shows empty.
-            return _withTimer ? _participant.ArrivalTimer.Progress(Game.TimeSource) : 0f;
+            return _withTimer ? (float)_participant.ArrivalTimer.Progress(Game.TimeSource) : 0f;
         }
     }
 

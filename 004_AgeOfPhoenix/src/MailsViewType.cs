@@ -4,4 +4,5 @@
 public enum MailsViewType
 {
     System = 1,
+    Standalone = 2,
 }

@@ -1,34 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Components.Timers;
-using Assets.Scripts.Tutorial;
-using Assets.Scripts.UI.TimerWidgets;
-using AssetsBundle.Scripts.Components.Timers;
-using AssetsBundle.Scripts.Extention;
-using AssetsBundle.Scripts.Model.Map;
-using AssetsBundle.Scripts.UI.ItemInfo;
-using AssetsBundle.Scripts.UI.MarchesPanel;
-using AssetsBundle.Scripts.UI.Quest;
-using AssetsBundle.Scripts.UI.Spr.SG_ArmyWindow;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Core.Extensions;
+using AgeOfPhoenix.Client.System.Scripts;
+using MelteLio.StrategyX.Common.ResourceSystem;
 using Binding;
-using Client.IMP;
-using Client.IMP.Command;
-using Client.IMP.Extention;
-using Client.Moqup.Models;
-using GameData.Common.GD;
-using GameLogic.Boosts;
-using GameLogic.Common;
-using GameLogic.Inventory;
-using GameLogic.Map;
-using GameLogic.Market.Common;
-using GameLogic.Markets;
-using GameLogic.Resources;
-using GameLogic.Timers.Common;
-using GameLogic.Units;
-using GameLogic.Window;
 using I2.Loc;
-using StrategyX.Client.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;
@@ -51,7 +29,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
     [UnityEngine.SerializeField]
     private Market_ResourcesHelpTabItem _itemPrefab;
     /// <summary>
-    /// Tax percent shown in RateText; ActivateCore overwrites it from the MARKET_WORLD_TAX boost
+    /// Tax percent shown in RateText; ActivateCore overwrites it from the TaxPercent boost
     /// divided by 10.
     /// </summary>
     private int _rate = 26;
@@ -82,7 +60,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
 
     [Bindable]
     private AsyncSprite PlayerIcon {
-        get { return _data.IsNpc ? IconPreloader.LoadNpcPreview(KingdomCellObjectType.NpcCitadel) : IconPreloader.LoadAvatar(_data.UserInfo.UserAvatarInfo); }
+        get { return _data.IsNpc ? IconPreloader.LoadNpcPreview(KingdomCellObjectType.NpcCitadel, 1) : IconPreloader.LoadAvatar(_data.UserInfo.UserAvatarInfo); }
     }
 
     [Bindable]
@@ -169,10 +147,10 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
         _lockedToUpdate = false;
         ResetResources();
         Game.State.Inventory.OnListenInventoryChanged(Lifetime, RefreshResources);
-        _canSendCount = Game.State.BoostsBag.GetCurrentValue(BoostKind.CityMarketCapacity);
+        _canSendCount = Game.State.BoostsBag.GetCurrentValue(BoostKind.TradeConvoyMaxSentAllowed);
         // The boost holds the tax in tenths of a percent; the integer division drops the
         // remainder, so 265 becomes 26.
-        _rate = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.MARKET_WORLD_TAX);
+        _rate = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.TaxPercent);
         _rate /= 10;
         _speedContainer = SpeedContainer.GetTradeConvoySpeedContainer(Game.State.BoostsBag, Game.Data);
 
@@ -230,7 +208,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
         }
 
         // The tax is what the boost takes off the selected total; the receiver gets the rest.
-        _totalBeSentValue = Game.State.BoostsBag.TrueDecreaseByPercent(_selectedCount, BoostKind.MARKET_WORLD_TAX);
+        _totalBeSentValue = Game.State.BoostsBag.TrueDecreaseByPercent(_selectedCount, BoostKind.TaxPercent);
         _rateValue = _selectedCount - _totalBeSentValue;
         RebindAll();
     }

@@ -1,11 +1,7 @@
 using System;
-using Assets.Scripts.Components.Resources;
+using AgeOfPhoenix.Client.System.Core.Extensions;
+using AgeOfPhoenix.Client.System.Scripts;
 using Binding;
-using GameLogic.Common;
-using GameLogic.Inventory;
-using Client.IMP.Extention;
-using GameLogic.GEX;
-using GameLogic.Resources;
 using UnityEngine;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;

@@ -1,8 +1,9 @@
 using System.Linq;
-using Client.IMP;
-using Client.IMP.Extention;
-using GameLogic.Map;
-using GameLogic.Units;
+using AgeOfPhoenix.Client.Assets.System.Core.Timers;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Core.Extensions;
+using AgeOfPhoenix.Client.System.Scripts;
+using AgeOfPhoenix.Client.System.Scripts.Components;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
@@ -43,7 +44,7 @@ public class Menagerie_TrainingTab : ATab
     {
         get
         {
-            return HasTrainings ? Game.State.UserArmy.BeastTraining.First(t => t.Amount != 0).CombatUnitType.LoadIcon(noFree: true) : null;
+            return HasTrainings ? Game.State.UserArmy.BeastTraining.First(t => t.Amount != 0).CombatUnitType.LoadIcon() : null;
         }
     }
 
@@ -71,13 +72,12 @@ public class Menagerie_TrainingTab : ATab
         MakeBindReadyAndRebindAll();
     }
 
-    private void onTimerChanged_RebindAll(AssetsBundle.Scripts.Components.Timers.TimerId timerId,
-        global::Assets.Scripts.Components.Timers.TimerManager.TimerAction action)
+    private void onTimerChanged_RebindAll(TimerId timerId,
+        TimerManager.TimerAction action)
     {
         // Only a beasts-training timer that is deleted or finished moves the queue on to the next
         // entry.
-        if (action == global::Assets.Scripts.Components.Timers.TimerManager.TimerAction.Deleted ||
-            action == global::Assets.Scripts.Components.Timers.TimerManager.TimerAction.Finished)
+        if (action == TimerManager.TimerAction.Finished)
         {
             var t = Timers.GetTimerInfo(timerId);
             if (t != null && t.TimerKind == TimerKind.BeastsTrainTimer)

@@ -1,11 +1,4 @@
-using Client.IMP;
-using Client.IMP.Extention;
-using GameData.Units;
-using GameLogic.Common;
-using GameLogic.GD;
-using GameLogic.Map;
-using GameLogic.Traits;
-using GameLogic.Units;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using MelteLio.StrategyX.Common.Api;

@@ -17,7 +17,7 @@ public class NotEnoughMaterialsContent : PopupContent
 
     public void GoToQuests()
     {
-        Game.UI.GetTab(WindowId.Quests, (long) QuestsWindow.Tabs.DailyTab).Open();
+        Game.UI.GetTab(WindowId.Quests, (int) QuestsWindow.Tabs.DailyTab).Open();
     }
 
     public void GoToWatchtower_Locations()
@@ -27,7 +27,7 @@ public class NotEnoughMaterialsContent : PopupContent
 
     public void GoToShopItems()
     {
-        Game.UI.GetTab(WindowId.ItemsStore, (long)ItemsStoreWindow.Tabs.Items).Open();
+        Game.UI.GetTab(WindowId.ItemsStore, (int)ItemsStoreWindow.Tabs.Items).Open();
     }
 
     public void GoToWatchtower_Monsters()
@@ -38,6 +38,6 @@ public class NotEnoughMaterialsContent : PopupContent
     
     public void GoToHeroHouse()
     {
-        Game.UI.GetTab(WindowId.HeroHouseWide, (long)HeroHouseWindowWide.Tabs.EquipmentTab).Open();
+        Game.UI.GetTab(WindowId.HeroHouseWide, (int)HeroHouseWindowWide.Tabs.EquipmentTab).Open();
     }
 }

@@ -49,7 +49,7 @@ public class PersonalReportArmyInfo : MonoBehaviour
 			}
 			var ipeTroopPlanItem = Instantiate(_item, _container, false);
 			ipeTroopPlanItem.gameObject.SetActive(true);
-			ipeTroopPlanItem.Init(cType, count, damage);
+			ipeTroopPlanItem.Init(cType, count, damage, true);
 		}
 	}
 }

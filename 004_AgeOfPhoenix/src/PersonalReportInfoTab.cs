@@ -6,7 +6,6 @@ using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Extensions;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs.PersonalReportComponents;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;

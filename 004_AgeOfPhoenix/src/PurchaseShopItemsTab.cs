@@ -523,7 +523,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 
             // The initial remaining time is captured only on the first fill of an activation, so
             // later refills keep the same ordering while the timer counts down.
-            _iniTimerSecondsToFinish = timer.SecondsToFinish();
+            _iniTimerSecondsToFinish = timer.SecondsToFinish(Game.TimeSource.Now);
 
             // Subtracts the MarchSpeed bonus, capped at one second short of the total, so the
             // ulong never reaches zero or wraps. Example: 100 s left with a bonus of 300 gives 100
@@ -570,7 +570,7 @@ public class PurchaseShopItemsTab : AnItemsTab
         var currentMarchSpeedBonus =
             usingVipBoost ? Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchSpeedPercent) : 0;
 
-        var secondsLeft = timer.SecondsToFinish();
+        var secondsLeft = timer.SecondsToFinish(Game.TimeSource.Now);
 
         // The cap uses _iniTimerSecondsToFinish, not secondsLeft. If the timer has moved on since
         // the initial time was captured, the subtraction can go below zero and wrap.
@@ -997,7 +997,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 	        {
 	            _lastMarchState = (MarchState) marchInfo.MarchState;	            
 	        }
-	        else if (marchInfo.MarchState != (int) _lastMarchState.Value || marchInfo.TimerInfo.SecondsToFinish() < 2)
+	        else if (marchInfo.MarchState != (int) _lastMarchState.Value || marchInfo.TimerInfo.SecondsToFinish(Game.TimeSource.Now) < 2)
             {
 	            Game.UI.Manager.Back(true);
 	        }

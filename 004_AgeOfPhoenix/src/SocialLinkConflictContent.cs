@@ -63,7 +63,7 @@ public class SocialLinkConflictContent : PopupContent
             CitadelLevel = Game.State.City.GetEffectiveLevelOfBuilding(BuildingType.Citadel),
             DateUserCreated = _data.resp.MyDateUserCreated,
             DateUserLinked = _data.resp.MyDateUserLinked,
-            Influence = Game.State.Inventory.Influence.Count,
+            Influence = (long)Game.State.Inventory.Influence.Count,
             Kingdom = Game.State.MapManager.Context.CurrentKingdomId,
             UserId = Game.State.StartUserInfo.UserId
         };

@@ -128,11 +128,11 @@ using MelteLio.StrategyX.Common.Api;
             switch (timerKind)
             {
                 case TimerKind.Production:
-                case TimerKind.HealWounded:
-                case TimerKind.HealthInjured:
+                case TimerKind.HealTimer:
+                case TimerKind.HealHero:
                 case TimerKind.BuildTrap:
                 case TimerKind.TrapHealth:
-                case TimerKind.Train:
+                case TimerKind.TrainTimer:
                 case TimerKind.Promotion:
                 case TimerKind.ShieldCooldown:
                     return true;
@@ -147,18 +147,18 @@ using MelteLio.StrategyX.Common.Api;
                 if (march == null)
                     return false;
                 // Returning, kill-count and gathering marches are accepted without a widget.
-                if (march.MarchState == MarchState.MARCH_STATE_ARMY_RETURN || march.MarchState == MarchState.MARCH_STATE_KILL_COUNT || march.MarchState == MarchState.MARCH_STATE_Resource_COLLECT)
+                if (march.MarchState == (int)MarchState.MovingBackward || march.MarchState == (int)MarchState.MARCH_STATE_KILL_COUNT || march.MarchState == (int)MarchState.Gathering)
                     return true;
-                inverse = march.MarchState == MarchState.MARCH_STATE_ATTACK;
+                inverse = march.MarchState == (int)MarchState.MovingForward;
             }
-            else if (timer.TimerKind == TimerKind.Upgrade)
+            else if (timer.TimerKind == TimerKind.BuildTimer)
             {
                 var cell = Game.State.City.GetCellWithTimer(timerId);
                 // Same as the march case: no cell yet means try again later.
                 if (cell == null)
                     return false;
 
-                if (cell.State == BuildingCellState.lvlup)
+                if (cell.State == BuildingCellState.Upgrading)
                     inverse = true;
             }
 

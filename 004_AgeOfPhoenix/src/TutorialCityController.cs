@@ -186,7 +186,7 @@ public class TutorialCityController : MonoBehaviour
         }
     }
 
-    public void ActivatePlaces(List<int> targetPlaces, bool placesIsActive, Action onFinishAction)
+    public void ActivatePlaces(List<int> targetPlaces, bool placesIsActive = false, Action onFinishAction = null)
     {
         // If the targets contain 100, all plots become targets and are activated with force, so
         // there is no fade.
@@ -225,7 +225,7 @@ public class TutorialCityController : MonoBehaviour
         });
     }
 
-    public void SetFocusToBuilding(int place, Action onFinishAction)
+    public void SetFocusToBuilding(int place, Action onFinishAction = null)
     {
         var avaragePosition = this.GetAveragePlacesPosition(new List<int> { place });
 

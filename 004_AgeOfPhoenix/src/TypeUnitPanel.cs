@@ -3,6 +3,7 @@ using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;
+using AgeOfPhoenix.Client.System.Scripts;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;

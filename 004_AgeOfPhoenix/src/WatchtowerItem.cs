@@ -267,7 +267,7 @@ public class WatchtowerItemCity : WatchtowerItem
     private void InitItem()
     {
         _shieldGameObject.SetActive(_obj.UserInfo.IsShielded);
-        Img.Set( _imageUserIcon, IconPreloader.LoadAvatar( _obj.UserInfo, showFramesAndVip: true));
+        Img.Set( _imageUserIcon, IconPreloader.LoadAvatar( _obj.UserInfo));
         _textUserName.text  = _obj.UserInfo.UserName;
         _textAllianceName.text = _obj.UserInfo.AllianceInfo.GetNameWithTag();
 
@@ -412,7 +412,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
                         });
                     break;
                 case KingdomCellObjectType.PassiveRuins:
-                    RuinInDecline = info.RuinsData.PassiveRuinState == PassiveRuinState.InDecline;
+                    RuinInDecline = info.RuinsData.PassiveRuinState == (int)PassiveRuinState.InDecline;
                     break;
                 case KingdomCellObjectType.SatelliteCity:
                     UserId userId = null;
@@ -496,7 +496,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
                 ButtonCancel.gameObject.SetActive(true);
                 _ownerInfoGroup.SetActive(true);
                 _textCapturedStatus.text = string.Empty;
-                Img.Set(_imageUserIcon, IconPreloader.LoadAvatar(Game.State.StartUserInfo, showFramesAndVip: true));
+                Img.Set(_imageUserIcon, IconPreloader.LoadAvatar(Game.State.StartUserInfo));
                 _textUserName.text = _obj.UserInfo.UserName;
                 _textAllianceName.text = InSiege ? ScriptLocalization.SatelliteStatus_Capturing : ScriptLocalization.ResourceLocationYielding;
             }
@@ -511,7 +511,7 @@ public class WatchtowerItemGenerator : WatchtowerItem
             ButtonCapture.gameObject.SetActive(!isSameAlliance);
             _ownerInfoGroup.SetActive(true);
             _textCapturedStatus.text = string.Empty;
-            Img.Set(_imageUserIcon, IconPreloader.LoadAvatar(_obj.UserInfo, showFramesAndVip: true));
+            Img.Set(_imageUserIcon, IconPreloader.LoadAvatar(_obj.UserInfo));
             _textUserName.text = _obj.UserInfo.UserName;
             _textAllianceName.text = _obj.UserInfo.AllianceInfo.GetNameWithTag();
         }

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Tests.ClientInfra
 {
+    [Collection("Engine loop")]
     public class TaskChainTests
     {
         [Fact]

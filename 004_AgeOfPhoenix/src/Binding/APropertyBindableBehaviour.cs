@@ -11,8 +11,8 @@ namespace Binding
     /// Base of the view models that binders show. Its [Bindable] members, properties or methods with
     /// one argument, public or not, are found by reflection under their names. Binders register
     /// themselves with it; nothing is pushed to them until MakeBindReadyAndRebindAll, and
-    /// nothing after MakeBindUnready. It declares no engine messages, which subclasses declare
-    /// for themselves.
+    /// nothing after MakeBindUnready or once it is destroyed. It declares no engine messages,
+    /// which subclasses declare for themselves.
     /// </summary>
     public abstract class APropertyBindableBehaviour : MonoBehaviour
     {
@@ -46,7 +46,7 @@ namespace Binding
         /// </summary>
         public void RebindAll()
         {
-            if (!_readyForBind || _binders == null)
+            if (!_readyForBind || _binders == null || this == null)
                 return;
 
             var binders = new List<ABinder>();
@@ -62,7 +62,7 @@ namespace Binding
         public void RaisePropertyChanged(string name)
         {
             List<ABinder> list;
-            if (!_readyForBind || _binders == null || !_binders.TryGetValue(name, out list))
+            if (!_readyForBind || _binders == null || this == null || !_binders.TryGetValue(name, out list))
                 return;
 
             foreach (var binder in list.ToArray())

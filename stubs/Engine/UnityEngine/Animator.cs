@@ -126,6 +126,11 @@ namespace UnityEngine
             _parameters[name] = value;
         }
 
+        public void SetInteger(int id, int value)
+        {
+            _parameters[id.ToString()] = value;
+        }
+
         public void SetTime(double time)
         {
         }

@@ -11,7 +11,6 @@ namespace UnityEngine
     }
 
     /// <summary>Hides a serialized field in the inspector.</summary>
-    [AttributeUsage(AttributeTargets.Field)]
     public sealed class HideInInspector : Attribute
     {
     }

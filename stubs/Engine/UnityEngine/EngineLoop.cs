@@ -414,6 +414,18 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Stops the coroutines started from the named iterator method (its compiled class is named after it).</summary>
+        internal static void StopCoroutine(MonoBehaviour owner, string methodName)
+        {
+            foreach (Coroutine coroutine in _coroutines)
+            {
+                if (coroutine.Owner == owner && coroutine.Routine.GetType().Name.StartsWith("<" + methodName + ">"))
+                {
+                    coroutine.Done = true;
+                }
+            }
+        }
+
         internal static void StopCoroutine(MonoBehaviour owner, Coroutine routine)
         {
             if (routine != null && routine.Owner == owner)

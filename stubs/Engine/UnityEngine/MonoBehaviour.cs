@@ -12,6 +12,16 @@ namespace UnityEngine
             return EngineLoop.StartCoroutine(this, routine);
         }
 
+        public Coroutine StartCoroutine(string methodName)
+        {
+            return StartCoroutine(EngineLoop.SendMessage(this, methodName) as IEnumerator);
+        }
+
+        public void StopCoroutine(string methodName)
+        {
+            EngineLoop.StopCoroutine(this, methodName);
+        }
+
         public void StopCoroutine(IEnumerator routine)
         {
             EngineLoop.StopCoroutine(this, routine);
@@ -25,6 +35,11 @@ namespace UnityEngine
         public void StopAllCoroutines()
         {
             EngineLoop.StopAllCoroutines(this);
+        }
+
+        public static void print(object message)
+        {
+            Debug.Log(message);
         }
 
         public void Invoke(string methodName, float time)

@@ -84,6 +84,11 @@ namespace UnityEngine
             isPlaying = true;
         }
 
+        public void Play(bool withChildren)
+        {
+            isPlaying = true;
+        }
+
         public void Stop()
         {
             isPlaying = false;

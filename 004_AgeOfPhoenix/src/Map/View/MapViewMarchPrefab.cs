@@ -41,7 +41,7 @@ namespace Map.View
             KillAudio(true);
             // The previous loop fades out before the battle loop starts, so only one source plays
             // at a time.
-            audioSource = Game.Audio.Play(AudioId.BattleAnimation).SetLoop().Set3DSettings(new VolumetricAudioSettings(transform, Game.State.MapManager.View.CameraTarget)); ;
+            audioSource = Game.Audio.Play(AudioId.BattleAnimation).SetLoop(true).Set3DSettings(new VolumetricAudioSettings(transform, Game.State.MapManager.View.CameraTarget)); ;
         }
 
         public void StopFight()
@@ -84,7 +84,7 @@ namespace Map.View
                 MovableRoot.localRotation = quaternion;
                 // The steps loop starts only when Rotate is set.
                 KillAudio();
-                audioSource = Game.Audio.Play(AudioId.BattleStepsLoop).SetLoop().Set3DSettings(new VolumetricAudioSettings(transform, Game.State.MapManager.View.CameraTarget));;
+                audioSource = Game.Audio.Play(AudioId.BattleStepsLoop).SetLoop(true).Set3DSettings(new VolumetricAudioSettings(transform, Game.State.MapManager.View.CameraTarget));;
             }
         }
 

@@ -568,6 +568,11 @@ namespace AgeOfPhoenix.Client.System.Scripts
             return LoadPreview("Events/Big/" + @this + "Big");
         }
 
+        public static AsyncSprite LoadIcon(this CombatUnitKind @this)
+        {
+            return LoadPreview(@this.ToString());
+        }
+
         public static AsyncSprite LoadIcon(this CombatUnitType combatUnitType, bool big = false)
         {
             return LoadPreview(big ? combatUnitType.GetBigPreviewPath() : combatUnitType.GetPreviewPath());

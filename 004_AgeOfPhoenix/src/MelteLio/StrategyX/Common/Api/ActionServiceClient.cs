@@ -58,6 +58,13 @@ namespace MelteLio.StrategyX.Common.Api
         public IUnityTask<BoolAck> UpgradeForGold(CityCellId request) => Call<BoolAck>("UpgradeForGold", request);
         public IUnityTask<BoolAck> DestroyBuildingImmediately(CityCellId request) => Call<BoolAck>("DestroyBuildingImmediately", request);
         public IUnityTask<BoolAck> DeconstructBuilding(CityCellId request) => Call<BoolAck>("DeconstructBuilding", request);
+        public IUnityTask<BoolAck> TrainUnits(TrainRequest request) => Call<BoolAck>("TrainUnits", request);
+        public IUnityTask<BoolAck> TrainUnitsForGold(TrainRequest request) => Call<BoolAck>("TrainUnitsForGold", request);
+        public IUnityTask<BoolAck> TrainBeasts(TrainRequest request) => Call<BoolAck>("TrainBeasts", request);
+        public IUnityTask<BoolAck> TrainBeastsForGold(TrainRequest request) => Call<BoolAck>("TrainBeastsForGold", request);
+        public IUnityTask<BoolAck> DismissUnits(TrainRequest request) => Call<BoolAck>("DismissUnits", request);
+        public IUnityTask<BoolAck> CancelTrain(Void request) => Call<BoolAck>("CancelTrain", request);
+        public IUnityTask<BoolAck> CancelBeastsTrain(Void request) => Call<BoolAck>("CancelBeastsTrain", request);
         public IUnityTask<BoolAck> HealUnits(MultipleTroopsRequest request) => Call<BoolAck>("HealUnits", request);
         public IUnityTask<BoolAck> HealUnitsForGold(MultipleTroopsRequest request) => Call<BoolAck>("HealUnitsForGold", request);
         public IUnityTask<BoolAck> KillWoundedUnits(MultipleTroopsRequest request) => Call<BoolAck>("KillWoundedUnits", request);
@@ -115,6 +122,9 @@ namespace MelteLio.StrategyX.Common.Api
         public IUnityTask<BoolAck> EquipItem(EquipmentItemUid request) => Call<BoolAck>("EquipItem", request);
         public IUnityTask<BoolAck> UnequipItem(EquipmentItemUid request) => Call<BoolAck>("UnequipItem", request);
         public IUnityTask<BoolAck> DismantleItem(EquipmentItemUid request) => Call<BoolAck>("DismantleItem", request);
+        public IUnityTask<BoolAck> FuseGems(GemId request) => Call<BoolAck>("FuseGems", request);
+        public IUnityTask<BoolAck> FuseForGold(GemId request) => Call<BoolAck>("FuseForGold", request);
+        public IUnityTask<BoolAck> CancelFuse(Void request) => Call<BoolAck>("CancelFuse", request);
         public IUnityTask<BoolAck> EmbedGem(EmbedGemRequest request) => Call<BoolAck>("EmbedGem", request);
         public IUnityTask<BoolAck> ExtractGem(ExtractGemRequest request) => Call<BoolAck>("ExtractGem", request);
         public IUnityTask<BoolAck> DestroyGem(DestroyGemRequest request) => Call<BoolAck>("DestroyGem", request);

@@ -399,7 +399,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     // A returning march is reported only when its timer is absent or at 100
                     // percent, so the state change at the start of the return does not fire.
                     if (notif.TimerInfo != null)
-                        if (notif.TimerInfo.PercentsCompleted() < 100)
+                        if (notif.TimerInfo.PercentsCompleted(Game.TimeSource) < 100)
                             return;
                     msg = ScriptLocalization.NotifMarchReturned;
                     Notify(new ClientNotification(NotificationEvent.MarchReturned, msg));

@@ -103,11 +103,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         /// troops are not counted here.
         /// </summary>
         public ArmyState GetTotalConsumingArmy =>
-            ArmyStateEx.Sum(
+            ArmyStateEx.Sum(new[] {
                 UserArmy.CityTroops,
                 UserArmy.JointAttackTroops,
                 UserArmy.OutOfCityTroops
-            );
+            });
         
         public ulong GetAmountInCity(CombatUnitType unitType)
         {

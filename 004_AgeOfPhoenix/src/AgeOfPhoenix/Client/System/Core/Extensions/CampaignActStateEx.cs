@@ -19,8 +19,8 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 			var kind = (CampaignActKindEnum)@this.Descriptor.ActKind;
 			switch (kind)
             {
-                case CampaignActKindEnum.KingdomActBuild:
-                case CampaignActKindEnum.KingdomActResearch:
+                case CampaignActKindEnum.A_HaveBuilding:
+                case CampaignActKindEnum.A_DoResearch:
                 case CampaignActKindEnum.KingdomActTookCampaignLocation:
                 case CampaignActKindEnum.KingdomActInvadersDestroyed:
                 case CampaignActKindEnum.AttackFieldOrTownHall:
@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 		}
 
 		/// <summary>
-		/// The short text fills in Goal for a different set of kinds than GetTask. KillMonsters is
+		/// The short text fills in Goal for a different set of kinds than GetTask. A_KillSpecificMonsters is
 		/// added here, and CampaignRating is left out.
 		/// </summary>
 		public static string GetShortTask(this CampaignActState @this)
@@ -46,10 +46,10 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 			var kind = (CampaignActKindEnum)@this.Descriptor.ActKind;
 			switch (kind)
 			{
-				case CampaignActKindEnum.KingdomActBuild:
-				case CampaignActKindEnum.KingdomActResearch:
+				case CampaignActKindEnum.A_HaveBuilding:
+				case CampaignActKindEnum.A_DoResearch:
 				case CampaignActKindEnum.KingdomActTookCampaignLocation:
-				case CampaignActKindEnum.KingdomActKillMonsters:
+				case CampaignActKindEnum.A_KillSpecificMonsters:
 				case CampaignActKindEnum.KingdomActInvadersDestroyed:
 				case CampaignActKindEnum.AttackFieldOrTownHall:
 				case CampaignActKindEnum.DefendFieldOrTownHall:
@@ -64,7 +64,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 		public static string GetActionButtonText(this CampaignActState @this)
 		{
 			// The key is the enum member name plus a suffix, for example
-			// "KingdomActBuild_ActionButtonText", so renaming an enum member changes the key.
+			// "A_HaveBuilding_ActionButtonText", so renaming an enum member changes the key.
 			var actionButtonText = (CampaignActKindEnum)@this.Descriptor.ActKind + "_ActionButtonText";
 			return ScriptLocalization.Get(actionButtonText);
 		}
@@ -84,10 +84,10 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                 var actKind = (CampaignActKindEnum) @this.Descriptor.ActKind;
                 switch (actKind)
                 {
-                    case CampaignActKindEnum.KingdomActCollect:
-                    case CampaignActKindEnum.KingdomActKillMonsters:
-                    case CampaignActKindEnum.KingdomActBuild:
-                    case CampaignActKindEnum.KingdomActTrain:
+                    case CampaignActKindEnum.A_FarmAny:
+                    case CampaignActKindEnum.A_KillSpecificMonsters:
+                    case CampaignActKindEnum.A_HaveBuilding:
+                    case CampaignActKindEnum.A_HaveArmy:
                         return Game.State.CampaignManager.IsTutorialEnabled();
                 }
             }
@@ -95,12 +95,12 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 			var kind = (CampaignActKindEnum)@this.Descriptor.ActKind;
 			switch (kind)
 			{
-				case CampaignActKindEnum.KingdomActBuild:
-				case CampaignActKindEnum.KingdomActCollect:
-				case CampaignActKindEnum.KingdomActResearch:
+				case CampaignActKindEnum.A_HaveBuilding:
+				case CampaignActKindEnum.A_FarmAny:
+				case CampaignActKindEnum.A_DoResearch:
 				case CampaignActKindEnum.KingdomActWatchtower:
-				case CampaignActKindEnum.KingdomActKillMonsters:
-				case CampaignActKindEnum.KingdomActTrain:
+				case CampaignActKindEnum.A_KillSpecificMonsters:
+				case CampaignActKindEnum.A_HaveArmy:
 				case CampaignActKindEnum.KingdomActDragonExpert:
 				case CampaignActKindEnum.KingdomActInvadersDestroyed:
 				case CampaignActKindEnum.KingdomActBuildingMaster:

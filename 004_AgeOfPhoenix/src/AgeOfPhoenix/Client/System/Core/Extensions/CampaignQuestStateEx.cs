@@ -9,7 +9,6 @@ using MelteLio.StrategyX.Common.Api;
 using I2.Loc;
 using UnityEngine;
 using AgeOfPhoenix.Client.System.Scripts;
-using AgeOfPhoenix.Client.System.Scripts.Navigation;
 
 namespace AgeOfPhoenix.Client.System.Core.Extensions
 {
@@ -32,7 +31,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
             switch (kind)
             {
-                case CampaignQuestKindEnum.ProduceItem:
+                case CampaignQuestKindEnum.Q_FarmCompletely:
                 {
                     var format = "<color=#DFB961FF>{0}</color>";
                     var done = string.Format(format, "(" + state.CurrentPoints + "/" + state.Goal + ")");
@@ -41,31 +40,30 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     // example, CurrentPoints 3 and Goal 10 give "(3/10)".
                     return string.Format(ScriptLocalization.Get(string.Format(kind + "_{1}_Name", kind, state.Descriptor.InventoryItemId.Id)), done);
                 }
-                case CampaignQuestKindEnum.ProduceResource:
-                case CampaignQuestKindEnum.GetVictory:
+                case CampaignQuestKindEnum.Q_ResourceDelta:
+                case CampaignQuestKindEnum.Q_FarmResources:
                     return ScriptLocalization.Get(string.Format(kind + "_{0}_Name", state.Descriptor.InventoryItemId.Id));
-                case CampaignQuestKindEnum.KillCombatUnit:
+                case CampaignQuestKindEnum.Q_TrainTroops:
                 {
                     // The combat unit key ends in lowercase "_name", unlike the "_Name" keys
                     // elsewhere.
                     var combat = ScriptLocalization.Get(((CombatUnitKind)state.Descriptor.CombatUnitKind).ToString() + "_name");
                     return string.Format(ScriptLocalization.Get(kind + "_Name"), combat);
                 }
-                case CampaignQuestKindEnum.BuildNewBuilding:
-                case CampaignQuestKindEnum.BuildBuilding:
+                case CampaignQuestKindEnum.Q_ConstructBuilding:
                 case CampaignQuestKindEnum.BuildingUpgrade:
                 case CampaignQuestKindEnum.InventoryBuildingUpgrade:
-                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
-                case CampaignQuestKindEnum.GetUnit:
-                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.Q_SpyNpc:
+                case CampaignQuestKindEnum.Q_HaveSpecificTroops:
+                case CampaignQuestKindEnum.Q_HaveTotalTroops:
                 case CampaignQuestKindEnum.BuildingOrItemUpgrade:
                     return ScriptLocalization.Get(kind + "_Name");
-                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
-                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
-                case CampaignQuestKindEnum.ResearchUnitSkill:
-                case CampaignQuestKindEnum.ResearchUnitEffect:
+                case CampaignQuestKindEnum.Q_HelpAllies:
+                case CampaignQuestKindEnum.Q_DestroyArmy:
+                case CampaignQuestKindEnum.Q_SendReinforcementToAllianceHall:
+                case CampaignQuestKindEnum.Q_KillAmountOfUnitsAtAllianceHall:
                     return string.Format(ScriptLocalization.Get(kind + "_Name"), state.Descriptor.Value);
-                case CampaignQuestKindEnum.ItemCrafted:
+                case CampaignQuestKindEnum.Q_HaveInventoryItemAmount:
                 {
                     var id = InventoryItemEx.GetLocalizedName(new InventoryItem(state.Descriptor.InventoryItemId.Id, 1));
                     return string.Format(ScriptLocalization.Get(kind + "_Name"), id);
@@ -74,13 +72,13 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     // This key comes from the descriptor's OptionalLocalization, not from the
                     // kind. The icon below uses the same field.
                     return ScriptLocalization.Get(state.Descriptor.OptionalLocalization + "_Name");
-                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                case CampaignQuestKindEnum.Q_HaveBuilding:
                     // The text gets the building name in {0} and the level in {1}.
                     return string.Format(ScriptLocalization.Get(kind + "_Name"),
                         ScriptLocalization.Get(state.Descriptor.Building.BuildingType + "_Name"), state.Descriptor.Building.Level);
-                case CampaignQuestKindEnum.ResearchUpgrade:
+                case CampaignQuestKindEnum.Q_DoResearch:
                     return string.Format(ScriptLocalization.Get(kind + "_Name"), new ItemId(state.Descriptor.Research.ResearchId).GetLocalizedName());
-                case CampaignQuestKindEnum.SpendResource:
+                case CampaignQuestKindEnum.Q_SpendResources:
                     // The key carries the resource id, and the amount is filled in with comma
                     // grouping.
                     return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Name", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
@@ -99,50 +97,49 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
             switch (kind)
             {
-                case CampaignQuestKindEnum.ProduceItem:
+                case CampaignQuestKindEnum.Q_FarmCompletely:
                 {   
                     return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
                 }
-                case CampaignQuestKindEnum.ProduceResource:
+                case CampaignQuestKindEnum.Q_ResourceDelta:
                     return ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id));
-                case CampaignQuestKindEnum.GetVictory:
+                case CampaignQuestKindEnum.Q_FarmResources:
                     return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
-                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                case CampaignQuestKindEnum.Q_HaveBuilding:
                 {
                     // Placeholders are the building name, then the amount, then the level.
                     return string.Format(ScriptLocalization.Get(kind + "_Desc"),
                         ScriptLocalization.Get(state.Descriptor.Building.BuildingType + "_Name"), state.Descriptor.Value.ToCommaString(), state.Descriptor.Building.Level);
                 }
-                case CampaignQuestKindEnum.ResearchUpgrade:
+                case CampaignQuestKindEnum.Q_DoResearch:
                 {
                     return string.Format(ScriptLocalization.Get(kind + "_Desc"), new ItemId(state.Descriptor.Research.ResearchId).GetLocalizedName(), state.Descriptor.Research.Level);
                 }
-                case CampaignQuestKindEnum.SpendResource:
+                case CampaignQuestKindEnum.Q_SpendResources:
                     return string.Format(ScriptLocalization.Get(string.Format(kind + "_{0}_Desc", state.Descriptor.InventoryItemId.Id)), state.Descriptor.Value.ToCommaString());
-                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.Q_HaveTotalTroops:
                 case CampaignQuestKindEnum.BuildingOrItemUpgrade:
-                case CampaignQuestKindEnum.SpendResourceForNpc:
-                case CampaignQuestKindEnum.SpendArmyForNpc:
+                case CampaignQuestKindEnum.Q_SendResourcesToNpc:
+                case CampaignQuestKindEnum.Q_SendReinforcementToNpc:
                     return string.Format(ScriptLocalization.Get(kind + "_Desc"), state.Descriptor.Value.ToCommaString());
-                case CampaignQuestKindEnum.GetUnit:                
-                case CampaignQuestKindEnum.KillCombatUnit:
-                    // GetUnit shares this case, so its text also gets the combat unit name in {1},
+                case CampaignQuestKindEnum.Q_HaveSpecificTroops:                
+                case CampaignQuestKindEnum.Q_TrainTroops:
+                    // Q_HaveSpecificTroops shares this case, so its text also gets the combat unit name in {1},
                     // with the amount in {0}.
                     string unit = ScriptLocalization.Get(((CombatUnitKind)state.Descriptor.CombatUnitKind) + "_name");
                     return string.Format(ScriptLocalization.Get(kind + "_Desc"), state.Descriptor.Value.ToCommaString(), unit);
-                case CampaignQuestKindEnum.BuildNewBuilding:
-                case CampaignQuestKindEnum.BuildBuilding:
+                case CampaignQuestKindEnum.Q_ConstructBuilding:
                 case CampaignQuestKindEnum.BuildingUpgrade:
                 case CampaignQuestKindEnum.InventoryBuildingUpgrade:
-                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                case CampaignQuestKindEnum.Q_SpyNpc:
                     return ScriptLocalization.Get(kind + "_Desc");
-                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
-                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
-                case CampaignQuestKindEnum.ResearchUnitSkill:
-                case CampaignQuestKindEnum.ResearchUnitEffect:
+                case CampaignQuestKindEnum.Q_HelpAllies:
+                case CampaignQuestKindEnum.Q_DestroyArmy:
+                case CampaignQuestKindEnum.Q_SendReinforcementToAllianceHall:
+                case CampaignQuestKindEnum.Q_KillAmountOfUnitsAtAllianceHall:
                     // Value is passed raw here, without comma grouping, unlike the cases above.
                     return string.Format(ScriptLocalization.Get(kind + "_Desc"), state.Descriptor.Value);
-                case CampaignQuestKindEnum.ItemCrafted:
+                case CampaignQuestKindEnum.Q_HaveInventoryItemAmount:
                 {
                     var id = InventoryItemEx.GetLocalizedName(new InventoryItem(state.Descriptor.InventoryItemId.Id, 1));
                     return string.Format(ScriptLocalization.Get(kind + "_Desc"), id);
@@ -176,30 +173,29 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             var kind = (CampaignQuestKindEnum)state.Descriptor.QuestKind;
             switch (kind)
             {
-                case CampaignQuestKindEnum.ProduceItem:
-                case CampaignQuestKindEnum.ProduceResource:
-                case CampaignQuestKindEnum.GetVictory:
+                case CampaignQuestKindEnum.Q_FarmCompletely:
+                case CampaignQuestKindEnum.Q_ResourceDelta:
+                case CampaignQuestKindEnum.Q_FarmResources:
                     // The icon is named by item id, for example "cq_" plus the id.
                     return IconPreloader.LoadExternalSprite(suffix + state.Descriptor.InventoryItemId.Id);
-                case CampaignQuestKindEnum.SpendResource:
+                case CampaignQuestKindEnum.Q_SpendResources:
                     return IconPreloader.LoadExternalSprite(suffix + "Spend_" + state.Descriptor.InventoryItemId.Id);
-                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                case CampaignQuestKindEnum.Q_HaveBuilding:
                     return IconPreloader.LoadExternalSprite(suffix + state.Descriptor.Building.BuildingType);
-                case CampaignQuestKindEnum.ResearchUpgrade:
+                case CampaignQuestKindEnum.Q_DoResearch:
                     return IconPreloader.LoadExternalSprite(suffix + "q_optional_localization_3");
-                case CampaignQuestKindEnum.GetUnit:
-                case CampaignQuestKindEnum.KillCombatUnit:
+                case CampaignQuestKindEnum.Q_HaveSpecificTroops:
+                case CampaignQuestKindEnum.Q_TrainTroops:
                     // The CombatUnitKind enum name gives the icon name, for example "cq_" plus the
                     // unit kind.
                     return IconPreloader.LoadExternalSprite(suffix + (CombatUnitKind)state.Descriptor.CombatUnitKind);
                 case CampaignQuestKindEnum.UniqueAreaScan:
                     return IconPreloader.LoadExternalSprite(suffix + state.Descriptor.OptionalLocalization);
-                case CampaignQuestKindEnum.BuildNewBuilding:
-                case CampaignQuestKindEnum.BuildBuilding:
+                case CampaignQuestKindEnum.Q_ConstructBuilding:
                 case CampaignQuestKindEnum.BuildingUpgrade:
                 case CampaignQuestKindEnum.InventoryBuildingUpgrade:
-                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
-                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.Q_SpyNpc:
+                case CampaignQuestKindEnum.Q_HaveTotalTroops:
                 case CampaignQuestKindEnum.BuildingOrItemUpgrade:
                     // The kind name is passed through ToUnderscore, so the icon name follows that
                     // helper's form of the enum name.
@@ -242,10 +238,10 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             {
                 switch (type)
                 {
-                    case CampaignQuestKindEnum.KillCombatUnit:
-                    case CampaignQuestKindEnum.SpendResource:
-                    case CampaignQuestKindEnum.BuildingLevelUpgrade:
-                    case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
+                    case CampaignQuestKindEnum.Q_TrainTroops:
+                    case CampaignQuestKindEnum.Q_SpendResources:
+                    case CampaignQuestKindEnum.Q_HaveBuilding:
+                    case CampaignQuestKindEnum.Q_SpyNpc:
                         return true;
                 }
 
@@ -254,29 +250,29 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
             switch (type)
             {
-                case CampaignQuestKindEnum.KillCombatUnit:
-                case CampaignQuestKindEnum.SpendResource:
-                case CampaignQuestKindEnum.ItemCrafted:
-                case CampaignQuestKindEnum.BuildingLevelUpgrade:
-                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
-                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
-                case CampaignQuestKindEnum.ResearchUpgrade:
-                case CampaignQuestKindEnum.ShareProtectionToAlliance:
-                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
-                case CampaignQuestKindEnum.SeekNewPlayer:
-                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
-                case CampaignQuestKindEnum.GetPopulationFromTown:
-                case CampaignQuestKindEnum.GetResourcesFromPlayer:
-                case CampaignQuestKindEnum.CraftEquipment:
-                case CampaignQuestKindEnum.GetNPCSeekResource:
-                case CampaignQuestKindEnum.GetNPCBuildingBoost:
-                case CampaignQuestKindEnum.GetNPCDiscountForResearch:
-                case CampaignQuestKindEnum.GetNPCDiscountForGameFeature:
-                case CampaignQuestKindEnum.ResearchUnitSkill:
-                case CampaignQuestKindEnum.ResearchUnitEffect:
-                case CampaignQuestKindEnum.SpendResourceForNpc:
-                case CampaignQuestKindEnum.SpendArmyForNpc:
-                case CampaignQuestKindEnum.GetPopulation:
+                case CampaignQuestKindEnum.Q_TrainTroops:
+                case CampaignQuestKindEnum.Q_SpendResources:
+                case CampaignQuestKindEnum.Q_HaveInventoryItemAmount:
+                case CampaignQuestKindEnum.Q_HaveBuilding:
+                case CampaignQuestKindEnum.Q_SpyNpc:
+                case CampaignQuestKindEnum.Q_HaveTotalTroops:
+                case CampaignQuestKindEnum.Q_DoResearch:
+                case CampaignQuestKindEnum.Q_EnterOrCreateAlliance:
+                case CampaignQuestKindEnum.Q_HelpAllies:
+                case CampaignQuestKindEnum.Q_AttackEnemySatellite:
+                case CampaignQuestKindEnum.Q_DestroyArmy:
+                case CampaignQuestKindEnum.Q_WinBattleWithUser:
+                case CampaignQuestKindEnum.Q_SpyUserCity:
+                case CampaignQuestKindEnum.Q_CraftEquipmentItem:
+                case CampaignQuestKindEnum.Q_AttackAllianceHall:
+                case CampaignQuestKindEnum.Q_CaptureAllianceHall:
+                case CampaignQuestKindEnum.Q_JointAllianceHallAttack:
+                case CampaignQuestKindEnum.Q_ControlAllianceHallWhenShieldUp:
+                case CampaignQuestKindEnum.Q_SendReinforcementToAllianceHall:
+                case CampaignQuestKindEnum.Q_KillAmountOfUnitsAtAllianceHall:
+                case CampaignQuestKindEnum.Q_SendResourcesToNpc:
+                case CampaignQuestKindEnum.Q_SendReinforcementToNpc:
+                case CampaignQuestKindEnum.Q_DestroyNpcOrcsVillage:
                     return true;
                 default:
                     return false;
@@ -296,47 +292,47 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             var request = new CampaignActOrQuestRequest {QuestId = state.QuestId};
             switch (type)
             {
-                case CampaignQuestKindEnum.GetNPCSeekResource:
-                case CampaignQuestKindEnum.GetNPCBuildingBoost:
-                case CampaignQuestKindEnum.GetNPCDiscountForResearch:
-                case CampaignQuestKindEnum.GetNPCDiscountForGameFeature:
-                case CampaignQuestKindEnum.ResearchUnitSkill:
-                case CampaignQuestKindEnum.ResearchUnitEffect:
+                case CampaignQuestKindEnum.Q_AttackAllianceHall:
+                case CampaignQuestKindEnum.Q_CaptureAllianceHall:
+                case CampaignQuestKindEnum.Q_JointAllianceHallAttack:
+                case CampaignQuestKindEnum.Q_ControlAllianceHallWhenShieldUp:
+                case CampaignQuestKindEnum.Q_SendReinforcementToAllianceHall:
+                case CampaignQuestKindEnum.Q_KillAmountOfUnitsAtAllianceHall:
                     return () => Game.UI.OpenPopup(PopupId.AllianceHallPopUp);
-                case CampaignQuestKindEnum.CraftEquipment:
+                case CampaignQuestKindEnum.Q_CraftEquipmentItem:
                     // The recipe is looked up once, when the action is created, from QuestTarget.
                     var recipe = Game.Data.GetCraftRecipeDescriptor(state.Descriptor.QuestTarget);                   
                     return () => Game.UI.GetTab<Forge_CraftItemTab>(WindowId.CraftEquipmentItem).Open(recipe);
-                case CampaignQuestKindEnum.ItemCrafted:                  
+                case CampaignQuestKindEnum.Q_HaveInventoryItemAmount:                  
                     return () =>
                     {
                         Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, 1)
                             .Open(ELocationType.Invader);
                     };
-                case CampaignQuestKindEnum.ShareProtectionToAlliance:
+                case CampaignQuestKindEnum.Q_EnterOrCreateAlliance:
                     // A method group, not a lambda. GetTab runs now and binds that tab instance,
                     // and only Open waits for the click. The same holds for the other ".Open"
                     // returns.
                     return Game.UI.GetTab<Alliance_ListTab>(WindowId.AllianceCreate, 1).Open;
-                case CampaignQuestKindEnum.IncreaseAllianceProtectionTill:
+                case CampaignQuestKindEnum.Q_HelpAllies:
                     return Game.UI.Manager.GetTab(WindowId.AllianceHelpUpgrade, 0).Open;
-                case CampaignQuestKindEnum.SeekNewPlayer:
+                case CampaignQuestKindEnum.Q_AttackEnemySatellite:
                     return () =>
                     {                       
                         Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, 1)
                             .Open(ELocationType.Satellite);
                     };
-                case CampaignQuestKindEnum.GetFreeResourcesFromPlayer:
-                case CampaignQuestKindEnum.GetPopulationFromTown:
-                case CampaignQuestKindEnum.GetResourcesFromPlayer:
+                case CampaignQuestKindEnum.Q_DestroyArmy:
+                case CampaignQuestKindEnum.Q_WinBattleWithUser:
+                case CampaignQuestKindEnum.Q_SpyUserCity:
                     return () =>
                     {
                         Game.UI.GetTab<Watchtower_NavigatorTab>(WindowId.Watchtower, 1)
                             .Open(ELocationType.Town);
                     };
-                case CampaignQuestKindEnum.ResearchUpgrade:
+                case CampaignQuestKindEnum.Q_DoResearch:
                     return Game.UI.Manager.GetTab(WindowId.Academy, 1).Open;
-                case CampaignQuestKindEnum.SpendResourceForNpc:
+                case CampaignQuestKindEnum.Q_SendResourcesToNpc:
                     return () =>
                     {
                         Game.Rpc.GetNpcLocationForQuest(request).Then(result =>
@@ -350,12 +346,12 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                             else
                             {
                                 // This passes the full Goal, not what is left. Compare
-                                // SpendArmyForNpc below.
+                                // Q_SendReinforcementToNpc below.
                                 Game.UI.GetTab<Market_ResourcesHelpTab>(WindowId.MarketResourcesHelp).OpenForNpc(result.Location, (ulong)state.Goal);
                             }
                         });
                     };
-                case CampaignQuestKindEnum.SpendArmyForNpc:
+                case CampaignQuestKindEnum.Q_SendReinforcementToNpc:
                     return () =>
                     {
                         Game.Rpc.GetNpcLocationForQuest(request).Then(result =>
@@ -372,7 +368,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                             }
                         });
                     };
-                case CampaignQuestKindEnum.SpendResource:
+                case CampaignQuestKindEnum.Q_SpendResources:
                     return () =>
                     {
                         Game.Rpc.DoCampaignAction(request).Then(
@@ -389,8 +385,8 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                                 }
                             });
                     };
-                case CampaignQuestKindEnum.BuildingUpgradeWithKeeper:
-                case CampaignQuestKindEnum.GetPopulation:
+                case CampaignQuestKindEnum.Q_SpyNpc:
+                case CampaignQuestKindEnum.Q_DestroyNpcOrcsVillage:
                     return () =>
                     {
                         Game.Rpc.GetNpcLocationForQuest(request).Then(result =>
@@ -405,7 +401,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                             }
                         });
                     };
-                case CampaignQuestKindEnum.BuildingLevelUpgrade:
+                case CampaignQuestKindEnum.Q_HaveBuilding:
                     {
                         // The tutorial flag is read when the action is built. A tutorial ending
                         // before the click does not switch this to the quest tutorial.
@@ -423,8 +419,8 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
                         return Game.TutorialManager.StartCampaignQuestTutorial(state);
                     }
-                case CampaignQuestKindEnum.KillCombatUnit:
-                case CampaignQuestKindEnum.KeeperBuildingUpgrade:
+                case CampaignQuestKindEnum.Q_TrainTroops:
+                case CampaignQuestKindEnum.Q_HaveTotalTroops:
                     {
                         if (Game.State.CampaignManager.IsTutorialEnabled())
                         {

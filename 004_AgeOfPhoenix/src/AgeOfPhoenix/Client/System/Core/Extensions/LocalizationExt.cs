@@ -66,6 +66,16 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             return ScriptLocalization.Get(descriptor.UnitType.Name + "_Name");
         }
 
+        public static string GetLocalizedName(this CombatUnitType type)
+        {
+            return ScriptLocalization.Get(type.Name + "_Name");
+        }
+
+        public static string GetLocalizedDescription(this CombatUnitType type)
+        {
+            return ScriptLocalization.Get(type.Name + "_Desc");
+        }
+
         public static string GetLocalizedDescription(this CombatUnitDescriptor descriptor)
         {
             return ScriptLocalization.Get(descriptor.UnitType.Name + "_Desc");

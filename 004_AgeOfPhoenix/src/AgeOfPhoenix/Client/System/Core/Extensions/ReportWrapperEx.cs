@@ -177,23 +177,23 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         /// <summary>
         /// The hero's total experience before the battle.
         /// </summary>
-        public static ulong GetTotalHeroXp(this ReportWrapper report)
+        public static ulong GetTotalHeroXp(this ReportWrapper report, bool initiator = true)
         {
-            return report.GetUserInfo(true).HeroExperienceBefore;
+            return report.GetUserInfo(initiator).HeroExperienceBefore;
         }
 
-        public static long GetHeroXpDelta(this ReportWrapper report)
+        public static long GetHeroXpDelta(this ReportWrapper report, bool initiator = true)
         {
-            return (long) report.GetUserInfo(true).GainedHeroExperience;
+            return (long) report.GetUserInfo(initiator).GainedHeroExperience;
         }
 
         /// <summary>
         /// The hero's level before the battle, from the experience it had then; reaching a level's
         /// threshold exactly keeps the lower level.
         /// </summary>
-        public static uint GetHeroStartLevel(this ReportWrapper report)
+        public static uint GetHeroStartLevel(this ReportWrapper report, bool initiator = true)
         {
-            var xp = report.GetTotalHeroXp();
+            var xp = report.GetTotalHeroXp(initiator);
             uint level = 1;
             HeroLevelDescriptor next;
             while ((next = Game.Data.TryGetHeroDescriptorByLevel(level + 1)) != null && (ulong) next.TotalXP < xp)
@@ -357,6 +357,186 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     return true;
             }
             return IsAttackerMySide(report) == attackerWon;
+        }
+
+        /// <summary>
+        /// The outcome of the report's battle or espionage; a report that is no contest counts as
+        /// won by its initiator.
+        /// </summary>
+        public static BattleResult GetBattleResult(this ReportWrapper report)
+        {
+            switch ((ReportKind) report.ReportKind)
+            {
+                case ReportKind.FieldReportKind:
+                    return report.FieldBattleReport.BattleResult;
+                case ReportKind.SiegeReportKind:
+                    return report.SiegeBattleReport.AttackerWon ? BattleResult.AttackerWon : BattleResult.DefenderWon;
+                case ReportKind.EspionageReportKind:
+                    return report.EspionageReport.Succeeded ? BattleResult.AttackerWon : BattleResult.DefenderWon;
+                case ReportKind.JointAttackReportKind:
+                    return report.JointAttackReport.BattleResult;
+                case ReportKind.NpcCitadelJointAttackBattleReport:
+                    return report.NpcCitadelJointAttackReport.BattleResult;
+                case ReportKind.SatelliteBattleReportKind:
+                    return report.BattleForSatelliteSiegeCampReport.BattleResult;
+                case ReportKind.NPCSiegeReportKind:
+                    return report.NPCSiegeReport.BattleResult;
+                case ReportKind.NPCEspionageReportKind:
+                    return report.NPCEspionageReport.BattleResult;
+                case ReportKind.RuinSiegeReportKind:
+                    return report.RuinSiegeBattleReport.BattleResult;
+                case ReportKind.NpcRuinSiegeReportKind:
+                    return report.NpcRuinSiegeReport.BattleResult;
+                case ReportKind.RuinEspionageReportKind:
+                    return report.RuinEspionageReport.BattleResult;
+                default:
+                    return BattleResult.AttackerWon;
+            }
+        }
+
+        public static bool IsWinner(this ReportWrapper report, bool initiator)
+        {
+            return (report.GetBattleResult() == BattleResult.AttackerWon) == initiator;
+        }
+
+        public static UserId GetUserId(this ReportWrapper report, bool initiator)
+        {
+            var info = report.GetUserInfo(initiator);
+            return info == null || info.UserInfo == null ? null : info.UserInfo.UserId;
+        }
+
+        /// <summary>
+        /// The army the report is about: the reinforcement sent, or the army that gathered.
+        /// </summary>
+        public static ArmyState GetArmy(this ReportWrapper report)
+        {
+            switch ((ReportKind) report.ReportKind)
+            {
+                case ReportKind.ReinforcementReportKind:
+                    return report.ReinforcementReport.Reinforcement;
+                case ReportKind.ResourceGatheringReportKind:
+                    return report.ResourceYieldReport.SurvivedArmy;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// What the report brought: gathered or received resources, a monster's rewards, loot
+        /// taken in a siege or found by spies.
+        /// </summary>
+        public static global::System.Collections.Generic.IEnumerable<InventoryItem> GetRewards(this ReportWrapper report)
+        {
+            LootBag loot;
+            switch ((ReportKind) report.ReportKind)
+            {
+                case ReportKind.ResourceGatheringReportKind:
+                    loot = report.ResourceYieldReport.ResourceYield;
+                    break;
+                case ReportKind.MonsterReportKind:
+                    loot = report.MonsterBattleReport.Rewards;
+                    break;
+                case ReportKind.TradeReportKind:
+                    loot = report.TradeConvoyReport.ReceivedResources;
+                    break;
+                case ReportKind.SiegeReportKind:
+                    loot = report.SiegeBattleReport.StolenLoot;
+                    break;
+                case ReportKind.NPCSiegeReportKind:
+                    loot = report.NPCSiegeReport.StolenLoot;
+                    break;
+                case ReportKind.RuinSiegeReportKind:
+                    loot = report.RuinSiegeBattleReport.StolenLoot;
+                    break;
+                case ReportKind.NpcRuinSiegeReportKind:
+                    loot = report.NpcRuinSiegeReport.StolenLoot;
+                    break;
+                case ReportKind.EspionageReportKind:
+                    loot = report.EspionageReport.DefenderResources;
+                    break;
+                case ReportKind.NPCEspionageReportKind:
+                    loot = report.NPCEspionageReport.StolenLoot;
+                    break;
+                case ReportKind.RuinEspionageReportKind:
+                    loot = report.RuinEspionageReport.DefenderResources;
+                    break;
+                default:
+                    loot = null;
+                    break;
+            }
+            return loot == null ? new InventoryItem[0] : (global::System.Collections.Generic.IEnumerable<InventoryItem>) loot.Items;
+        }
+
+        /// <summary>
+        /// That side's army (or spies) left after the battle; null where the report keeps none.
+        /// </summary>
+        public static ArmyState GetArmySurvived(this ReportWrapper report, bool initiator)
+        {
+            switch ((ReportKind) report.ReportKind)
+            {
+                case ReportKind.FieldReportKind:
+                    return initiator ? report.FieldBattleReport.SurvivedAttackerArmy : report.FieldBattleReport.SurvivedDefenderArmy;
+                case ReportKind.SiegeReportKind:
+                    return initiator ? report.SiegeBattleReport.SurvivedAttackerArmy : report.SiegeBattleReport.SurvivedDefenderArmy;
+                case ReportKind.EspionageReportKind:
+                    return initiator ? report.EspionageReport.SurvivedAttackerSpies : report.EspionageReport.SurvivedDefenderSpies;
+                case ReportKind.JointAttackReportKind:
+                    return initiator ? report.JointAttackReport.TotalSurvivedAttackerArmy : report.JointAttackReport.SurvivedDefenderArmy;
+                case ReportKind.NpcCitadelJointAttackBattleReport:
+                    return initiator ? report.NpcCitadelJointAttackReport.TotalSurvivedAttackerArmy : report.NpcCitadelJointAttackReport.SurvivedDefenderArmy;
+                case ReportKind.SatelliteBattleReportKind:
+                    return initiator ? report.BattleForSatelliteSiegeCampReport.SurvivedAttackerArmy : report.BattleForSatelliteSiegeCampReport.SurvivedDefenderArmy;
+                case ReportKind.NPCSiegeReportKind:
+                    return initiator ? report.NPCSiegeReport.SurvivedAttackerArmy : report.NPCSiegeReport.SurvivedDefenderArmy;
+                case ReportKind.NPCEspionageReportKind:
+                    return initiator ? report.NPCEspionageReport.SurvivedAttackerSpies : report.NPCEspionageReport.SurvivedDefenderSpies;
+                case ReportKind.RuinSiegeReportKind:
+                    return initiator ? report.RuinSiegeBattleReport.SurvivedAttackerArmy : report.RuinSiegeBattleReport.SurvivedDefenderArmy;
+                case ReportKind.NpcRuinSiegeReportKind:
+                    return initiator ? report.NpcRuinSiegeReport.SurvivedAttackerArmy : report.NpcRuinSiegeReport.SurvivedDefenderArmy;
+                case ReportKind.RuinEspionageReportKind:
+                    return initiator ? report.RuinEspionageReport.SurvivedAttackerSpies : report.RuinEspionageReport.SurvivedDefenderSpies;
+                case ReportKind.ResourceGatheringReportKind:
+                    return initiator ? report.ResourceYieldReport.SurvivedArmy : null;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// That side's losses in the battle; null where the report keeps none.
+        /// </summary>
+        public static ArmyDelta GetArmyLosses(this ReportWrapper report, bool initiator)
+        {
+            switch ((ReportKind) report.ReportKind)
+            {
+                case ReportKind.FieldReportKind:
+                    return initiator ? report.FieldBattleReport.AttackerLosses : report.FieldBattleReport.DefenderLosses;
+                case ReportKind.SiegeReportKind:
+                    return initiator ? report.SiegeBattleReport.AttackerLosses : report.SiegeBattleReport.DefenderLosses;
+                case ReportKind.EspionageReportKind:
+                    return initiator ? report.EspionageReport.AttackerLosses : report.EspionageReport.DefenderLosses;
+                case ReportKind.JointAttackReportKind:
+                    return initiator ? report.JointAttackReport.TotalAttackerLosses : report.JointAttackReport.DefenderLosses;
+                case ReportKind.NpcCitadelJointAttackBattleReport:
+                    return initiator ? report.NpcCitadelJointAttackReport.TotalAttackerLosses : report.NpcCitadelJointAttackReport.DefenderLosses;
+                case ReportKind.SatelliteBattleReportKind:
+                    return initiator ? report.BattleForSatelliteSiegeCampReport.AttackerLosses : report.BattleForSatelliteSiegeCampReport.DefenderLosses;
+                case ReportKind.NPCSiegeReportKind:
+                    return initiator ? report.NPCSiegeReport.AttackerLosses : report.NPCSiegeReport.DefenderLosses;
+                case ReportKind.NPCEspionageReportKind:
+                    return initiator ? report.NPCEspionageReport.AttackerLosses : report.NPCEspionageReport.DefenderLosses;
+                case ReportKind.RuinSiegeReportKind:
+                    return initiator ? report.RuinSiegeBattleReport.AttackerLosses : report.RuinSiegeBattleReport.DefenderLosses;
+                case ReportKind.NpcRuinSiegeReportKind:
+                    return initiator ? report.NpcRuinSiegeReport.AttackerLosses : report.NpcRuinSiegeReport.DefenderLosses;
+                case ReportKind.RuinEspionageReportKind:
+                    return initiator ? report.RuinEspionageReport.AttackerLosses : report.RuinEspionageReport.DefenderLosses;
+                case ReportKind.ResourceGatheringReportKind:
+                    return initiator ? report.ResourceYieldReport.Losses : null;
+                default:
+                    return null;
+            }
         }
 
         public static ReportIconType GetIconType(this ReportWrapper report)

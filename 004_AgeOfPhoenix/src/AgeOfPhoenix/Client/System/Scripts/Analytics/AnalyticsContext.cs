@@ -4,8 +4,6 @@ using System.Linq;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Analytics;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Logging;
-using Logging;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.Purchasing;

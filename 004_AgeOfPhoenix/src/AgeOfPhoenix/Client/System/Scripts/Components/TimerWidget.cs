@@ -23,6 +23,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components
 
         public bool Inverse
         {
+            get { return _inverse; }
             set
             {
                 _inverse = value;

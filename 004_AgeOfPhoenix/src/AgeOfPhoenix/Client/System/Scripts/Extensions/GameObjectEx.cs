@@ -72,6 +72,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
             return instance.GetComponent<T>();
         }
 
+        public static GameObject InstantiatePrefab(this GameObject prefab, Transform parent)
+        {
+            return (GameObject)Object.Instantiate(prefab, parent, false);
+        }
+
         public static T InstantiatePrefab<T>(this T source, Transform parent) where T:Component
         {
             var instance = (GameObject)Object.Instantiate(source.gameObject, parent, false);

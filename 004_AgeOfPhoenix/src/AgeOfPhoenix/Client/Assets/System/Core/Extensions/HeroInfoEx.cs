@@ -41,5 +41,18 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
         {
             return heroInfo.Level >= Game.Data.GetHeroMaxLevel();
         }
+
+        /// <summary>
+        /// The hero of another player's stats, as far as the stats tell it: name, level and skin.
+        /// </summary>
+        public static HeroInfo GetHeroInfo(this UserStats userStats)
+        {
+            return new HeroInfo
+            {
+                NameInfo = userStats.NameInfo,
+                Level = userStats.HeroLevel,
+                SkinInfo = userStats.SkinInfo
+            };
+        }
     }
 }

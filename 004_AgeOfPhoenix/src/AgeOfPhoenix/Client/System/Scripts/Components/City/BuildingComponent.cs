@@ -80,14 +80,14 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.City
 
     public void OnPointerClick(PointerEventData eventData)
     {
-      if (Game.State.CityButtonsManager.GetButtonState(BuildingType) == Game.State.CityButtonsManager.CityButtonState.Inactive)
+      if (Game.State.CityButtonsManager.GetButtonState(BuildingType) == CityButtonsManager.CityButtonState.Inactive)
       {
         return;
       }
 
       // Taps within 1.5 seconds of the last accepted tap, or while a controller is active, are
       // ignored.
-      if (Time.time - _lastTime < 1.5f || Manager.HasActiveController)
+      if (Time.time - _lastTime < 1.5f || UI.Manager.HasActiveController)
       {
         return;
       }

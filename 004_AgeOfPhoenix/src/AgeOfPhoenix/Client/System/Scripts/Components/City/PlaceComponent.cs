@@ -68,12 +68,12 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.City
       transform.GetChild(0).gameObject.SetActive(false);
       // Only highlighted plots open the window, and not when the construction tab is already
       // current.
-      if (PlaceState != PlaceState.Highlight || Manager.GetCurrentTab() is ConstructionTab)
+      if (PlaceState != PlaceState.Highlight || UI.Manager.GetCurrentTab() is ConstructionTab)
       {
         return;
       }
 
-      Manager.NotifyOnTutorialAction(this);
+      UI.Manager.NotifyOnTutorialAction(this);
       Game.UI.GetTab<ConstructionTab>(WindowId.ConstructionWindow).Open(this);
       Game.CityRoot.SetLastPlaceInfo(PlaceID, transform.position);
     }
@@ -82,7 +82,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.City
     {
       // Taps within 1.5 seconds of the last accepted tap, or while a controller is active, are
       // ignored.
-      if (Time.time - _lastTime < 1.5f || Manager.HasActiveController)
+      if (Time.time - _lastTime < 1.5f || UI.Manager.HasActiveController)
       {
         return;
       }

@@ -27,7 +27,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                switch (_report.ReportKind)
+                switch ((ReportKind)_report.ReportKind)
                 {
                     case ReportKind.MonsterReportKind:
                     case ReportKind.ResourceGatheringReportKind:

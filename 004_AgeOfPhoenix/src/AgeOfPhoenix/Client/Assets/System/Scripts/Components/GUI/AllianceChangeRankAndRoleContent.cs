@@ -71,7 +71,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // error is shown instead.
             if (rank > (int) Game.State.AllianceRank)
             {
-                Manager.ShowError(ScriptLocalization.CantSetRankUpperThanYour);
+                UI.Manager.ShowError(ScriptLocalization.CantSetRankUpperThanYour);
 
                 return;
             }
@@ -155,9 +155,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             Rpc.AssignRoleAndRank(request).Then(ack =>
             {
                 if (ack.Result)
-                    Manager.CloseAllPopups(this);
+                    UI.Manager.CloseAllPopups(this);
                 else
-                    Manager.ShowError(ack.ErrorMessageId);
+                    UI.Manager.ShowError(ack.ErrorMessageId);
             });
         }
     }

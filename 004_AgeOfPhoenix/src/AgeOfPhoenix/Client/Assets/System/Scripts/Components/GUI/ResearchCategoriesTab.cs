@@ -7,6 +7,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using UnityEngine.UI;
+using Utils;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {
@@ -74,7 +75,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		public override void Open()
 		{
-            var cell = City.GetCellId(BuildingType.Academy);
+            var cell = Game.State.City.GetCellId(BuildingType.Academy);
             // The window opens only when the city has a lab cell.
             if (cell != null)
                 OpenWindow(cell);

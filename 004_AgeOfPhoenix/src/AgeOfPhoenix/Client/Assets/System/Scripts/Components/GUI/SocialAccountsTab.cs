@@ -92,7 +92,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 Name = Game.State.StartUserInfo.UserName,
                 CitadelLevel = Game.State.City.GetEffectiveLevelOfBuilding(BuildingType.Citadel),
-                Influence = Game.State.Inventory.Influence.Count,
+                Influence = (long)Game.State.Inventory.Influence.Count,
                 Kingdom = Game.State.MapManager.Context.CurrentKingdomId,
                 UserId = Game.State.StartUserInfo.UserId
             };

@@ -161,7 +161,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private Color HeroAvatarColor
         {
             // The avatar is drawn at half opacity while the hero is marching.
-            get { return Game.State.Hero.InMarch ? ColorExtension.WithAlpha(Color.white, 0.5f) : Color.white; }
+            get { return Game.State.Hero.InMarch ? ColorEx.WithAlpha(Color.white, 0.5f) : Color.white; }
         }
 
         [Bindable]
@@ -721,7 +721,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             get
             {
                 TimerInfo timerInfo = Game.State.Boosters.GetMinActiveTimer();
-                return timerInfo == null ? string.Empty : timerInfo.SecondsToFinish().ToTimerStr();
+                return timerInfo == null ? string.Empty : timerInfo.SecondsToFinish(Game.TimeSource.Now).ToTimerStr();
             }
         }
 

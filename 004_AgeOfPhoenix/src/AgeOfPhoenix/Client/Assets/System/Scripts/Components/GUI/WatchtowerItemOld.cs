@@ -195,7 +195,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     ObjectLevel = _watchTowerObj.ObjectLevel,
                     ObjectType = _watchTowerObj.ObjectType
                 };
-                Game.State.MapManager.Context.CurrentKingdom.Grid.Update(_watchTowerObj.Location, newObj);
+                Game.State.MapManager.Context.CurrentKingdom.Grid.Update((MapPoint)_watchTowerObj.Location, newObj, false);
             }
         }
 

@@ -52,7 +52,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Core.Hud
 
                 foreach (var item in items)
                 {
-                    _resourcesItems.Add(item.ResType, item.GetComponentInChildren<Text>());
+                    _resourcesItems.Add(item.Item, item.GetComponentInChildren<Text>());
                 }
             }
         }

@@ -46,9 +46,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				// Any role other than Member on its own allows joint attacks; a player holding
-				// Member among several roles is still blocked.
-				return !State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Rookie);
+				// Any rank other than Rookie allows joint attacks.
+				return State.StartUserInfo.Rank != AllianceMemberRank.Rookie;
 			}
 		}
 
@@ -130,7 +129,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			get
 			{
 				// Store management is allowed for a Chief or a Deputon.
-				return State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.Chief) || State.StartUserInfo.AllianceMemberRoles.Contains(AllianceMemberRank.General);
+				return State.StartUserInfo.Rank == AllianceMemberRank.Chief || State.StartUserInfo.Rank == AllianceMemberRank.General;
 			}
 		}
 

@@ -164,7 +164,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             // The parsed tier is forced into the range 1..21, so 0 builds tier 1 and 99 builds
             // tier 21.
             var i = Mathf.Clamp(Int32.Parse(input.text), 1, 21);
-            Assets.System.Core.Game.Rpc.Cheat_BuildCity(new MelteLio.StrategyX.Common.Api.TierRequest { Tier = i }).Then();
+            Assets.System.Core.Game.Rpc.Cheat_BuildCity(new MelteLio.StrategyX.Common.Api.TierRequest { Tier = i });
         }
 
         public void TrainArmy(InputField input)
@@ -338,7 +338,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             Debug.LogWarning(url);
         }
 
-        public void OnPay(Facebook.Unity.IPayResult res)
+        public void OnPay(IPayResult res)
         {
             Debug.LogWarning(res.ToString());
         }

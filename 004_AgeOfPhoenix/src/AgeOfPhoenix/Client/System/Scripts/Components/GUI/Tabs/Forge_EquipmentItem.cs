@@ -46,7 +46,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         [Bindable] private string LevelRequirement => _recipeDesc.HeroLevelRequirement.ToString();
 
-        [Bindable] private bool SilverRequirementMeet => AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Silver.Count >= _recipeDesc.SilverAmountRequirement;
+        [Bindable] private bool SilverRequirementMeet => AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.Silver.Count >= (ulong)_recipeDesc.SilverAmountRequirement;
 
         [Bindable] private bool LevelRequirementMeet => AgeOfPhoenix.Client.Assets.System.Core.Game.State.Hero.HeroInfo.Level >= (ulong)_recipeDesc.HeroLevelRequirement;
 
@@ -83,7 +83,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         public void Craft()
         {
-            AgeOfPhoenix.Client.Assets.System.Core.Game.UI.Manager.SetBackCallback((global::System.Action)null);
+            AgeOfPhoenix.Client.Assets.System.Core.Game.UI.Manager.SetBackCallback(null);
             AgeOfPhoenix.Client.Assets.System.Core.Game.UI.GetTab<Forge_CraftItemTab>(WindowId.CraftEquipmentItem).Open(_recipeDesc);
         }
         
@@ -173,7 +173,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                     // ingredient's own recipe only if it was missing at that moment.
                     if (rarity == ItemRarityKind.None)
                     {
-                        AgeOfPhoenix.Client.Assets.System.Core.Game.UI.Manager.SetBackCallback((global::System.Action)null);
+                        AgeOfPhoenix.Client.Assets.System.Core.Game.UI.Manager.SetBackCallback(null);
                         AgeOfPhoenix.Client.Assets.System.Core.Game.UI.GetTab<Forge_CraftItemTab>(WindowId.CraftEquipmentItem).Open(AgeOfPhoenix.Client.Assets.System.Core.Game.Data.GetCraftRecipeDescriptor(id.CroppedId));
                     }
                 };

@@ -1,16 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using AssetsBundle.Scripts.Components.Timers;
-using AssetsBundle.Scripts.UI.News;
-using Client.IMP;
-using Client.IMP.Command;
-using Client.IMP.Extention;
-using GameLogic.Map;
-using GameLogic.Social;
-using GameLogic.Timers.Common;
-using GameLogic.Timers.PreComputed;
-using GameLogic.Window.Model;
-using StrategyX.Client.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using MelteLio.StrategyX.Common.Api;

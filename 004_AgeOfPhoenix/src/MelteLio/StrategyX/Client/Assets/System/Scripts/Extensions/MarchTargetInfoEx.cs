@@ -39,7 +39,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions
                 case MarchTargetKind.AllianceHallTargetKind:
                     return IconPreloader.LoadAHPreview(info.AllianceHallInfo);
                 case MarchTargetKind.NpcCitadelTargetKind:
-                    return IconPreloader.LoadNpcPreview(KingdomCellObjectType.NpcCitadel);
+                    return IconPreloader.LoadNpcPreview(KingdomCellObjectType.NpcCitadel, 1);
                 default:
                     // Callers must handle a null icon for unknown kinds.
                     return null;

@@ -126,7 +126,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             }
 
             var userInAlliance = Game.State.AlliancesManager.UserAllianceInfo != null;
-            var haveShrineOfWar = City.BuildingContstructed(BuildingType.ShrineOfWar);
+            var haveShrineOfWar = Game.State.City.BuildingContstructed(BuildingType.ShrineOfWar);
             // A target counts as allied when it has an alliance or its level is 15 or more.
             var enemyInAlliance = _cellObj.ContextAllianceInfoCropped != null || (_cellObj.ObjectLevel >= 15);
             var hasRights = Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.InitiateJointAttackAction);

@@ -227,7 +227,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 _cellObj = mapCell.Data;
                 UserId userId = null;
-                switch (_cellObj.ObjectType)
+                switch ((KingdomCellObjectType)_cellObj.ObjectType)
                 {
                     // Covers citadel, capture and every other type. The owning city is preferred,
                     // and the marching owner is used when there is no city.

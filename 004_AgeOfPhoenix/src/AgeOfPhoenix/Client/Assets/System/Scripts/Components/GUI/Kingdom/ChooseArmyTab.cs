@@ -11,7 +11,6 @@ using MelteLio.StrategyX.Common.ResourceSystem;
 using MelteLio.StrategyX.Common.Utils;
 using Map.Objects;
 using Map.Utils;
-using MelteLio.StrategyX.Client.State.Map;
 using System;
 using I2.Loc;
 using System.Linq;

@@ -37,7 +37,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
                 return;
 
             _item = Game.State.Inventory.GetEx(ItemKind.CardRecallMarch.ToString());
-            _itemWidget.Init(_item, dontShowDetails: false);
+            _itemWidget.Init(_item);
             _itemWidget.ApplyAction = (id) =>
             {
                 RecallMarch();

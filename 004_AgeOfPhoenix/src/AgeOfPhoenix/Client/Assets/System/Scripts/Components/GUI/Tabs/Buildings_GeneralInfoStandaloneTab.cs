@@ -7,6 +7,7 @@ using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.System.Scripts.Components.GUI.Tabs.CityTab;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

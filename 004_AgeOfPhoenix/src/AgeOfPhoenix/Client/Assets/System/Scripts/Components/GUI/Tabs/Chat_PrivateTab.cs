@@ -132,7 +132,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         this._infiniteScroll.RefreshContent();
         this.SubscribeToChatChanged(this.Lifetime);
         this.MakeBindReadyAndRebindAll();
-        this.UserMenuContent.OnCopyName = new Action<string>(this.OnCopyPlayerName);
+        UserMenuContent.OnCopyName = new Action<string>(this.OnCopyPlayerName);
         // Marking as read is skipped when nothing is unread, which avoids a needless call.
         if (this._messages.UnreadMessages <= 0U)
           return;

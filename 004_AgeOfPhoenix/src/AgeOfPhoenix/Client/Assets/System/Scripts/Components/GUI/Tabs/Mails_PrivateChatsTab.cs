@@ -29,7 +29,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
                 var chatList = isFavorites ? Game.State.MailContactsManager.GetFavorites : Game.State.MailContactsManager.GetConversations;
 
                 if  (chatList.Count() == 0)
-                    UI.GetTab<MailContactsTab>(WindowId.Mail, (int) MailTabs.Standalone).ClearContent();
+                    UI.GetTab<MailContactsTab>(WindowId.Mail, (int) MailsViewType.Standalone).ClearContent();
 
                 return new Collection(chatList);
             }

@@ -58,7 +58,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 				// Returning and failed-invasion kinds have a fixed outcome; all others depend on
 				// whether the winning side is this user or their clan.
-				switch (_report.Report.ReportKind)
+				switch ((ReportKind)_report.Report.ReportKind)
 				{
 					case ReportKind.ArmyReturningFromScouting:
 					case ReportKind.ArmyReturningFromAttack:
@@ -113,7 +113,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		[Bindable(ReturnType = typeof(ReportKind))]
 		public Enum ReportType
 		{
-			get { return _report == null ? ReportKind.EspionageReportKind : _report.Report.ReportKind; }
+			get { return _report == null ? ReportKind.EspionageReportKind : (ReportKind)_report.Report.ReportKind; }
 		}
 
 		[Bindable]
@@ -127,7 +127,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 				if (_report == null)
 					return string.Empty;
 
-				switch (_report.Report.ReportKind)
+				switch ((ReportKind)_report.Report.ReportKind)
 				{
 					case ReportKind.ResourcesReturning:
 						return ScriptLocalization.Received;
@@ -151,7 +151,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 				if (_report == null)
 					return string.Empty;
 
-				switch (_report.Report.ReportKind)
+				switch ((ReportKind)_report.Report.ReportKind)
 				{
 					case ReportKind.ReinforcementReportKind:
 						return ScriptLocalization.Reinforcement;
@@ -228,7 +228,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		[Bindable]
 		public string MismatchReason
 		{
-			get { return _report == null || _report.Report.PurposeMismatchReport == null ? string.Empty : _report.Report.PurposeMismatchReport.Cause.GetLocalizedString(); }
+			get { return _report == null || _report.Report.PurposeMismatchReport == null ? string.Empty : ((PurposeMismatchCause)_report.Report.PurposeMismatchReport.Cause).GetLocalizedString(); }
 		}
 
 		private global::System.Collections.Generic.IEnumerable<ReportWrapperWithId> Items

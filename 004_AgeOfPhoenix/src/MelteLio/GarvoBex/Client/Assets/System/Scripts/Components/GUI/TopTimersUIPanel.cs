@@ -104,11 +104,11 @@ namespace MelteLio.GarvoBex.Client.Assets.System.Scripts.Components.GUI
             switch (timerKind)
             {
                 case TimerKind.Production:
-                case TimerKind.HealWounded:
-                case TimerKind.HealthInjured:
+                case TimerKind.HealTimer:
+                case TimerKind.HealHero:
                 case TimerKind.BuildTrap:
                 case TimerKind.TrapHealth:
-                case TimerKind.Train:
+                case TimerKind.TrainTimer:
                 case TimerKind.Promotion:
                 case TimerKind.ShieldCooldown:
                     return false;
@@ -162,17 +162,17 @@ namespace MelteLio.GarvoBex.Client.Assets.System.Scripts.Components.GUI
                 if (march == null)
                     return false;
                 // These march states are dropped from the queue without creating a widget.
-                if (march.MarchState == MarchState.MARCH_STATE_ARMY_RETURN || march.MarchState == MarchState.MARCH_STATE_KILL_COUNT || march.MarchState == MarchState.MARCH_STATE_Resource_COLLECT)
+                if (march.MarchState == (int)MarchState.MovingBackward || march.MarchState == (int)MarchState.MARCH_STATE_KILL_COUNT || march.MarchState == (int)MarchState.Gathering)
                     return true;
-                inverse = march.MarchState == MarchState.MARCH_STATE_ATTACK;
+                inverse = march.MarchState == (int)MarchState.MovingForward;
             }
-            else if (timer.TimerKind == TimerKind.Upgrade)
+            else if (timer.TimerKind == TimerKind.BuildTimer)
             {
                 var cell = Game.State.City.GetCellWithTimer(timerId);
                 if (cell == null)
                     return false;
 
-                if (cell.State == BuildingCellState.lvlup)
+                if (cell.State == BuildingCellState.Upgrading)
                     inverse = true;
             }
 
@@ -297,7 +297,7 @@ namespace MelteLio.GarvoBex.Client.Assets.System.Scripts.Components.GUI
 
                 // Compares time left minus boost seconds; with >= a tie goes to the timer visited
                 // later.
-                if (minTimer == null || minTimer.SecondsToFinish() - minTimer.BoostSeconds >= serverTimer.SecondsToFinish() - serverTimer.BoostSeconds)
+                if (minTimer == null || minTimer.SecondsToFinish(Game.TimeSource.Now) - minTimer.BoostSeconds >= serverTimer.SecondsToFinish(Game.TimeSource.Now) - serverTimer.BoostSeconds)
                     minTimer = serverTimer;
             }
             return minTimer;
@@ -313,7 +313,7 @@ namespace MelteLio.GarvoBex.Client.Assets.System.Scripts.Components.GUI
             if (minServerTimer != null)
             {
                 _summaryPrefab.Initialize(minServerTimer.Id);
-                _summaryPrefab.Inverse = minServerTimer.IsInverse();
+                _summaryPrefab.Inverse = _timers[minServerTimer.Id].Inverse;
                 _summaryPrefab.MakeBindReadyAndRebindAll();
             }
 

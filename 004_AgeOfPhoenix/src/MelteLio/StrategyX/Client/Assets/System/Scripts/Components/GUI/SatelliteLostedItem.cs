@@ -253,7 +253,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 // A friendly satellite gets a same-alliance notice instead of the army picker.
                 if (Game.State.SatelliteManager.IsFrendlySatellite(compressedSatelliteData))
                 {
-                    Game.UI.OpenPopup<OkContent.Data>(PopupId.OkDialogPopUp, new OkContent.Data { Content = ScriptLocalization.SameAlliance });
+                    Game.UI.OpenPopup(PopupId.OkDialogPopUp, new OkContent.Data { Content = ScriptLocalization.SameAlliance });
                 }
                 else
                 {

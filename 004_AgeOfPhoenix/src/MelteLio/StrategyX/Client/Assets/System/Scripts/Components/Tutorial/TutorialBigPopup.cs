@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using I2.Loc;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -89,7 +90,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
         
         private void InitButton(TutorialPopupAction type, Action action) {            
             var buttonObject = Instantiate(buttonTemplate, buttonsContainer);
-            buttonObject.SetButtonColor(EButtonColor.Green);
+            buttonObject.SetButtonColor(ButtonColor.Green);
             buttonObject.onClick.RemoveAllListeners();
             // Each button is a copy of the template, so old listeners are cleared before adding
             // the new one.

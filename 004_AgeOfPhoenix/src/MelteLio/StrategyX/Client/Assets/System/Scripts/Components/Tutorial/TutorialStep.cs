@@ -134,7 +134,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             }
         }
 
-        protected void WaitForTrueThenAction(DOGetter<bool> action, Action callback)
+        protected void WaitForTrueThenAction(DOGetter<bool> action, Action callback = null)
         {
             // Only one wait runs per step; a new wait cancels the earlier one.
             this.StopMyCoroutine();

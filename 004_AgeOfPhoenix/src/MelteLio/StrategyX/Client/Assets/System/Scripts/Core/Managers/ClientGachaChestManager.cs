@@ -67,7 +67,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
             get
             {
                 // Returns the zero value of the enum when no loot is pending.
-                return _stateIsNull ? 0 : _currentState.AcquiredRarity;
+                return _stateIsNull ? 0 : (ItemRarityKind)_currentState.AcquiredRarity;
             }
         }
 
