@@ -15,6 +15,12 @@ namespace UnityEngine.UI
         [SerializeField]
         private RectTransform _viewport;
 
+        [SerializeField]
+        private bool _horizontal = true;
+
+        [SerializeField]
+        private bool _vertical = true;
+
         private Vector2 _normalizedPosition;
 
         public RectTransform content
@@ -27,6 +33,18 @@ namespace UnityEngine.UI
         {
             get { return _viewport; }
             set { _viewport = value; }
+        }
+
+        public bool horizontal
+        {
+            get { return _horizontal; }
+            set { _horizontal = value; }
+        }
+
+        public bool vertical
+        {
+            get { return _vertical; }
+            set { _vertical = value; }
         }
 
         public Vector2 normalizedPosition

@@ -50,6 +50,15 @@ namespace UnityEngine.UI
             DoStateTransition(currentSelectionState, true);
         }
 
+        /// <summary>The event system selected this control; nothing selects in the stand-in.</summary>
+        public virtual void OnSelect(BaseEventData eventData)
+        {
+        }
+
+        public virtual void OnDeselect(BaseEventData eventData)
+        {
+        }
+
         protected virtual void DoStateTransition(SelectionState state, bool instant)
         {
         }

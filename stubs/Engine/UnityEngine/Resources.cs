@@ -119,6 +119,16 @@ namespace UnityEngine
     /// <summary>A bundle of assets; its loads look in the Resources registry by asset name.</summary>
     public class AssetBundle : Object
     {
+        /// <summary>A bundle file that exists opens; its assets are the registered ones, as with Resources.</summary>
+        public static AssetBundle LoadFromFile(string path)
+        {
+            return System.IO.File.Exists(path) ? new AssetBundle() : null;
+        }
+
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+        }
+
         public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object
         {
             return LoadAssetAsync(name, typeof(T));

@@ -52,6 +52,11 @@ namespace UnityEngine
             }
         }
 
+        public AssetBundle assetBundle
+        {
+            get { return isDone && !_task.IsFaulted ? new AssetBundle() : null; }
+        }
+
         public byte[] bytes
         {
             get { return isDone && !_task.IsFaulted ? _task.Result : new byte[0]; }

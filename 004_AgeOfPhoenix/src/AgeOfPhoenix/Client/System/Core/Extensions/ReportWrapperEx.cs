@@ -13,7 +13,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
     /// without caring which payload holds them. "Initiator" is the side that started the march
     /// (attacker, sender, the hunting player); "my side" is the player or the player's alliance.
     /// </summary>
-    public static class ReportWrapperEx
+    public static partial class ReportWrapperEx
     {
         public static string GetLocalizedString(this ReportIconType iconType)
         {

@@ -101,7 +101,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
         {
             var element = (Troop)data;
             var widget = gObj.GetComponent<TroopItem>();
-            widget.Initialize(element.CombatUnitType, element.Amount, isCountInTitle : true);
+            widget.Initialize(element.CombatUnitType, element.Amount);
         }
         
         #endregion
