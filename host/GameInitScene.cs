@@ -6,6 +6,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using AgeOfPhoenix.Client.System.Audio;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
 using AssetRefUtil;
+using BundleManifests.Serializations;
 using UnityEngine;
 using UnityEngine.Audio;
 
@@ -37,6 +38,7 @@ namespace Host
             Serialized.Set(audioManager, "_sound", new AudioMixer { name = "Sound" });
             Serialized.Set(audioManager, "_groupLibrary", new AudioMixerGroup[0]);
             RegisterAudioLibraries();
+            RegisterResourceManifests();
 
             var gameInit = new GameObject("GameInit").AddComponent<GameInit>();
             Serialized.Set(gameInit, "_static", staticRoot);
@@ -64,6 +66,17 @@ namespace Host
             var clip = new AnimationClip { name = name };
             clip.events = new[] { new AnimationEvent { functionName = "OnAnimationFinished", time = 0.5f } };
             return clip;
+        }
+
+        /// <summary>
+        /// What Game's resource provider reads: the manifest of the asset bundles (no bundle ships, so it lists none)
+        /// and the sprite sheet of the loading animation (no sprites).
+        /// </summary>
+        private static void RegisterResourceManifests()
+        {
+            var manifest = BundleManifestSerializer.Serialize(new ResourceContainer());
+            Resources.Register("bundles/android/etc/manifest_binary", new TextAsset(manifest));
+            Resources.Register("PreloaderSpriteSheet", new AsyncTextureAtlasSettings { Sprites = new Sprite[0] });
         }
 
         /// <summary>
