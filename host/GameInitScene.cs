@@ -15,7 +15,7 @@ namespace Host
     /// <summary>
     /// Builds scene 0 and the assets its objects load.
     /// </summary>
-    internal static class GameInitScene
+    public static class GameInitScene
     {
         public static void Build()
         {
@@ -72,7 +72,7 @@ namespace Host
         /// What Game's resource provider reads: the manifest of the asset bundles (no bundle ships, so it lists none)
         /// and the sprite sheet of the loading animation (no sprites).
         /// </summary>
-        private static void RegisterResourceManifests()
+        public static void RegisterResourceManifests()
         {
             var manifest = BundleManifestSerializer.Serialize(new ResourceContainer());
             Resources.Register("bundles/android/etc/manifest_binary", new TextAsset(manifest));

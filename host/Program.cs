@@ -20,6 +20,8 @@ namespace Host
     {
         private const float FrameSeconds = 1f / 30;
 
+        private static bool _prepared;
+
         public static int Main(string[] args)
         {
             int port;
@@ -41,9 +43,7 @@ namespace Host
                 }
             }
 
-            PlayerPrefs.SetString(SettingsHelper.ServerHostnameParamKey, "127.0.0.1:" + port);
-            AnalyticsSink.Start();
-            RegisterScenes();
+            Prepare(port);
             SceneManager.LoadScene(0);
 
             var steps = new StartSteps();
@@ -69,6 +69,23 @@ namespace Host
                 return 1;
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The engine's part before scene 0 loads: points the client at the server on 127.0.0.1:port, and the first time
+        /// takes the analytics events, registers the scenes and makes the UI prefabs loadable.
+        /// </summary>
+        public static void Prepare(int port)
+        {
+            PlayerPrefs.SetString(SettingsHelper.ServerHostnameParamKey, "127.0.0.1:" + port);
+            if (_prepared)
+            {
+                return;
+            }
+            _prepared = true;
+            AnalyticsSink.Start();
+            RegisterScenes();
+            UIPrefabs.Install();
         }
 
         /// <summary>

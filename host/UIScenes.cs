@@ -4,6 +4,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Hud;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Host
 {
@@ -19,23 +20,40 @@ namespace Host
             uiRoot.Camera = Serialized.Child<Camera>("UICamera", rootObject);
             uiRoot.Canvas = Serialized.Child<Canvas>("Canvas", rootObject);
             var canvas = uiRoot.Canvas.gameObject;
+            canvas.AddComponent<CanvasScaler>();
 
             var manager = Serialized.Child<UIManager>("UIManager", rootObject);
             var windowShell = Serialized.Child<WindowShell>("WindowShell", canvas);
-            Serialized.Set(windowShell, "_tabs", Serialized.Child<TabsContainer>("Tabs", windowShell.gameObject));
+            UIPrefabs.Fill(windowShell, 0);
             windowShell.gameObject.SetActive(false);
             Serialized.Set(manager, "_windowsShell", windowShell);
             uiRoot.Manager = manager;
 
             var popups = Serialized.Child<PopupWindows>("PopupWindows", canvas);
-            popups.gameObject.AddComponent<Animator>();
+            popups.gameObject.AddComponent<Animator>().runtimeAnimatorController = ShowHide("Show", "Hide", "ShowPanel", "HidePanel");
             Serialized.Set(popups, "animator", popups.GetComponent<Animator>());
             uiRoot.Popups = popups;
 
             var topWindows = Serialized.Child<TopWindowsAnim>("TopWindows", canvas);
             topWindows.gameObject.AddComponent<CanvasGroup>();
-            topWindows.gameObject.AddComponent<Animator>();
+            topWindows.gameObject.AddComponent<Animator>().runtimeAnimatorController = ShowHide("Show", "Hide");
             uiRoot.TopWindows = topWindows;
+        }
+
+        /// <summary>
+        /// The show and hide animations of the popups panel and the top windows: each trigger's clip ends with the event
+        /// OnAnimationComplete, which their scripts wait for.
+        /// </summary>
+        private static RuntimeAnimatorController ShowHide(params string[] triggers)
+        {
+            var controller = new RuntimeAnimatorController { name = "ShowHide" };
+            foreach (var trigger in triggers)
+            {
+                var clip = new AnimationClip { name = trigger };
+                clip.events = new[] { new AnimationEvent { functionName = "OnAnimationComplete", time = 0.25f } };
+                controller.triggerClips[trigger] = clip;
+            }
+            return controller;
         }
 
         public static void BuildHud()

@@ -376,7 +376,7 @@ namespace MelteLio.StrategyX.Common.Api
     public class KingdomCellObject : IEssentialKingdomCellObject, IExtensible
     {
         /// <summary>
-        /// A cell with object type None and every other field at its default.
+        /// A cell with object type EmptyKingdomCell and every other field at its default.
         /// </summary>
         public static KingdomCellObject CreateEmptyCell()
         {

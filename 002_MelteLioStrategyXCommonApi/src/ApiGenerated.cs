@@ -485,8 +485,8 @@ namespace MelteLio.StrategyX.Common.Api
         }
 
         /// <summary>
-        /// Talent (3), equipment (6) and active set (12) providers count as assignable; every other
-        /// kind is common. This throws if ProviderId is null.
+        /// Talent (3), equipment (6) and active set (12) providers count as HeroAddon; every other
+        /// kind is UsualBoost. This throws if ProviderId is null.
         /// </summary>
         public BoostTypeByProvider GetBoostProviderType()
         {

@@ -499,9 +499,9 @@ namespace MelteLio.StrategyX.Common.Api
 
         /// <summary>
         /// Derived, not serialized. The checks run in a fixed order, so when more than one id is
-        /// set the first non-null wins: a target with both UserId and HallId reports Player. IsNpc
+        /// set the first non-null wins: a target with both UserId and HallId reports UserTargetKind. IsNpc
         /// is consulted only when all three ids are null, and a target with nothing set reports
-        /// Unknown.
+        /// UndefinedTargetKind.
         /// </summary>
         public MarchTargetKind MarchTargetKind {
             get {

@@ -354,7 +354,7 @@ namespace MelteLio.StrategyX.Common.Api
     }
 
     /// <summary>
-    /// An active siege on a satellite. All three fields are required, so the two string ids must be
+    /// An active siege on a satellite. All three fields are required, so the two ids must be
     /// non-null when this object is written.
     /// </summary>
     [Serializable, ProtoContract(Name=@"SatelliteSiegeData")]
@@ -446,7 +446,7 @@ namespace MelteLio.StrategyX.Common.Api
         }
 
         /// <summary>
-        /// A required string, so it must be non-null when written, even if the satellite has no
+        /// A required field, so it must be non-null when written, even if the satellite has no
         /// owner.
         /// </summary>
         private global::MelteLio.StrategyX.Common.Api.UserId _Owner;
@@ -493,7 +493,7 @@ namespace MelteLio.StrategyX.Common.Api
         }
 
         /// <summary>
-        /// A required string, under the same non-null rule as Owner.
+        /// A required field, under the same non-null rule as Owner.
         /// </summary>
         private global::MelteLio.StrategyX.Common.Api.AllianceId _OwnerAllianceId;
         [ProtoMember(6, IsRequired = true, Name=@"OwnerAllianceId", DataFormat = global::ProtoBuf.DataFormat.Default)]

@@ -113,7 +113,7 @@ public class CampaignManager : AClientManager
                 "Exception while firing event CampaignManager -> NotifyQuestCompleted: {0}"));
         }
 
-        // Fires only on the Active to Completed transition, so a repeated notification for an
+        // Fires only on the Started to Completed transition, so a repeated notification for an
         // already completed act does not raise the event twice.
         if (_currentActState != null
             && _currentActState.Status == CampaignItemStatus.CI_Started

@@ -119,7 +119,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     {
         AddCategory("General_Stat");
         var food = BoostBagEx.GetFoodProductionPerHour(Game.State.BoostsBag);
-        // Farm consumption is the FarmProductionConsumptionPercent value after upkeep reduction.
+        // Farm consumption is the ArmyUpkeepValue value after upkeep reduction.
         // It is added to the net food per hour to show gross production, and shown with a minus
         // sign as consumption.
         var farmProductionConsumupation = (long)BoostBagEx.DecreaseByPercent(Game.State.BoostsBag, Game.State.BoostsBag.GetCurrentValue(BoostKind.ArmyUpkeepValue), new BoostKind[] { BoostKind.ArmyUpkeepReductionPercent });
@@ -563,12 +563,12 @@ public class Citadel_StatInfoTab : AnItemsTab
         var empty = true;
         foreach (var hall in Game.State.AllianceHallManager.AllianceHalls)
         {
-            // Only halls ruled by the player's own alliance and fully complete count toward the
-            // bonuses.
+            // Only halls ruled by the player's own alliance and not being deconstructed count toward
+            // the bonuses.
             if (hall.RullingAlliance == null || !Game.State.AlliancesManager.IsMyAlliance(hall.RullingAlliance))
                 continue;
 
-            if (hall.AllianceHallKindState != AllianceHallKind.State.Complete)
+            if (hall.AllianceHallKindState == (int) MelteLio.StrategyX.Common.AllianceHallState.AllianceHallStateDeconstructing)
                 continue;
 
             AddCategory(hall.Info.GetNameKey());
@@ -716,7 +716,7 @@ public class Citadel_StatInfoTab : AnItemsTab
         foreach (var research in researches)
         {
             var desc = Game.Data.GetDescriptorForResearch(research.Research.ResearchId);
-            // A research that is not yet Ready counts only up to the level below its current one,
+            // A research that is not ResearchNormal counts only up to the level below its current one,
             // so an upgrade in progress from 3 to 4 adds the influence of levels 1 to 3.
             var level = research.State == ResearchState.ResearchNormal ? research.Research.Level : research.Research.Level - 1;
             for (var l = level; l >= 1; l--)

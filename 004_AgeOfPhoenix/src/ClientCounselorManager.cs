@@ -194,7 +194,7 @@ public class ClientCounselorManager : AClientManager {
 
     private bool CheckMarchAvailable()
     {
-        // Both march and monster checks need a free march slot, meaning the MaxMarchAmount boost
+        // Both march and monster checks need a free march slot, meaning the MarchesNumberValue boost
         // is strictly greater than the marches already out.
         var value = Game.State.BoostsBag.GetCurrentValue(BoostKind.MarchesNumberValue) > (ulong)Game.State.MapManager.Context.UserMarches.Count;
 
@@ -239,7 +239,7 @@ public class ClientCounselorManager : AClientManager {
             .Where(troop => troop.CombatUnitType.Kind == CombatUnitKind.Beasts)
             .Sum(troop => (int)(troop.Amount * Game.Data.GetDescriptorForCombatUnit(troop.CombatUnitType).Size));
 
-        // There must be room left: the BeastArmyMaxSize boost must be strictly above the size
+        // There must be room left: the BeastsMaxAliveNumberValue boost must be strictly above the size
         // already used.
         var value = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.BeastsMaxAliveNumberValue) > total;
 
@@ -267,7 +267,7 @@ public class ClientCounselorManager : AClientManager {
             return false;
         }
 
-        // Crafting needs both the CraftHouse and at least one level of research "Tech101".
+        // Crafting needs both the Forge and at least one level of research "Tech101".
         if (!CheckHaveResearch("Tech101"))
         {
             return false;
@@ -314,8 +314,8 @@ public class ClientCounselorManager : AClientManager {
         {
             return false;
         }
-        // Set equipment is also capped by the EquipmentSetMaxTier boost; items outside a set only
-        // face the EquipmentMaxLevel cap below.
+        // Set equipment is also capped by the SetTierUnlock boost; items outside a set only
+        // face the ItemTierUnlock cap below.
         if (!StringUtil.IsNullOrEmpty(equipmentDescriptor.CroppedSetId) &&
             Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) <
             (ulong) equipmentDescriptor.Tier)
@@ -335,7 +335,7 @@ public class ClientCounselorManager : AClientManager {
             return false;
         }
 
-        // The GemMaxRarityKind boost is cast to the rarity enum; only gems strictly below it, held
+        // The GemMaxFuseRarityValue boost is cast to the rarity enum; only gems strictly below it, held
         // four or more at a time, count as fusable.
         var maxRarity = (ItemRarityKind) Game.State.BoostsBag.GetCurrentValue(BoostKind.GemMaxFuseRarityValue);
 
@@ -388,6 +388,8 @@ public class ClientCounselorManager : AClientManager {
 
     private bool CheckLaddersAvailable()
     {
-        return Game.State.EventsCalendarManager.GetLadders(LadderTimeKind.Event).Count > 0;
+        // GetLadders gives null for the kinds it doesn't sort (Event among them), as for no calendar.
+        var ladders = Game.State.EventsCalendarManager.GetLadders(LadderTimeKind.Event);
+        return ladders != null && ladders.Count > 0;
     }
 }

@@ -54,7 +54,7 @@ public class ClientResearchManager : IResearchManager
 		}
 
 		// The indexer throws if the id was never loaded by SetState. The stored entry must be read
-		// before it is overwritten below, or the InProgress to Idle transition cannot be seen.
+		// before it is overwritten below, or the ResearchUpgrading to ResearchNormal transition cannot be seen.
 		if (_researches[researchInfo.Research.ResearchId].State == ResearchState.ResearchUpgrading &&
 		    researchInfo.State == ResearchState.ResearchNormal)
 		{
@@ -99,7 +99,7 @@ public class ClientResearchManager : IResearchManager
 			foreach (var researchDescriptor in researchDescriptors)
 			{
 				// Server-sent entries take precedence; only researches the player has no record of
-				// get an Idle entry at level 0.
+				// get a ResearchNormal entry at level 0.
 				if (_researches.ContainsKey(researchDescriptor.ResearchId))
 					continue;
 

@@ -181,7 +181,7 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
         {
             _ladder = (MyLadderLeagueInfo)data;
             ClearContainer(_itemsContainer);
-            // The SpecialArmor league is shown starting at BronzeC.
+            // The SpecialArmor league is shown starting at League1.
             activeLeague = (LeagueType)(_ladder.LadderInfo.TypeOfTheLeague == (byte)LeagueType.SpecialArmor
                 ? (byte)LeagueType.League1
                 : _ladder.LadderInfo.TypeOfTheLeague);

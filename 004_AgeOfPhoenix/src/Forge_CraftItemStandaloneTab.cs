@@ -33,7 +33,7 @@ public class Forge_CraftItemStandaloneTab : Forge_CraftItemTab
 			}
 			else
 			{
-				// An empty slot shows a zero-count placeholder of the ingredient at Normal rarity.
+				// An empty slot shows a zero-count placeholder of the ingredient at Simple rarity.
 				var itemId = new ItemId(_recipeDesc.CroppedIngredientIds[i]);
 				var croppedIdStr =  itemId.GetWithRarity(ItemRarityKind.Simple).Str;
 				// While crafting, a non-resource ingredient shows what the queue was crafted from,

@@ -98,7 +98,7 @@ public class GenericItemGemWidget : AnItemsPanel, ITutorialValueObject
     {
         get
         {
-            // Gems always report Common here whatever their id's rarity; GemRarity gives the real
+            // Gems always report Simple here whatever their id's rarity; GemRarity gives the real
             // one.
             return _inventoryItem.Kind == ItemKind.Gem ? ItemRarityKind.Simple : Rarity;
         }

@@ -163,7 +163,7 @@ public class GenericItemListWidget : Binding.APropertyBindableBehaviour, ITutori
 		if (this.IsActive)
 		{
 			// Switching the id to the chosen rarity changes the icon, name and description;
-			// deactivating resets it to Common.
+			// deactivating resets it to Simple.
 			_itemId = _itemId.GetWithRarity((ItemRarityKind)rarity);
 		}
 		else

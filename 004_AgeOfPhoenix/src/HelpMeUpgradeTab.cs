@@ -86,7 +86,7 @@ public class Alliance_HelpUpgradeItem : APropertyBindableBehaviour
         _help = null;
         _timerInfo = timerInfo;
 
-        // Any timer kind other than Building is treated as research, so callers pass only building
+        // Any timer kind other than BuildTimer is treated as research, so callers pass only building
         // or research timers.
         isBuilding = timerInfo.TimerKind == TimerKind.BuildTimer;
 

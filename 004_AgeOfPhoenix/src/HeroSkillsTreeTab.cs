@@ -19,7 +19,7 @@ public class HeroSkillsTreeTab : TreeComponent<HeroSkillsTreeCard>
 
     [Binding.Bindable]
     private string SkillPoints { 
-        // The Hero group reads hero points. Every other group reads invader points.
+        // The Main group reads hero points. Every other group reads invader points.
         get { return (_talentsCategory == HeroTalentVisualGroup.Main ? Game.State.Inventory.HeroSkillPoints.Count : Game.State.Inventory.HeroSkillPointsInvaders.Count).ToString(); } 
     }
 

@@ -225,7 +225,7 @@ public class Hospital_HealingTab : AnItemsTab
 
     void CheckForHealTimer()
     {
-        // Only the first HealArmy timer is used; if none exists the progress bar keeps its last
+        // Only the first HealTimer timer is used; if none exists the progress bar keeps its last
         // timer.
         var timer = Timers.GetAllTimers().Find(t => t.TimerKind == TimerKind.HealTimer);
         IsHealingProcess = timer != null;

@@ -33,6 +33,9 @@ public class InfiniteScroll : ScrollRect
         public float contentOffset;
     }
 
+    /// <summary>
+    /// A row in view: its index, kind, object, and where it sits along the scroll axis.
+    /// </summary>
     private class Row
     {
         public int Index;
@@ -121,18 +124,7 @@ public class InfiniteScroll : ScrollRect
             return;
 
         // Rows are placed from the content's leading edge.
-        if (IsHorizontal)
-        {
-            content.anchorMin = new Vector2(0f, content.anchorMin.y);
-            content.anchorMax = new Vector2(0f, content.anchorMax.y);
-            content.pivot = new Vector2(0f, content.pivot.y);
-        }
-        else
-        {
-            content.anchorMin = new Vector2(content.anchorMin.x, 1f);
-            content.anchorMax = new Vector2(content.anchorMax.x, 1f);
-            content.pivot = new Vector2(content.pivot.x, 1f);
-        }
+        AnchorAtLeadingEdge(content);
 
         Initialized = true;
         Build(Math.Max(_delayedIndex, 0), 0f);
@@ -545,6 +537,15 @@ public class InfiniteScroll : ScrollRect
         row.Obj.SetActive(true);
 
         // Rows hang from the content's leading edge along the scroll axis.
+        AnchorAtLeadingEdge(rect);
+
+        // A row of no size still takes a unit, so covering the view always ends.
+        row.Size = Mathf.Max(1f, IsHorizontal ? rect.rect.width : rect.rect.height);
+        _averageSize = _averageSize <= 0f ? row.Size : (_averageSize * 7f + row.Size) / 8f;
+    }
+
+    private void AnchorAtLeadingEdge(RectTransform rect)
+    {
         if (IsHorizontal)
         {
             rect.anchorMin = new Vector2(0f, rect.anchorMin.y);
@@ -557,10 +558,6 @@ public class InfiniteScroll : ScrollRect
             rect.anchorMax = new Vector2(rect.anchorMax.x, 1f);
             rect.pivot = new Vector2(rect.pivot.x, 1f);
         }
-
-        // A row of no size still takes a unit, so covering the view always ends.
-        row.Size = Mathf.Max(1f, IsHorizontal ? rect.rect.width : rect.rect.height);
-        _averageSize = _averageSize <= 0f ? row.Size : (_averageSize * 7f + row.Size) / 8f;
     }
 
     private void Place(Row row)

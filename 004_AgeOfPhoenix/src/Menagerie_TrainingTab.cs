@@ -49,7 +49,7 @@ public class Menagerie_TrainingTab : ATab
     }
 
     /// <summary>
-    /// Opens only when the city has a Beastiary; the cell of its highest-level copy is passed as
+    /// Opens only when the city has a Menagerie; the cell of its highest-level copy is passed as
     /// the window data.
     /// </summary>
     public override void Open()

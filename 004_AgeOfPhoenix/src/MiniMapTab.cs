@@ -165,7 +165,7 @@ public class MiniMapTab : AnItemsTab
         SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.GoldGenerator, 
             false);
 
-        // The Resource type paired with the Watchtower generator and the lair flag set requests
+        // The ResourceGenerator type paired with the EmptyGenerator and the lair flag set requests
         // monster lairs; the sorting filter tells these apart from plain resources by
         // isMonsterLair.
         SpawnWatchTowerObject(KingdomCellObjectType.ResourceGenerator, KingdomCellGeneratorType.EmptyGenerator, 
@@ -461,7 +461,7 @@ public class MiniMapTab : AnItemsTab
                     .ForEach(a => a.SetShown(value));
                 break;
             case MiniMapSortingItem.MiniMapSortingType.Resources:
-                // Lairs share the Resource type, so they are excluded here and handled by the
+                // Lairs share the ResourceGenerator type, so they are excluded here and handled by the
                 // MonsterLairs filter.
                 _objectsList.Where(o => o.Info.type == KingdomCellObjectType.ResourceGenerator && !o.Info.isMonsterLair)
                     .ForEach(a => a.SetShown(value));

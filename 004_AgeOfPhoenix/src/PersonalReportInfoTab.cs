@@ -594,7 +594,7 @@ public class PersonalReportInfoTab : ATab
 
     private void InitTopPanel()
     {
-        // The march mismatch panel is visible only for PurposeMismatch reports.
+        // The march mismatch panel is visible only for MarchPurposeMismatchKind reports.
         var isMarchMismatch = (ReportKind)_report.Report.ReportKind == ReportKind.MarchPurposeMismatchKind;
         _marchMismatch.gameObject.SetActive(isMarchMismatch);
         

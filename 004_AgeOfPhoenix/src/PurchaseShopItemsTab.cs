@@ -128,7 +128,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 	{
 		get
 		{
-			// The result is infinity or NaN if the EnergyLimit boost value is 0.
+			// The result is infinity or NaN if the HeroEnergyMaxValue boost value is 0.
 			return (float)Game.State.Inventory.Energy.Count / (float)Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue);
 		}
 	}
@@ -989,7 +989,7 @@ public class PurchaseShopItemsTab : AnItemsTab
         {
             return;
         }
-	    // When a march first shows Start or Return, that state becomes the baseline. A later
+	    // When a march first shows Start or MovingBackward, that state becomes the baseline. A later
 	    // change of state, less than 2 s left, or any other state goes back.
 	    if (marchInfo.MarchState == (int)MarchState.Start || marchInfo.MarchState == (int)MarchState.MovingBackward)
 	    {

@@ -18,7 +18,7 @@ public class ResourcesUIPanel : APropertyBindableBehaviour
 	{
 		_lifeTime = Core.Game.Lifetime;
 			
-		// One entry per resource type except None.
+		// One entry per resource type except UnknownResource.
 		_resourceCollection = new Collection(Enum.GetValues(typeof(ResourceType))
 			.Cast<ResourceType>().Where(type => type != ResourceType.UnknownResource));
 		// The listener lives as long as the game lifetime, not this panel.

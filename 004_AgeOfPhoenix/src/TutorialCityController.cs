@@ -132,7 +132,7 @@ public class TutorialCityController : MonoBehaviour
     
     /// <summary>
     /// Does nothing for an unknown plot, or for a plot whose cell already has a state other than
-    /// None.
+    /// EmptyCell.
     /// </summary>
     public void ActivatePlace(int placeId, bool force = false)
     {

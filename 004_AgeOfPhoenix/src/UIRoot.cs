@@ -146,7 +146,7 @@ public class UIRoot : MonoBehaviour, ConnectionManager.IWatcher
 	}
     
     /// <summary>
-    /// Common maps to a zero colour, fully transparent black, rather than a configured one; any
+    /// None maps to a zero colour, fully transparent black, rather than a configured one; any
     /// value outside the listed kinds throws.
     /// </summary>
     public Color32 GetRarityColor(ItemRarityKind rarity)

@@ -4,6 +4,7 @@
 // login token), Login, GetCurrentGD (the made-up game data of Data/gd.xml, framed and compressed as the client reads
 // it) and GetFullState (the made-up user and city of Data/state.xml, at the current server time).
 // Login knows only the tokens Register gave out in this run and refuses any other with InvalidToken.
+// It keeps the calls it has answered (name and request), and a response set for a method is sent for it instead.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,15 @@ using ProtoBuf;
 namespace GameServer
 {
     /// <summary>
+    /// A call the server has answered: the IActionService method's name and its request.
+    /// </summary>
+    public class Call
+    {
+        public string Name;
+        public object Request;
+    }
+
+    /// <summary>
     /// Answers a call by method name from the request bytes; null for a name IActionService lacks.
     /// </summary>
     public class Answers
@@ -27,14 +37,15 @@ namespace GameServer
 
         private readonly Dictionary<string, MethodInfo> _methods = new Dictionary<string, MethodInfo>();
         private readonly HashSet<string> _tokens = new HashSet<string>();
-        private readonly GDBundle _gd;
+        private readonly Dictionary<string, object> _set = new Dictionary<string, object>();
+        private readonly List<Call> _calls = new List<Call>();
         private readonly string _statePath;
 
         public Answers(string dataFolder)
         {
             foreach (var method in typeof(IActionService).GetMethods())
                 _methods[method.Name] = method;
-            _gd = ReadXml<GDBundle>(Path.Combine(dataFolder, "gd.xml"));
+            Gd = ReadXml<GDBundle>(Path.Combine(dataFolder, "gd.xml"));
             _statePath = Path.Combine(dataFolder, "state.xml");
         }
 
@@ -44,6 +55,21 @@ namespace GameServer
             if (!_methods.TryGetValue(methodName, out method))
                 return null;
             var request = OurSerializer.Deserialize(method.GetParameters()[0].ParameterType, new MemoryStream(data));
+            object response;
+            lock (_calls)
+            {
+                _calls.Add(new Call { Name = methodName, Request = request });
+                if (_set.TryGetValue(methodName, out response))
+                    return response;
+            }
+            return Default(methodName, request);
+        }
+
+        /// <summary>
+        /// What the stand-in answers of itself to a call of the method (a test may change it and Set it).
+        /// </summary>
+        public object Default(string methodName, object request = null)
+        {
             switch (methodName)
             {
                 case "CheckVersion":
@@ -59,7 +85,33 @@ namespace GameServer
                     state.ServerTime = DateTime.UtcNow.Ticks;
                     return Fill(state, 0);
             }
-            return Plain(method.ReturnType, 0);
+            return Plain(_methods[methodName].ReturnType, 0);
+        }
+
+        /// <summary>
+        /// The game data GetCurrentGD sends (a test may add to it before the client starts).
+        /// </summary>
+        public GDBundle Gd { get; private set; }
+
+        /// <summary>
+        /// The calls answered so far, in order.
+        /// </summary>
+        public Call[] Calls
+        {
+            get
+            {
+                lock (_calls)
+                    return _calls.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// From now on the method is answered with this response (of its declared type).
+        /// </summary>
+        public void Set(string methodName, object response)
+        {
+            lock (_calls)
+                _set[methodName] = response;
         }
 
         private object Login(LoginRequest request)
@@ -103,7 +155,7 @@ namespace GameServer
             {
                 var header = new GDBundleHeader { ApiVersion = ApiVersionProvider.ApiVersion, GDVersion = GdVersion };
                 OurSerializer.SerializeWithLengthPrefix(zip, header, PrefixStyle.Fixed32);
-                OurSerializer.SerializeWithLengthPrefix(zip, _gd, PrefixStyle.Fixed32);
+                OurSerializer.SerializeWithLengthPrefix(zip, Gd, PrefixStyle.Fixed32);
             }
             return bytes.ToArray();
         }
@@ -112,6 +164,14 @@ namespace GameServer
         {
             using (var file = File.OpenRead(path))
                 return (T) new XmlSerializer(typeof(T)).Deserialize(file);
+        }
+
+        /// <summary>
+        /// A plain message of the type, as the stand-in answers: its required members set.
+        /// </summary>
+        public static T Plain<T>()
+        {
+            return (T) Plain(typeof(T), 0);
         }
 
         private static object Plain(Type type, int depth)

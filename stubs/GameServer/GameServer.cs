@@ -3,7 +3,9 @@
 // little-endian length and a protobuf RpcFrame; a length of 0 from the client is its keep-alive. Every call is
 // answered from Answers (a plain response of the type IActionService declares), in order, and what it sends on one
 // connection is numbered 0, 1, 2... in MessageId, as the client requires. It prints each call it receives.
+// Server runs it in-process too (the job tests start it so), and pushes notifications to the clients.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -28,15 +30,86 @@ namespace GameServer
                 return 2;
             }
 
-            var answers = new Answers(Path.Combine(AppContext.BaseDirectory, "Data"));
-            var listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            Console.WriteLine("GameServer listening on 127.0.0.1:" + ((IPEndPoint) listener.LocalEndpoint).Port);
-            while (true)
+            var server = new Server(port);
+            Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Port);
+            server.Run();
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// The listening server: answers each connection from one Answers, and pushes notifications to them.
+    /// </summary>
+    public class Server
+    {
+        private readonly TcpListener _listener;
+        private readonly List<Connection> _connections = new List<Connection>();
+
+        /// <summary>
+        /// Listens on 127.0.0.1 at the port (0 takes a free one), with the made-up data beside the program.
+        /// </summary>
+        public Server(int port)
+        {
+            Answers = new Answers(Path.Combine(AppContext.BaseDirectory, "Data"));
+            _listener = new TcpListener(IPAddress.Loopback, port);
+            _listener.Start();
+        }
+
+        public Answers Answers { get; private set; }
+
+        public int Port
+        {
+            get { return ((IPEndPoint) _listener.LocalEndpoint).Port; }
+        }
+
+        /// <summary>
+        /// Accepts connections until Stop.
+        /// </summary>
+        public void Run()
+        {
+            try
             {
-                var client = listener.AcceptTcpClient();
-                new Thread(() => new Connection(client, answers).Run()) { IsBackground = true }.Start();
+                while (true)
+                {
+                    var connection = new Connection(_listener.AcceptTcpClient(), Answers);
+                    lock (_connections)
+                        _connections.Add(connection);
+                    new Thread(connection.Run) { IsBackground = true }.Start();
+                }
             }
+            catch (SocketException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Runs the server on a thread of its own.
+        /// </summary>
+        public void Start()
+        {
+            new Thread(Run) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// Sends a notification (its name as NotifyServiceNotificationProcessor knows it, and its message) to every
+        /// client connected.
+        /// </summary>
+        public void Notify(string name, object message)
+        {
+            lock (_connections)
+                foreach (var connection in _connections)
+                    connection.Notify(name, message);
+        }
+
+        /// <summary>
+        /// Stops listening and closes the connections.
+        /// </summary>
+        public void Stop()
+        {
+            _listener.Stop();
+            lock (_connections)
+                foreach (var connection in _connections)
+                    connection.Close();
         }
     }
 
@@ -46,12 +119,14 @@ namespace GameServer
     public class Connection
     {
         private readonly TcpClient _client;
+        private readonly Stream _stream;
         private readonly Answers _answers;
         private int _messageId;
 
         public Connection(TcpClient client, Answers answers)
         {
             _client = client;
+            _stream = client.GetStream();
             _answers = answers;
         }
 
@@ -60,22 +135,44 @@ namespace GameServer
             try
             {
                 using (_client)
-                using (var stream = _client.GetStream())
+                using (_stream)
                 {
                     RpcFrame call;
-                    while ((call = Read(stream)) != null)
+                    while ((call = Read(_stream)) != null)
                     {
                         var response = call.MessageType == RpcMessageType.Call ? _answers.Answer(call.MethodName, call.Data) : null;
                         Console.WriteLine(call.CallId + " " + call.MethodName + (response == null ? " (not answered)" : ""));
                         if (response != null)
-                            Write(stream, call, response);
+                            Write(RpcMessageType.Response, call.CallId, call.MethodName, response);
                     }
                 }
             }
             catch (IOException)
             {
             }
+            catch (ObjectDisposedException)
+            {
+            }
             Console.WriteLine("connection closed");
+        }
+
+        public void Notify(string name, object message)
+        {
+            try
+            {
+                Write(RpcMessageType.Notification, 0, name, message);
+            }
+            catch (IOException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        public void Close()
+        {
+            _client.Close();
         }
 
         /// <summary>
@@ -112,22 +209,28 @@ namespace GameServer
             return buffer;
         }
 
-        private void Write(Stream stream, RpcFrame call, object response)
+        /// <summary>
+        /// Writes one frame; responses and notifications share the MessageId count, so they go one at a time.
+        /// </summary>
+        private void Write(RpcMessageType type, int callId, string methodName, object message)
         {
             var data = new MemoryStream();
-            OurSerializer.Serialize(data, response);
-            var frame = new RpcFrame
+            OurSerializer.Serialize(data, message);
+            lock (_stream)
             {
-                MessageType = RpcMessageType.Response,
-                CallId = call.CallId,
-                MethodName = call.MethodName,
-                Data = data.ToArray(),
-                MessageId = _messageId++
-            };
-            var bytes = new MemoryStream();
-            OurSerializer.SerializeWithLengthPrefix(bytes, frame, PrefixStyle.Fixed32);
-            stream.Write(bytes.GetBuffer(), 0, (int) bytes.Length);
-            stream.Flush();
+                var frame = new RpcFrame
+                {
+                    MessageType = type,
+                    CallId = callId,
+                    MethodName = methodName,
+                    Data = data.ToArray(),
+                    MessageId = _messageId++
+                };
+                var bytes = new MemoryStream();
+                OurSerializer.SerializeWithLengthPrefix(bytes, frame, PrefixStyle.Fixed32);
+                _stream.Write(bytes.GetBuffer(), 0, (int) bytes.Length);
+                _stream.Flush();
+            }
         }
     }
 }

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.ClientInfra
 {
-    [Collection("Engine loop")]
+    [Collection("Engine")]
     public class BindingTests
     {
         [Fact]

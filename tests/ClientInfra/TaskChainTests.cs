@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.ClientInfra
 {
-    [Collection("Engine loop")]
+    [Collection("Engine")]
     public class TaskChainTests
     {
         [Fact]

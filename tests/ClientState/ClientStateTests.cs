@@ -29,6 +29,7 @@ namespace Tests.ClientState
         {
             _dispatcher = new GameObject("UnityDispatcher");
             _dispatcher.AddComponent<UnityDispatcher>();
+            Host.GameInitScene.RegisterResourceManifests();
             _root = new GameObject("_static");
             _root.SetActive(false);
             _root.AddComponent<Game>();

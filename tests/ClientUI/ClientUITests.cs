@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.ClientUI
 {
-    [Collection("Engine loop")]
+    [Collection("Engine")]
     public class ClientUITests
     {
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.IO.Compression;
-using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
@@ -17,23 +16,6 @@ namespace Tests.Rpc
     [Collection("Engine")]
     public class PlayerStateNotificationTests
     {
-        /// <summary>
-        /// A message with every required member set, below it too, as a server sends it.
-        /// </summary>
-        private static object Filled(Type type, int depth)
-        {
-            var message = Activator.CreateInstance(type);
-            foreach (var property in type.GetProperties())
-            {
-                var member = property.GetCustomAttribute<ProtoMemberAttribute>();
-                var memberType = property.PropertyType;
-                if (member != null && member.IsRequired && depth < 6 && property.CanWrite && memberType.IsClass
-                    && memberType != typeof(string) && memberType != typeof(byte[]) && property.GetValue(message) == null)
-                    property.SetValue(message, Filled(memberType, depth + 1));
-            }
-            return message;
-        }
-
         /// <summary>
         /// An empty game-data bundle, compressed and framed as the client saves it.
         /// </summary>
@@ -52,6 +34,7 @@ namespace Tests.Rpc
         public void ANotificationReachesTheSubscriberPlayerStateRegisters()
         {
             new GameObject("UnityDispatcher").AddComponent<UnityDispatcher>();
+            Host.GameInitScene.RegisterResourceManifests();
             var root = new GameObject("_static");
             root.SetActive(false);
             root.AddComponent<Game>();
@@ -65,7 +48,8 @@ namespace Tests.Rpc
             {
                 Game.Rpc.Connect(connection.Lifetime, server.Address);
                 server.Accept();
-                var state = (UserFullState) Filled(typeof(UserFullState), 0);
+                // As a server sends it: every required member set (the game server stand-in's plain answer).
+                var state = GameServer.Answers.Plain<UserFullState>();
                 state.ServerTime = DateTime.UtcNow.Ticks;
                 Game.State.Load(state);
 

@@ -160,6 +160,9 @@ namespace AsyncBundles
             }
         }
 
+        /// <summary>
+        /// Keeps the bundle loaded for one holder until disposed.
+        /// </summary>
         private class KeepHandle : IDisposable
         {
             private AsyncBundle _bundle;

@@ -78,6 +78,9 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// Holds off unloading until disposed.
+        /// </summary>
         private class UnloadLock : IDisposable
         {
             private AsyncSpriteManager _manager;

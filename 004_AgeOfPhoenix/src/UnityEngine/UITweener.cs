@@ -9,6 +9,9 @@ namespace UnityEngine
     /// </summary>
     public abstract class UITweener : MonoBehaviour
     {
+        /// <summary>
+        /// The easing applied to the tween when no curve is set.
+        /// </summary>
         public enum Method
         {
             Linear,

@@ -9,6 +9,9 @@ namespace BitBenderGames
     /// </summary>
     public class TouchInputController : MonoBehaviour
     {
+        /// <summary>
+        /// Called on a click with its position and whether it was a double click or a long tap.
+        /// </summary>
         public delegate void InputClickDelegate(Vector3 clickPosition, bool isDoubleClick, bool isLongTap);
 
         public event InputClickDelegate OnInputClick;

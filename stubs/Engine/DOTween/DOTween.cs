@@ -6,8 +6,14 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
+    /// <summary>
+    /// A tween event listener.
+    /// </summary>
     public delegate void TweenCallback();
 
+    /// <summary>
+    /// A tween event listener that takes a value.
+    /// </summary>
     public delegate void TweenCallback<in T>(T value);
 
     /// <summary>

@@ -194,8 +194,14 @@ namespace DG.Tweening
 
 namespace DG.Tweening.Core
 {
+    /// <summary>
+    /// Reads the value a tween animates.
+    /// </summary>
     public delegate T DOGetter<out T>();
 
+    /// <summary>
+    /// Writes the value a tween animates.
+    /// </summary>
     public delegate void DOSetter<in T>(T pNewValue);
 
     /// <summary>

@@ -5,10 +5,19 @@ using System.Collections.Generic;
 
 namespace Facebook.Unity
 {
+    /// <summary>
+    /// Called when the SDK has started.
+    /// </summary>
     public delegate void InitDelegate();
 
+    /// <summary>
+    /// Called when the SDK hides or shows the game.
+    /// </summary>
     public delegate void HideUnityDelegate(bool isUnityShown);
 
+    /// <summary>
+    /// Called with the result of an SDK request.
+    /// </summary>
     public delegate void FacebookDelegate<T>(T result) where T : IResult;
 
     /// <summary>

@@ -11,6 +11,9 @@ namespace I2.Loc
     /// </summary>
     public static class LocalizationManager
     {
+        /// <summary>
+        /// Called when the language changes.
+        /// </summary>
         public delegate void OnLocalizeCallback();
 
         private const string LanguagePrefsKey = "I2 Language";

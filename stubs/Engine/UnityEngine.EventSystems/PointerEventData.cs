@@ -17,6 +17,9 @@ namespace UnityEngine.EventSystems
     /// </summary>
     public class PointerEventData : BaseEventData
     {
+        /// <summary>
+        /// The mouse button of the event.
+        /// </summary>
         public enum InputButton
         {
             Left = 0,

@@ -112,6 +112,14 @@ namespace UnityEngine.SceneManagement
             _dontDestroyOnLoad.AddRoot(root.transform);
         }
 
+        /// <summary>Forgets the loaded scenes and the loads asked for (EngineLoop.EndRun calls it once their objects are gone).</summary>
+        internal static void Clear()
+        {
+            _loaded.Clear();
+            _pendingLoads.Clear();
+            _active = null;
+        }
+
         /// <summary>Runs the loads asked for since the last frame (EngineLoop.Step calls it first).</summary>
         internal static void LoadPendingScenes()
         {

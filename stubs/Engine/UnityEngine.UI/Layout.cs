@@ -76,6 +76,9 @@ namespace UnityEngine.UI
     /// </summary>
     public class AspectRatioFitter : UIBehaviour
     {
+        /// <summary>
+        /// Which side follows the other to keep the ratio.
+        /// </summary>
         public enum AspectMode
         {
             None,

@@ -9,6 +9,9 @@ namespace UnityEngine.UI
     /// </summary>
     public class Selectable : UIBehaviour
     {
+        /// <summary>
+        /// The look the control is in.
+        /// </summary>
         protected enum SelectionState
         {
             Normal,

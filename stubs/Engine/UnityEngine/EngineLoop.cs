@@ -65,6 +65,28 @@ namespace UnityEngine
             Broadcast("OnApplicationQuit");
         }
 
+        /// <summary>
+        /// Ends the run as the engine does when play stops: OnApplicationQuit to the live scripts, then every object of
+        /// every scene destroyed. Registered assets stay; the next LoadScene starts a new run.
+        /// </summary>
+        public static void EndRun()
+        {
+            Broadcast("OnApplicationQuit");
+            foreach (GameObject gameObject in GameObject.All.ToArray())
+            {
+                if (!gameObject._isAsset && gameObject.transform.parent == null)
+                {
+                    Object.DestroyNow(gameObject);
+                }
+            }
+            SceneManager.Clear();
+            _startQueue.Clear();
+            _coroutines.Clear();
+            _invocations.Clear();
+            _destroyQueue.Clear();
+            QuitRequested = false;
+        }
+
         /// <summary>Sends OnApplicationPause(paused) to the live scripts, as the engine does when the app goes to the background.</summary>
         public static void Pause(bool paused)
         {
@@ -333,6 +355,9 @@ namespace UnityEngine
 
         // ---- Invoke / InvokeRepeating
 
+        /// <summary>
+        /// A method queued by Invoke or InvokeRepeating: when it is due and, if it repeats, how often.
+        /// </summary>
         private sealed class Invocation
         {
             public MonoBehaviour Owner;

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Resources, ResourceRequest, TextAsset, AssetBundle and AssetBundleRequest (Unity 5.5/5.6
 // engine core). No asset ships: a load finds what the start program registered under that path (Resources.Register),
-// else a blank placeholder for a Sprite or Texture2D, else null. Asynchronous loads are done at once.
+// else what the start program's Fallback makes for the path (registered then), else a blank placeholder for a Sprite
+// or Texture2D, else null. Asynchronous loads are done at once.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -11,6 +12,9 @@ namespace UnityEngine
     public sealed class Resources
     {
         private static readonly Dictionary<string, Object> _assets = new Dictionary<string, Object>();
+
+        /// <summary>Makes the asset for a path nobody registered (null if it has none); what it makes is registered.</summary>
+        public static Func<string, Object> Fallback;
 
         /// <summary>
         /// Makes an asset loadable under a path, as if loaded (OnAfterDeserialize is called). A GameObject becomes a prefab: it leaves its scene and gets no messages
@@ -59,7 +63,15 @@ namespace UnityEngine
         internal static Object Find(string path, Type type)
         {
             Object asset;
-            if (_assets.TryGetValue(path, out asset) && type.IsInstanceOfType(asset))
+            if (!_assets.TryGetValue(path, out asset) && Fallback != null)
+            {
+                asset = Fallback(path);
+                if (asset != null)
+                {
+                    Register(path, asset);
+                }
+            }
+            if (asset != null && type.IsInstanceOfType(asset))
             {
                 return asset;
             }

@@ -37,6 +37,9 @@ namespace JalmeRen.Utils
             return new Subscription(listener);
         }
 
+        /// <summary>
+        /// Removes its listener when disposed.
+        /// </summary>
         private class Subscription : IDisposable
         {
             private Action _listener;

@@ -104,7 +104,7 @@ namespace Map.Managers
         }
 
         /// <summary>
-        /// Cancelled is handled before the kind check, so a cancel removes an entry whatever march
+        /// IncomingAttackDisappeared is handled before the kind check, so a cancel removes an entry whatever march
         /// kind it carries.
         /// </summary>
         public void Update(IncomingAttackNotification data)
@@ -142,8 +142,8 @@ namespace Map.Managers
         }
 
         /// <summary>
-        /// An Added for an id already present is handled as an update, so listeners get Updated
-        /// rather than a second Added.
+        /// An IncomingAttackAppeared for an id already present is handled as an update, so listeners
+        /// get IncomingAttackUpdated rather than a second IncomingAttackAppeared.
         /// </summary>
         private void Add(MarchId id, IncomingAttackData data)
         {

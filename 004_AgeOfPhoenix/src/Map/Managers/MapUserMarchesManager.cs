@@ -65,7 +65,7 @@ namespace Map.Managers
         }
 
         /// <summary>
-        /// Any kind other than Army is sent as an espionage march request; hallId is not used.
+        /// Any kind other than ArmyMarch is sent as an espionage march request; hallId is not used.
         /// </summary>
         public IUnityTask<BoolAck> StartMarch(MarchKind marchKind,ArmyState armyState, KingdomLocation destination, bool withHero, AllianceHallId hallId = null)
         {

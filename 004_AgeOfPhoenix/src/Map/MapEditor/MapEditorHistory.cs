@@ -96,6 +96,9 @@ namespace Map.MapEditor
                 change();
         }
 
+        /// <summary>
+        /// One edit: how to do it again and how to undo it.
+        /// </summary>
         private struct Step
         {
             public readonly Action Do;

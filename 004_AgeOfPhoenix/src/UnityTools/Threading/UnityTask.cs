@@ -159,6 +159,9 @@ namespace UnityTools.Threading
             }
         }
 
+        /// <summary>
+        /// A pair of listeners, one for success and one for failure.
+        /// </summary>
         private struct Callback
         {
             public readonly Action OnResolved;

@@ -8,6 +8,9 @@ namespace Utils.Tools
     /// </summary>
     public class NetLogs
     {
+        /// <summary>
+        /// One logged packet.
+        /// </summary>
         private struct Entry
         {
             public readonly int CallId;

@@ -19,6 +19,7 @@ namespace google.protobuf
 	/// <summary>Describes one field of a message.</summary>
 	public class FieldDescriptorProto : DescriptorMessage
 	{
+		/// <summary>The wire and value type of a field.</summary>
 		public enum Type
 		{
 			TYPE_DOUBLE = 1, TYPE_FLOAT = 2, TYPE_INT64 = 3, TYPE_UINT64 = 4, TYPE_INT32 = 5, TYPE_FIXED64 = 6,
@@ -26,6 +27,7 @@ namespace google.protobuf
 			TYPE_UINT32 = 13, TYPE_ENUM = 14, TYPE_SFIXED32 = 15, TYPE_SFIXED64 = 16, TYPE_SINT32 = 17, TYPE_SINT64 = 18
 		}
 
+		/// <summary>Whether a field is optional, required or repeated.</summary>
 		public enum Label
 		{
 			LABEL_OPTIONAL = 1, LABEL_REQUIRED = 2, LABEL_REPEATED = 3

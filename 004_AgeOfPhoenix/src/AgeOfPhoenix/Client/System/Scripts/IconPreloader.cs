@@ -553,7 +553,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
 
         public static AsyncSprite LoadMonsterBackgroundBig(this BiomeZoneEnum @this)
         {
-            // The Error biome falls back to the Default background.
+            // Each biome, UndefinedBiome too, loads the background of its own name.
             var monsterKind = @this == BiomeZoneEnum.UndefinedBiome ? BiomeZoneEnum.UndefinedBiome.ToString() : @this.ToString();
             return LoadPreview("MapObjects/Monster_big_background/" + monsterKind);
         }
@@ -678,7 +678,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
         }
 
         /// <summary>
-        /// NotABundle has no icon, and an unknown bundle type throws.
+        /// UndefinedBundleType has no icon, and an unknown bundle type throws.
         /// </summary>
         public static AsyncSprite LoadIcon(this BankOffer offer)
         {

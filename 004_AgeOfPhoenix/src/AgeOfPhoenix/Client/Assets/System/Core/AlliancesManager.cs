@@ -229,7 +229,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             Game.State.StartUserInfo.Rank = status.NewRank;
             Game.State.StartUserInfo.AllianceMemberRoles = status.AllianceMemberRoles;
             _rankChangedData = new MemberRankChangedData() { OldRank = oldRank, NewRank = status.NewRank };
-            // Serf is the rank for having no alliance, so dropping to it is treated as being
+            // NotAMember is the rank for having no alliance, so dropping to it is treated as being
             // expelled.
             if (status.NewRank == AllianceMemberRank.NotAMember)
             {
@@ -237,7 +237,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             }
             else
             {
-                // A climb from Serf to any higher rank means the player has just joined, and join
+                // A climb from NotAMember to any higher rank means the player has just joined, and join
                 // listeners fire before the alliance info is fetched.
                 if (oldRank == AllianceMemberRank.NotAMember && status.NewRank > AllianceMemberRank.NotAMember)
                 {

@@ -36,7 +36,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         public void SetState(CityBuildings buildings)
         {
-            // Every cell is reset to Clear first, so cells absent from the list end up empty.
+            // Every cell is reset to EmptyCell first, so cells absent from the list end up empty.
             for (int i = 0; i < Cells.Length; i++)
             {
                 Cells[i] = new CityCell() {State = BuildingCellState.EmptyCell};
@@ -81,7 +81,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 var cell = Cells[i];
                 if (cell.Building != null && cell.Building.BuildingType == buildingType)
                 {
-                    // Only Locked or Busy cells count; a cell holding the building in another
+                    // Only NotAvailable or Upgrading cells count; a cell holding the building in another
                     // state is skipped.
                     if (cell.State == BuildingCellState.NotAvailable || cell.State == BuildingCellState.Upgrading)
                     {
@@ -151,7 +151,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         public int GetBuildinsCountWithLevel(BuildingWithLevel buildingWithLevel)
         {
-            // Counts Busy cells whose building has this type at the given level or higher.
+            // Counts Upgrading cells whose building has this type at the given level or higher.
             return Cells.Where(b => b != null && b.State == BuildingCellState.Upgrading && b.Building.BuildingType == buildingWithLevel.BuildingType && b.Building.Level >= buildingWithLevel.Level).ToList().Count;
         }
 
@@ -164,8 +164,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     cell.Building = null;
                     break;
                 case BuildAction.Cancelled:
-                    // On ClearTask a level 0 building leaves the cell Clear and any higher level
-                    // makes it Busy; this reads Building, so it must not be null.
+                    // On Cancelled a level 0 building leaves the cell EmptyCell and any higher level
+                    // makes it Upgrading; this reads Building, so it must not be null.
                     cell.State = cell.Building.Level == 0 ? BuildingCellState.EmptyCell : BuildingCellState.Upgrading;
                     break;
             }

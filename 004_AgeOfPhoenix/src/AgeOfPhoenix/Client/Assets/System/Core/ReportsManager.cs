@@ -15,6 +15,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 	/// </summary>
 	public class ReportsManager
 	{
+		/// <summary>
+		/// Which list a report belongs to: the player's own, the alliance mates', or the system reports.
+		/// </summary>
 		public enum ReportType
 		{
 			normal,

@@ -87,8 +87,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         }
 
         public static AsyncSprite GetIcon(this SocialLinkKind kind) {
-            // For example, a kind named SocialLinkKindFacebook gives
-            // "account_SocialLinkKindFacebook" before the underscore conversion.
+            // For example, a kind named GooglePlayService gives
+            // "account_GooglePlayService" before the underscore conversion.
             string spriteName = ("account_" + kind.ToString()).ToUnderscore();
             return Game.ResourceProvider.GetSprite(spriteName);
         }

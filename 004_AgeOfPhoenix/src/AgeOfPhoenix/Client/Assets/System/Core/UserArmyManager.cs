@@ -131,7 +131,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         }
         
         /// <summary>
-        /// Edits the source list in place when adding; a Remove delta returns a new filtered list
+        /// Edits the source list in place when adding; a HealingQueueRemoved delta returns a new filtered list
         /// at once, and later deltas in the same batch are not applied.
         /// </summary>
         private List<AutoHealArmyData> GetNewHealingQueues(List<AutoHealArmyData> source, List<HealingQueueDelta> deltaList) {

@@ -48,7 +48,6 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                     return ResourceType.Iron;
                 case ItemKind.Gold:
                     return ResourceType.Gold;
-                // The plural item kind Gems maps to the singular resource type Gem.
                 case ItemKind.Gem:
                     return ResourceType.Gem;
                 default:

@@ -317,46 +317,23 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         /// </summary>
         public static bool IsSuccess(this ReportWrapper report)
         {
-            bool attackerWon;
             switch ((ReportKind) report.ReportKind)
             {
                 case ReportKind.FieldReportKind:
-                    attackerWon = report.FieldBattleReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.SiegeReportKind:
-                    attackerWon = report.SiegeBattleReport.AttackerWon;
-                    break;
                 case ReportKind.EspionageReportKind:
-                    attackerWon = report.EspionageReport.Succeeded;
-                    break;
                 case ReportKind.JointAttackReportKind:
-                    attackerWon = report.JointAttackReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.NpcCitadelJointAttackBattleReport:
-                    attackerWon = report.NpcCitadelJointAttackReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.SatelliteBattleReportKind:
-                    attackerWon = report.BattleForSatelliteSiegeCampReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.NPCSiegeReportKind:
-                    attackerWon = report.NPCSiegeReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.NPCEspionageReportKind:
-                    attackerWon = report.NPCEspionageReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.RuinSiegeReportKind:
-                    attackerWon = report.RuinSiegeBattleReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.NpcRuinSiegeReportKind:
-                    attackerWon = report.NpcRuinSiegeReport.BattleResult == BattleResult.AttackerWon;
-                    break;
                 case ReportKind.RuinEspionageReportKind:
-                    attackerWon = report.RuinEspionageReport.BattleResult == BattleResult.AttackerWon;
-                    break;
+                    return report.IsWinner(IsAttackerMySide(report));
                 default:
                     return true;
             }
-            return IsAttackerMySide(report) == attackerWon;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
 	{
 		public static string GetLocalizedTitle(this BankOffer bankOffer)
 		{
-			// Undefined returns null instead of a title. Any value not listed here throws.
+			// UndefinedBundleType returns null instead of a title. Any value not listed here throws.
 			switch (bankOffer.BundleType2)
 			{
 				case BankBundleType2.UndefinedBundleType:

@@ -28,7 +28,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
 
 		public static string GetLocalizedName(this ProviderKind kind)
 		{
-			// The key is the enum name plus "_Name", so Research gives "Research_Name".
+			// The key is the enum name plus "_Name", so ResearchProvider gives "ResearchProvider_Name".
 			return ScriptLocalization.Get(kind + "_Name");
 		}
 	}

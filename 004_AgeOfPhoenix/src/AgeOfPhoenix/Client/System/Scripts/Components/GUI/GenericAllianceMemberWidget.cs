@@ -171,7 +171,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
                 Destroy(child.gameObject);
             }
 
-            // A member punished by the alliance shows only the Leader role icon, and none of their
+            // A member punished by the alliance shows only the ChiefRole icon, and none of their
             // own roles.
             if (_user.IsPunishedByAlliance())
             {

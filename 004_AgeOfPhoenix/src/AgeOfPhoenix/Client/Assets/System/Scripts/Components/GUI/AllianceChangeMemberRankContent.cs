@@ -74,7 +74,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             for (int i = kinds.Count - 1; i >= 0; i--)
             {
                 var rank = kinds[i];
-                // Leader and Pending can never be assigned from this dialog.
+                // Chief and NotAMember can never be assigned from this dialog.
                 if (rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.Chief || rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.NotAMember)
                 {
                     continue;

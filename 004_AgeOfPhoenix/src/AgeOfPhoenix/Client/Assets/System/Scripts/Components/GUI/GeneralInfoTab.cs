@@ -643,7 +643,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			CityCell cell = Game.State.City.GetCell(_buildingCellId);
 
-			// Locked means an upgrade is running: show the timer plus the boosts it will grant.
+			// NotAvailable means an upgrade is running: show the timer plus the boosts it will grant.
 			if (cell.State == BuildingCellState.NotAvailable)
 			{
 				InitializeTimer(cell.TimerId, true);

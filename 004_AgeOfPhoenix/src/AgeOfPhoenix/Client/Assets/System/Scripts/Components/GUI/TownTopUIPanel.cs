@@ -161,7 +161,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private Color HeroAvatarColor
         {
             // The avatar is drawn at half opacity while the hero is marching.
-            get { return Game.State.Hero.InMarch ? ColorEx.WithAlpha(Color.white, 0.5f) : Color.white; }
+            get { return Game.State.Hero.InMarch ? ColorExtension.WithAlpha(Color.white, 0.5f) : Color.white; }
         }
 
         [Bindable]
@@ -500,7 +500,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
                 AsyncSprite eventIcon = null;
 
-                // Kinds other than Boost, Monsters and Ladder fall through and give no icon.
+                // Kinds other than KingdomEvent, Monsters and Ladder fall through and give no icon.
                 switch (eventsAndLaders[eventIconIndex].Kind)
                 {
                     case CalendarEventKind.KingdomEvent:

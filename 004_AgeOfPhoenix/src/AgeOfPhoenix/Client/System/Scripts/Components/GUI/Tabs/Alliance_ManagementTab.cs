@@ -133,7 +133,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         public override bool AvailableToShow(object data)
         {
             var rank = Game.State.StartUserInfo.Rank;
-            // The tab is shown only for the Leader rank. Other ranks are hidden even if they hold
+            // The tab is shown only for the Chief rank. Other ranks are hidden even if they hold
             // some management permissions.
             return rank == AllianceMemberRank.Chief;
         }

@@ -128,7 +128,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				// Store management is allowed for a Chief or a Deputon.
+				// Store management is allowed for a Chief or a General.
 				return State.StartUserInfo.Rank == AllianceMemberRank.Chief || State.StartUserInfo.Rank == AllianceMemberRank.General;
 			}
 		}

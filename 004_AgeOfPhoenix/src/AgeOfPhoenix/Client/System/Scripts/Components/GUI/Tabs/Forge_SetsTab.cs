@@ -26,7 +26,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         private string _forgeResearchId;
 
         /// <summary>
-        /// Found once from the first research whose level-0 boosts include ForgeUnlockSets and then
+        /// Found once from the first research whose level-0 boosts include SetTierUnlock and then
         /// cached; First throws if no research has that boost.
         /// </summary>
         private string ForgeResearchId
@@ -127,7 +127,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             var set = Game.Data.GetEquipmentSetDescriptor(descriptor.CroppedId);
             // A set passes only if its piece count matches and its tier is at or below the current
-            // ForgeUnlockSetsTier boost value.
+            // SetTierUnlock boost value.
             return (equipmentCount == -1 || equipmentCount == set.EquipmentComponentsCroppedIds.Count) &&
                    Game.State.BoostsBag.GetCurrentValue(BoostKind.SetTierUnlock) >= (ulong) descriptor.Tier;
         }

@@ -733,7 +733,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         }
 
         /// <summary>
-        /// The lookup order is the exact slot first. Then, for the TwoHanded and RightHanded
+        /// The lookup order is the exact slot first. Then, for the WeaponBothArmsSlot and WeaponRightArmSlot
         /// positions only, an equipped item in the generic Weapon slot is used. Finding one there
         /// sets IsTwoHendWeapon, which the flag's binding is told about on every call.
         /// </summary>
@@ -795,7 +795,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         }
 
         /// <summary>
-        /// TwoHanded and RightHanded both use the Weapon placeholder. The second asks for its
+        /// WeaponBothArmsSlot and WeaponRightArmSlot both use the Weapon placeholder. The second asks for its
         /// alternate variant through the true flag.
         /// </summary>
         protected AsyncSprite GetEquipmentSlotSprite(EquipmentSlot slot)

@@ -111,7 +111,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom {
                     {
                         CloseSelf();
                         
-                        // When the new type is NONE, nothing is left to show, so the popup closes
+                        // When the new type is EmptyKingdomCell, nothing is left to show, so the popup closes
                         // without reopening.
                         if (cellobj.ObjectType != (int) KingdomCellObjectType.EmptyKingdomCell)
                         {

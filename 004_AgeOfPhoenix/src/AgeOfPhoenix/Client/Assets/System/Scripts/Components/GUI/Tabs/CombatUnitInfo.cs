@@ -22,6 +22,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     /// </summary>
     public class CombatUnitInfo : ATab, ITutorialValueObject
     {
+        /// <summary>
+        /// What the card is opened for: the stats alone, training, or dismissing.
+        /// </summary>
         public enum Mode
         {
             Info,
@@ -29,6 +32,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             Dismiss
         }
 
+        /// <summary>
+        /// The window data the card is opened with: the unit and the mode.
+        /// </summary>
         private class OpenData
         {
             public CombatUnitType UnitType;

@@ -46,7 +46,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         private List<SetDescriptor> _openedSets = new List<SetDescriptor>();
         private int _selectedTabIndex;
         /// <summary>
-        /// Found once, from the first research whose level 0 has an UnlockEquipmentItem boost.
+        /// Found once, from the first research whose level 0 has an ItemTierUnlock boost.
         /// First throws if no research matches.
         /// </summary>
         private string ForgeResearchId { get { return string.IsNullOrEmpty(_forgeResearchId) ? _forgeResearchId = Game.Data.GetAllResearches().First(r => r.Levels[0].Boosts.Any(b => b.Kind == BoostKind.ItemTierUnlock)).ResearchId : _forgeResearchId; } }
@@ -152,7 +152,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         /// <summary>
         /// equipmentCount -1 accepts any size; otherwise the set must have exactly that many
-        /// components. The set tier must not exceed the current UnlockEquipmentSet boost value.
+        /// components. The set tier must not exceed the current SetTierUnlock boost value.
         /// </summary>
         private static bool FilterSets(SetDescriptor descriptor, int equipmentCount)
         {

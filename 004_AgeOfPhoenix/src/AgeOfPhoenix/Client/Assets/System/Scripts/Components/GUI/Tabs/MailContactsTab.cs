@@ -12,6 +12,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     /// </summary>
     public class MailContactsTab : AnItemsTab
     {
+        /// <summary>
+        /// The contact lists the tab switches between.
+        /// </summary>
         private enum TabType
         {
             Favorites,

@@ -79,7 +79,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                // Rebellion and any cause not listed here both use the uprising text.
+                // UprisedCause and any cause not listed here both use the uprising text.
                 switch (_satelliteData.LostCause.Cause)
                 {
                     case SatelliteLostCause.CapturedCause:

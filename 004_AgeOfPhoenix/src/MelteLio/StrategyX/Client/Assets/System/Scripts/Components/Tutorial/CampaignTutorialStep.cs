@@ -40,7 +40,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                 if (this._act == null) return false;          
 
                 // Done when the act is Completed, or when it is a loot-claim act that has no quest
-                // left Active. && binds tighter than ||, so the quest check applies only to the
+                // left Started. && binds tighter than ||, so the quest check applies only to the
                 // loot-claim kind.
                 return this._act.Status == CampaignItemStatus.CI_Completed ||
                        this._act.Descriptor.ActKind == (int)CampaignActKindEnum.ActClaimLoot  &&

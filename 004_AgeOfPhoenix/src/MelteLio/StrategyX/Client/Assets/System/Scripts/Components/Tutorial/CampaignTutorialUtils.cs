@@ -130,7 +130,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         }
 
         /// <summary>
-        /// First Ready cell whose building is of the given type and below the target level; -1 if
+        /// First Normal cell whose building is of the given type and below the target level; -1 if
         /// there is none.
         /// </summary>
         public static int GetPlaceForUpgardeBuilding(BuildingWithLevel building)

@@ -107,7 +107,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
             popup.Hide();
 
             var parent_window = tab.transform.parent.GetComponent<GenericWindow>();
-            // On the Spells tab the arrow points at tab index 1 so the player switches category;
+            // On the AgainstInvaders tab the arrow points at tab index 1 so the player switches category;
             // on other tabs it points at the first card.
             if (tab.TalentsCategory == HeroTalentVisualGroup.AgainstInvaders) {
                 utils.SetArrowToTarget(parent_window.GetTabTransform(1), null, false, ArrowDirection.ToUp);

@@ -51,7 +51,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             if (!(data is KingdomLocation)) return;
 
             _location = (KingdomLocation)data;
-            // _cellObj is null when the tile holds no data; _type then becomes None below.
+            // _cellObj is null when the tile holds no data; _type then becomes EmptyKingdomCell below.
             _cellObj = ContainsCellData(_location) ? GetCellData(_location) : null;
             _title = GetTitle();
 
@@ -107,7 +107,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
                 if (ContainsCellData(_location))
                 {
                     var cell = GetCellData(_location);
-                    // A different object type needs a different tab. A tile that now has type None
+                    // A different object type needs a different tab. A tile that now has type EmptyKingdomCell
                     // is closed without being reopened.
                     if (cell.ObjectType != (int)_type)
                     {

@@ -105,7 +105,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
 
         private void OnResearchChanged(ResearchInfo research)
         {
-            // Only research that has reached the Progress state triggers a re-check.
+            // Only research that has reached the ResearchUpgrading state triggers a re-check.
             if (research.State == ResearchState.ResearchUpgrading)
             {
                 UpdateOnDataChanged();

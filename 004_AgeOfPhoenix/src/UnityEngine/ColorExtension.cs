@@ -3,7 +3,7 @@ namespace UnityEngine
     /// <summary>
     /// A copy of a colour with another alpha.
     /// </summary>
-    public static class ColorEx
+    public static class ColorExtension
     {
         public static Color WithAlpha(this Color color, float alpha)
         {
