@@ -44,7 +44,9 @@ namespace Host
             var loginPopups = panel.AddComponent<LoginPopups>();
             Serialized.Set(loginPopups, "_popupsTitle", Serialized.Child<Text>("Title", panel));
             Serialized.Set(loginPopups, "_debugLoginButton", Serialized.Child("DebugLoginButton", panel));
-            Serialized.Set(loginPopups, "_loginResponse", Hidden<LoginResponseContent>("LoginResponse", panel));
+            var loginResponse = Hidden<LoginResponseContent>("LoginResponse", panel);
+            Serialized.Set(loginResponse, "_helpContent", Hidden<HelpContent>("Help", loginResponse.gameObject));
+            Serialized.Set(loginPopups, "_loginResponse", loginResponse);
             Serialized.Set(loginPopups, "_licenseConsentPopup", Hidden<LicenseConsentContent>("LicenseConsent", panel));
             Serialized.Set(loginPopups, "_loginHistoryPopup", Hidden<DebugLoginHistoryContent>("LoginHistory", panel));
 

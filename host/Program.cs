@@ -86,6 +86,8 @@ namespace Host
             AnalyticsSink.Start();
             RegisterScenes();
             UIPrefabs.Install();
+            MapPrefabs.Install();
+            CityScene.Install();
         }
 
         /// <summary>

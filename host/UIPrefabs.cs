@@ -10,6 +10,8 @@ using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial;
 using UnityEngine;
 
@@ -17,17 +19,22 @@ namespace Host
 {
     /// <summary>
     /// Builds the placeholder prefab of a UI path. The root's component: for a fixed path, the one in FixedPaths; for a
-    /// window, the TopWindow class named after the prefab (LevelUp: LevelUpWindow), else GenericWindow; for a tab, the
+    /// window, the TopWindow class named after the prefab (LevelUpWindow; Foo: FooWindow), else GenericWindow; for a tab, the
     /// ATab class named as its TabId or prefab (underscores and case aside), else the one in TabClasses; for a popup, the
     /// PopupContent class named as the prefab without "(Dialog)PopUp" and with "Content" (YesNoDialogPopUp: YesNoContent),
-    /// else the one in PopupClasses. The root of a window, tab or popup is saved inactive: UIManager's Show and
+    /// else the one in PopupClasses; a map object popup also holds the parts in PopupParts, each on a child.
+    /// The root of a window, tab or popup is saved inactive: UIManager's Show and
     /// ATab.Activate switch it on.
     /// Serialized fields (public, or [SerializeField]) are filled down to MaxDepth: a component field gets a child
     /// object holding a component of the field's type, itself filled (a Transform field: the child's RectTransform);
     /// a GameObject field a child object; a field named as a prefab or template gets an object of its own, outside the
     /// root, as a prefab's reference to another prefab; a Sprite field the blank placeholder; a string, array, list or
-    /// [Serializable] class left null is made empty, as the engine loads it. Value fields keep their defaults, other
+    /// [Serializable] class left null is made empty, as the engine loads it. Value fields keep their defaults (an enum
+    /// whose default names no member gets its first member), other
     /// assets stay null, and so do fields of the scene's own types (a prefab can't reference the scene).
+    /// Where the owner's code takes the parts of an array or list by position, FieldCounts gives how many.
+    /// Where the owner's code takes more from a field's object than its type says, FieldParts gives it; where one class
+    /// serves several prefabs told apart by a value, RootValues gives the value.
     /// </summary>
     public static class UIPrefabs
     {
@@ -42,7 +49,9 @@ namespace Host
             { TabId.Alliance_InvitationTab, "Alliance_InvitationsTab" },
             { TabId.AllianceShop, "AllianceStoreTab" },
             { TabId.BankOffersTab, "Bank_Tab" },
+            { TabId.BarracksTroopsTab, "TroopsTab" },
             { TabId.BoostShopCategoriesTab, "BoostersShopCategoriesTab" },
+            { TabId.CitadelStaticticsTab, "Citadel_StatisticsTab" },
             { TabId.ChatClanTab, "Chat_AllianceTab" },
             { TabId.ChatLocalizedTab, "Chat_LanguageTab" },
             { TabId.CombatUnitInfoTab, "CombatUnitInfo" },
@@ -54,11 +63,15 @@ namespace Host
             { TabId.HeroMainSkillsTreeTab, "HeroSkillsTreeTab" },
             { TabId.HeroInvaderSkillsTreeTab, "HeroSkillsTreeTab" },
             { TabId.MailBlacklistTab, "BlacklistTab" },
+            { TabId.MailConversationsTab, "Mails_PrivateChatsTab" },
+            { TabId.MailFavoritesTab, "Mails_PrivateChatsTab" },
             { TabId.MarkersTab, "Kingdom_MarkersTab" },
             { TabId.PushSettingsTab, "PushNotificationsUIController" },
             { TabId.ReinforcementDetailTab, "Garrison_ReinforcementDetailTab" },
+            { TabId.ReportsTab, "Mails_ReportsTab" },
             { TabId.SettingsTab, "SettingsUIController" },
             { TabId.StaffTroopsInfoTab, "Staff_TroopsTab" },
+            { TabId.SystemReportsTab, "MailsSystemReportsTab" },
         };
 
         /// <summary>
@@ -70,6 +83,72 @@ namespace Host
             { "AllianceWriteMessageToMembersPopup", "AllianceMessageToMembersContent" },
             { "BanUserPopup", "UserMenuContent" },
             { "BlacklistUserMenuPopup", "UserMenuContent" },
+            { "EmptyCellPopUp", "MapObjectPopupContent" },
+            { "MineCellPopUp", "MapObjectPopupContent" },
+            { "MonsterCampPopUp", "MapObjectPopupContent" },
+            { "MonsterPopUp", "MapObjectPopupContent" },
+            { "NpcVillagePopup", "NpcAllyContent" },
+            { "PlainPopUP", "MapObjectPopupContent" },
+        };
+
+        /// <summary>
+        /// The parts a map object popup holds under its root: MapObjectPopupContent.Show finds its IMapObjectContent
+        /// parts with GetComponentsInChildren, and BookmarkPopupInfo shows the tapped cell's bookmark. Decided from
+        /// UIRoot.OpenMapObject (the cell each popup opens for) and the cells each part handles: resource cells
+        /// (ResourceGenerator; MineCell when it has a monster kind, whose loot MonsterCampLootInfo lists) get the
+        /// resources, their alliance hall, holder, own state and capture/spy/onslaught; a monster the hero attack and
+        /// its restrictions; a city the city actions, holder and "your town". MonsterCampPopUp has no opener.
+        /// </summary>
+        private static readonly Dictionary<string, Type[]> PopupParts = new Dictionary<string, Type[]>
+        {
+            { "EmptyCellPopUp", new[] { typeof(BookmarkPopupInfo) } },
+            { "MineCellPopUp", new[] { typeof(ResourcesInfo), typeof(MonsterCampLootInfo), typeof(AllianceHallInfo), typeof(CaptureInfo),
+                typeof(CaptureState), typeof(CaptureAction), typeof(BookmarkPopupInfo) } },
+            { "MonsterCampPopUp", new[] { typeof(MonsterCampLootInfo), typeof(BookmarkPopupInfo) } },
+            { "MonsterPopUp", new[] { typeof(AttackMonster), typeof(MonsterRestrictionsInfo), typeof(BookmarkPopupInfo) } },
+            { "NpcVillagePopup", new[] { typeof(BookmarkPopupInfo) } },
+            { "PlainPopUP", new[] { typeof(ResourcesInfo), typeof(AllianceHallInfo), typeof(CaptureInfo), typeof(CaptureState),
+                typeof(CaptureAction), typeof(BookmarkPopupInfo) } },
+            { "UserCityPopUp", new[] { typeof(UserCityAction), typeof(CaptureInfo), typeof(CaptureState), typeof(BookmarkPopupInfo) } },
+        };
+
+        /// <summary>
+        /// What a prefab field's object holds beyond the field's type, as the owner's code takes it from the instance
+        /// (by owner class and field): a subclass of the field's type in its place, other components beside it.
+        /// AllianceStoreTab.GetListItem takes an AllianceItemWidget from its rows; AllianceChangeMemberRankContent.FillList
+        /// a Toggle and a GenericBindableWidget from its rank rows; CounselorTasksContent.FillTasksList a
+        /// GenericBindableWidget from its task rows.
+        /// </summary>
+        private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
+        {
+            { "AllianceStoreTab._itemPrefab", new[] { typeof(AllianceItemWidget) } },
+            { "AllianceChangeMemberRankContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle),
+                typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
+            { "CounselorTasksContent._itemPrefab", new[] { typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
+        };
+
+        /// <summary>
+        /// Arrays and lists of parts a prefab holds where the owner's code takes them by position (by owner class and
+        /// field): how many, and the int field, if any, of each part that holds its position from 1. DailyBonusTab has
+        /// a day object for each day of the week (ActivateCore takes _dayObjects[CurrentDay - 1], each DailyBonusItem
+        /// its day in _dayIndex); Forge_CraftItemTab a tweened image for each of its four ingredient slots
+        /// (ActivateTweensForElement takes them by slot).
+        /// </summary>
+        private static readonly Dictionary<string, KeyValuePair<int, string>> FieldCounts = new Dictionary<string, KeyValuePair<int, string>>
+        {
+            { "DailyBonusTab._dayObjects", new KeyValuePair<int, string>(7, "_dayIndex") },
+            { "Forge_CraftItemTab._tweenScaleObjects", new KeyValuePair<int, string>(4, null) },
+            { "Forge_CraftItemTab._tweenAlphaObjects", new KeyValuePair<int, string>(4, null) },
+        };
+
+        /// <summary>
+        /// Values a prefab's root holds where one class serves several prefabs told apart by them (by prefab): the
+        /// alliance store's tabs are AllianceStoreTab of the kind each is named for (AllianceShopKindEx.Name:
+        /// "Alliance" + kind + "_Title"; AllianceShopTab keeps the first, Shop).
+        /// </summary>
+        private static readonly Dictionary<string, KeyValuePair<string, object>> RootValues = new Dictionary<string, KeyValuePair<string, object>>
+        {
+            { "AllianceStoreTab", new KeyValuePair<string, object>("_shopKind", MelteLio.StrategyX.Common.Api.AllianceShopKind.Store) },
         };
 
         /// <summary>
@@ -117,7 +196,21 @@ namespace Host
             root.SetActive(false);
             if (type != typeof(GameObject))
             {
-                Fill(root.AddComponent(type), 0);
+                var component = root.AddComponent(type);
+                KeyValuePair<string, object> value;
+                if (RootValues.TryGetValue(Name(path), out value))
+                {
+                    type.GetField(value.Key, FieldFlags).SetValue(component, value.Value);
+                }
+                Fill(component, 0);
+            }
+            Type[] parts;
+            if (PopupParts.TryGetValue(Name(path), out parts))
+            {
+                foreach (var part in parts)
+                {
+                    Part(part, part.Name, root, 0);
+                }
             }
             // The overlays of fixed paths are used as soon as made, so they are saved active (made an asset first, so
             // that the prefab itself never wakes).
@@ -137,11 +230,32 @@ namespace Host
                 {
                     if (Serialized(field) && field.GetValue(component) == null)
                     {
-                        var value = Value(field.FieldType, field.Name, component.gameObject, depth);
+                        Type[] held;
+                        FieldParts.TryGetValue(type.Name + "." + field.Name, out held);
+                        var value = Value(held != null && field.FieldType.IsAssignableFrom(held[0]) ? held[0] : field.FieldType, field.Name,
+                            component.gameObject, depth);
+                        KeyValuePair<int, string> count;
+                        if (FieldCounts.TryGetValue(type.Name + "." + field.Name, out count))
+                        {
+                            value = Parts(field.FieldType, field.Name, component.gameObject, depth, count.Key, count.Value);
+                        }
                         if (value != null)
                         {
                             field.SetValue(component, value);
                         }
+                        if (held != null && value is Component)
+                        {
+                            foreach (var extra in held.Where(t => !field.FieldType.IsAssignableFrom(t)))
+                            {
+                                Fill(((Component) value).gameObject.AddComponent(extra), depth + 1);
+                            }
+                        }
+                    }
+                    else if (Serialized(field) && field.FieldType.IsEnum && !field.FieldType.IsDefined(typeof(FlagsAttribute), false)
+                        && !Enum.IsDefined(field.FieldType, field.GetValue(component)))
+                    {
+                        // An enum whose default names no member: the prefab holds one the inspector offered, the first.
+                        field.SetValue(component, Enum.GetValues(field.FieldType).GetValue(0)); System.IO.File.AppendAllText("/tmp/enumrule.txt", component.GetType().Name + "." + field.Name + " " + field.FieldType.Name + "\n");
                     }
                 }
             }
@@ -222,6 +336,32 @@ namespace Host
         }
 
         /// <summary>
+        /// An array or list of count parts, each a child filled; the named int field of each holds its position from 1.
+        /// </summary>
+        private static System.Collections.IList Parts(Type type, string name, GameObject owner, int depth, int count, string position)
+        {
+            var element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+            var parts = type.IsArray ? Array.CreateInstance(element, count) : (System.Collections.IList) Activator.CreateInstance(type);
+            for (var i = 0; i < count; i++)
+            {
+                var part = Part(element, name + i, owner, depth);
+                if (position != null)
+                {
+                    element.GetField(position, FieldFlags).SetValue(part, i + 1);
+                }
+                if (type.IsArray)
+                {
+                    parts[i] = part;
+                }
+                else
+                {
+                    parts.Add(part);
+                }
+            }
+            return parts;
+        }
+
+        /// <summary>
         /// The root component's type of each UI path UIPrefabsConfig names.
         /// </summary>
         private static Dictionary<string, Type> Roots()
@@ -244,7 +384,7 @@ namespace Host
             foreach (var window in config.WindowsIdMap.Values)
             {
                 var name = Name(window.Path);
-                _roots[window.Path] = Find(classes, typeof(TopWindow), name + "Window") ?? typeof(GenericWindow);
+                _roots[window.Path] = Find(classes, typeof(TopWindow), name + "Window") ?? Find(classes, typeof(TopWindow), name) ?? typeof(GenericWindow);
             }
             foreach (var tab in config.TabsIdMap)
             {

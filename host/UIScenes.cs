@@ -1,7 +1,8 @@
 // Part of the start program (see Program.cs): Scene_UI (UIRoot with its managers: UIManager, PopupWindows,
-// TopWindowsAnim) and Scene_Hud_Mobile (HudController with the mobile HUD).
+// TopWindowsAnim) and Scene_Hud_Mobile (HudController with the mobile HUD and its panels).
 using AgeOfPhoenix.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Hud;
 using UnityEngine;
 using UnityEngine.UI;
@@ -38,6 +39,11 @@ namespace Host
             topWindows.gameObject.AddComponent<CanvasGroup>();
             topWindows.gameObject.AddComponent<Animator>().runtimeAnimatorController = ShowHide("Show", "Hide");
             uiRoot.TopWindows = topWindows;
+            Serialized.Set(manager, "_topWindowsShell", topWindows.gameObject);
+
+            // The panel a tab shows while it loads (ATab.Loading), hidden until then.
+            uiRoot.LoadingPanel = Serialized.Child("LoadingPanel", canvas);
+            uiRoot.LoadingPanel.SetActive(false);
         }
 
         /// <summary>
@@ -61,14 +67,34 @@ namespace Host
             var rootObject = new GameObject("HudController");
             var hud = Serialized.Child<HudMobile>("HudMobile", rootObject);
             Serialized.Set(hud, "CanvasRoot", hud.gameObject.AddComponent<Canvas>());
-            Serialized.Set(hud, "TopCityHud", Serialized.Child("TopCityHud", hud.gameObject).transform);
-            Serialized.Set(hud, "TopKingdomHud", Serialized.Child("TopKingdomHud", hud.gameObject).transform);
+            var topCityHud = Serialized.Child("TopCityHud", hud.gameObject);
+            var topKingdomHud = Serialized.Child("TopKingdomHud", hud.gameObject);
+            var bottomHud = Serialized.Child<Canvas>("BottomHud", hud.gameObject);
+            Serialized.Set(hud, "TopCityHud", topCityHud.transform);
+            Serialized.Set(hud, "TopKingdomHud", topKingdomHud.transform);
             Serialized.Set(hud, "TopKingdomsMapHud", Serialized.Child("TopKingdomsMapHud", hud.gameObject).transform);
-            Serialized.Set(hud, "BottomHud", Serialized.Child<Canvas>("BottomHud", hud.gameObject));
+            Serialized.Set(hud, "BottomHud", bottomHud);
+
+            // The panels: the bottom bar (items, mail, troops, alliance, the menu) and the town's bottom bar in every
+            // state, the town's top panel in the city, the map navigation in the kingdom, the running timers' side
+            // panel in every state.
+            Panel<BottomPanel>(bottomHud.gameObject);
+            Panel<TownBottomUIPanel>(bottomHud.gameObject);
+            Panel<TownTopUIPanel>(topCityHud);
+            Panel<NavigationUI>(topKingdomHud);
+            Panel<TimersUIPanel>(hud.gameObject);
 
             var controller = rootObject.AddComponent<HudController>();
             Serialized.Set(controller, "_hud", hud);
             controller.TempCamera = Serialized.Child<Camera>("TempCamera", rootObject);
+        }
+
+        /// <summary>
+        /// A HUD panel under the parent, its serialized fields filled as the scene fills them.
+        /// </summary>
+        private static void Panel<T>(GameObject parent) where T : Component
+        {
+            UIPrefabs.Fill(Serialized.Child<T>(typeof(T).Name, parent), 0);
         }
     }
 }

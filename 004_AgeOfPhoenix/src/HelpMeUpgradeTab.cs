@@ -219,7 +219,7 @@ public class Alliance_HelpMeUpgradeTab : AnItemsTab
             {
                 if (Game.State.AlliancesManager.CanAskForHelp(timerInfo.Id))
                 {
-                    var item = this.SpawnWidget(_itemsContainer, _itemPrefab);
+                    var item = this.SpawnWidget(_itemsContainer, _itemPrefab, true);
                     item.Init(timerInfo);
                 }
             }
@@ -239,7 +239,7 @@ public class Alliance_HelpMeUpgradeTab : AnItemsTab
                 continue;
             }
 
-            var item = this.SpawnWidget(_itemsContainer, _itemPrefab);
+            var item = this.SpawnWidget(_itemsContainer, _itemPrefab, true);
             item.Init(help.AllianceHelpEntry, help.TimerId);
         }
 

@@ -40,8 +40,7 @@ public class HeroSkillsTreeTab : TreeComponent<HeroSkillsTreeCard>
         }
         else
         {
-            // Reached when Cards is null or empty. With null, this loop throws before the cards
-            // are built.
+            // Reached when Cards is empty: the first opening builds the cards.
             foreach (HeroSkillsTreeCard card in Cards)
             {
                 card.gameObject.SetActive(false);

@@ -64,7 +64,7 @@ public class UserChangeNameContent : PopupContent
 
 	private void InitCard()
 	{
-		_item = Game.State.Inventory.GetEx(ItemKind.CardChangeCityName.ToString());
+		_item = Game.State.Inventory.GetEx(ItemKind.CardChangePlayerName.ToString());
 		RenameUserItem.Init(_item, false);
 		RenameUserItem.ApplyAction = (itemId) => this.Rename();
 		// Buy is offered only when no rename item is owned; with one or more the card applies it

@@ -83,7 +83,10 @@ namespace GameServer
                 case "GetFullState":
                     var state = ReadXml<UserFullState>(_statePath);
                     state.ServerTime = DateTime.UtcNow.Ticks;
-                    return Fill(state, 0);
+                    Fill(state, 0);
+                    // The hero is at home: InMarch, required in the contract, names the march the hero is on.
+                    state.Hero.InMarch = null;
+                    return state;
             }
             return Plain(_methods[methodName].ReturnType, 0);
         }
@@ -184,8 +187,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Sets the required members left unset, here and in the messages below, so the response can be written
-        /// and the client finds them.
+        /// Sets the required members (and results) left unset, here and in the messages below, so the response can be
+        /// written and the client finds them.
         /// </summary>
         private static object Fill(object message, int depth)
         {
@@ -200,7 +203,8 @@ namespace GameServer
                 var value = property.GetValue(message);
                 if (value != null && type.IsClass && type != typeof(string) && !type.IsArray && !type.IsGenericType)
                     Fill(value, depth + 1);
-                if (!member.IsRequired)
+                // A result (BoolAck) is always sent, also where the contract makes it optional.
+                if (!member.IsRequired && type != typeof(BoolAck))
                     continue;
                 if (type == typeof(string) && value == null)
                     property.SetValue(message, "");

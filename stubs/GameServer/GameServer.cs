@@ -42,7 +42,8 @@ namespace GameServer
     /// </summary>
     public class Server
     {
-        private readonly TcpListener _listener;
+        private TcpListener _listener;
+        private bool _stopped;
         private readonly List<Connection> _connections = new List<Connection>();
 
         /// <summary>
@@ -53,14 +54,12 @@ namespace GameServer
             Answers = new Answers(Path.Combine(AppContext.BaseDirectory, "Data"));
             _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
+            Port = ((IPEndPoint) _listener.LocalEndpoint).Port;
         }
 
         public Answers Answers { get; private set; }
 
-        public int Port
-        {
-            get { return ((IPEndPoint) _listener.LocalEndpoint).Port; }
-        }
+        public int Port { get; private set; }
 
         /// <summary>
         /// Accepts connections until Stop.
@@ -83,10 +82,16 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Runs the server on a thread of its own.
+        /// Runs the server on a thread of its own (after Stop, listening again at the same port: a server restart).
         /// </summary>
         public void Start()
         {
+            if (_stopped)
+            {
+                _listener = new TcpListener(IPAddress.Loopback, Port);
+                _listener.Start();
+                _stopped = false;
+            }
             new Thread(Run) { IsBackground = true }.Start();
         }
 
@@ -106,6 +111,7 @@ namespace GameServer
         /// </summary>
         public void Stop()
         {
+            _stopped = true;
             _listener.Stop();
             lock (_connections)
                 foreach (var connection in _connections)

@@ -1,4 +1,7 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using Xunit;
@@ -8,6 +11,37 @@ namespace Tests.Jobs
     [Collection("Engine")]
     public class F_HeroTests
     {
+        private static Hero_DollTab Doll(JobClient client)
+        {
+            client.Hud<TownTopUIPanel>().OnHeroButtonClick();
+            return client.Tab<Hero_DollTab>();
+        }
+
+        /// <summary>
+        /// A main talent of three levels, 1% a level.
+        /// </summary>
+        private static HeroTalentDescriptor Talent()
+        {
+            return new HeroTalentDescriptor
+            {
+                TalentId = "Talent1", Icon = "", MaxLevel = 3, VisualGroup = HeroTalentVisualGroup.Main,
+                Boosts = { new SimpleBoostValue { Kind = BoostKind.SpiesAttackPercent, Value = 10 } }
+            };
+        }
+
+        [Fact]
+        public void F1_ViewTheHero()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state => state.Hero.NameInfo.Name = "Aldric")))
+            {
+                client.Hud<BottomPanel>().OpenMenu();
+                client.Tab<MenuTab>().ShowHero();
+                var doll = client.Tab<Hero_DollTab>();
+
+                Assert.Equal("Aldric", JobClient.Bound(doll, "Name"));
+            }
+        }
+
         [Fact]
         public void F2_RenameTheHero()
         {
@@ -23,6 +57,108 @@ namespace Tests.Jobs
 
                 Assert.Equal("Aldric", client.Request<ChangeNameRequest>("ChangeHeroName").Name);
                 client.RunUntil(() => !popup.gameObject.activeSelf, "the popup closed");
+            }
+        }
+
+        [Fact]
+        public void F3_ChangeTheHerosSkin()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state =>
+                state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangeHero.ToString(), 1)))))
+            {
+                Doll(client).ChangeSkin();
+                var tab = client.Tab<HeroChangeSkinTab>();
+                // The female look of the first class
+                client.Shown<SkinClassItem>(tab.GetComponentInChildren<InfiniteScroll>().content).OnFemaleClick();
+                tab.OnSaveButtonClick();
+
+                Assert.Equal(1u, client.Request<HeroSkinInfo>("ChangeHero").Skin);
+            }
+        }
+
+        [Fact]
+        public void F4_UpgradeAHeroTalent()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.HeroTalentsDescriptors.Add(Talent());
+                JobClient.WithFullState(state => state.Inventory.Items.Add(new InventoryItem(ItemKind.HeroSkillPoints.ToString(), 1)))(server);
+            }))
+            {
+                Doll(client).OpenSkills();
+                client.Shown<HeroSkillsTreeCard>(client.Tab<HeroSkillsTreeTab>().ItemsContainer).ShowTalentInformation();
+                client.Tab<Hero_SkillUpgradeTab>().Upgrade();
+
+                Assert.Equal("Talent1", client.Request<TalentId>("MasterTalent").Id);
+            }
+        }
+
+        [Fact]
+        public void F5_ViewHeroBonuses()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.HeroTalentsDescriptors.Add(Talent());
+                JobClient.WithFullState(state => state.Talents = new HeroTalents { Talents = { new HeroTalentWithLevel { TalentId = "Talent1", Level = 1 } } })(server);
+            }))
+            {
+                Doll(client).OpenBonuses();
+
+                Assert.Equal(true, JobClient.Bound(client.Tab<Hero_BonusesTab>(), "HasBonuses"));
+            }
+        }
+
+        [Fact]
+        public void F6_UseAHeroEnergyItem()
+        {
+            var item = ItemKind.CardHeroEnergy + "_50";
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = item, Shop = (int) ShopKind.Energy + ";", IsEnabled = true, GoldPrice = 10 });
+                JobClient.WithFullState(state => state.Inventory.Items.Add(new InventoryItem(item, 1)))(server);
+            }))
+            {
+                Doll(client).OpenEnergy();
+                var shop = client.Tab<PurchaseShopItemsTab>();
+                client.Shown<GenericItemWidget>(shop.ItemsContainer).Apply();
+
+                Assert.Equal(item, client.Request<InventoryItemId>("ApplyItem").Id);
+            }
+        }
+
+        [Fact]
+        public void F7_CelebrateTheHerosLevelUp()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2 });
+            }))
+            {
+                client.Server.Notify("HeroLevelChanged", new HeroLevelInfo { NewLevel = 2 });
+                var window = Game.UI.GetTopWindow<LevelUpWindow>(WindowId.LevelUp);
+                client.RunUntil(() => window.gameObject.activeInHierarchy, "the level-up window");
+                window.CloseSelf();
+
+                client.RunUntil(() => !window.gameObject.activeInHierarchy, "the level-up window closed");
+                Assert.Equal(2u, Game.State.Hero.HeroInfo.Level);
+            }
+        }
+
+        [Fact]
+        public void F8_FillAnEmptyEquipmentSlot()
+        {
+            using (var client = new JobClient(server =>
+            {
+                C_CityTests.Descriptor(server, BuildingType.Forge, BuildingSlotKind.UniqueSlot);
+                C_CityTests.City(server, new[] { C_CityTests.Cell(12, BuildingType.Forge, 1) });
+            }))
+            {
+                // The weapon slot, empty
+                Doll(client).EquipSlot(0);
+                client.Popup<YesNoContent>().Accept();
+
+                client.Tab<Forge_EquipmentTab>();
             }
         }
     }

@@ -34,13 +34,17 @@ namespace Tests.Jobs
     {
         private const float FrameSeconds = 1f / 30;
 
+        private const string OpenUrl = "Application.OpenURL: ";
+
         private readonly List<string> _errors = new List<string>();
+        private readonly List<string> _urls = new List<string>();
 
         /// <summary>
         /// Starts the server and the client; before, if given, runs first (to set the answers the start takes, e.g.
-        /// Server.Answers.Set("GetFullState", ...), or to add to the game data, Server.Answers.Gd).
+        /// Server.Answers.Set("GetFullState", ...), or to add to the game data, Server.Answers.Gd). With toCity false
+        /// it returns once scene 0 is asked for: a test of the login screen runs the frames itself (ToCity after it).
         /// </summary>
-        public JobClient(Action<Server> before = null)
+        public JobClient(Action<Server> before = null, bool toCity = true)
         {
             // A fresh engine (what other tests left goes) and a fresh install: no preferences, no game data kept.
             EngineLoop.EndRun();
@@ -60,15 +64,26 @@ namespace Tests.Jobs
             {
                 Host.Program.Prepare(Server.Port);
                 SceneManager.LoadScene(0);
-                // The server maintenance manager is the last one the schedule initialises.
-                RunUntil(() => Game.Manager != null && Game.Manager.CurrentState == GameState.City
-                    && Game.State.ServerMaintenanceManager.IsInited, "the city with its managers initialised", 30);
+                if (toCity)
+                {
+                    ToCity();
+                }
             }
             catch
             {
                 Dispose();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Runs frames until the city state with every scheduled manager initialised (the end of the start).
+        /// </summary>
+        public void ToCity()
+        {
+            // The server maintenance manager is the last one the schedule initialises.
+            RunUntil(() => Game.Manager != null && Game.Manager.CurrentState == GameState.City
+                && Game.State.ServerMaintenanceManager.IsInited, "the city with its managers initialised", 30);
         }
 
         /// <summary>
@@ -96,6 +111,14 @@ namespace Tests.Jobs
         public IList<string> Errors
         {
             get { return _errors; }
+        }
+
+        /// <summary>
+        /// The URLs the client opened (Application.OpenURL: a web page, the store, a mail), oldest first.
+        /// </summary>
+        public IList<string> OpenedUrls
+        {
+            get { return _urls; }
         }
 
         /// <summary>
@@ -144,6 +167,24 @@ namespace Tests.Jobs
         }
 
         /// <summary>
+        /// Runs frames until a popup of the login screen (LoginPopups: the licence, the login failure, the debug login)
+        /// shows, and gives it.
+        /// </summary>
+        public T LoginPopup<T>() where T : Component
+        {
+            RunUntil(() => Game.LoginRoot != null && Game.LoginRoot.GetComponentInChildren<T>() != null, "login popup " + typeof(T).Name);
+            return Game.LoginRoot.GetComponentInChildren<T>();
+        }
+
+        /// <summary>
+        /// A panel of the HUD scene (BottomPanel, TownTopUIPanel, TownBottomUIPanel, NavigationUI), shown or not.
+        /// </summary>
+        public T Hud<T>() where T : Component
+        {
+            return Game.HudController.GetComponentInChildren<T>(true);
+        }
+
+        /// <summary>
         /// Runs frames until a popup of the type is the UI manager's current controller, and gives it.
         /// </summary>
         public T Popup<T>() where T : PopupContent
@@ -151,6 +192,43 @@ namespace Tests.Jobs
             RunUntil(() => Game.UI.Manager.GetCurrentController() is T && Game.UI.Manager.GetCurrentController().gameObject.activeInHierarchy,
                 "popup " + typeof(T).Name);
             return (T) Game.UI.Manager.GetCurrentController();
+        }
+
+        /// <summary>
+        /// The user's tap on the header of the shown window's (first other) tab T: its marker's toggle goes on and, as
+        /// the headers' toggle group does, the current tab's goes off. Runs frames until T shows, and gives it.
+        /// </summary>
+        public T SelectTab<T>() where T : ATab
+        {
+            var markers = UnityEngine.Object.FindObjectsOfType<TabMarker>().Where(m => m.gameObject.activeInHierarchy).ToArray();
+            var current = Game.UI.Manager.GetCurrentTab();
+            var tab = markers.First(m => m.Tab is T && m.Tab != current);
+            markers.First(m => m.Tab == current).Toggle.isOn = false;
+            tab.Toggle.isOn = true;
+            RunUntil(() => Game.UI.Manager.GetCurrentTab() == tab.Tab && tab.Tab.gameObject.activeInHierarchy, "tab " + typeof(T).Name);
+            return (T) tab.Tab;
+        }
+
+        /// <summary>
+        /// What an input field's binder writes when the user types: the view's [Bindable] member, public or not.
+        /// </summary>
+        public static void Type(Binding.APropertyBindableBehaviour view, string member, object value)
+        {
+            var setter = (Action<object>) typeof(Binding.APropertyBindableBehaviour)
+                .GetMethod("FindSetter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(view, new object[] { member });
+            setter(value);
+        }
+
+        /// <summary>
+        /// What a binder shows of the view: its [Bindable] member's value, public or not.
+        /// </summary>
+        public static object Bound(Binding.APropertyBindableBehaviour view, string member)
+        {
+            var getter = (Func<object>) typeof(Binding.APropertyBindableBehaviour)
+                .GetMethod("FindGetter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(view, new object[] { member, null });
+            return getter();
         }
 
         /// <summary>
@@ -195,6 +273,10 @@ namespace Tests.Jobs
             if (type == LogType.Error || type == LogType.Exception)
             {
                 _errors.Add(condition + (type == LogType.Exception ? "\n" + stackTrace : ""));
+            }
+            else if (condition.StartsWith(OpenUrl, StringComparison.Ordinal))
+            {
+                _urls.Add(condition.Substring(OpenUrl.Length));
             }
         }
     }

@@ -19,6 +19,8 @@ namespace UnityEngine.UI
         [SerializeField]
         private bool _raycastTarget = true;
 
+        private static readonly Material _defaultGraphicMaterial = new Material((Shader)null) { name = "Default UI Material" };
+
         private RectTransform _rectTransform;
 
         public virtual Color color
@@ -27,9 +29,17 @@ namespace UnityEngine.UI
             set { _color = value; }
         }
 
+        /// <summary>
+        /// What a graphic with no material of its own draws with, as in the engine.
+        /// </summary>
+        public static Material defaultGraphicMaterial
+        {
+            get { return _defaultGraphicMaterial; }
+        }
+
         public virtual Material material
         {
-            get { return _material; }
+            get { return _material != null ? _material : defaultGraphicMaterial; }
             set { _material = value; }
         }
 

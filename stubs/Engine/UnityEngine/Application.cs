@@ -183,9 +183,10 @@ namespace UnityEngine
             EngineLoop.Quit();
         }
 
+        /// <summary>A desktop player has no browser or store to hand the URL to: it goes to the log.</summary>
         public static void OpenURL(string url)
         {
-            Console.WriteLine("Application.OpenURL: " + url);
+            Debug.Log("Application.OpenURL: " + url);
         }
 
         /// <summary>Runs script in the hosting web page; a desktop player has none, so nothing happens.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the engine's physics (Unity 5.5/5.6 PhysicsModule/Physics2DModule): Physics, Physics2D, colliders,
-// Rigidbody, RaycastHit(2D) and LayerMask. There is no physics world: every raycast misses.
+// Rigidbody, RaycastHit(2D) and LayerMask. There is no physics world: the scene's raycasts miss; a BoxCollider's
+// own Raycast hits its box.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -20,13 +21,64 @@ namespace UnityEngine
         public Collider2D collider { get; set; }
     }
 
-    /// <summary>A 3D collider; its raycast misses.</summary>
+    /// <summary>A 3D collider; its own raycast hits its shape (a plain collider has none, so it misses).</summary>
     public class Collider : Component
     {
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
-            hitInfo = new RaycastHit();
+            Vector3 point;
+            bool hit = Hit(ray, maxDistance, out point);
+            hitInfo = hit ? new RaycastHit { point = point, collider = this } : new RaycastHit();
+            return hit;
+        }
+
+        internal virtual bool Hit(Ray ray, float maxDistance, out Vector3 point)
+        {
+            point = Vector3.zero;
             return false;
+        }
+    }
+
+    /// <summary>A box (center, size) in its object's space; a ray from outside hits its nearest face.</summary>
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+
+        public Vector3 size { get; set; } = Vector3.one;
+
+        internal override bool Hit(Ray ray, float maxDistance, out Vector3 point)
+        {
+            point = Vector3.zero;
+            // In the object's space a step of the ray's unit world direction is local, so t stays a world distance.
+            Vector3 origin = transform.InverseTransformPoint(ray.origin);
+            Vector3 direction = transform.InverseTransformPoint(ray.origin + ray.direction) - origin;
+            float[] o = { origin.x, origin.y, origin.z };
+            float[] d = { direction.x, direction.y, direction.z };
+            float[] min = { center.x - size.x / 2, center.y - size.y / 2, center.z - size.z / 2 };
+            float[] max = { center.x + size.x / 2, center.y + size.y / 2, center.z + size.z / 2 };
+            float near = 0f;
+            float far = maxDistance;
+            for (int i = 0; i < 3; i++)
+            {
+                if (Mathf.Abs(d[i]) < 1e-7f)
+                {
+                    if (o[i] < min[i] || o[i] > max[i])
+                    {
+                        return false;
+                    }
+                    continue;
+                }
+                float t1 = (min[i] - o[i]) / d[i];
+                float t2 = (max[i] - o[i]) / d[i];
+                near = Mathf.Max(near, Mathf.Min(t1, t2));
+                far = Mathf.Min(far, Mathf.Max(t1, t2));
+            }
+            if (near > far)
+            {
+                return false;
+            }
+            point = transform.TransformPoint(origin + direction * near);
+            return true;
         }
     }
 

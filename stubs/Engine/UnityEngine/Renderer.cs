@@ -47,9 +47,16 @@ namespace UnityEngine
     {
     }
 
-    /// <summary>Draws a sprite.</summary>
+    /// <summary>Draws a sprite; a new one has the engine's default sprite material, as in the engine.</summary>
     public sealed class SpriteRenderer : Renderer
     {
+        private static readonly Material DefaultMaterial = new Material((Shader)null) { name = "Sprites-Default" };
+
+        public SpriteRenderer()
+        {
+            sharedMaterial = DefaultMaterial;
+        }
+
         public Sprite sprite { get; set; }
 
         public Color color { get; set; } = Color.white;

@@ -43,6 +43,7 @@ namespace Map.View.Controllers
         protected override void Initialize()
         {
             base.Initialize();
+            _lifetimeDefinition = Lifetimes.Define(LifeTime);
             _resources = ViewContext.Resources;
             _outerEdgePath = ViewContext.PrefabPathProvider.GetAllianceHallOuterEdgePath();
             _innerEdgePath = ViewContext.PrefabPathProvider.GetAllianceHallInnerEdgePath();

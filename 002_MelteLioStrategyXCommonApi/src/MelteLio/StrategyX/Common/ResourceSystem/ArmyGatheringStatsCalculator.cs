@@ -35,8 +35,8 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
       // uses gold descriptors of the same level.
       var yp = gameDataStorage.GetYieldPlaceDescriptors(rssType)[kingdomCellObject.ObjectLevel - 1];
       var goldYp = gameDataStorage.GetYieldPlaceDescriptors(ItemKind.Gold)[kingdomCellObject.ObjectLevel - 1];
-      miningSpeed *= 1 + yp.MiningSpeedBoost / 100;
-      goldMiningSpeed *= 1 + goldYp.MiningSpeedBoost / 100;
+      miningSpeed *= 1 + yp.MiningSpeedBoost / 100.0;
+      goldMiningSpeed *= 1 + goldYp.MiningSpeedBoost / 100.0;
     }
 
     /// <summary>

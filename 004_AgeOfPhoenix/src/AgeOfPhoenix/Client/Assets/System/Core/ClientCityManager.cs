@@ -81,9 +81,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 var cell = Cells[i];
                 if (cell.Building != null && cell.Building.BuildingType == buildingType)
                 {
-                    // Only NotAvailable or Upgrading cells count; a cell holding the building in another
+                    // Only Normal or Upgrading cells count; a cell holding the building in another
                     // state is skipped.
-                    if (cell.State == BuildingCellState.NotAvailable || cell.State == BuildingCellState.Upgrading)
+                    if (cell.State == BuildingCellState.Normal || cell.State == BuildingCellState.Upgrading)
                     {
                         return new CityCellId(i);
                     }

@@ -61,8 +61,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 return;
             }
             MakeBindReadyAndRebindAll();
-            FillList();
+            // Shown first: the rows' toggles are looked up among active objects only.
             base.Show(data);
+            FillList();
         }
 
         void FillList()

@@ -21,7 +21,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [SerializeField]
         private float _firstColumnX;
 
-        protected List<TCard> Cards { get; set; }
+        protected List<TCard> Cards { get; set; } = new List<TCard>();
 
         protected PoolFactory<TCard> CardsPoolFactory { get; private set; }
 

@@ -1,0 +1,216 @@
+using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Core.Settings;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
+using AgeOfPhoenix.Client.System.Scripts.Components;
+using GameServer;
+using MelteLio.StrategyX.Client.System.Scripts.Components.GUI.PopupComponents;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class A_LoginTests
+    {
+        [Fact]
+        public void A1_StartTheGame()
+        {
+            using (var client = new JobClient())
+            {
+                Assert.Equal(new[] { "Register", "Login", "GetCurrentGD", "GetFullState" },
+                    client.Server.Answers.Calls.Select(c => c.Name).Take(4));
+                Assert.Equal("token-1", client.Request<LoginRequest>("Login").Token);
+            }
+        }
+
+        /// <summary>
+        /// The login answer carries a licence newer than the one the user approved.
+        /// </summary>
+        private static void NewerLicence(Server server)
+        {
+            var token = ((RegistrationResponse) server.Answers.Default("Register")).Token;
+            var login = (LoginResponse) server.Answers.Default("Login", new LoginRequest { Token = token });
+            login.LicenseAgreementVersion.Current = 2;
+            server.Answers.Set("Login", login);
+        }
+
+        [Fact]
+        public void A3_AcceptTheLicence()
+        {
+            using (var client = new JobClient(NewerLicence, false))
+            {
+                client.LoginPopup<LicenseConsentContent>().OnAgreeClick();
+
+                Assert.Equal(2, client.Request<ApproveLicenseAgreementRequest>("ApproveLicenseAgreement").Version);
+                client.ToCity();
+            }
+        }
+
+        [Fact]
+        public void A3_DeclineTheLicenceQuits()
+        {
+            using (var client = new JobClient(NewerLicence, false))
+            {
+                client.LoginPopup<LicenseConsentContent>().OnBackClick();
+
+                client.RunUntil(() => EngineLoop.QuitRequested, "the quit");
+                Assert.Empty(client.Requests<ApproveLicenseAgreementRequest>("ApproveLicenseAgreement"));
+            }
+        }
+
+        [Fact]
+        public void A4_AskWhyTheLoginFailed()
+        {
+            var banned = Answers.Plain<LoginResponse>();
+            banned.LoginResult = new BoolAck(false, ErrorMessageId.UserIsBanned);
+            using (var client = new JobClient(server => server.Answers.Set("Login", banned), false))
+            {
+                client.LoginPopup<LoginResponseContent>().AskQuestion();
+
+                Assert.Contains("E:" + (int) ErrorMessageId.UserIsBanned, client.OpenedUrls.Single());
+            }
+        }
+
+        [Fact]
+        public void A5_ReconnectAfterTheConnectionDrops()
+        {
+            using (var client = new JobClient())
+            {
+                client.Server.Stop();
+                // The drop restarts the game on the login screen, whose own reconnect finds the server still down.
+                client.RunUntil(() => client.Errors.Any(e => e.StartsWith("Connection refused")), "the reconnect refused");
+                client.Server.Start();
+                // The failure popup's retry button
+                client.LoginPopup<LoginPopups>().TryReconnect(client.LoginPopup<LoginResponseContent>().gameObject);
+                client.ToCity();
+
+                Assert.Equal(2, client.Requests<LoginRequest>("Login").Length);
+            }
+        }
+
+        [Fact]
+        public void A6_DebugLoginWithAToken()
+        {
+            string token = null;
+            using (var client = new JobClient(server =>
+            {
+                token = ((RegistrationResponse) server.Answers.Default("Register")).Token;
+                PlayerPrefs.SetInt(typeof(SettingsManager).FullName + ":ShowDebugLoginWnd", 1);
+            }, false))
+            {
+                var debugLogin = client.LoginPopup<DebugLoginContent>();
+                // The token typed into its field
+                debugLogin.SavedLoginToken = token;
+                debugLogin.Login();
+
+                Assert.Equal(token, client.Request<LoginRequest>("Login").Token);
+                client.ToCity();
+                Assert.Empty(client.Requests<RegistrationRequest>("Register"));
+            }
+        }
+
+        /// <summary>
+        /// MenuTab.ShowAccount: the account window's linked accounts tab.
+        /// </summary>
+        private static SocialAccountsTab Accounts(JobClient client)
+        {
+            client.Hud<BottomPanel>().OpenMenu();
+            client.Tab<MenuTab>().ShowAccount();
+            return client.Tab<SocialAccountsTab>();
+        }
+
+        /// <summary>
+        /// The accounts list's row of the account: what the list's binder (in the prefab) makes for each account and has
+        /// the tab set up.
+        /// </summary>
+        private static SocialServiceItemWidget Row(SocialAccountsTab tab, SocialLinkInfo account)
+        {
+            var row = new GameObject("Row").AddComponent<SocialServiceItemWidget>();
+            row.transform.SetParent(tab.transform, false);
+            tab.SetupSocialCollection(row.gameObject, account, true);
+            return row;
+        }
+
+        [Fact]
+        public void A7_LinkFacebookEndsAtTheSignIn()
+        {
+            using (var client = new JobClient())
+            {
+                // Facebook, not linked yet: the sign-in stand-in reports not signed in, so linking ends there.
+                Row(Accounts(client), new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB }).Link();
+                client.Step(30);
+
+                Assert.Empty(client.Requests<object>("CheckFBLinkedAccounts"));
+            }
+        }
+
+        [Fact]
+        public void A9_UnlinkAnAccount()
+        {
+            var linked = Answers.Plain<LinkedSocialAccounts>();
+            linked.SocialAccsList.Add(new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB, SocialAccountId = "fb-1" });
+            using (var client = new JobClient(server => server.Answers.Set("GetLinkedSocialAccounts", linked)))
+            {
+                Row(Accounts(client), linked.SocialAccsList[0]).Unlink();
+                // The warning's OK button
+                client.Popup<OkContent>().GetComponentInChildren<Button>().onClick.Invoke();
+
+                Assert.Equal((int) SocialLinkKind.FB, client.Request<RemoveSocialAccountRequest>("RemoveSocialAccount").SocialLinkKind);
+            }
+        }
+
+        [Fact]
+        public void A10_RestoreFromFacebookEndsAtTheSignIn()
+        {
+            using (var client = new JobClient())
+            {
+                Row(Accounts(client), new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB }).Restore();
+                client.Step(30);
+
+                Assert.Empty(client.Requests<object>("GetLoginTokenForFBUser"));
+            }
+        }
+
+        [Fact]
+        public void A11_SeeTheLinkedAccounts()
+        {
+            using (var client = new JobClient())
+            {
+                Accounts(client);
+
+                client.Request<Void>("GetLinkedSocialAccounts");
+                // The player's own account, in the tab's user widget
+                Assert.Equal(Game.State.StartUserInfo.UserId, client.Request<UserId>("GetUserInfo"));
+            }
+        }
+
+        [Fact]
+        public void A13_QuitTheGame()
+        {
+            using (var client = new JobClient())
+            {
+                // UIManager.TryCloseCurrentUIController: the back key with no window open
+                Game.UI.OpenPopup(PopupId.ExitGamePopup);
+                client.Popup<ExitGameContent>().ExitGame();
+
+                Assert.True(EngineLoop.QuitRequested);
+            }
+        }
+
+        [Fact]
+        public void A14_SeeAServerMaintenanceNotice()
+        {
+            using (var client = new JobClient())
+            {
+                var maintenance = new MaintenanceNotification { MaintenanceStartTimeTicks = System.DateTime.UtcNow.AddHours(1).Ticks };
+                client.Server.Notify("AddMaintenanceNotification", maintenance);
+
+                client.Popup<ServerMaintenanceContent>();
+            }
+        }
+    }
+}

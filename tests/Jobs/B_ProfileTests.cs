@@ -1,0 +1,181 @@
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using GameServer;
+using MelteLio.StrategyX.Common.Api;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class B_ProfileTests
+    {
+        private static Citadel_ProfileTab Profile(JobClient client)
+        {
+            client.Hud<TownTopUIPanel>().OpenCitadelProfile();
+            return client.Tab<Citadel_ProfileTab>();
+        }
+
+        [Fact]
+        public void B1_ViewOwnProfile()
+        {
+            using (var client = new JobClient())
+            {
+                Profile(client);
+
+                client.Request<Void>("GetUserOnlineTime");
+            }
+        }
+
+        [Fact]
+        public void B2_RenameThePlayer()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state =>
+                state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangePlayerName.ToString(), 1)))))
+            {
+                Profile(client).ChangePlayerName();
+                var popup = client.Popup<UserChangeNameContent>();
+                popup.NameInput = "Aldric";
+                // The player's rename card, held: Apply, not Buy
+                var card = client.Shown<GenericItemWidget>(popup);
+                Assert.False(card.BuyVisible);
+                card.Apply();
+
+                Assert.Equal("Aldric", client.Request<ChangeNameRequest>("ChangePlayerName").Name);
+            }
+        }
+
+        [Fact]
+        public void B3_ChangeTheAvatar()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state =>
+            {
+                state.UserInfo.UserAvatarInfo.Avatar = 2;
+                state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangePlayerAvatar.ToString(), 1));
+            })))
+            {
+                Profile(client).ChangeUserpic();
+                var popup = client.Popup<UserChangeAvatarContent>();
+                // The first avatar of the list, then the card's Apply
+                client.Shown<GenericBindableWidget>(popup).Click();
+                client.Shown<GenericItemWidget>(popup).Apply();
+
+                Assert.Equal(0u, client.Request<UserAvatarInfo>("ChangePlayerAvatar").Avatar);
+            }
+        }
+
+        [Fact]
+        public void B4_RenameTheCity()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state =>
+                state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangeCityName.ToString(), 1)))))
+            {
+                Profile(client).ChangeCityName();
+                var popup = client.Popup<CityChangeNameContent>();
+                popup.NameInput = "Eastwatch";
+                client.Shown<GenericItemWidget>(popup).Apply();
+
+                Assert.Equal("Eastwatch", client.Request<ChangeNameRequest>("ChangeCityName").Name);
+            }
+        }
+
+        [Fact]
+        public void B5_ViewOwnStatistics()
+        {
+            using (var client = new JobClient())
+            {
+                // The statistics tab's header in the citadel window
+                Profile(client);
+                var tab = client.SelectTab<Citadel_StatisticsTab>();
+                client.Request<Void>("GetMyStatistics");
+                // The food row (the first under the resources title)
+                client.RunUntil(() => tab.ItemsContainer.GetComponentsInChildren<GenericBindableWidget>().Length > 1, "the rows");
+                tab.ItemsContainer.GetComponentsInChildren<GenericBindableWidget>()[1].Click();
+
+                client.Tab<Citadel_StatInfoTab>();
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        private static UserStats Player(long id)
+        {
+            var stats = Answers.Plain<UserStats>();
+            stats.UserInfo.UserId = new UserId { Id = id };
+            stats.UserInfo.IsActive = true;
+            stats.UserInfo.KingdomId = 1;
+            return stats;
+        }
+
+        private static JobClient ShowPlayer(UserStats stats, System.Action<Server> before = null)
+        {
+            var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetUserInfoEx", stats);
+                if (before != null)
+                {
+                    before(server);
+                }
+            });
+            // RankingUsersTabItem.ShowUserInfo (and the other "show player" buttons)
+            stats.UserInfo.ShowInfo();
+            client.Tab<PlayerInfoTab>();
+            return client;
+        }
+
+        [Fact]
+        public void B6_ViewAnotherPlayersProfile()
+        {
+            using (var client = ShowPlayer(Player(7)))
+            {
+                Assert.Equal(7, client.Request<UserId>("GetUserInfoEx").Id);
+            }
+        }
+
+        [Fact]
+        public void B7_InviteAPlayerToMyAlliance()
+        {
+            // A chief of an alliance
+            using (var client = ShowPlayer(Player(7), JobClient.WithFullState(state =>
+            {
+                state.UserInfo.Rank = AllianceMemberRank.Chief;
+                state.UserInfo.AllianceInfo = Answers.Plain<AllianceInfoCropped>();
+            })))
+            {
+                client.Tab<PlayerInfoTab>().SendInviteToAlliance();
+
+                Assert.Equal(7, client.Request<UserId>("InviteUser").Id);
+            }
+        }
+
+        [Fact]
+        public void B8_BlockAPlayer()
+        {
+            using (var client = ShowPlayer(Player(7)))
+            {
+                client.Server.Answers.Set("GetUserInfo", Player(7).UserInfo);
+                client.Tab<PlayerInfoTab>().BlockPlayer();
+                var popup = client.Popup<UserMenuContent>();
+                client.RunUntil(() => popup.GetComponentInChildren<UserInfoWidget>().ReadyForBind, "the player's info");
+                JobClient.Type(popup, "BlacklistComment", "spam");
+                popup.BanUser();
+
+                Assert.Equal(7, client.Request<BanUserRequest>("BanUser").User.Id);
+            }
+        }
+
+        [Fact]
+        public void B10_OpenThePlayerMenu()
+        {
+            using (var client = new JobClient())
+            {
+                // Chat_Message.ShowPlayerMenu
+                Game.UI.OpenPopup(PopupId.UserMenuPopup, new UserId { Id = 7 });
+                client.Popup<UserMenuContent>();
+
+                Assert.Equal(7, client.Request<UserId>("GetUserInfo").Id);
+            }
+        }
+    }
+}

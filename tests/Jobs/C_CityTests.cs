@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
+using AgeOfPhoenix.Client.System.Core;
+using AgeOfPhoenix.Client.System.Scripts.Components;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using GameServer;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class C_CityTests
+    {
+        /// <summary>
+        /// A two-level building in the game data (level 2 needs what is given), at gold 10 a level.
+        /// </summary>
+        internal static void Descriptor(Server server, BuildingType type, BuildingSlotKind slot, params Requirement[] level2)
+        {
+            server.Answers.Gd.BuildingRequirements.Add(new BuildingDescriptor
+            {
+                BuildingType = type, MaxLevel = 2, Slot = slot,
+                Levels = new List<BuildingLevelDescriptor> { new BuildingLevelDescriptor { Level = 1, Gold = 10 },
+                    new BuildingLevelDescriptor { Level = 2, Gold = 10, Requirements = level2.ToList() } }
+            });
+        }
+
+        /// <summary>
+        /// The city the start loads: these buildings on their plots, and more changes.
+        /// </summary>
+        internal static void City(Server server, BuildingWithCell[] buildings, Action<UserFullState> more = null)
+        {
+            JobClient.WithFullState(state =>
+            {
+                state.Buildings = new CityBuildings { Buildings = buildings.ToList() };
+                if (more != null)
+                {
+                    more(state);
+                }
+            })(server);
+        }
+
+        internal static BuildingWithCell Cell(int id, BuildingType type, int level, BuildingCellState state = BuildingCellState.Normal, TimerId timer = null)
+        {
+            return new BuildingWithCell { CellId = new CityCellId(id), Cell = new CityCell { State = state, TimerId = timer,
+                Building = new BuildingWithLevel { BuildingType = type, Level = level } } };
+        }
+
+        /// <summary>
+        /// A farm (two levels, outside the citadel) in the game data, standing at the level on plot 26 unless 0.
+        /// </summary>
+        private static void Farm(Server server, int level)
+        {
+            Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+            City(server, level > 0 ? new[] { Cell(26, BuildingType.Farm, level) } : new BuildingWithCell[0]);
+        }
+
+        /// <summary>
+        /// The farm on plot 26 being upgraded, its build timer "t1" an hour from the end, and more changes.
+        /// </summary>
+        private static void UpgradingFarm(Server server, Action<UserFullState> more = null)
+        {
+            Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+            City(server, new[] { Cell(26, BuildingType.Farm, 1, BuildingCellState.NotAvailable, new TimerId("t1")) }, state =>
+            {
+                state.Timers.Add(new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.BuildTimer));
+                if (more != null)
+                {
+                    more(state);
+                }
+            });
+        }
+
+        [Fact]
+        public void C1_TapABuildingToOpenItsWindow()
+        {
+            using (var client = new JobClient(server => Farm(server, 1)))
+            {
+                client.RunUntil(() => Game.CityRoot.GetBuildingComponent(26) != null, "the farm's view");
+                Game.CityRoot.GetBuildingComponent(26).OnPointerClick(null);
+
+                var tab = client.Tab<GeneralInfoTab>();
+                Assert.Equal(BuildingType.Farm, tab.BuildingType);
+                Assert.Equal(ContentType.Upgrade, tab.ContentType);
+            }
+        }
+
+        [Fact]
+        public void C2_ChooseABuildingForAnEmptyPlot()
+        {
+            using (var client = new JobClient(server => Farm(server, 0)))
+            {
+                Game.CityRoot.GetPlaceComponent(26).OnPointerClick(null);
+                client.Shown<BuildTabItem>(client.Tab<ConstructionTab>()).SelectBuildindClick();
+
+                var tab = client.Tab<GeneralInfoTab>();
+                Assert.Equal(BuildingType.Farm, tab.BuildingType);
+                Assert.Equal(ContentType.Build, tab.ContentType);
+            }
+        }
+
+        [Fact]
+        public void C3_BuildANewBuilding()
+        {
+            using (var client = new JobClient(server => Farm(server, 0)))
+            {
+                // ConstructionTab.ShowBuildingInfo, the building chosen
+                Game.UI.GetTabForConstruction(BuildingType.Farm).OpenForConstruction(BuildingType.Farm);
+                // The build button (a ButtonRequest)
+                client.Tab<GeneralInfoTab>().GetComponentInChildren<UpgradePanel>().ResourceButtonClick(() => { });
+
+                var request = client.Request<BuildRequest>("Build");
+                Assert.Equal(BuildingType.Farm, request.BuildingType);
+                Assert.Equal(26, request.Cell.Id);
+            }
+        }
+
+        [Fact]
+        public void C4_UpgradeABuilding()
+        {
+            using (var client = new JobClient(server => Farm(server, 1)))
+            {
+                // CityBuilding.OnClick
+                Game.UI.GetBuildingTab(BuildingType.Farm).Open(new CityCellId(26));
+                // The upgrade button (a ButtonRequest)
+                client.Tab<GeneralInfoTab>().GetComponentInChildren<UpgradePanel>().ResourceButtonClick(() => { });
+
+                Assert.Equal(26, client.Request<CityCellId>("Upgrade").Id);
+            }
+        }
+
+        [Fact]
+        public void C5_JumpToARequiredBuilding()
+        {
+            using (var client = new JobClient(server =>
+            {
+                Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel, new Requirement
+                {
+                    RequirementType = RequirementType.BuildingRequirement, Building = new BuildingWithLevel { BuildingType = BuildingType.StoreHouse, Level = 2 }
+                });
+                Descriptor(server, BuildingType.StoreHouse, BuildingSlotKind.InsideCitadel);
+                City(server, new[] { Cell(26, BuildingType.Farm, 1), Cell(1, BuildingType.StoreHouse, 1) });
+            }))
+            {
+                // CityBuilding.OnClick
+                Game.UI.GetBuildingTab(BuildingType.Farm).Open(new CityCellId(26));
+                var requirements = client.Tab<GeneralInfoTab>().GetComponentInChildren<UpgradePanel>();
+                // The storehouse requirement's row
+                ((IPointerClickHandler) client.Shown<GenericBindableWidget>(requirements)).OnPointerClick(null);
+
+                client.RunUntil(() => client.Tab<GeneralInfoTab>().BuildingType == BuildingType.StoreHouse, "the storehouse's window");
+            }
+        }
+
+        [Fact]
+        public void C6_DemolishABuilding()
+        {
+            using (var client = new JobClient(server => Farm(server, 1)))
+            {
+                // CityBuilding.OnClick
+                Game.UI.GetBuildingTab(BuildingType.Farm).Open(new CityCellId(26));
+                client.Tab<GeneralInfoTab>().DestroyBuilding();
+                client.Popup<DestroyBuildingContent>().DestroyInTime();
+
+                Assert.Equal(26, client.Request<CityCellId>("DeconstructBuilding").Id);
+            }
+        }
+
+        [Fact]
+        public void C8_SpeedUpATimerWithAnItem()
+        {
+            var card = "CardTimeBoost_300";
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = card, Shop = (int) ShopKind.TimeBoosts + ";", IsEnabled = true, GoldPrice = 10 });
+                UpgradingFarm(server, state => state.Inventory.Items.Add(new InventoryItem(card, 1)));
+            }))
+            {
+                // CityBuilding.OnClick, then the upgrade timer's speed-up button
+                Game.UI.GetBuildingTab(BuildingType.Farm).Open(new CityCellId(26));
+                client.Tab<GeneralInfoTab>().GetComponentInChildren<TimerWidget>().Boost();
+                client.Shown<GenericItemWidget>(client.Tab<PurchaseShopItemsTab>()).Apply();
+
+                var request = client.Request<BoostRequest>("BoostTimer");
+                Assert.Equal("t1", request.TimerId.Id);
+                Assert.Equal(card, request.InventoryId);
+            }
+        }
+
+        [Fact]
+        public void C9_FinishATimerFree()
+        {
+            using (var client = new JobClient(server => UpgradingFarm(server)))
+            {
+                // DestroyBuildingContent.DestroyInTime, refused while the build queue is busy
+                Game.UI.OpenPopup(PopupId.UpgradingInProcessPopup);
+                client.Popup<UpgradingInProcessContent>().OnBoostFreeClick();
+
+                Assert.Equal("t1", client.Request<TimerId>("FreeBoostTimer").Id);
+            }
+        }
+
+        [Fact]
+        public void C11_WatchRunningTimersInTheHud()
+        {
+            using (var client = new JobClient(server => UpgradingFarm(server)))
+            {
+                Assert.Equal("t1", client.Shown<TimerWidget>(client.Hud<TimersUIPanel>()).TimerId.Id);
+            }
+        }
+
+        [Fact]
+        public void C12_FollowACounselorTask()
+        {
+            using (var client = new JobClient())
+            {
+                // CounselorBubbleButton's tap
+                Game.UI.Manager.OpenPopup(PopupId.CounselorTasksPopup, null);
+                // The first task, joining an alliance: its button runs the action bound to the row
+                var row = client.Shown<GenericBindableWidget>(client.Popup<CounselorTasksContent>());
+                var button = typeof(GenericBindableWidget).GetMethod("FindGetter", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((Action) ((Func<object>) button.Invoke(row, new object[] { "ButtonAction", null }))())();
+
+                client.Tab<Alliance_CreateTab>();
+            }
+        }
+
+        [Fact]
+        public void C13_SwitchToTheWorldMapAndBack()
+        {
+            using (var client = new JobClient())
+            {
+                client.Hud<BottomPanel>().SwitchState();
+                client.RunUntil(() => Game.Manager.CurrentState == GameState.Kingdom, "the world map");
+                client.Hud<BottomPanel>().SwitchState();
+                client.RunUntil(() => Game.Manager.CurrentState == GameState.City, "the city");
+            }
+        }
+    }
+}

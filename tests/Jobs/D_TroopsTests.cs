@@ -1,0 +1,202 @@
+using System.Collections.Generic;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using GameServer;
+using MelteLio.StrategyX.Common.Api;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class D_TroopsTests
+    {
+        private static readonly CombatUnitType Infantry = new CombatUnitType(CombatUnitKind.Infantry, 1);
+
+        private static readonly MarchId Ally = MarchId.GetNewUserMarchId(new UserId { Id = 2 });
+
+        /// <summary>
+        /// The unit in the game data (gold 10 each), and 20 of them in the city.
+        /// </summary>
+        private static void InfantryInCity(Server server)
+        {
+            Unit(server, Infantry);
+            JobClient.WithFullState(state => state.UserArmy.CityTroops.Add(new Troop(Infantry, 20)))(server);
+        }
+
+        private static void Unit(Server server, CombatUnitType unit)
+        {
+            server.Answers.Gd.CombatUnitRequirements.Add(new CombatUnitDescriptor { UnitType = unit, Gold = 10, TimeInSecs = 60 });
+        }
+
+        /// <summary>
+        /// The unit in the game data, and a training capacity (the boost of the kind) of 100.
+        /// </summary>
+        private static void Trainable(Server server, CombatUnitType unit, BoostKind capacity)
+        {
+            Unit(server, unit);
+            JobClient.WithFullState(state => state.Boosts.Boosts.Add(
+                new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), capacity), 100)))(server);
+        }
+
+        /// <summary>
+        /// The troop row of my city's troops: the Troops window (the HUD's troops button), its staff tab.
+        /// </summary>
+        private static TroopItem CityTroopRow(JobClient client)
+        {
+            client.Hud<BottomPanel>().OpenTroops();
+            client.Tab<BarracksUnionTab>();
+            Game.UI.GetTab(WindowId.Troops, 2).Open();
+            return client.Shown<TroopItem>(client.Tab<StaffUnionTab>());
+        }
+
+        [Fact]
+        public void D1_ViewMyTroops()
+        {
+            using (var client = new JobClient(InfantryInCity))
+            {
+                Assert.Equal("20", CityTroopRow(client).Count);
+            }
+        }
+
+        [Fact]
+        public void D2_TrainUnits()
+        {
+            using (var client = new JobClient(server => Trainable(server, Infantry, BoostKind.TrainCapacityValue)))
+            {
+                // TroopItem.OpenTrainTab, a unit card of the barracks' troops tab (rows of its list binder)
+                Game.UI.GetTab<CombatUnitInfo>(WindowId.CombatUnitInfo, 0).OpenForTrain(Infantry);
+                client.Tab<CombatUnitInfo>().Train();
+
+                var request = client.Request<TrainRequest>("TrainUnits");
+                Assert.Equal(Infantry.Name, request.UnitType.Name);
+                Assert.Equal(1UL, request.Amount);
+            }
+        }
+
+        [Fact]
+        public void D3_DismissUnits()
+        {
+            using (var client = new JobClient(InfantryInCity))
+            {
+                CityTroopRow(client).OpenWithDismiss();
+                client.Tab<CombatUnitInfo>().Dismiss();
+                client.Popup<YesNoContent>().Accept();
+
+                var request = client.Request<TrainRequest>("DismissUnits");
+                Assert.Equal(Infantry.Name, request.UnitType.Name);
+                Assert.Equal(1UL, request.Amount);
+            }
+        }
+
+        [Fact]
+        public void D4_ViewUnitStats()
+        {
+            using (var client = new JobClient(InfantryInCity))
+            {
+                CityTroopRow(client).OpenInfo();
+
+                Assert.Equal(Infantry.Name, client.Tab<CombatUnitInfo>().GetTutorialValue());
+            }
+        }
+
+        [Fact]
+        public void D5_ViewUnitSkin()
+        {
+            using (var client = new JobClient(InfantryInCity))
+            {
+                CityTroopRow(client).OpenSkin();
+
+                client.Tab<CombatUnitSkinTab>();
+            }
+        }
+
+        [Fact]
+        public void D6_TrainBeasts()
+        {
+            var beast = new CombatUnitType(CombatUnitKind.Beasts, 1);
+            using (var client = new JobClient(server => Trainable(server, beast, BoostKind.BeastsTrainCapacityValue)))
+            {
+                // TroopItem.OpenTrainTab, a beast card of Menagerie_TroopsTab (rows of its list binder)
+                Game.UI.GetTab<CombatUnitInfo>(WindowId.CombatUnitInfo, 0).OpenForTrain(beast);
+                client.Tab<CombatUnitInfo>().Train();
+
+                Assert.Equal(beast.Name, client.Request<TrainRequest>("TrainBeasts").UnitType.Name);
+            }
+        }
+
+        [Fact]
+        public void D9_ResurrectDeadUnits()
+        {
+            using (var client = new JobClient(server =>
+            {
+                Unit(server, Infantry);
+                JobClient.WithFullState(state => state.UserArmy.DeadTroops.Add(new Troop(Infantry, 10)))(server);
+            }))
+            {
+                // The hospital window's resurrection tab
+                var tab = client.Open<Hospital_ResurrectionTab>(WindowId.Hospital, 2);
+                client.Shown<Hospital_ResurrectionTabItem>(tab).SelectAll();
+                tab.Resurrect();
+
+                var troop = Assert.Single(client.Request<MultipleTroopsRequest>("ResurrectDeadUnits").Troops);
+                Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
+                Assert.Equal(10UL, troop.Amount);
+            }
+        }
+
+        /// <summary>
+        /// An ally's reinforcement stationed in my city, as GetStationedReinforcements answers it.
+        /// </summary>
+        private static void Reinforcement(Server server)
+        {
+            var entry = Answers.Plain<ReinforcementEntry>();
+            entry.ReinforcementId = Ally;
+            entry.Army.Troops.Add(new Troop(Infantry, 5));
+            server.Answers.Set("GetStationedReinforcements", new ReinforcementsList { Reinforcements = new List<ReinforcementEntry> { entry } });
+        }
+
+        [Fact]
+        public void D12_ViewReinforcementsInMyCity()
+        {
+            using (var client = new JobClient(Reinforcement))
+            {
+                // The garrison window's reinforcements tab
+                var tab = client.Open<Garrison_ReinforcementsTab>(WindowId.Garrison, 1);
+
+                client.Shown<Garrison_TabItem>(tab);
+            }
+        }
+
+        [Fact]
+        public void D13_SendBackAnAllysReinforcements()
+        {
+            using (var client = new JobClient(Reinforcement))
+            {
+                client.Shown<Garrison_TabItem>(client.Open<Garrison_ReinforcementsTab>(WindowId.Garrison, 1)).ShowDetails();
+                client.Tab<Garrison_ReinforcementDetailTab>().SendBackClick();
+
+                Assert.Equal(Ally, client.Request<MarchId>("ExpelReinforcements"));
+            }
+        }
+
+        [Fact]
+        public void D14_ViewMyTroopsGarrisonedElsewhere()
+        {
+            var march = Answers.Plain<MarchInfo>();
+            march.MarchState = (int) MarchState.Reinforcing;
+            using (var client = new JobClient(server =>
+            {
+                C_CityTests.Descriptor(server, BuildingType.Staff, BuildingSlotKind.InsideCitadel);
+                C_CityTests.City(server, new[] { C_CityTests.Cell(2, BuildingType.Staff, 1) }, state => state.Marches.Add(march));
+            }))
+            {
+                // MarchesGarrisonController.OpenStaffGarrisonTab
+                Game.UI.GetTab<Staff_GarrisonTab>(WindowId.Staff, 3).Open();
+
+                // The march is among the garrisons the tab's list binder shows (its rows then ask GetArmyStateInMarch)
+                Assert.True(client.Tab<Staff_GarrisonTab>().IsGarrisonsAvailable);
+            }
+        }
+    }
+}

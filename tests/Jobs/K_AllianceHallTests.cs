@@ -1,0 +1,174 @@
+using System;
+using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
+using GameServer;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class K_AllianceHallTests
+    {
+        /// <summary>
+        /// The user, an alliance's chief with 100 infantry and one march, and the kingdom's one hall (id 4), held by
+        /// the user's alliance (the plain one) unless by another's; more answers if given.
+        /// </summary>
+        private static Action<Server> Halls(bool mine = true, Action<Server> more = null)
+        {
+            var hall = Answers.Plain<AllianceHallEssentialInfo>();
+            hall.Info.HallId.KingdomId = 1;
+            hall.Info.HallId.Id = 4;
+            hall.Info.AllianceInfoCropped = Answers.Plain<AllianceInfoCropped>();
+            hall.Info.AllianceInfoCropped.AllianceId.Id = mine ? 0 : 5;
+            hall.Info.CapturedBy = hall.Info.AllianceInfoCropped.AllianceId;
+            var halls = new AllAllianceHalls();
+            halls.Infos.Add(hall);
+            return J_AllianceTests.InAlliance(AllianceMemberRank.Chief, server =>
+            {
+                server.Answers.Set("GetAllAllianceHalls", halls);
+                if (more != null)
+                {
+                    more(server);
+                }
+            }, state =>
+            {
+                J_AllianceTests.Chief(state);
+                state.UserArmy.CityTroops.Add(new Troop(new CombatUnitType(CombatUnitKind.Infantry, 1), 100));
+                state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(new BoostProviderId(BuildingType.Citadel, 0),
+                    BoostKind.MarchesNumberValue), 1));
+            });
+        }
+
+        private static Action<Server> Const(string key, string value)
+        {
+            return server => server.Answers.Gd.Consts.Add(new GeneralConstDescriptor { Key = key, Value = value });
+        }
+
+        /// <summary>
+        /// The hall list as TownTopUIPanel.OpenAllianceHalls opens it, and the hall's row.
+        /// </summary>
+        private static AllianceHallListTabItem HallRow(JobClient client)
+        {
+            client.Hud<TownTopUIPanel>().OpenAllianceHalls();
+            return client.Shown<AllianceHallListTabItem>(client.Tab<AllianceHallListTab>());
+        }
+
+        /// <summary>
+        /// A field of what the army choice was opened with (its target).
+        /// </summary>
+        private static T ArmyTarget<T>(JobClient client, string field)
+        {
+            var data = client.Tab<ChooseArmyTab>().ParentWindow.HistoryData.Data;
+            return (T) data.GetType().GetField(field).GetValue(data);
+        }
+
+        [Fact]
+        public void K1_ListTheAllianceHalls()
+        {
+            using (var client = new JobClient(Halls()))
+            {
+                HallRow(client);
+            }
+        }
+
+        [Fact]
+        public void K2_ViewAnAllianceHall()
+        {
+            using (var client = new JobClient(Halls()))
+            {
+                HallRow(client).ShowInfo();
+
+                Assert.Equal(4, ((AllianceHallInfoCropped) client.Tab<AllianceHallInfoTab>().ParentWindow.HistoryData.Data).HallId.Id);
+            }
+        }
+
+        [Fact]
+        public void K3_SetTheHallsTax()
+        {
+            using (var client = new JobClient(Halls(more: Const("AllianceHallTaxMaxValue", "30"))))
+            {
+                HallRow(client).ShowInfo();
+                client.Tab<AllianceHallInfoTab>();
+                var tab = client.SelectTab<AllianceHallResourcesTab>();
+                // The tax slider's plus.
+                tab.GetComponentInChildren<SmartSlider>().Increase();
+                tab.OnSetTaxClick();
+
+                var request = client.Request<ChangeAHTaxRequest>("ChangeTax");
+                Assert.Equal(4, request.HallId.Id);
+                Assert.Equal(1, request.NewTaxPercent);
+            }
+        }
+
+        [Fact]
+        public void K4_SendTheHallsResourcesToAMember()
+        {
+            var storage = new LootBag();
+            foreach (var resource in new[] { ResourceType.Food, ResourceType.Stone, ResourceType.Iron, ResourceType.Wood })
+            {
+                storage.Items.Add(new InventoryItem(resource.ToItemId(), 1000));
+            }
+            using (var client = new JobClient(Halls(more: server =>
+            {
+                Const("AllianceHallResourceLimit", "1000")(server);
+                server.Answers.Set("GetAHResourceStorage", storage);
+                J_AllianceTests.Members(J_AllianceTests.Member(42, AllianceMemberRank.General))(server);
+            })))
+            {
+                HallRow(client).ShowInfo();
+                client.Tab<AllianceHallInfoTab>();
+                client.SelectTab<AllianceHallResourcesTab>().OnSendResourcesClick();
+                client.Shown<GenericAllianceMemberWidget>(client.Tab<AllianceHallResourcesAidTab>()).SendResourcesHelp();
+                var tab = client.Tab<AllianceHall_ResourcesHelpTab>();
+                // The food row's slider (its maximum as the row binds it) moved to 100.
+                var slider = new GameObject().AddComponent<Slider>();
+                slider.maxValue = 1000;
+                slider.value = 100;
+                client.Shown<AllianceHall_ResourcesHelpTabItem>(tab).OnSliderValueChanged(slider);
+                tab.SendResources();
+
+                var request = client.Request<StartAHTradeConvoyRequest>("StartAHConvoy");
+                Assert.Equal(4, request.From.Id);
+                Assert.Equal(42, request.TransferTo.Id);
+                Assert.Equal(100ul, request.LootToTransfer.Items.Single().Count);
+            }
+        }
+
+        [Fact]
+        public void K5_ReinforceTheHall()
+        {
+            using (var client = new JobClient(Halls()))
+            {
+                HallRow(client).ShowInfo();
+                client.Tab<AllianceHallInfoTab>();
+                client.SelectTab<AllianceHallReinforcementTab>().SendReinforcement();
+
+                client.Request<GetAHReinforcementsRequest>("GetAHReinforcements");
+                Assert.Equal(MarchKind.ReinforcingMarch, ArmyTarget<MarchKind>(client, "Kind"));
+                Assert.Equal(4, ArmyTarget<AllianceHallId>(client, "HallId").Id);
+            }
+        }
+
+        [Fact]
+        public void K6_AttackAHallFromTheMap()
+        {
+            using (var client = new JobClient(Halls(mine: false)))
+            {
+                // UIRoot.OpenMapObject, for a tap on the hall's cell
+                Game.UI.OpenPopup(PopupId.AllianceHallPopUp, Game.State.AllianceHallManager.AllianceHalls.Single().Info.HallId);
+                client.Popup<AllianceHallPopUpContent>().Attack();
+
+                Assert.Equal(MarchKind.ArmyMarch, ArmyTarget<MarchKind>(client, "Kind"));
+                Assert.Equal(4, ArmyTarget<AllianceHallId>(client, "HallId").Id);
+            }
+        }
+    }
+}

@@ -1,0 +1,234 @@
+using System.Linq;
+using System.Reflection;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
+using GameServer;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class L_ChatTests
+    {
+        [Fact]
+        public void L1_OpenTheChatAndLoadOlderMessages()
+        {
+            using (var client = new JobClient(server => server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Hi")))))
+            {
+                // ClientChatController.OpenChatWindow (kingdom chat)
+                var tab = client.Open<Chat_CommonTab>(WindowId.Chat);
+                client.Popup<ChatRulesContent>().OnAcceptClick();
+                // The user scrolls up to the oldest row, the page loader.
+                tab.GetComponentInChildren<InfiniteScroll>().GoToListItem(tab.GetItemCount() - 1);
+                client.Shown<ChatPageLoader>(tab).OnButtonClick();
+
+                client.RunUntil(() => client.Requests<KingdomChatRequest>("GetKingdomChat2").Any(r => r.BeforeTicks == 1000), "the older page asked for");
+            }
+        }
+
+        [Fact]
+        public void L2_PostAChatMessage()
+        {
+            using (var client = new JobClient())
+            {
+                var tab = client.Open<Chat_CommonTab>(WindowId.Chat);
+                client.Popup<ChatRulesContent>().OnAcceptClick();
+                Type(tab, "MessageText", " Hello all ");
+                tab.SendChatMessage();
+
+                Assert.Equal("Hello all", client.Request<ChatMessageRequest>("PostKingdomChatMessage").Text);
+            }
+        }
+
+        [Fact]
+        public void L3_AcceptTheChatRules()
+        {
+            using (var client = new JobClient())
+            {
+                client.Open<Chat_CommonTab>(WindowId.Chat);
+                client.Popup<ChatRulesContent>().OnAcceptClick();
+
+                Assert.Equal(1, PlayerPrefs.GetInt("ChatRulesIsAccepted"));
+            }
+        }
+
+        [Fact]
+        public void L5_ComplainAboutAChatMessage()
+        {
+            using (var client = new JobClient(server => server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Rude")))))
+            {
+                var tab = client.Open<Chat_CommonTab>(WindowId.Chat);
+                client.Popup<ChatRulesContent>().OnAcceptClick();
+                client.Shown<Chat_Message>(tab).OpenMenu();
+                client.Popup<ChatActionsContent>().OnСomplainClick();
+                var report = client.Popup<ChatUserReportContent>();
+                Type(report, "Comment", "spam");
+                report.SendReport();
+
+                var blame = client.Request<ChatMessageInfo>("BlameMessageForModerator");
+                Assert.Equal("Rude", blame.Message.Text);
+                Assert.Equal("spam", blame.Comment);
+            }
+        }
+
+        [Fact]
+        public void L6_ModeratorRejectsABlame()
+        {
+            var blame = Answers.Plain<ChatBlame>();
+            blame.UserInfo = User(2);
+            blame.Blames.Add(Answers.Plain<Blame>());
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetUserForBan", blame);
+                JobClient.WithFullState(state => state.ChatStatus.Role = ChatRoleKind.Moderator)(server);
+            }))
+            {
+                // MenuTab.OpenChatModeration
+                Game.UI.GetTab(WindowId.ChatModeration).Open();
+                client.Tab<Chat_ModerationTab>().GetUserForBan();
+                // ChatUserReportDetailContent, a class internal to the client: its reject button
+                var popup = client.Popup<PopupContent>();
+                popup.GetType().GetMethod("RejectBlame").Invoke(popup, null);
+
+                Assert.Equal(2, client.Request<UserId>("DisaproveChatBan").Id);
+            }
+        }
+
+        [Fact]
+        public void L7_WriteAPrivateMessage()
+        {
+            using (var client = new JobClient(server => server.Answers.Set("GetUserInfo", User(2))))
+            {
+                // UserMenuContent's write-a-message button
+                Game.UI.GetTab<Chat_PrivateTab>(WindowId.PrivateChat).OpenWith(new UserId { Id = 2 });
+                var tab = client.Tab<Chat_PrivateTab>();
+                client.Request<UserId>("GetPrivateMailList");
+                Type(tab, "MessageText", "Hello");
+                tab.SendChatMessage();
+
+                var mail = client.Request<PrivateMailRequest>("PostPrivateMail");
+                Assert.Equal(2, mail.ToUserId.Id);
+                Assert.Equal("Hello", mail.Text);
+            }
+        }
+
+        [Fact]
+        public void L8_MakeAContactFavourite()
+        {
+            using (var client = new JobClient(server => server.Answers.Set("GetUserInfo", User(2))))
+            {
+                // UserMenuContent's write-a-message button
+                Game.UI.GetTab<Chat_PrivateTab>(WindowId.PrivateChat).OpenWith(new UserId { Id = 2 });
+                var tab = client.Tab<Chat_PrivateTab>();
+                client.Request<UserId>("GetPrivateMailList");
+                tab.SwitchFavoriteState();
+
+                Assert.Equal(2, client.Request<UserId>("AddUserToFavorites").Id);
+            }
+        }
+
+        [Fact]
+        public void L9_OpenAConversationFromTheList()
+        {
+            var chat = Answers.Plain<PrivateMailList>();
+            chat.SecondUserId = new UserId { Id = 2 };
+            chat.UnreadMessages = 1;
+            chat.Messages.Add(Answers.Plain<PrivateMailEntry>());
+            var mailbox = Answers.Plain<PrivateMailbox>();
+            mailbox.Inbox.Add(chat);
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetPrivateMailbox", mailbox);
+                server.Answers.Set("GetUserInfo", User(2));
+            }))
+            {
+                // BottomPanel.OpenMail, then the contacts tab, which shows the conversations
+                var tab = client.Shown<Mails_PrivateChatsTab>(client.Open<MailContactsTab>(WindowId.Mail, 2));
+                // What the prefab's list binder does for each of Items: a row set up by the tab.
+                var row = new GameObject("Row").AddComponent<Mail_PrivateChatItem>();
+                tab.SetupItem(row.gameObject, tab.Items.Cast<object>().Single(), true);
+                row.OpenDetailInfo();
+
+                // The conversation shows in the contacts tab's chat pane and, being unread, is marked read.
+                Assert.Equal(2, client.Request<UserId>("MarkPrivateMailListAsRead").Id);
+            }
+        }
+
+        [Fact]
+        public void L10_UnblockAUser()
+        {
+            var banned = Answers.Plain<BannedUser>();
+            banned.User.UserId = new UserId { Id = 2 };
+            var list = Answers.Plain<BannedUsersList>();
+            list.Users.Add(banned);
+            using (var client = new JobClient(server => server.Answers.Set("GetBannedUsers", list)))
+            {
+                // MenuTab.ShowBlacklist
+                var tab = client.Open<BlacklistTab>(WindowId.Blacklist);
+                client.Shown<GenericAllianceMemberWidget>(tab).OpenBlacklistMenu();
+                client.Popup<UserMenuContent>().UnBanUser();
+
+                Assert.Equal(2, client.Request<UserId>("UnBanUser").Id);
+            }
+        }
+
+        [Fact]
+        public void L11_DeleteAllMyChatMessages()
+        {
+            using (var client = new JobClient())
+            {
+                // MenuTab.ShowAccount, then the privacy tab
+                client.Open<PrivacyTab>(WindowId.AccountMenu, 1).ClearAllMessages();
+                client.Shown<Button>(client.Popup<OkContent>()).onClick.Invoke();
+
+                client.Request<Void>("RemoveUserMessagesFromAllChats");
+            }
+        }
+
+        private static ChatMessageList Chat(ChatMessageEntry message)
+        {
+            var chat = Answers.Plain<ChatMessageList>();
+            chat.Messages.Add(message);
+            return chat;
+        }
+
+        private static ChatMessageEntry Message(long userId, string userName, string text)
+        {
+            var message = Answers.Plain<ChatMessageEntry>();
+            message.TimeUtcTicks = 1000;
+            message.UserId = new UserId { Id = userId };
+            message.UserName = userName;
+            message.Text = text;
+            return message;
+        }
+
+        private static UserInfoCropped User(long id)
+        {
+            var user = Answers.Plain<UserInfoCropped>();
+            user.UserId = new UserId { Id = id };
+            return user;
+        }
+
+        /// <summary>
+        /// What an input field's binding does: sets the [Bindable] property it is bound to.
+        /// </summary>
+        private static void Type(object target, string property, string text)
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var info = type.GetProperty(property, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (info != null)
+                {
+                    info.SetValue(target, text);
+                    return;
+                }
+            }
+        }
+    }
+}
