@@ -29,8 +29,8 @@ namespace Host
     /// object holding a component of the field's type, itself filled (a Transform field: the child's RectTransform);
     /// a GameObject field a child object; a field named as a prefab or template gets an object of its own, outside the
     /// root, as a prefab's reference to another prefab; a Sprite field the blank placeholder; a string, array, list or
-    /// [Serializable] class left null is made empty, as the engine loads it. Value fields keep their defaults (an enum
-    /// whose default names no member gets its first member), other
+    /// [Serializable] class left null is made empty, as the engine loads it; an asset (ScriptableObject) field gets one
+    /// filled the same way, its tables (arrays keyed by an enum) an entry per member. Value fields keep their defaults, other
     /// assets stay null, and so do fields of the scene's own types (a prefab can't reference the scene).
     /// Where the owner's code takes the parts of an array or list by position, FieldCounts gives how many.
     /// Where the owner's code takes more from a field's object than its type says, FieldParts gives it; where one class
@@ -92,6 +92,15 @@ namespace Host
         };
 
         /// <summary>
+        /// Components a prefab's root holds beside its class, which the class takes with GetComponent: the tutorial
+        /// arrow's Canvas (TutorialArrow.ConfigureCanvas).
+        /// </summary>
+        private static readonly Dictionary<string, Type[]> RootParts = new Dictionary<string, Type[]>
+        {
+            { "CampaignTutorialArrow", new[] { typeof(Canvas) } },
+        };
+
+        /// <summary>
         /// The parts a map object popup holds under its root: MapObjectPopupContent.Show finds its IMapObjectContent
         /// parts with GetComponentsInChildren, and BookmarkPopupInfo shows the tapped cell's bookmark. Decided from
         /// UIRoot.OpenMapObject (the cell each popup opens for) and the cells each part handles: resource cells
@@ -117,7 +126,9 @@ namespace Host
         /// (by owner class and field): a subclass of the field's type in its place, other components beside it.
         /// AllianceStoreTab.GetListItem takes an AllianceItemWidget from its rows; AllianceChangeMemberRankContent.FillList
         /// a Toggle and a GenericBindableWidget from its rank rows; CounselorTasksContent.FillTasksList a
-        /// GenericBindableWidget from its task rows.
+        /// GenericBindableWidget from its task rows; GachaChestTab.InitTableRoomRenderTexture a GachaChestRoomController from
+        /// its chest scene; MarkerInfoContent.SetupTypes a MarkerTypeItem from its marker type rows;
+        /// OnslaughtBeginContent.FillItems a Toggle from its start time rows.
         /// </summary>
         private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
         {
@@ -125,6 +136,9 @@ namespace Host
             { "AllianceChangeMemberRankContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle),
                 typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
             { "CounselorTasksContent._itemPrefab", new[] { typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
+            { "GachaChestTab._chestScenePrefab", new[] { typeof(GachaChestRoomController) } },
+            { "MarkerInfoContent._markerTypePrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
+            { "OnslaughtBeginContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle) } },
         };
 
         /// <summary>
@@ -144,11 +158,25 @@ namespace Host
         /// <summary>
         /// Values a prefab's root holds where one class serves several prefabs told apart by them (by prefab): the
         /// alliance store's tabs are AllianceStoreTab of the kind each is named for (AllianceShopKindEx.Name:
-        /// "Alliance" + kind + "_Title"; AllianceShopTab keeps the first, Shop).
+        /// "Alliance" + kind + "_Title"; AllianceShopTab keeps the first, Shop); the hero's skill trees are HeroSkillsTreeTab
+        /// of the talent group each is named for (MiniTutorialSkills tells the invaders' tree by AgainstInvaders); the daily
+        /// quests' tabs DailyQuests_Tab of the quest kind each is named for (ActivateCore asks a VIP for the premium
+        /// kind, an alliance for the alliance kind); the windows a TutorialWindowKind is named for GenericWindow of that kind
+        /// (TutorialManager.OnWindowOpen starts the forge and workshop mini tutorials by it).
         /// </summary>
         private static readonly Dictionary<string, KeyValuePair<string, object>> RootValues = new Dictionary<string, KeyValuePair<string, object>>
         {
             { "AllianceStoreTab", new KeyValuePair<string, object>("_shopKind", MelteLio.StrategyX.Common.Api.AllianceShopKind.Store) },
+            { "Alliance", new KeyValuePair<string, object>("_windowType", TutorialWindowKind.Alliance) },
+            { "Forge", new KeyValuePair<string, object>("_windowType", TutorialWindowKind.Forge) },
+            { "Hospital", new KeyValuePair<string, object>("_windowType", TutorialWindowKind.Hospital) },
+            { "Staff", new KeyValuePair<string, object>("_windowType", TutorialWindowKind.Staff) },
+            { "Workshop", new KeyValuePair<string, object>("_windowType", TutorialWindowKind.Workshop) },
+            { "HeroMainSkillsTreeTab", new KeyValuePair<string, object>("_talentsCategory", MelteLio.StrategyX.Common.Api.HeroTalentVisualGroup.Main) },
+            { "HeroInvaderSkillsTreeTab", new KeyValuePair<string, object>("_talentsCategory", MelteLio.StrategyX.Common.Api.HeroTalentVisualGroup.AgainstInvaders) },
+            { "DailyQuests_PersonalTab", new KeyValuePair<string, object>("_questsKind", MelteLio.StrategyX.Common.Api.DailyQuestKind.UserQuest) },
+            { "DailyQuests_AllianceTab", new KeyValuePair<string, object>("_questsKind", MelteLio.StrategyX.Common.Api.DailyQuestKind.AllianceQuest) },
+            { "DailyQuests_PremiumTab", new KeyValuePair<string, object>("_questsKind", MelteLio.StrategyX.Common.Api.DailyQuestKind.PremiumQuest) },
         };
 
         /// <summary>
@@ -159,6 +187,7 @@ namespace Host
             { "CampaignTutorialArrow", typeof(TutorialArrow) },
             { "CampaignTutorialLockImage", typeof(TutorialLockImage) },
             { "TutorialBigPopup", typeof(TutorialBigPopup) },
+            { "TutorialCityController", typeof(TutorialCityController) },
             { "TutorialSmallPopup", typeof(TutorialSmallPopup) },
             { "UIPrefabs/IncomingAttackFrame", typeof(GameObject) },
         };
@@ -205,6 +234,13 @@ namespace Host
                 Fill(component, 0);
             }
             Type[] parts;
+            if (RootParts.TryGetValue(Name(path), out parts))
+            {
+                foreach (var part in parts)
+                {
+                    root.AddComponent(part);
+                }
+            }
             if (PopupParts.TryGetValue(Name(path), out parts))
             {
                 foreach (var part in parts)
@@ -243,19 +279,13 @@ namespace Host
                         {
                             field.SetValue(component, value);
                         }
-                        if (held != null && value is Component)
+                        if (held != null && (value is Component || value is GameObject))
                         {
                             foreach (var extra in held.Where(t => !field.FieldType.IsAssignableFrom(t)))
                             {
-                                Fill(((Component) value).gameObject.AddComponent(extra), depth + 1);
+                                Fill((value as GameObject ?? ((Component) value).gameObject).AddComponent(extra), depth + 1);
                             }
                         }
-                    }
-                    else if (Serialized(field) && field.FieldType.IsEnum && !field.FieldType.IsDefined(typeof(FlagsAttribute), false)
-                        && !Enum.IsDefined(field.FieldType, field.GetValue(component)))
-                    {
-                        // An enum whose default names no member: the prefab holds one the inspector offered, the first.
-                        field.SetValue(component, Enum.GetValues(field.FieldType).GetValue(0)); System.IO.File.AppendAllText("/tmp/enumrule.txt", component.GetType().Name + "." + field.Name + " " + field.FieldType.Name + "\n");
                     }
                 }
             }
@@ -289,20 +319,46 @@ namespace Host
             {
                 return depth < MaxDepth ? Part(type, name, owner, depth) : null;
             }
-            if (type.IsClass && !type.IsAbstract && type.Assembly != typeof(object).Assembly && !typeof(UnityEngine.Object).IsAssignableFrom(type)
-                && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(Type.EmptyTypes) != null && depth < MaxDepth)
+            var asset = typeof(ScriptableObject).IsAssignableFrom(type);
+            if (type.IsClass && !type.IsAbstract && type.Assembly != typeof(object).Assembly && (asset || !typeof(UnityEngine.Object).IsAssignableFrom(type)
+                && type.IsDefined(typeof(SerializableAttribute), false)) && type.GetConstructor(Type.EmptyTypes) != null && depth < MaxDepth)
             {
                 var value = Activator.CreateInstance(type);
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 {
                     if (Serialized(field) && field.GetValue(value) == null)
                     {
-                        field.SetValue(value, Value(field.FieldType, field.Name, owner, depth + 1));
+                        field.SetValue(value, (asset ? Table(field.FieldType, owner, depth + 1) : null) ?? Value(field.FieldType, field.Name, owner, depth + 1));
                     }
                 }
                 return value;
             }
             return null;
+        }
+
+        /// <summary>
+        /// An asset's table: an array of [Serializable] entries keyed by an enum field gets one entry per member of the
+        /// enum, as such an asset lists every member its owners look up (ButtonColoredStates.GetSettings: "every colour
+        /// used must be listed in the asset"); null for any other type.
+        /// </summary>
+        private static object Table(Type type, GameObject owner, int depth)
+        {
+            var entryType = type.IsArray ? type.GetElementType() : null;
+            var key = entryType == null || !entryType.IsDefined(typeof(SerializableAttribute), false) ? null
+                : entryType.GetFields(BindingFlags.Instance | BindingFlags.Public).FirstOrDefault(f => f.FieldType.IsEnum);
+            if (key == null)
+            {
+                return null;
+            }
+            var members = Enum.GetValues(key.FieldType);
+            var table = Array.CreateInstance(entryType, members.Length);
+            for (var i = 0; i < members.Length; i++)
+            {
+                var entry = Value(entryType, key.Name, owner, depth);
+                key.SetValue(entry, members.GetValue(i));
+                table.SetValue(entry, i);
+            }
+            return table;
         }
 
         /// <summary>

@@ -24,6 +24,8 @@ namespace Host
             canvas.AddComponent<CanvasScaler>();
 
             var manager = Serialized.Child<UIManager>("UIManager", rootObject);
+            // The windows go under the canvas (MiniMapTab takes the outermost canvas's camera from its parents).
+            Serialized.Set(manager, "_pagesContainer", Serialized.Child("Pages", canvas).transform);
             var windowShell = Serialized.Child<WindowShell>("WindowShell", canvas);
             UIPrefabs.Fill(windowShell, 0);
             windowShell.gameObject.SetActive(false);

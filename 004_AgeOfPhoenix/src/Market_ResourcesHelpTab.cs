@@ -147,7 +147,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
         _lockedToUpdate = false;
         ResetResources();
         Game.State.Inventory.OnListenInventoryChanged(Lifetime, RefreshResources);
-        _canSendCount = Game.State.BoostsBag.GetCurrentValue(BoostKind.TradeConvoyMaxSentAllowed);
+        _canSendCount = Game.State.BoostsBag.GetCurrentValue(BoostKind.ResourceHelpCapacityValue);
         // The boost holds the tax in tenths of a percent; the integer division drops the
         // remainder, so 265 becomes 26.
         _rate = (int) Game.State.BoostsBag.GetCurrentValue(BoostKind.TaxPercent);

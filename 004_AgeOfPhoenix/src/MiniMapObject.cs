@@ -145,7 +145,7 @@ public class MiniMapObject : APropertyBindableBehaviour
                 }
                 return "minimap_icon_food";
             }
-            case KingdomCellObjectType.NpcCitadel:
+            case KingdomCellObjectType.UserCity:
             {
                 switch (Info.userCityRelation)
                 {
@@ -198,7 +198,7 @@ public class MiniMapObject : APropertyBindableBehaviour
             case KingdomCellObjectType.SatelliteCity:
                 side = 100;
                 break;
-            case KingdomCellObjectType.NpcCitadel:
+            case KingdomCellObjectType.UserCity:
                 if (Info.userCityRelation == UserCityRelation.My)
                 {
                     side = 100;

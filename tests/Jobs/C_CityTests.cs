@@ -68,7 +68,7 @@ namespace Tests.Jobs
         private static void UpgradingFarm(Server server, Action<UserFullState> more = null)
         {
             Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
-            City(server, new[] { Cell(26, BuildingType.Farm, 1, BuildingCellState.NotAvailable, new TimerId("t1")) }, state =>
+            City(server, new[] { Cell(26, BuildingType.Farm, 1, BuildingCellState.Upgrading, new TimerId("t1")) }, state =>
             {
                 state.Timers.Add(new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.BuildTimer));
                 if (more != null)

@@ -26,7 +26,7 @@ namespace Tests.Jobs
             state.Boosts.Boosts.Add(boost);
         }
 
-        // A weapon of tier 1, craftable from one material, with its recipe.
+        // A weapon of tier 1 (its simple grade "<id>_1"), craftable from one material, with its recipe.
         private static void Piece(Server server, string id, string set = "")
         {
             var piece = Answers.Plain<EquipmentDescriptor>();
@@ -35,7 +35,7 @@ namespace Tests.Jobs
             piece.Tier = 1;
             piece.CanCraft = true;
             piece.CroppedSetId = set;
-            piece.Levels.Add(Answers.Plain<EquipmentLevelDescriptor>());
+            piece.Levels.Add(new EquipmentLevelDescriptor { EquipmentId = id + "_1" });
             server.Answers.Gd.EquipmentDescriptors.Add(piece);
             var recipe = Answers.Plain<CraftRecipeDescriptor>();
             recipe.EquipmentDescriptorCroppedId = id;
@@ -164,8 +164,9 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
-                // Hero_DollTab's slot: GetTab<Equipment_ItemsTab>(WindowId.EquipmentItems).Open(kind)
-                Game.UI.GetTab<Equipment_ItemsTab>(WindowId.EquipmentItems).Open(EquipmentKind.Weapon);
+                // The hero's doll, its weapon slot
+                client.Hud<TownTopUIPanel>().OnHeroButtonClick();
+                client.Tab<Hero_DollTab>().EquipSlot(0);
                 client.Shown<Equipment_ItemWidget>(client.Tab<Equipment_ItemsTab>()).OpenEquipmentInfo();
                 client.Tab<Equipment_ItemInfoTab>().Equip();
 

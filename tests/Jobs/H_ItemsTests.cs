@@ -1,4 +1,11 @@
+using System;
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
+using AgeOfPhoenix.Client.System.Core;
+using GameServer;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using Xunit;
 
@@ -7,6 +14,36 @@ namespace Tests.Jobs
     [Collection("Engine")]
     public class H_ItemsTests
     {
+        // A shop item in the game data, and as many of it at hand.
+        private static Action<Server> Item(string id, string shop, ulong count)
+        {
+            return server =>
+            {
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = id, Shop = shop, IsEnabled = true, GoldPrice = 10 });
+                JobClient.WithFullState(state => state.Inventory.Items.Add(new InventoryItem(id, count)))(server);
+            };
+        }
+
+        [Fact]
+        public void H1_BrowseTheItemsByCategory()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = ItemKind.HeroSpeedCard.ToString(), Shop = "8_1", IsEnabled = true });
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = ItemKind.TroopSpeedCard.ToString(), Shop = "8_3", IsEnabled = true });
+            }))
+            {
+                client.Hud<BottomPanel>().OpenItems();
+                var inventory = client.Tab<HeroStoreInventoryTab>();
+                Assert.Equal(ItemKind.HeroSpeedCard.ToString(), client.Shown<GenericItemWidget>(inventory).ShopItemId);
+                // The boosts category's toggle
+                inventory.Filter = (int) HeroStoreInventoryTab.CategoryKind.Boosts - 1;
+
+                client.RunUntil(() => inventory.GetComponentsInChildren<GenericItemWidget>().Select(w => w.ShopItemId)
+                    .SequenceEqual(new[] { ItemKind.TroopSpeedCard.ToString() }), "the boosts listed");
+            }
+        }
+
         [Fact]
         public void H2_UseAnItem()
         {
@@ -23,6 +60,143 @@ namespace Tests.Jobs
                 client.Shown<GenericItemWidget>(inventory).Apply();
 
                 Assert.Equal(item, client.Request<InventoryItemId>("ApplyItem").Id);
+            }
+        }
+
+        [Fact]
+        public void H3_BuyAnItem()
+        {
+            var item = ItemKind.HeroSpeedCard.ToString();
+            using (var client = new JobClient(Item(item, "8_1", 0)))
+            {
+                client.Hud<BottomPanel>().OpenItems();
+                client.Shown<GenericItemWidget>(client.Tab<HeroStoreInventoryTab>()).Buy();
+
+                Assert.Equal(item, client.Request<InventoryItemId>("BuyItem").Id);
+            }
+        }
+
+        [Fact]
+        public void H4_UseAResourceItemFromTheResourceShop()
+        {
+            using (var client = new JobClient(Item("Food_1k", (int) ShopKind.Resources + ";", 1)))
+            {
+                // ResourceItemWidget.OpenBuy (the food of the town's resource bar)
+                Game.UI.GetTab<PurchaseShopItemsTab>(WindowId.PurchaseShopItems).Open(ResourceType.Food);
+                client.Shown<GenericItemWidget>(client.Tab<PurchaseShopItemsTab>()).Apply();
+
+                Assert.Equal("Food_1k", client.Request<InventoryItemId>("ApplyItem").Id);
+            }
+        }
+
+        [Fact]
+        public void H5_BuyAndActivateACityBooster()
+        {
+            using (var client = new JobClient(server =>
+            {
+                Item("Booster1", "8_3;", 0)(server);
+                server.Answers.Gd.BoostItemsDescriptors.Add(new BoosterDescriptor { Id = "Booster1", Seconds = 3600,
+                    Value = new SimpleBoostValue { Kind = BoostKind.FoodProductionSpeedPercent, Value = 25 } });
+            }))
+            {
+                client.Hud<TownTopUIPanel>().OpenBoostersShop();
+                var category = client.Shown<BoostersShopCategoriesItem>(client.Tab<BoostersShopCategoriesTab>());
+                category.OpenCategory();
+                client.Shown<GenericItemWidget>(category).Buy();
+
+                Assert.Equal("Booster1", client.Request<InventoryItemId>("BuyAndApplyItem").Id);
+            }
+        }
+
+        [Fact]
+        public void H6_BuyTheCardAnActionNeeds()
+        {
+            var card = ItemKind.CardDeleteBuilding.ToString();
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = card, Shop = "8_1", IsEnabled = true, GoldPrice = 10 });
+                server.Answers.Gd.BuildingRequirements.Add(new BuildingDescriptor { BuildingType = BuildingType.Farm, MaxLevel = 1,
+                    Levels = { new BuildingLevelDescriptor { Level = 1 } } });
+                JobClient.WithFullState(state => state.Buildings.Buildings.Add(new BuildingWithCell { CellId = new CityCellId(26),
+                    Cell = new CityCell { Building = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } } }))(server);
+            }))
+            {
+                // GeneralInfoTab.DestroyBuilding, then demolishing at once, with no card at hand
+                Game.UI.OpenPopup(PopupId.DestroyBuildingPopup, new CityCellId(26));
+                client.Popup<DestroyBuildingContent>().DestryImmediate();
+                client.Shown<GenericItemWidget>(client.Popup<BuyCardContent>()).Buy();
+
+                Assert.Equal(card, client.Request<InventoryItemId>("BuyItem").Id);
+                Assert.Equal(26, client.Request<CityCellId>("DestroyBuildingImmediately").Id);
+            }
+        }
+
+        [Fact]
+        public void H7_ActivateTheFreeShield()
+        {
+            using (var client = new JobClient())
+            {
+                client.Hud<TownBottomUIPanel>().OnFreeShieldClick();
+                client.Popup<FreeShieldPopupContent>().ApplyShield();
+
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("ActivateFreeShield");
+            }
+        }
+
+        [Fact]
+        public void H8_CheckInForTheDailyBonus()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.DailyBonuses.Add(new DailyBonusDescriptor { Id = "Day1", LootId = "Loot1", IconId = "" });
+                server.Answers.Gd.LootContainers.Add(new LootContainerDescriptor { Id = "Loot1",
+                    Slots = { new SlotItem { InventoryItemId = ItemKind.HeroSpeedCard.ToString(), Count = 1 } } });
+                server.Answers.Set("GetDailyBonuses", new DailyBonusesData { CurrentDay = 1, CurrentWeek = 1, CanCheckInToday = true });
+            }))
+            {
+                // ClientChestManager opens the daily bonus at the start while today's check-in is open.
+                client.Tab<DailyBonusTab>().CheckInAndClaim();
+
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("CheckIn");
+            }
+        }
+
+        [Fact]
+        public void H9_SpinTheGachaChestForFree()
+        {
+            using (var client = new JobClient())
+            {
+                client.Hud<TownTopUIPanel>().OpenDailyChest();
+                client.Tab<GachaChestTab>().OnFreeButtonClick();
+
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("OpenGachaChest");
+            }
+        }
+
+        [Fact]
+        public void H11_OpenTheMaintenanceChest()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state => state.MaintenancePrizeUtcEnd = DateTime.UtcNow.AddHours(1).Ticks)))
+            {
+                client.Hud<TownTopUIPanel>().OpenMaintenanceChest();
+                client.Popup<MaintenanceChestContent>().ClosePopup();
+
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("OpenMaintenancePrizeChest");
+            }
+        }
+
+        [Fact]
+        public void H12_ClaimACustomPrizeChest()
+        {
+            using (var client = new JobClient())
+            {
+                var chest = Answers.Plain<CustomPrizeChest>();
+                chest.Uid = new ProtoGuid { FirstPart = 7 };
+                chest.Contents.Items.Add(new InventoryItem(ItemKind.HeroSpeedCard.ToString(), 1));
+                client.Server.Notify("CustomPrizeChestStateChanged", new CustomPrizeChestStateChangedNotification { Id = chest.Uid, NewState = chest });
+                client.Popup<CustomPrizeContent>().ClosePopup();
+
+                Assert.Equal(7, client.Request<ProtoGuid>("ClaimCustomPrizeChest").FirstPart);
             }
         }
     }

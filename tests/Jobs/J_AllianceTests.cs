@@ -556,7 +556,7 @@ namespace Tests.Jobs
             {
                 Holding(ResourceType.Food.ToItemId(), 1000)(state);
                 state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(new BoostProviderId(BuildingType.Market, 0),
-                    BoostKind.TradeConvoyMaxSentAllowed), 1000));
+                    BoostKind.ResourceHelpCapacityValue), 1000));
             })))
             {
                 MemberRow(client).SendResourcesHelp();

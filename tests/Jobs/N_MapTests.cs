@@ -1,16 +1,19 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using GameServer;
 using Map.Utils;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Common.KingdomObjectsEx;
-using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
 using UnityEngine;
 using Xunit;
 
@@ -55,15 +58,19 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// A "before": 100 infantry and 10 spies in the city (and in the game data), the boosts that let one march of up to 1000 troops leave, and the beasts
-        /// research in the game data.
+        /// A "before": 100 infantry and 10 spies in the city (and in the game data), the boosts that let one march of up
+        /// to 1000 troops leave, and the beasts research in the game data; before and more add to the answers and state.
         /// </summary>
-        private static Action<Server> WithArmy(Action<Server> before = null)
+        private static Action<Server> WithArmy(Action<Server> before = null, Action<UserFullState> more = null)
         {
             return server =>
             {
                 JobClient.WithFullState(state =>
                 {
+                    if (more != null)
+                    {
+                        more(state);
+                    }
                     state.UserArmy.CityTroops.Add(new Troop(Infantry, 100));
                     state.UserArmy.CityTroops.Add(new Troop(Spies, 10));
                     Boost(state, BoostKind.MarchesNumberValue, 1);
@@ -96,15 +103,14 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// The kingdom map, opened as BottomPanel.SwitchState opens it from the city, once its view has loaded the
-        /// cell at (x, y).
+        /// BottomPanel.SwitchState from the city: the kingdom map, once its view has asked for the visible area (and
+        /// loaded the object at (x, y), when one is given).
         /// </summary>
-        private static void OpenMap(JobClient client, int x = 10, int y = 10)
+        private static void OpenMap(JobClient client, int x = -1, int y = -1)
         {
-            // BottomPanel.SwitchState
-            Game.Manager.SwitchState(GameState.Kingdom);
-            client.RunUntil(() => Game.State.MapManager.View.Loaded && Game.State.MapManager.Context.CurrentKingdom.Grid.Get(x, y) != null
-                || client.Requests<KingdomArea>("GetKingdomObjects").Length > 0 && x == 10 && y == 10, "the map and its cells loaded");
+            client.Hud<BottomPanel>().SwitchState();
+            client.RunUntil(() => client.Requests<KingdomArea>("GetKingdomObjects").Length > 0
+                && (x < 0 || Game.State.MapManager.Context.CurrentKingdom.Grid.Get(x, y) != null), "the map and its objects loaded");
         }
 
         /// <summary>
@@ -162,17 +168,84 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// MenuTab.ShowMarches: the staff window's marches tab, with the row of the user's march as the list binder of
+        /// The menu's marches (the staff window's marches tab), with the row of the user's march as the list binder of
         /// its prefab makes it.
         /// </summary>
         private static MarchItem Marches(JobClient client)
         {
-            var tab = client.Open<Staff_MarchesTab>(WindowId.Staff, 2);
+            client.Hud<BottomPanel>().OpenMenu();
+            client.Tab<MenuTab>().ShowMarches();
+            var tab = client.Tab<Staff_MarchesTab>();
             var row = new GameObject("Row").AddComponent<MarchItem>();
             row.transform.SetParent(tab.transform, false);
             Host.UIPrefabs.Fill(row, 0);
             tab.SetupMarchItem(row.gameObject, tab.Marches.Cast<object>().Single(), true);
             return row;
+        }
+
+        /// <summary>
+        /// A "before" answering the watchtower's search with another player's city at (200, 500), and the castle and
+        /// watchtower buildings in the game data (the city gets them with Watchtower).
+        /// </summary>
+        private static void WithTownNearby(Server server)
+        {
+            C_CityTests.Descriptor(server, BuildingType.Citadel, BuildingSlotKind.UniqueSlot);
+            C_CityTests.Descriptor(server, BuildingType.WatchTower, BuildingSlotKind.UniqueSlot);
+            var town = Answers.Plain<WatchTowerObject>();
+            town.ObjectType = (int) KingdomCellObjectType.UserCity;
+            town.Location = new KingdomLocation(200, 500);
+            town.UserInfo = Answers.Plain<UserInfoCropped>();
+            town.UserInfo.UserId = new UserId { Id = 2 };
+            var answer = Answers.Plain<WatchTowerObjects>();
+            answer.Objects.Add(town);
+            server.Answers.Set("GetWatchTowerObjects", answer);
+        }
+
+        /// <summary>
+        /// The castle and the watchtower standing in the city (the navigator opens only with a watchtower).
+        /// </summary>
+        private static void Watchtower(UserFullState state)
+        {
+            state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(0, BuildingType.Citadel, 1), C_CityTests.Cell(6, BuildingType.WatchTower, 1) } };
+        }
+
+        /// <summary>
+        /// The user in an alliance, its chief.
+        /// </summary>
+        private static void Chief(UserFullState state)
+        {
+            state.UserInfo.Rank = AllianceMemberRank.Chief;
+            state.UserInfo.AllianceInfo = Answers.Plain<AllianceInfoCropped>();
+        }
+
+        /// <summary>
+        /// A "before": the alliance's joint attacks list holds one attack by the user of the given id (1 is the user),
+        /// being prepared, with a slot free.
+        /// </summary>
+        private static void WithJointAttack(Server server, long initiator)
+        {
+            var attack = Answers.Plain<JointAttackInfo>();
+            attack.JointAttackId = MarchId.GetNewUserMarchId(new UserId { Id = initiator });
+            attack.InitiatorInfo = Answers.Plain<UserInfoCropped>();
+            attack.InitiatorInfo.UserId = new UserId { Id = initiator };
+            attack.InitiatorInfo.UserLocation = new KingdomLocation(30, 30);
+            attack.AttackState = JointAttackState.PreparingForAttack;
+            attack.MaxNumberOfParticipants = 2;
+            var attacks = Answers.Plain<JointAttacksList>();
+            attacks.Infos.Add(attack);
+            server.Answers.Set("GetAllJointAttacks", attacks);
+            server.Answers.Set("GetJointAttackInfo", attack);
+        }
+
+        /// <summary>
+        /// The alliance's joint attacks (Alliance_MyAllianceTab.OpenOnslaughts), then the attack's full info.
+        /// </summary>
+        private static JointAttackInfo_Tab JointAttack(JobClient client)
+        {
+            client.Hud<BottomPanel>().OpenAlliance();
+            client.Tab<Alliance_MyAllianceTab>().OpenOnslaughts();
+            client.Shown<JointAttackInfoWidget>(client.Tab<ShrineOfWar_JointAttacksTab>().ItemsContainer).OnClick_ShowAttackFullInfo();
+            return client.Tab<JointAttackInfo_Tab>();
         }
 
         [Fact]
@@ -202,7 +275,6 @@ namespace Tests.Jobs
                 Assert.IsType<MapObjectPopupContent>(client.Popup<MapObjectPopupContent>());
                 var info = client.Request<KingdomLocation>("GetKingdomCellInfo");
                 Assert.Equal(new[] { 12, 11 }, new[] { info.X, info.Y });
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
 
@@ -212,18 +284,15 @@ namespace Tests.Jobs
             using (var client = new JobClient())
             {
                 OpenMap(client);
-                // NavigationUI.ShowMoveController
-                Game.UI.OpenPopup(PopupId.KingdomMoveByCoordinatesPopUp, null);
+                client.Hud<NavigationUI>().ShowMoveController();
                 var popup = client.Popup<KingdomMoveByCoordinatesContent>();
                 popup.transform.FindChild("_xPosition").GetComponent<InputFieldEx>().text = "200";
                 popup.transform.FindChild("_yPosition").GetComponent<InputFieldEx>().text = "500";
                 popup.Move();
 
                 client.RunUntil(() => Game.State.MapManager.View.Position == new MapPoint(200, 500), "the map centred on (200, 500)");
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
-    
 
         [Fact]
         public void N6_GatherAResourceCell()
@@ -240,11 +309,9 @@ namespace Tests.Jobs
                 tab.Attack();
 
                 var march = client.Request<StartArmyMarchRequest>("StartArmyMarch");
-                Console.WriteLine(string.Join("\n", client.Errors));
                 Assert.Equal(12, march.ArmyChars.Destination.X);
             }
         }
-    
 
         [Fact]
         public void N5_ScoutACell()
@@ -285,7 +352,6 @@ namespace Tests.Jobs
                 tab.Attack();
 
                 var march = client.Request<StartReinforcementMarchRequest>("StartReinforcementMarch");
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
 
@@ -311,7 +377,6 @@ namespace Tests.Jobs
                 client.Shown<AttackMonster>(client.Popup<MapObjectPopupContent>()).OneHitAttack();
 
                 var attack = client.Request<StartHeroMarchRequest>("StartHeroMarch");
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
 
@@ -330,7 +395,6 @@ namespace Tests.Jobs
                 tab.Attack();
 
                 Assert.Equal(12, client.Request<StartArmyMarchRequest>("StartArmyMarch").ArmyChars.Destination.X);
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
 
@@ -351,10 +415,8 @@ namespace Tests.Jobs
                 var popup = client.Popup<RuinsContent>();
 
                 Assert.NotEqual(0L, JobClient.Bound(popup, "CurrentTime"));
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
-    
 
         [Fact]
         public void N9_RecallAMarch()
@@ -370,7 +432,6 @@ namespace Tests.Jobs
                 client.Shown<GenericItemWidget>(popup).Apply();
 
                 Assert.Equal(1L, client.Request<MarchId>("RecallMarch").UserId.Id);
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
 
@@ -383,7 +444,6 @@ namespace Tests.Jobs
                 client.Shown<GenericItemWidget>(client.Tab<PurchaseShopItemsTab>()).Apply();
 
                 Assert.Equal(ItemKind.CardMarchSpeed.ToString(), client.Request<BoostMarchRequest>("BoostMarch").InventoryId);
-                Console.WriteLine(string.Join("\n", client.Errors));
             }
         }
 
@@ -395,7 +455,156 @@ namespace Tests.Jobs
                 var march = Marches(client);
 
                 Assert.Equal(1L, client.Request<MarchId>("GetArmyStateInMarch").UserId.Id);
-                Console.WriteLine(string.Join("\n", client.Errors));
+            }
+        }
+
+        [Fact]
+        public void N4_AttackACityFromTheWatchtower()
+        {
+            using (var client = new JobClient(WithArmy(WithTownNearby, Watchtower)))
+            {
+                OpenMap(client);
+                client.Hud<NavigationUI>().OpenWatchtowerNavigation();
+                // The city's row in the navigator's list
+                client.Shown<WatchtowerItemCity>(client.Tab<Watchtower_NavigatorTab>().GetComponentInChildren<InfiniteScroll>()).Attack();
+                var tab = ArmyChooser(client);
+                tab.ChooseAll();
+                tab.Attack();
+
+                Assert.Equal(200, client.Request<StartArmyMarchRequest>("StartArmyMarch").ArmyChars.Destination.X);
+            }
+        }
+
+        [Fact]
+        public void N12_SeeIncomingAttacks()
+        {
+            var attack = Answers.Plain<IncomingAttackData>();
+            attack.IncomingMarchId = MarchId.GetNewUserMarchId(new UserId { Id = 2 });
+            attack.MarchKind = (int) MarchKind.ArmyMarch;
+            attack.AttackerInfo = Answers.Plain<UserInfoCropped>();
+            var attacks = Answers.Plain<IncomingAttacksList>();
+            attacks.IncomingAttacks.Add(attack);
+            using (var client = new JobClient(server => server.Answers.Set("GetIncomingMarches", attacks)))
+            {
+                client.Hud<TownBottomUIPanel>().OnIncomingAttacksClick();
+
+                client.Shown<IncomingAttackItem>(client.Tab<IncomingAttackListTab>().ItemsContainer);
+            }
+        }
+
+        [Fact]
+        public void N14_BookmarkACell()
+        {
+            using (var client = new JobClient(JobClient.WithFullState(state => Boost(state, BoostKind.LandmarkMaxAmount, 5))))
+            {
+                OpenMap(client);
+                Tap(12, 11);
+                client.Shown<BookmarkPopupInfo>(client.Popup<MapObjectPopupContent>()).OpenMarkerInfo();
+                var popup = client.Popup<MarkerInfoContent>();
+                JobClient.Type(popup, "Comment", "Lake");
+                popup.SaveMarker();
+
+                var marker = client.Request<KingdomMarkerRequest>("SetMarker");
+                Assert.Equal(new[] { 12, 11 }, new[] { marker.Location.X, marker.Location.Y });
+            }
+        }
+
+        [Fact]
+        public void N15_FindACityWithTheWatchtowerAndGoThere()
+        {
+            using (var client = new JobClient(server =>
+            {
+                WithTownNearby(server);
+                JobClient.WithFullState(Watchtower)(server);
+            }))
+            {
+                OpenMap(client);
+                client.Hud<NavigationUI>().OpenWatchtowerNavigation();
+                // The city's row in the navigator's list, and its location's button
+                var town = client.Shown<WatchtowerItemCity>(client.Tab<Watchtower_NavigatorTab>().GetComponentInChildren<InfiniteScroll>());
+                town.GoToLocation(new KingdomLocation(200, 500));
+                client.Popup<GoToCoordinatesConfirmContent>().OnGoToClick();
+
+                client.RunUntil(() => Game.State.MapManager.View.Position == new MapPoint(200, 500), "the map centred on the city");
+            }
+        }
+
+        [Fact]
+        public void N16_SeeObjectsOnTheMinimap()
+        {
+            using (var client = new JobClient(WithTownNearby))
+            {
+                OpenMap(client);
+                client.Hud<NavigationUI>().OpenMinimap();
+
+                var map = client.Tab<MiniMapTab>();
+                client.RunUntil(() => map.GetComponentsInChildren<MiniMapObject>().Any(o => o.Info.location.X == 200 && o.Info.isWatchTowerObject),
+                    "the city found by the watchtower shown");
+            }
+        }
+
+        [Fact]
+        public void N17_MigrateToAnotherKingdom()
+        {
+            var kingdom = Answers.Plain<KingdomInfoCropped>();
+            kingdom.KingdomId = 2;
+            var kingdoms = Answers.Plain<KingdomsList>();
+            kingdoms.List.Add(kingdom);
+            using (var client = new JobClient(server => server.Answers.Set("GetKingdomsList", kingdoms)))
+            {
+                // KingdomsListButtonController.OpenKingdomsList
+                Game.UI.GetTab(WindowId.KingdomsList).Open();
+                // The kingdom's row in the list, and its info button
+                client.Shown<GenericKingdomInfoWidget>(client.Tab<KingdomsListTab>().GetComponentInChildren<InfiniteScroll>()).ShowKingdomInfo();
+                client.Popup<KingdomInfoContent>().GoToKingdom();
+
+                Assert.Equal(2, client.Request<KingdId>("MoveToDifferentKingdom").Id);
+            }
+        }
+
+        [Fact]
+        public void N21_CollectTheSatellitesGold()
+        {
+            var satellites = Answers.Plain<RpcSatelliteList>();
+            satellites.List.Add(new RpcSatelliteData { SatelliteId = 3 });
+            using (var client = new JobClient(server => server.Answers.Set("GetAllSatellites", satellites)))
+            {
+                client.Hud<BottomPanel>().OpenMenu();
+                client.Tab<MenuTab>().ShowSatellites();
+                client.Tab<SatellitesTab>().CollectAll();
+
+                Assert.Equal(3, client.Request<SatelliteId>("ClaimSatelliteGold").Id);
+            }
+        }
+
+        [Fact]
+        public void N19_JoinAJointAttack()
+        {
+            using (var client = new JobClient(WithArmy(server => WithJointAttack(server, 2), Chief)))
+            {
+                // The first free slot's Join button
+                var slot = JointAttack(client).ItemsContainer.GetComponentsInChildren<JointAttack_TabItem>().First();
+                slot.JoinClick();
+                var tab = ArmyChooser(client);
+                tab.ChooseAll();
+                tab.Attack();
+
+                client.Request<JointAttackParticipantCharacteristics>("ParticipateInJointAttack");
+            }
+        }
+
+        [Fact]
+        public void N20_StartMyJointAttackNow()
+        {
+            using (var client = new JobClient(server =>
+            {
+                WithJointAttack(server, 1);
+                JobClient.WithFullState(Chief)(server);
+            }))
+            {
+                JointAttack(client).StartClick();
+
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("StartJointAttackImmediately");
             }
         }
     }

@@ -36,6 +36,10 @@ namespace UnityEngine
     {
         private Keyframe[] _keys;
 
+        public AnimationCurve() : this(new Keyframe[0])
+        {
+        }
+
         public AnimationCurve(params Keyframe[] keys)
         {
             _keys = keys ?? new Keyframe[0];

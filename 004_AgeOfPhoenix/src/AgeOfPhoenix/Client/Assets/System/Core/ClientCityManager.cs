@@ -151,8 +151,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         public int GetBuildinsCountWithLevel(BuildingWithLevel buildingWithLevel)
         {
-            // Counts Upgrading cells whose building has this type at the given level or higher.
-            return Cells.Where(b => b != null && b.State == BuildingCellState.Upgrading && b.Building.BuildingType == buildingWithLevel.BuildingType && b.Building.Level >= buildingWithLevel.Level).ToList().Count;
+            // Counts Normal cells whose building has this type at the given level or higher.
+            return Cells.Where(b => b != null && b.State == BuildingCellState.Normal && b.Building.BuildingType == buildingWithLevel.BuildingType && b.Building.Level >= buildingWithLevel.Level).ToList().Count;
         }
 
         private void FireUpdate(CityCellId cellId, CityCell cell, BuildAction action)
@@ -165,8 +165,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     break;
                 case BuildAction.Cancelled:
                     // On Cancelled a level 0 building leaves the cell EmptyCell and any higher level
-                    // makes it Upgrading; this reads Building, so it must not be null.
-                    cell.State = cell.Building.Level == 0 ? BuildingCellState.EmptyCell : BuildingCellState.Upgrading;
+                    // makes it Normal; this reads Building, so it must not be null.
+                    cell.State = cell.Building.Level == 0 ? BuildingCellState.EmptyCell : BuildingCellState.Normal;
                     break;
             }
 

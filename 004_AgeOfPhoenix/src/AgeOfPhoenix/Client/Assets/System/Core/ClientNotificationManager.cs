@@ -361,7 +361,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             var msg = string.Empty;
             switch (notif.Action)
             {
-                case UserArmyStateChangeType.TrainStarted:
+                case UserArmyStateChangeType.Trained:
                     // Only a single-unit-type training result is reported; batches of several
                     // types produce no text.
                     if (trainResult.Count == 1)
@@ -373,7 +373,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                     }
 
                     break;
-                case UserArmyStateChangeType.HealStarted:
+                case UserArmyStateChangeType.HealFinished:
                     // Healing finishes when a healing queue is deleted; other queue changes are
                     // ignored.
                     if (notif.Delta.HealingQueuesDeltas.Any(a => a.ChangeKind == HealingQueueChangeKind.HealingQueueRemoved))

@@ -643,8 +643,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			CityCell cell = Game.State.City.GetCell(_buildingCellId);
 
-			// NotAvailable means an upgrade is running: show the timer plus the boosts it will grant.
-			if (cell.State == BuildingCellState.NotAvailable)
+			// Upgrading means an upgrade is running: show the timer plus the boosts it will grant.
+			if (cell.State == BuildingCellState.Upgrading)
 			{
 				InitializeTimer(cell.TimerId, true);
 
@@ -736,7 +736,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 					_splashEffect.Play();
 					break;
 				}
-				case BuildingCellState.NotAvailable:
+				case BuildingCellState.Upgrading:
 				{
 					TimerId timerId = Game.State.City.GetCell(_buildingCellId).TimerId;
 

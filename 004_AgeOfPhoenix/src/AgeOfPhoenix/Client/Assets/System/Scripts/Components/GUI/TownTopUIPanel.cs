@@ -781,7 +781,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
             Game.State.Inventory.OnListenInventoryChanged(LifetimeDefinition.Lifetime, items =>
             {
-                if (items.Items.Any(item => item.Kind == ItemKind.CardXP))
+                if (items.Items.Any(item => item.Kind == ItemKind.XP))
                 {
                     RaisePropertyChanged("XpProgress");
                     RaisePropertyChanged("HalfXpProgress");

@@ -1,0 +1,120 @@
+using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using GameServer;
+using I2.Loc;
+using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial;
+using MelteLio.StrategyX.Common.Api;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    [Collection("Engine")]
+    public class P_TutorialTests
+    {
+        /// <summary>
+        /// A "before" for a new player: no tutorial step done, and the campaign at its first act, whose tutorial is on
+        /// (what starts the tutorial: TutorialManager.TryStartCampaignTutorial asks the campaign's act).
+        /// </summary>
+        private static void NewPlayer(Server server)
+        {
+            JobClient.WithFullState(state => state.TutorialProgress.Progress = 0)(server);
+            var act = Answers.Plain<CampaignActState>();
+            act.ActId = new CampaignActId("1");
+            act.Descriptor = Answers.Plain<CampaignActDescriptor>();
+            act.Descriptor.ActId = act.ActId;
+            act.Descriptor.TutorialEnabled = true;
+            var campaign = Answers.Plain<CampaignState>();
+            campaign.CurrentChapter = Answers.Plain<ChapterState>();
+            campaign.CurrentChapter.CurrentAct = act;
+            server.Answers.Set("GetCampaignState", campaign);
+        }
+
+        /// <summary>
+        /// The text the tutorial's big popup types (the part not typed yet is there in an invisible colour).
+        /// </summary>
+        private static string Message(TutorialBigPopup popup)
+        {
+            var text = popup.GetComponentInChildren<TutorialTypedText>(true).GetComponentInChildren<Text>(true).text;
+            return text.Replace("<color=#ffffff00>", string.Empty).Replace("</color>", string.Empty);
+        }
+
+        [Fact]
+        public void P1_FollowTheCampaignTutorial()
+        {
+            using (var client = new JobClient(NewPlayer))
+            {
+                var popup = TutorialBigPopup.GetInstance();
+                client.RunUntil(() => popup.IsVisible, "the tutorial's first popup");
+                Assert.Equal(ScriptLocalization.Get("CampaignTut1_Text"), Message(popup));
+                // The popup's Start button
+                popup.transform.FindChild("buttonsContainer").GetComponentsInChildren<ButtonColored>().Single().onClick.Invoke();
+                // TownTopUIPanel.OpenCampaign: the campaign button the tutorial's arrow points at
+                client.Hud<TownTopUIPanel>().OpenCampaign();
+
+                client.RunUntil(() => popup.IsVisible && Message(popup) == ScriptLocalization.Get("CampaignTut2_Text"), "the tutorial's next popup");
+            }
+        }
+
+        [Fact]
+        public void P2_ChooseNameAndAvatarAtTheEnd()
+        {
+            using (var client = new JobClient())
+            {
+                // CampaignTutorialFinish: the last tutorial popup's Continue
+                var tab = client.Open<ChangeNameAndUserPicTab>(WindowId.ChangeNameAndUserPic);
+                JobClient.Type(tab, "PlayerName", "Aldric");
+                tab.ButtonClick_NextAvatar();
+                tab.ButtonClick_Save();
+
+                Assert.Equal("Aldric", client.Request<TutorialNameAndAvatar>("SetTutorialNameAndAvatar").Name);
+            }
+        }
+
+        [Fact]
+        public void P3_FollowTheForgeMiniTutorial()
+        {
+            using (var client = new JobClient(server =>
+            {
+                C_CityTests.Descriptor(server, BuildingType.Forge, BuildingSlotKind.UniqueSlot);
+                C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Forge, 1) },
+                    state => state.Inventory.Items.Add(new InventoryItem("Material1_1", 4)));
+            }))
+            {
+                client.Hud<BottomPanel>().OpenMenu();
+                client.Tab<MenuTab>().ShowForge();
+                client.Tab<GeneralInfoTab>();
+                // The forge's materials tab, where the tutorial's arrow points
+                client.SelectTab<Forge_MaterialsTab>();
+
+                var popup = TutorialSmallPopup.GetInstance();
+                client.RunUntil(() => popup.IsVisible && popup.GetComponentInChildren<Text>(true).text == ScriptLocalization.Get("TutorialText_FuseItems2"),
+                    "the mini tutorial's popup on the materials");
+            }
+        }
+    
+
+        [Fact]
+        public void P4_FollowTheArrowToTheQuestsBuilding()
+        {
+            var quests = Answers.Plain<AllSuggestedQuests>();
+            quests.Recommended = SuggestedQuestId.GenerateId("SuggestedQuest1");
+            quests.SuggestedQuestIds.Add(quests.Recommended);
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.LootContainers.Add(new LootContainerDescriptor { Id = "Loot1" });
+                server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest1", LootContainerId = "Loot1",
+                    TriggerAction = QuestTrigger.BuildTrigger, TriggerBuilding = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } });
+                server.Answers.Set("GetAllSuggestedQuests", quests);
+                C_CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+            }))
+            {
+                // MenuTab.ShowQuests, then the recommended quest's button
+                client.Open<QuestsTab>(WindowId.Quests, 1).StartRecomendedQuest();
+
+                client.RunUntil(() => TutorialArrow.GetInstance().IsVisible, "the arrow at a plot for the farm");
+            }
+        }
+    }
+}
