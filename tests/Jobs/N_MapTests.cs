@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
@@ -427,7 +428,8 @@ namespace Tests.Jobs
                 var popup = client.Popup<RecallMarchContent>();
                 // The popup has the march's destination cell fetched (the recall reads it); the answer is taken in a frame.
                 client.Request<KingdomLocation>("GetSingleObject");
-                client.Step(3);
+                var destCell = typeof(RecallMarchContent).GetField("_destCell", BindingFlags.Instance | BindingFlags.NonPublic);
+                client.RunUntil(() => destCell.GetValue(popup) != null, "the destination cell");
                 // The recall card's Apply button
                 client.Shown<GenericItemWidget>(popup).Apply();
 
