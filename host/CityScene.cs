@@ -20,17 +20,15 @@ namespace Host
         private const int Places = 52;
 
         /// <summary>
-        /// Makes Resources build a building view (CityBuildingPrefabProvider's paths) as its prefab holds it: the sprite
-        /// and the BuildingComponent; other paths go to the fallback before.
+        /// A building view (CityBuildingPrefabProvider's paths) as its prefab holds it: the sprite and the
+        /// BuildingComponent; null for any other path.
         /// </summary>
-        public static void Install()
+        public static GameObject BuildingView(string path)
         {
-            var before = Resources.Fallback;
-            Resources.Fallback = path => path.StartsWith(BuildingViews) ? BuildingView(path) : before != null ? before(path) : null;
-        }
-
-        private static GameObject BuildingView(string path)
-        {
+            if (!path.StartsWith(BuildingViews))
+            {
+                return null;
+            }
             var view = new GameObject(path.Substring(BuildingViews.Length));
             view.SetActive(false);
             view.AddComponent<SpriteRenderer>();

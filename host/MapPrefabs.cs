@@ -11,7 +11,7 @@ using UnityEngine;
 namespace Host
 {
     /// <summary>
-    /// Builds the map view prefab when its path is first loaded; any other path goes on to the builder before.
+    /// Builds the map view prefab when its path is first loaded.
     /// </summary>
     public static class MapPrefabs
     {
@@ -23,16 +23,14 @@ namespace Host
         private static readonly string[] GroundIds = { "Ground_01", "Ground_02", "Ground_03", "Ground_04" };
 
         /// <summary>
-        /// Makes Resources build the map prefab, ahead of the fallback already set.
+        /// The map view prefab; null for any other path.
         /// </summary>
-        public static void Install()
+        public static GameObject Build(string path)
         {
-            var next = Resources.Fallback;
-            Resources.Fallback = path => path == MapPath ? BuildMap() : next != null ? next(path) : null;
-        }
-
-        private static GameObject BuildMap()
-        {
+            if (path != MapPath)
+            {
+                return null;
+            }
             var root = new GameObject("Map");
             root.SetActive(false);
 

@@ -73,7 +73,8 @@ namespace Host
 
         /// <summary>
         /// The engine's part before scene 0 loads: points the client at the server on 127.0.0.1:port, and the first time
-        /// takes the analytics events, registers the scenes and makes the UI prefabs loadable.
+        /// takes the analytics events, registers the scenes and makes the prefabs loadable (the city's building views,
+        /// the map view and the UI prefabs nobody registered).
         /// </summary>
         public static void Prepare(int port)
         {
@@ -85,9 +86,7 @@ namespace Host
             _prepared = true;
             AnalyticsSink.Start();
             RegisterScenes();
-            UIPrefabs.Install();
-            MapPrefabs.Install();
-            CityScene.Install();
+            Resources.Fallback = path => CityScene.BuildingView(path) ?? MapPrefabs.Build(path) ?? UIPrefabs.Build(path);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Host
     /// </summary>
     internal static class Serialized
     {
-        private const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+        internal const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
         /// <summary>
         /// A new object under the parent (or at the scene's root when parent is null).
@@ -47,7 +47,7 @@ namespace Host
                 {
                     continue;
                 }
-                if (!field.IsPublic && field.GetCustomAttribute<SerializeField>() == null)
+                if (!IsSerialized(field))
                 {
                     throw new ArgumentException(type.Name + "." + fieldName + " is not serialized");
                 }
@@ -55,6 +55,16 @@ namespace Host
                 return;
             }
             throw new ArgumentException(target.GetType().Name + " has no field " + fieldName);
+        }
+
+        /// <summary>
+        /// Whether the engine serializes the field: public or marked SerializeField, and neither readonly, const nor
+        /// NonSerialized.
+        /// </summary>
+        public static bool IsSerialized(FieldInfo field)
+        {
+            return !field.IsInitOnly && !field.IsLiteral && !field.IsNotSerialized
+                && (field.IsPublic || field.GetCustomAttribute<SerializeField>() != null);
         }
     }
 }

@@ -39,7 +39,6 @@ namespace Host
     public static class UIPrefabs
     {
         private const int MaxDepth = 4;
-        private const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
         /// <summary>
         /// Tabs whose class is named neither as their TabId nor as their prefab; the classes the callers open them as.
@@ -204,14 +203,6 @@ namespace Host
         private static Dictionary<string, Type> _roots;
 
         /// <summary>
-        /// Makes Resources build the UI prefabs nobody registered.
-        /// </summary>
-        public static void Install()
-        {
-            Resources.Fallback = Build;
-        }
-
-        /// <summary>
         /// The placeholder prefab of a UI path; null for a path UIPrefabsConfig doesn't name or whose class is unknown.
         /// </summary>
         public static GameObject Build(string path)
@@ -229,7 +220,7 @@ namespace Host
                 KeyValuePair<string, object> value;
                 if (RootValues.TryGetValue(Name(path), out value))
                 {
-                    type.GetField(value.Key, FieldFlags).SetValue(component, value.Value);
+                    type.GetField(value.Key, Serialized.FieldFlags).SetValue(component, value.Value);
                 }
                 Fill(component, 0);
             }
@@ -262,9 +253,9 @@ namespace Host
         {
             for (var type = component.GetType(); type != typeof(MonoBehaviour) && type != typeof(Behaviour) && type != typeof(Component); type = type.BaseType)
             {
-                foreach (var field in type.GetFields(FieldFlags))
+                foreach (var field in type.GetFields(Serialized.FieldFlags))
                 {
-                    if (Serialized(field) && field.GetValue(component) == null)
+                    if (Serialized.IsSerialized(field) && field.GetValue(component) == null)
                     {
                         Type[] held;
                         FieldParts.TryGetValue(type.Name + "." + field.Name, out held);
@@ -289,12 +280,6 @@ namespace Host
                     }
                 }
             }
-        }
-
-        private static bool Serialized(FieldInfo field)
-        {
-            return !field.IsInitOnly && !field.IsLiteral && !field.IsNotSerialized
-                && (field.IsPublic || field.GetCustomAttribute<SerializeField>() != null);
         }
 
         private static object Value(Type type, string name, GameObject owner, int depth)
@@ -326,7 +311,7 @@ namespace Host
                 var value = Activator.CreateInstance(type);
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 {
-                    if (Serialized(field) && field.GetValue(value) == null)
+                    if (Serialized.IsSerialized(field) && field.GetValue(value) == null)
                     {
                         field.SetValue(value, (asset ? Table(field.FieldType, owner, depth + 1) : null) ?? Value(field.FieldType, field.Name, owner, depth + 1));
                     }
@@ -403,7 +388,7 @@ namespace Host
                 var part = Part(element, name + i, owner, depth);
                 if (position != null)
                 {
-                    element.GetField(position, FieldFlags).SetValue(part, i + 1);
+                    element.GetField(position, Serialized.FieldFlags).SetValue(part, i + 1);
                 }
                 if (type.IsArray)
                 {

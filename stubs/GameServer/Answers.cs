@@ -44,7 +44,9 @@ namespace GameServer
         public Answers(string dataFolder)
         {
             foreach (var method in typeof(IActionService).GetMethods())
+            {
                 _methods[method.Name] = method;
+            }
             Gd = ReadXml<GDBundle>(Path.Combine(dataFolder, "gd.xml"));
             _statePath = Path.Combine(dataFolder, "state.xml");
         }
@@ -53,14 +55,18 @@ namespace GameServer
         {
             MethodInfo method;
             if (!_methods.TryGetValue(methodName, out method))
+            {
                 return null;
+            }
             var request = OurSerializer.Deserialize(method.GetParameters()[0].ParameterType, new MemoryStream(data));
             object response;
             lock (_calls)
             {
                 _calls.Add(new Call { Name = methodName, Request = request });
                 if (_set.TryGetValue(methodName, out response))
+                {
                     return response;
+                }
             }
             return Default(methodName, request);
         }
@@ -104,7 +110,9 @@ namespace GameServer
             get
             {
                 lock (_calls)
+                {
                     return _calls.ToArray();
+                }
             }
         }
 
@@ -114,16 +122,22 @@ namespace GameServer
         public void Set(string methodName, object response)
         {
             lock (_calls)
+            {
                 _set[methodName] = response;
+            }
         }
 
         private object Login(LoginRequest request)
         {
             bool known;
             lock (_tokens)
+            {
                 known = request.Token != null && _tokens.Contains(request.Token);
+            }
             if (!known)
+            {
                 return Fill(new LoginResponse { LoginResult = new BoolAck(false, ErrorMessageId.InvalidToken) }, 0);
+            }
             return Fill(new LoginResponse
             {
                 LoginResult = new BoolAck(true),
@@ -166,7 +180,9 @@ namespace GameServer
         private static T ReadXml<T>(string path)
         {
             using (var file = File.OpenRead(path))
+            {
                 return (T) new XmlSerializer(typeof(T)).Deserialize(file);
+            }
         }
 
         /// <summary>
@@ -182,7 +198,9 @@ namespace GameServer
             var message = Activator.CreateInstance(type);
             var ack = message as BoolAck;
             if (ack != null)
+            {
                 ack.Result = true;
+            }
             return Fill(message, depth);
         }
 
@@ -193,27 +211,43 @@ namespace GameServer
         private static object Fill(object message, int depth)
         {
             if (depth >= MaxDepth)
+            {
                 return message;
+            }
             foreach (var property in message.GetType().GetProperties())
             {
                 var member = property.GetCustomAttribute<ProtoMemberAttribute>();
                 if (member == null || !property.CanWrite)
+                {
                     continue;
+                }
                 var type = property.PropertyType;
                 var value = property.GetValue(message);
                 if (value != null && type.IsClass && type != typeof(string) && !type.IsArray && !type.IsGenericType)
+                {
                     Fill(value, depth + 1);
+                }
                 // A result (BoolAck) is always sent, also where the contract makes it optional.
                 if (!member.IsRequired && type != typeof(BoolAck))
+                {
                     continue;
+                }
                 if (type == typeof(string) && value == null)
+                {
                     property.SetValue(message, "");
+                }
                 else if (type == typeof(byte[]) && value == null)
+                {
                     property.SetValue(message, new byte[0]);
+                }
                 else if (type.IsEnum && !Enum.IsDefined(type, value))
+                {
                     property.SetValue(message, Enum.GetValues(type).GetValue(0));
+                }
                 else if (value == null && type.IsClass && type.GetConstructor(Type.EmptyTypes) != null)
+                {
                     property.SetValue(message, Plain(type, depth + 1));
+                }
             }
             return message;
         }

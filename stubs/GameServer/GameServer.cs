@@ -72,7 +72,9 @@ namespace GameServer
                 {
                     var connection = new Connection(_listener.AcceptTcpClient(), Answers);
                     lock (_connections)
+                    {
                         _connections.Add(connection);
+                    }
                     new Thread(connection.Run) { IsBackground = true }.Start();
                 }
             }
@@ -102,8 +104,12 @@ namespace GameServer
         public void Notify(string name, object message)
         {
             lock (_connections)
+            {
                 foreach (var connection in _connections)
+                {
                     connection.Notify(name, message);
+                }
+            }
         }
 
         /// <summary>
@@ -114,8 +120,12 @@ namespace GameServer
             _stopped = true;
             _listener.Stop();
             lock (_connections)
+            {
                 foreach (var connection in _connections)
+                {
                     connection.Close();
+                }
+            }
         }
     }
 
@@ -149,7 +159,9 @@ namespace GameServer
                         var response = call.MessageType == RpcMessageType.Call ? _answers.Answer(call.MethodName, call.Data) : null;
                         Console.WriteLine(call.CallId + " " + call.MethodName + (response == null ? " (not answered)" : ""));
                         if (response != null)
+                        {
                             Write(RpcMessageType.Response, call.CallId, call.MethodName, response);
+                        }
                     }
                 }
             }
@@ -190,13 +202,19 @@ namespace GameServer
             {
                 var header = ReadExactly(stream, 4);
                 if (header == null)
+                {
                     return null;
+                }
                 var length = BitConverter.ToInt32(header, 0);
                 if (length == 0)
+                {
                     continue;
+                }
                 var body = ReadExactly(stream, length);
                 if (body == null)
+                {
                     return null;
+                }
                 return OurSerializer.Deserialize<RpcFrame>(new MemoryStream(body));
             }
         }
@@ -209,7 +227,9 @@ namespace GameServer
             {
                 var n = stream.Read(buffer, read, count - read);
                 if (n == 0)
+                {
                     return null;
+                }
                 read += n;
             }
             return buffer;

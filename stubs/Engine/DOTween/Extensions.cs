@@ -157,11 +157,6 @@ namespace DG.Tweening
             return TweenManager.Create(() => target.color, c => target.color = c, endValue, (a, b) => a + b, target);
         }
 
-        public static Tweener DOColor(this Material target, Color endValue, float duration)
-        {
-            return TweenManager.Create(() => target.color, c => target.color = c, endValue, (a, b) => a + b, target);
-        }
-
         public static Tweener DOColor(this Material target, Color endValue, string property, float duration)
         {
             return TweenManager.Create(() => target.GetColor(property), c => target.SetColor(property, c), endValue, (a, b) => a + b, target);

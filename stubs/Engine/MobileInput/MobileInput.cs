@@ -8,7 +8,9 @@ using UnityEngine.Events;
 /// </summary>
 public class MobileInput : MonoBehaviour
 {
-    /// <summary>The event a change of text fires, with the new text.</summary>
+    /// <summary>
+    /// The event a change of text fires, with the new text.
+    /// </summary>
     [Serializable]
     public class OnChangeEvent : UnityEvent<string>
     {

@@ -1,5 +1,4 @@
-// Stand-in for the Spine runtime (spine-csharp, namespace Spine): animation state and skeleton data. Nothing is
-// animated or drawn.
+// Stand-in for the Spine runtime (spine-csharp, namespace Spine): the animation state. Nothing is animated or drawn.
 
 namespace Spine
 {
@@ -26,13 +25,5 @@ namespace Spine
         internal TrackEntry()
         {
         }
-    }
-
-    /// <summary>
-    /// The setup of a skeleton; with no data loaded its size is zero.
-    /// </summary>
-    public class SkeletonData
-    {
-        public float height;
     }
 }

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Analytics
 {
-    /// <summary>A user's gender as Unity Analytics takes it.</summary>
+    /// <summary>
+    /// A user's gender as Unity Analytics takes it.
+    /// </summary>
     public enum Gender
     {
         Male = 0,
@@ -11,7 +13,9 @@ namespace UnityEngine.Analytics
         Unknown = 2
     }
 
-    /// <summary>The outcome of an analytics call.</summary>
+    /// <summary>
+    /// The outcome of an analytics call.
+    /// </summary>
     public enum AnalyticsResult
     {
         Ok = 0,
@@ -19,7 +23,9 @@ namespace UnityEngine.Analytics
         AnalyticsDisabled = 2
     }
 
-    /// <summary>Unity Analytics: every call is dropped.</summary>
+    /// <summary>
+    /// Unity Analytics: every call is dropped.
+    /// </summary>
     public static class Analytics
     {
         public static AnalyticsResult SetUserId(string userId)

@@ -2,7 +2,9 @@
 // and calls none of its checks, so it holds none.
 namespace UnityEngine.Assertions
 {
-    /// <summary>The engine's assertion checks.</summary>
+    /// <summary>
+    /// The engine's assertion checks.
+    /// </summary>
     public static class Assert
     {
     }

@@ -4,7 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Audio
 {
-    /// <summary>A mixer asset: exposed float parameters by name.</summary>
+    /// <summary>
+    /// A mixer asset: exposed float parameters by name.
+    /// </summary>
     public class AudioMixer : Object
     {
         private readonly Dictionary<string, float> _parameters = new Dictionary<string, float>();
@@ -15,7 +17,9 @@ namespace UnityEngine.Audio
             return true;
         }
 
-        /// <summary>The parameter's value; an unset parameter reads 0 dB, a mixer's default level.</summary>
+        /// <summary>
+        /// The parameter's value; an unset parameter reads 0 dB, a mixer's default level.
+        /// </summary>
         public bool GetFloat(string name, out float value)
         {
             if (!_parameters.TryGetValue(name, out value))
@@ -26,7 +30,9 @@ namespace UnityEngine.Audio
         }
     }
 
-    /// <summary>A group of a mixer that sources play into.</summary>
+    /// <summary>
+    /// A group of a mixer that sources play into.
+    /// </summary>
     public class AudioMixerGroup : Object
     {
     }

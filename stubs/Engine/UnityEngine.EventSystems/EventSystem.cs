@@ -16,7 +16,9 @@ namespace UnityEngine.EventSystems
             get { return _systems.Count > 0 ? _systems[0] : null; }
         }
 
-        /// <summary>No pointer input reaches the stand-in, so no pointer is ever over an object.</summary>
+        /// <summary>
+        /// No pointer input reaches the stand-in, so no pointer is ever over an object.
+        /// </summary>
         public bool IsPointerOverGameObject()
         {
             return false;

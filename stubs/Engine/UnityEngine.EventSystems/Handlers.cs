@@ -49,27 +49,11 @@ namespace UnityEngine.EventSystems
     }
 
     /// <summary>
-    /// Receives the start of a drag.
-    /// </summary>
-    public interface IBeginDragHandler : IEventSystemHandler
-    {
-        void OnBeginDrag(PointerEventData eventData);
-    }
-
-    /// <summary>
     /// Receives each step of a drag.
     /// </summary>
     public interface IDragHandler : IEventSystemHandler
     {
         void OnDrag(PointerEventData eventData);
-    }
-
-    /// <summary>
-    /// Receives the end of a drag.
-    /// </summary>
-    public interface IEndDragHandler : IEventSystemHandler
-    {
-        void OnEndDrag(PointerEventData eventData);
     }
 
     /// <summary>

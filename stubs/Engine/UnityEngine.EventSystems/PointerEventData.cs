@@ -17,19 +17,8 @@ namespace UnityEngine.EventSystems
     /// </summary>
     public class PointerEventData : BaseEventData
     {
-        /// <summary>
-        /// The mouse button of the event.
-        /// </summary>
-        public enum InputButton
-        {
-            Left = 0,
-            Right = 1,
-            Middle = 2
-        }
-
         public PointerEventData(EventSystem eventSystem) : base(eventSystem)
         {
-            button = InputButton.Left;
         }
 
         public Vector2 position { get; set; }
@@ -37,8 +26,6 @@ namespace UnityEngine.EventSystems
         public Vector2 delta { get; set; }
 
         public Vector2 scrollDelta { get; set; }
-
-        public InputButton button { get; set; }
 
         public Camera enterEventCamera { get; set; }
 

@@ -5,16 +5,19 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
-    /// <summary>A listener with no arguments.</summary>
+    /// <summary>
+    /// A listener with no arguments.
+    /// </summary>
     public delegate void UnityAction();
 
-    /// <summary>A listener with one argument.</summary>
+    /// <summary>
+    /// A listener with one argument.
+    /// </summary>
     public delegate void UnityAction<T0>(T0 arg0);
 
-    /// <summary>A listener with three arguments.</summary>
-    public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
-
-    /// <summary>The base of UnityEvents: a list of listeners called in the order they were added.</summary>
+    /// <summary>
+    /// The base of UnityEvents: a list of listeners called in the order they were added.
+    /// </summary>
     [Serializable]
     public abstract class UnityEventBase
     {
@@ -41,25 +44,24 @@ namespace UnityEngine.Events
             Listeners.Remove(listener);
         }
 
-        /// <summary>The listeners as they are when the event fires, so one may remove itself while it runs.</summary>
+        /// <summary>
+        /// The listeners as they are when the event fires, so one may remove itself while it runs.
+        /// </summary>
         internal Delegate[] Snapshot()
         {
             return Listeners.ToArray();
         }
     }
 
-    /// <summary>An event with no arguments.</summary>
+    /// <summary>
+    /// An event with no arguments.
+    /// </summary>
     [Serializable]
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call)
         {
             Add(call);
-        }
-
-        public void RemoveListener(UnityAction call)
-        {
-            Remove(call);
         }
 
         public void Invoke()
@@ -71,7 +73,9 @@ namespace UnityEngine.Events
         }
     }
 
-    /// <summary>An event with one argument.</summary>
+    /// <summary>
+    /// An event with one argument.
+    /// </summary>
     [Serializable]
     public abstract class UnityEvent<T0> : UnityEventBase
     {
@@ -94,26 +98,14 @@ namespace UnityEngine.Events
         }
     }
 
-    /// <summary>An event with three arguments.</summary>
+    /// <summary>
+    /// An event with three arguments; the client adds no listener to one, so it calls none.
+    /// </summary>
     [Serializable]
     public abstract class UnityEvent<T0, T1, T2> : UnityEventBase
     {
-        public void AddListener(UnityAction<T0, T1, T2> call)
-        {
-            Add(call);
-        }
-
-        public void RemoveListener(UnityAction<T0, T1, T2> call)
-        {
-            Remove(call);
-        }
-
         public void Invoke(T0 arg0, T1 arg1, T2 arg2)
         {
-            foreach (Delegate listener in Snapshot())
-            {
-                ((UnityAction<T0, T1, T2>)listener)(arg0, arg1, arg2);
-            }
         }
     }
 }

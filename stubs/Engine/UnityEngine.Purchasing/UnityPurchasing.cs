@@ -55,7 +55,7 @@ namespace UnityEngine.Purchasing
 
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            _products.Add(new ProductDefinition(id, id, type));
+            _products.Add(new ProductDefinition(id, id));
             return this;
         }
     }

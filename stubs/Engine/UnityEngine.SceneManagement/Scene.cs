@@ -3,7 +3,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-    /// <summary>A handle to a scene; SceneManager keeps the scene itself.</summary>
+    /// <summary>
+    /// A handle to a scene; SceneManager keeps the scene itself.
+    /// </summary>
     public struct Scene
     {
         private readonly SceneData _data;
@@ -18,42 +20,9 @@ namespace UnityEngine.SceneManagement
             get { return _data; }
         }
 
-        public string name
-        {
-            get { return _data != null ? _data.Name : null; }
-        }
-
-        public bool IsValid()
-        {
-            return _data != null;
-        }
-
-        public GameObject[] GetRootGameObjects()
-        {
-            List<GameObject> roots = new List<GameObject>();
-            if (_data != null)
-            {
-                foreach (Transform root in _data.Roots)
-                {
-                    roots.Add(root.gameObject);
-                }
-            }
-            return roots.ToArray();
-        }
-
-        public static bool operator ==(Scene lhs, Scene rhs)
-        {
-            return lhs._data == rhs._data;
-        }
-
-        public static bool operator !=(Scene lhs, Scene rhs)
-        {
-            return lhs._data != rhs._data;
-        }
-
         public override bool Equals(object other)
         {
-            return other is Scene && this == (Scene)other;
+            return other is Scene && _data == ((Scene)other)._data;
         }
 
         public override int GetHashCode()
@@ -62,7 +31,9 @@ namespace UnityEngine.SceneManagement
         }
     }
 
-    /// <summary>What the stand-in keeps of a scene: its name and root objects.</summary>
+    /// <summary>
+    /// What the stand-in keeps of a scene: its name and root objects.
+    /// </summary>
     internal sealed class SceneData
     {
         public readonly string Name;

@@ -7,26 +7,34 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-    /// <summary>How LoadScene treats the scenes already loaded.</summary>
+    /// <summary>
+    /// How LoadScene treats the scenes already loaded.
+    /// </summary>
     public enum LoadSceneMode
     {
         Single = 0,
         Additive = 1
     }
 
-    /// <summary>Loads and unloads scenes by running the builders the start program registered.</summary>
+    /// <summary>
+    /// Loads and unloads scenes by running the builders the start program registered.
+    /// </summary>
     public class SceneManager
     {
         private static readonly List<KeyValuePair<string, Action>> _builders = new List<KeyValuePair<string, Action>>();
         private static readonly List<SceneData> _loaded = new List<SceneData>();
         private static readonly List<KeyValuePair<int, LoadSceneMode>> _pendingLoads = new List<KeyValuePair<int, LoadSceneMode>>();
         private static readonly SceneData _dontDestroyOnLoad = new SceneData("DontDestroyOnLoad");
-        /// <summary>Where registered prefabs sit: no scene of the game's.</summary>
+        /// <summary>
+        /// Where registered prefabs sit: no scene of the game's.
+        /// </summary>
         internal static readonly SceneData AssetScene = new SceneData(string.Empty);
         private static SceneData _active;
         private static SceneData _building;
 
-        /// <summary>Registers the builder of a scene; scenes get build indices in the order they are registered.</summary>
+        /// <summary>
+        /// Registers the builder of a scene; scenes get build indices in the order they are registered.
+        /// </summary>
         public static void RegisterBuilder(string sceneName, Action builder)
         {
             _builders.Add(new KeyValuePair<string, Action>(sceneName, builder));
@@ -63,7 +71,9 @@ namespace UnityEngine.SceneManagement
             _pendingLoads.Add(new KeyValuePair<int, LoadSceneMode>(sceneBuildIndex, mode));
         }
 
-        /// <summary>Destroys the scene's objects at once and forgets it (the 5.x synchronous unload).</summary>
+        /// <summary>
+        /// Destroys the scene's objects at once and forgets it (the 5.x synchronous unload).
+        /// </summary>
         public static bool UnloadScene(Scene scene)
         {
             SceneData data = scene.Data;
@@ -73,11 +83,6 @@ namespace UnityEngine.SceneManagement
             }
             Unload(data);
             return true;
-        }
-
-        public static bool UnloadScene(string sceneName)
-        {
-            return UnloadScene(GetSceneByName(sceneName));
         }
 
         public static Scene GetSceneByName(string name)
@@ -95,7 +100,9 @@ namespace UnityEngine.SceneManagement
             return true;
         }
 
-        /// <summary>The scene new objects go into: the one being built, else the active one.</summary>
+        /// <summary>
+        /// The scene new objects go into: the one being built, else the active one.
+        /// </summary>
         internal static SceneData TargetSceneForNewObjects()
         {
             return _building ?? Active();
@@ -112,7 +119,9 @@ namespace UnityEngine.SceneManagement
             _dontDestroyOnLoad.AddRoot(root.transform);
         }
 
-        /// <summary>Forgets the loaded scenes and the loads asked for (EngineLoop.EndRun calls it once their objects are gone).</summary>
+        /// <summary>
+        /// Forgets the loaded scenes and the loads asked for (EngineLoop.EndRun calls it once their objects are gone).
+        /// </summary>
         internal static void Clear()
         {
             _loaded.Clear();
@@ -120,7 +129,9 @@ namespace UnityEngine.SceneManagement
             _active = null;
         }
 
-        /// <summary>Runs the loads asked for since the last frame (EngineLoop.Step calls it first).</summary>
+        /// <summary>
+        /// Runs the loads asked for since the last frame (EngineLoop.Step calls it first).
+        /// </summary>
         internal static void LoadPendingScenes()
         {
             while (_pendingLoads.Count > 0)

@@ -30,16 +30,11 @@ namespace UnityEngine.UI
         }
 
         /// <summary>
-        /// What a graphic with no material of its own draws with, as in the engine.
+        /// A graphic with no material of its own draws with the default one, as in the engine.
         /// </summary>
-        public static Material defaultGraphicMaterial
-        {
-            get { return _defaultGraphicMaterial; }
-        }
-
         public virtual Material material
         {
-            get { return _material != null ? _material : defaultGraphicMaterial; }
+            get { return _material != null ? _material : _defaultGraphicMaterial; }
             set { _material = value; }
         }
 
@@ -56,12 +51,7 @@ namespace UnityEngine.UI
 
         public virtual void SetAllDirty()
         {
-            SetVerticesDirty();
             SetMaterialDirty();
-        }
-
-        public virtual void SetVerticesDirty()
-        {
         }
 
         public virtual void SetMaterialDirty()

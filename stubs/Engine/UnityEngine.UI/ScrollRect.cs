@@ -7,7 +7,7 @@ namespace UnityEngine.UI
     /// <summary>
     /// A scrollable view of its content.
     /// </summary>
-    public class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
+    public class ScrollRect : UIBehaviour, IDragHandler, IScrollHandler
     {
         [SerializeField]
         private RectTransform _content;

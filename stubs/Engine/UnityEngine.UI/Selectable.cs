@@ -53,7 +53,9 @@ namespace UnityEngine.UI
             DoStateTransition(currentSelectionState, true);
         }
 
-        /// <summary>The event system selected this control; nothing selects in the stand-in.</summary>
+        /// <summary>
+        /// The event system selected this control; nothing selects in the stand-in.
+        /// </summary>
         public virtual void OnSelect(BaseEventData eventData)
         {
         }

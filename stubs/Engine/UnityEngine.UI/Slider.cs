@@ -1,7 +1,5 @@
 // Stand-in for Unity UI's UnityEngine.UI.Slider (Unity 5.5/5.6). value is clamped to [minValue, maxValue] (and
-// rounded with wholeNumbers) and fires onValueChanged when it changes.
-using System;
-using UnityEngine.Events;
+// rounded with wholeNumbers).
 
 namespace UnityEngine.UI
 {
@@ -10,14 +8,6 @@ namespace UnityEngine.UI
     /// </summary>
     public class Slider : Selectable
     {
-        /// <summary>
-        /// The event a change of value fires, with the new value.
-        /// </summary>
-        [Serializable]
-        public class SliderEvent : UnityEvent<float>
-        {
-        }
-
         [SerializeField]
         private RectTransform _fillRect;
 
@@ -32,8 +22,6 @@ namespace UnityEngine.UI
 
         [SerializeField]
         private float _value;
-
-        public SliderEvent onValueChanged = new SliderEvent();
 
         public RectTransform fillRect
         {
@@ -97,12 +85,7 @@ namespace UnityEngine.UI
             {
                 newValue = Mathf.Round(newValue);
             }
-            if (_value == newValue)
-            {
-                return;
-            }
             _value = newValue;
-            onValueChanged.Invoke(newValue);
         }
     }
 }

@@ -4,7 +4,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>A key of a curve: time, value and tangents.</summary>
+    /// <summary>
+    /// A key of a curve: time, value and tangents.
+    /// </summary>
     [Serializable]
     public struct Keyframe
     {
@@ -20,17 +22,11 @@ namespace UnityEngine
             inTangent = 0f;
             outTangent = 0f;
         }
-
-        public Keyframe(float time, float value, float inTangent, float outTangent)
-        {
-            this.time = time;
-            this.value = value;
-            this.inTangent = inTangent;
-            this.outTangent = outTangent;
-        }
     }
 
-    /// <summary>A value over time, given by keys.</summary>
+    /// <summary>
+    /// A value over time, given by keys.
+    /// </summary>
     [Serializable]
     public class AnimationCurve
     {
@@ -43,12 +39,6 @@ namespace UnityEngine
         public AnimationCurve(params Keyframe[] keys)
         {
             _keys = keys ?? new Keyframe[0];
-        }
-
-        public Keyframe[] keys
-        {
-            get { return _keys; }
-            set { _keys = value ?? new Keyframe[0]; }
         }
 
         public float Evaluate(float time)

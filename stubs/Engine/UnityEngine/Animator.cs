@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Animator, AnimatorStateInfo, RuntimeAnimatorController, AnimationClip, AnimationEvent and
-// StateMachineBehaviour (Unity 5.5/5.6 AnimationModule). No animation runs: the animator keeps its parameters and the
-// state it was told to play; state machine behaviours are never entered. What a clip's animation events send does
+// StateMachineBehaviour (Unity 5.5/5.6 AnimationModule). No animation runs: the animator's parameters and states
+// change nothing; state machine behaviours are never entered. What a clip's animation events send does
 // happen: the controller names the clip of the state the animator starts in (whenever it is enabled) and the clips
 // the triggers lead to, and each event is sent to the object's scripts at its time.
 using System;
@@ -9,22 +9,30 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    /// <summary>An animator controller asset: here, the clips its states play, as far as their events go.</summary>
+    /// <summary>
+    /// An animator controller asset: here, the clips its states play, as far as their events go.
+    /// </summary>
     public class RuntimeAnimatorController : Object
     {
         private readonly Dictionary<string, AnimationClip> _triggerClips = new Dictionary<string, AnimationClip>();
 
-        /// <summary>The clip of the state the animator starts in (stand-in only).</summary>
+        /// <summary>
+        /// The clip of the state the animator starts in (stand-in only).
+        /// </summary>
         public AnimationClip defaultClip { get; set; }
 
-        /// <summary>The clip of the state each trigger leads to, by trigger name (stand-in only).</summary>
+        /// <summary>
+        /// The clip of the state each trigger leads to, by trigger name (stand-in only).
+        /// </summary>
         public Dictionary<string, AnimationClip> triggerClips
         {
             get { return _triggerClips; }
         }
     }
 
-    /// <summary>An animation clip; only its events are kept.</summary>
+    /// <summary>
+    /// An animation clip; only its events are kept.
+    /// </summary>
     public class AnimationClip : Object
     {
         private AnimationEvent[] _events = new AnimationEvent[0];
@@ -36,7 +44,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A message a clip sends to the animated object's scripts at a time of the clip.</summary>
+    /// <summary>
+    /// A message a clip sends to the animated object's scripts at a time of the clip.
+    /// </summary>
     public sealed class AnimationEvent
     {
         public string functionName { get; set; }
@@ -44,20 +54,23 @@ namespace UnityEngine
         public float time { get; set; }
     }
 
-    /// <summary>Information about an animator state.</summary>
+    /// <summary>
+    /// Information about an animator state.
+    /// </summary>
     public struct AnimatorStateInfo
     {
     }
 
-    /// <summary>Drives animation by parameters; here it keeps the parameters and triggers set.</summary>
+    /// <summary>
+    /// Drives animation by parameters; here only a trigger's clip events happen.
+    /// </summary>
     public class Animator : Behaviour
     {
-        private readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
-        private readonly HashSet<string> _triggers = new HashSet<string>();
-
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
-        /// <summary>Ready once active and enabled (there is no graph to build).</summary>
+        /// <summary>
+        /// Ready once active and enabled (there is no graph to build).
+        /// </summary>
         public bool isInitialized
         {
             get { return isActiveAndEnabled; }
@@ -70,7 +83,6 @@ namespace UnityEngine
 
         public void SetTrigger(string name)
         {
-            _triggers.Add(name);
             AnimationClip clip;
             if (runtimeAnimatorController != null && runtimeAnimatorController.triggerClips.TryGetValue(name, out clip))
             {
@@ -78,7 +90,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The engine enters the default state whenever the animator is enabled.</summary>
+        /// <summary>
+        /// The engine enters the default state whenever the animator is enabled.
+        /// </summary>
         internal void EnterDefaultState()
         {
             if (runtimeAnimatorController != null)
@@ -87,7 +101,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Sends each of the clip's events, at its time, to the scripts of the object that have its method.</summary>
+        /// <summary>
+        /// Sends each of the clip's events, at its time, to the scripts of the object that have its method.
+        /// </summary>
         private void Play(AnimationClip clip)
         {
             if (clip == null)
@@ -108,27 +124,18 @@ namespace UnityEngine
 
         public void ResetTrigger(string name)
         {
-            _triggers.Remove(name);
         }
 
         public void SetBool(string name, bool value)
         {
-            _parameters[name] = value;
         }
 
         public void SetFloat(string name, float value)
         {
-            _parameters[name] = value;
-        }
-
-        public void SetInteger(string name, int value)
-        {
-            _parameters[name] = value;
         }
 
         public void SetInteger(int id, int value)
         {
-            _parameters[id.ToString()] = value;
         }
 
         public void SetTime(double time)
@@ -140,7 +147,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A script on an animator state; the animator calls it on state changes (never here, as no state runs).</summary>
+    /// <summary>
+    /// A script on an animator state; the animator calls it on state changes (never here, as no state runs).
+    /// </summary>
     public abstract class StateMachineBehaviour : ScriptableObject
     {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)

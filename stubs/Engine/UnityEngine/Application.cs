@@ -8,7 +8,9 @@ using System.Runtime.InteropServices;
 
 namespace UnityEngine
 {
-    /// <summary>The platform the player runs on.</summary>
+    /// <summary>
+    /// The platform the player runs on.
+    /// </summary>
     public enum RuntimePlatform
     {
         OSXEditor = 0,
@@ -22,7 +24,9 @@ namespace UnityEngine
         WebGLPlayer = 17
     }
 
-    /// <summary>How the device reaches the internet.</summary>
+    /// <summary>
+    /// How the device reaches the internet.
+    /// </summary>
     public enum NetworkReachability
     {
         NotReachable = 0,
@@ -30,7 +34,9 @@ namespace UnityEngine
         ReachableViaLocalAreaNetwork = 2
     }
 
-    /// <summary>Priority of background loading threads.</summary>
+    /// <summary>
+    /// Priority of background loading threads.
+    /// </summary>
     public enum ThreadPriority
     {
         Low = 0,
@@ -39,7 +45,9 @@ namespace UnityEngine
         High = 4
     }
 
-    /// <summary>The language of the operating system.</summary>
+    /// <summary>
+    /// The language of the operating system.
+    /// </summary>
     public enum SystemLanguage
     {
         Afrikaans = 0,
@@ -87,13 +95,19 @@ namespace UnityEngine
         Unknown = 42
     }
 
-    /// <summary>Run-time data of the player and its host machine.</summary>
+    /// <summary>
+    /// Run-time data of the player and its host machine.
+    /// </summary>
     public class Application
     {
-        /// <summary>Receives each log message.</summary>
+        /// <summary>
+        /// Receives each log message.
+        /// </summary>
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
-        /// <summary>Receives the advertising id.</summary>
+        /// <summary>
+        /// Receives the advertising id.
+        /// </summary>
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
         private static readonly string _root = Path.Combine(Path.GetTempPath(), "AgeOfPhoenix");
@@ -166,7 +180,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Reports the machine's network: reachable by local area network when an interface is up.</summary>
+        /// <summary>
+        /// Reports the machine's network: reachable by local area network when an interface is up.
+        /// </summary>
         public static NetworkReachability internetReachability
         {
             get { return NetworkInterface.GetIsNetworkAvailable() ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; }
@@ -183,23 +199,31 @@ namespace UnityEngine
             EngineLoop.Quit();
         }
 
-        /// <summary>A desktop player has no browser or store to hand the URL to: it goes to the log.</summary>
+        /// <summary>
+        /// A desktop player has no browser or store to hand the URL to: it goes to the log.
+        /// </summary>
         public static void OpenURL(string url)
         {
             Debug.Log("Application.OpenURL: " + url);
         }
 
-        /// <summary>Runs script in the hosting web page; a desktop player has none, so nothing happens.</summary>
+        /// <summary>
+        /// Runs script in the hosting web page; a desktop player has none, so nothing happens.
+        /// </summary>
         public static void ExternalEval(string script)
         {
         }
 
-        /// <summary>Calls a function of the hosting web page; a desktop player has none, so nothing happens.</summary>
+        /// <summary>
+        /// Calls a function of the hosting web page; a desktop player has none, so nothing happens.
+        /// </summary>
         public static void ExternalCall(string functionName, params object[] args)
         {
         }
 
-        /// <summary>A desktop player has no advertising id: answers false and never calls back.</summary>
+        /// <summary>
+        /// A desktop player has no advertising id: answers false and never calls back.
+        /// </summary>
         public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod)
         {
             return false;

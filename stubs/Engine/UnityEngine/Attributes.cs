@@ -1,82 +1,83 @@
-// Stand-in for the engine's script attributes (Unity 5.5/5.6 engine core). They carry only their values; the stand-in
-// reads SerializeField when Instantiate copies fields.
+// Stand-in for the engine's script attributes (Unity 5.5/5.6 engine core). The stand-in reads SerializeField when
+// Instantiate copies fields, and RequireComponent when a component is added; the inspector's attributes keep nothing.
 using System;
 
 namespace UnityEngine
 {
-    /// <summary>Marks a non-public field the engine serializes.</summary>
+    /// <summary>
+    /// Marks a non-public field the engine serializes.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class SerializeField : Attribute
     {
     }
 
-    /// <summary>Hides a serialized field in the inspector.</summary>
+    /// <summary>
+    /// Hides a serialized field in the inspector.
+    /// </summary>
     public sealed class HideInInspector : Attribute
     {
     }
 
-    /// <summary>The base of inspector drawing attributes on fields.</summary>
+    /// <summary>
+    /// The base of inspector drawing attributes on fields.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
     public abstract class PropertyAttribute : Attribute
     {
     }
 
-    /// <summary>A header above a field in the inspector.</summary>
+    /// <summary>
+    /// A header above a field in the inspector.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
     public class HeaderAttribute : PropertyAttribute
     {
-        public readonly string header;
-
         public HeaderAttribute(string header)
         {
-            this.header = header;
         }
     }
 
-    /// <summary>Limits a numeric field to a range in the inspector.</summary>
+    /// <summary>
+    /// Limits a numeric field to a range in the inspector.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
     public sealed class RangeAttribute : PropertyAttribute
     {
-        public readonly float min;
-        public readonly float max;
-
         public RangeAttribute(float min, float max)
         {
-            this.min = min;
-            this.max = max;
         }
     }
 
-    /// <summary>Space above a field in the inspector.</summary>
+    /// <summary>
+    /// Space above a field in the inspector.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
     public class SpaceAttribute : PropertyAttribute
     {
-        public readonly float height;
-
         public SpaceAttribute()
         {
-            height = 8f;
         }
 
         public SpaceAttribute(float height)
         {
-            this.height = height;
         }
     }
 
-    /// <summary>A tooltip of a field in the inspector.</summary>
+    /// <summary>
+    /// A tooltip of a field in the inspector.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
     public class TooltipAttribute : PropertyAttribute
     {
-        public readonly string tooltip;
-
         public TooltipAttribute(string tooltip)
         {
-            this.tooltip = tooltip;
         }
     }
 
-    /// <summary>Components the editor adds with this one.</summary>
+    /// <summary>
+    /// Components the editor adds with this one.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
@@ -95,21 +96,22 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Runs the script in the editor too.</summary>
+    /// <summary>
+    /// Runs the script in the editor too.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ExecuteInEditMode : Attribute
     {
     }
 
-    /// <summary>Adds a method to the inspector's context menu.</summary>
+    /// <summary>
+    /// Adds a method to the inspector's context menu.
+    /// </summary>
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     public sealed class ContextMenu : Attribute
     {
-        public readonly string menuItem;
-
         public ContextMenu(string itemName)
         {
-            menuItem = itemName;
         }
     }
 }

@@ -2,13 +2,17 @@
 // for its clip's length (or until stopped when it loops), as the engine reports it.
 namespace UnityEngine
 {
-    /// <summary>A sound asset; a placeholder clip has no length.</summary>
+    /// <summary>
+    /// A sound asset; a placeholder clip has no length.
+    /// </summary>
     public sealed class AudioClip : Object
     {
         public float length { get; internal set; }
     }
 
-    /// <summary>Plays a clip; nothing is heard, only the playing state is kept.</summary>
+    /// <summary>
+    /// Plays a clip; nothing is heard, only the playing state is kept.
+    /// </summary>
     public sealed class AudioSource : Behaviour
     {
         private bool _playing;

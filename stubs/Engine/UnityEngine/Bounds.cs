@@ -3,7 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>An axis-aligned bounding box given by centre and extents.</summary>
+    /// <summary>
+    /// An axis-aligned bounding box given by centre and extents.
+    /// </summary>
     [Serializable]
     public struct Bounds
     {
@@ -16,22 +18,10 @@ namespace UnityEngine
             _extents = size * 0.5f;
         }
 
-        public Vector3 center
-        {
-            get { return _center; }
-            set { _center = value; }
-        }
-
         public Vector3 size
         {
             get { return _extents * 2f; }
             set { _extents = value * 0.5f; }
-        }
-
-        public Vector3 extents
-        {
-            get { return _extents; }
-            set { _extents = value; }
         }
 
         public Vector3 min

@@ -5,7 +5,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>Which depth textures a camera makes.</summary>
+    /// <summary>
+    /// Which depth textures a camera makes.
+    /// </summary>
     [Flags]
     public enum DepthTextureMode
     {
@@ -14,7 +16,9 @@ namespace UnityEngine
         DepthNormals = 2
     }
 
-    /// <summary>A ray: an origin and a unit direction.</summary>
+    /// <summary>
+    /// A ray: an origin and a unit direction.
+    /// </summary>
     public struct Ray
     {
         private Vector3 _origin;
@@ -29,13 +33,11 @@ namespace UnityEngine
         public Vector3 origin
         {
             get { return _origin; }
-            set { _origin = value; }
         }
 
         public Vector3 direction
         {
             get { return _direction; }
-            set { _direction = value.normalized; }
         }
 
         public Vector3 GetPoint(float distance)
@@ -44,7 +46,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A camera over the whole screen; converts points between world, viewport and screen.</summary>
+    /// <summary>
+    /// A camera over the whole screen; converts points between world, viewport and screen.
+    /// </summary>
     public class Camera : Behaviour
     {
         public float fieldOfView = 60f;
@@ -58,7 +62,9 @@ namespace UnityEngine
 
         public RenderTexture targetTexture { get; set; }
 
-        /// <summary>The camera rendering right now: none, as nothing renders.</summary>
+        /// <summary>
+        /// The camera rendering right now: none, as nothing renders.
+        /// </summary>
         public static Camera current
         {
             get { return null; }

@@ -6,7 +6,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>How a canvas is placed.</summary>
+    /// <summary>
+    /// How a canvas is placed.
+    /// </summary>
     public enum RenderMode
     {
         ScreenSpaceOverlay = 0,
@@ -14,7 +16,9 @@ namespace UnityEngine
         WorldSpace = 2
     }
 
-    /// <summary>The root of a UI tree; keeps its render settings.</summary>
+    /// <summary>
+    /// The root of a UI tree; keeps its render settings.
+    /// </summary>
     public sealed class Canvas : Behaviour
     {
         public RenderMode renderMode { get; set; }
@@ -31,13 +35,17 @@ namespace UnityEngine
 
         public int sortingOrder { get; set; }
 
-        /// <summary>Brings every canvas's layout up to date; there is no layout pass here.</summary>
+        /// <summary>
+        /// Brings every canvas's layout up to date; there is no layout pass here.
+        /// </summary>
         public static void ForceUpdateCanvases()
         {
         }
     }
 
-    /// <summary>Alpha and interactability for a UI subtree.</summary>
+    /// <summary>
+    /// Alpha and interactability for a UI subtree.
+    /// </summary>
     public sealed class CanvasGroup : Component
     {
         public float alpha { get; set; } = 1f;
@@ -45,21 +53,29 @@ namespace UnityEngine
         public bool interactable { get; set; } = true;
     }
 
-    /// <summary>Hands a UI element's mesh to the canvas; nothing is drawn here.</summary>
+    /// <summary>
+    /// Hands a UI element's mesh to the canvas; nothing is drawn here.
+    /// </summary>
     public sealed class CanvasRenderer : Component
     {
     }
 
-    /// <summary>An element that decides whether a screen point hits it.</summary>
+    /// <summary>
+    /// An element that decides whether a screen point hits it.
+    /// </summary>
     public interface ICanvasRaycastFilter
     {
         bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera);
     }
 
-    /// <summary>Point conversions between the screen and RectTransforms.</summary>
+    /// <summary>
+    /// Point conversions between the screen and RectTransforms.
+    /// </summary>
     public sealed class RectTransformUtility
     {
-        /// <summary>The point in the rect's local space under a screen point; false when the rect's plane is missed.</summary>
+        /// <summary>
+        /// The point in the rect's local space under a screen point; false when the rect's plane is missed.
+        /// </summary>
         public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
         {
             localPoint = Vector2.zero;
@@ -83,7 +99,9 @@ namespace UnityEngine
             return cam == null ? new Vector2(worldPoint.x, worldPoint.y) : (Vector2)cam.WorldToScreenPoint(worldPoint);
         }
 
-        /// <summary>Snaps a point to pixels; with no pixel-perfect drawing the point stays as it is.</summary>
+        /// <summary>
+        /// Snaps a point to pixels; with no pixel-perfect drawing the point stays as it is.
+        /// </summary>
         public static Vector2 PixelAdjustPoint(Vector2 point, Transform elementTransform, Canvas canvas)
         {
             return point;
@@ -109,26 +127,34 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A vertex of a UI mesh.</summary>
+    /// <summary>
+    /// A vertex of a UI mesh.
+    /// </summary>
     public struct UIVertex
     {
         public Vector3 position;
         public Color32 color;
     }
 
-    /// <summary>Where a character of laid-out text sits.</summary>
+    /// <summary>
+    /// Where a character of laid-out text sits.
+    /// </summary>
     public struct UICharInfo
     {
         public Vector2 cursorPos;
     }
 
-    /// <summary>A line of laid-out text.</summary>
+    /// <summary>
+    /// A line of laid-out text.
+    /// </summary>
     public struct UILineInfo
     {
         public int height;
     }
 
-    /// <summary>What a text layout is made for: size, spacing and the box it fills.</summary>
+    /// <summary>
+    /// What a text layout is made for: size, spacing and the box it fills.
+    /// </summary>
     public struct TextGenerationSettings
     {
         public int fontSize;

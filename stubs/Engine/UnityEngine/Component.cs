@@ -4,7 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>The base of everything attached to a GameObject; forwards the component queries to its object.</summary>
+    /// <summary>
+    /// The base of everything attached to a GameObject; forwards the component queries to its object.
+    /// </summary>
     public class Component : Object
     {
         private GameObject _gameObject;
@@ -39,12 +41,6 @@ namespace UnityEngine
                     base.name = value;
                 }
             }
-        }
-
-        public string tag
-        {
-            get { return _gameObject.tag; }
-            set { _gameObject.tag = value; }
         }
 
         internal void Attach(GameObject owner)
@@ -102,19 +98,9 @@ namespace UnityEngine
             return _gameObject.GetComponentsInChildren(type);
         }
 
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
-        {
-            return _gameObject.GetComponentsInChildren(type, includeInactive);
-        }
-
         public T GetComponentInParent<T>()
         {
             return _gameObject.GetComponentInParent<T>();
-        }
-
-        public Component[] GetComponentsInParent(Type type, bool includeInactive)
-        {
-            return _gameObject.GetComponentsInParent(type, includeInactive);
         }
 
         internal override void OnDestroyObject()

@@ -5,12 +5,16 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>The base of what a coroutine may yield to wait.</summary>
+    /// <summary>
+    /// The base of what a coroutine may yield to wait.
+    /// </summary>
     public class YieldInstruction
     {
     }
 
-    /// <summary>A running coroutine, as MonoBehaviour.StartCoroutine returns it; another coroutine may yield it to wait for its end.</summary>
+    /// <summary>
+    /// A running coroutine, as MonoBehaviour.StartCoroutine returns it; another coroutine may yield it to wait for its end.
+    /// </summary>
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour Owner;
@@ -29,7 +33,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Waits the given scaled seconds.</summary>
+    /// <summary>
+    /// Waits the given scaled seconds.
+    /// </summary>
     public sealed class WaitForSeconds : YieldInstruction
     {
         internal readonly float Seconds;
@@ -40,12 +46,16 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Waits until the end of the current frame.</summary>
+    /// <summary>
+    /// Waits until the end of the current frame.
+    /// </summary>
     public sealed class WaitForEndOfFrame : YieldInstruction
     {
     }
 
-    /// <summary>The base of yield objects that say themselves whether to keep waiting.</summary>
+    /// <summary>
+    /// The base of yield objects that say themselves whether to keep waiting.
+    /// </summary>
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -65,7 +75,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Waits the given unscaled seconds.</summary>
+    /// <summary>
+    /// Waits the given unscaled seconds.
+    /// </summary>
     public class WaitForSecondsRealtime : CustomYieldInstruction
     {
         private readonly float _waitUntil;
@@ -81,7 +93,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Waits until the predicate turns true.</summary>
+    /// <summary>
+    /// Waits until the predicate turns true.
+    /// </summary>
     public sealed class WaitUntil : CustomYieldInstruction
     {
         private readonly Func<bool> _predicate;
@@ -97,7 +111,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A load that finishes later; coroutines may yield it. The stand-in's loads finish at once.</summary>
+    /// <summary>
+    /// A load that finishes later; coroutines may yield it. The stand-in's loads finish at once.
+    /// </summary>
     public class AsyncOperation : YieldInstruction
     {
         private bool _isDone = true;

@@ -5,7 +5,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>The kind of a log message.</summary>
+    /// <summary>
+    /// The kind of a log message.
+    /// </summary>
     public enum LogType
     {
         Error = 0,
@@ -15,7 +17,9 @@ namespace UnityEngine
         Exception = 4
     }
 
-    /// <summary>Where a logger's formatted messages and exceptions end up.</summary>
+    /// <summary>
+    /// Where a logger's formatted messages and exceptions end up.
+    /// </summary>
     public interface ILogHandler
     {
         void LogFormat(LogType logType, Object context, string format, params object[] args);
@@ -23,7 +27,9 @@ namespace UnityEngine
         void LogException(Exception exception, Object context);
     }
 
-    /// <summary>A logger that passes messages to its handler.</summary>
+    /// <summary>
+    /// A logger that passes messages to its handler.
+    /// </summary>
     public interface ILogger : ILogHandler
     {
         ILogHandler logHandler { get; set; }
@@ -33,7 +39,9 @@ namespace UnityEngine
         void LogError(string tag, object message);
     }
 
-    /// <summary>The engine's logger: formats messages and hands them to its logHandler.</summary>
+    /// <summary>
+    /// The engine's logger: formats messages and hands them to its logHandler.
+    /// </summary>
     public class Logger : ILogger
     {
         public Logger(ILogHandler logHandler)
@@ -69,7 +77,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The default handler: the console, then Application.logMessageReceived.</summary>
+    /// <summary>
+    /// The default handler: the console, then Application.logMessageReceived.
+    /// </summary>
     internal sealed class ConsoleLogHandler : ILogHandler
     {
         public void LogFormat(LogType logType, Object context, string format, params object[] args)
@@ -102,7 +112,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Logging to the engine's log.</summary>
+    /// <summary>
+    /// Logging to the engine's log.
+    /// </summary>
     public class Debug
     {
         private static readonly ILogger _logger = new Logger(new ConsoleLogHandler());
@@ -117,11 +129,6 @@ namespace UnityEngine
             _logger.Log(LogType.Log, message);
         }
 
-        public static void Log(object message, Object context)
-        {
-            _logger.LogFormat(LogType.Log, context, "{0}", message);
-        }
-
         public static void LogFormat(string format, params object[] args)
         {
             _logger.LogFormat(LogType.Log, null, format, args);
@@ -130,11 +137,6 @@ namespace UnityEngine
         public static void LogWarning(object message)
         {
             _logger.Log(LogType.Warning, message);
-        }
-
-        public static void LogWarning(object message, Object context)
-        {
-            _logger.LogFormat(LogType.Warning, context, "{0}", message);
         }
 
         public static void LogError(object message)

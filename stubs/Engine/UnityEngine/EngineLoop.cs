@@ -10,7 +10,9 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    /// <summary>The frame loop the start program drives, and the life cycle of components and coroutines.</summary>
+    /// <summary>
+    /// The frame loop the start program drives, and the life cycle of components and coroutines.
+    /// </summary>
     public static class EngineLoop
     {
         private const BindingFlags MessageFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -25,10 +27,14 @@ namespace UnityEngine
         private static readonly HashSet<Component> _pendingSet = new HashSet<Component>();
         private static int _deferDepth;
 
-        /// <summary>Set by Application.Quit; the start program ends its loop when it sees it.</summary>
+        /// <summary>
+        /// Set by Application.Quit; the start program ends its loop when it sees it.
+        /// </summary>
         public static bool QuitRequested { get; private set; }
 
-        /// <summary>Runs one frame of deltaTime seconds.</summary>
+        /// <summary>
+        /// Runs one frame of deltaTime seconds.
+        /// </summary>
         public static void Step(float deltaTime)
         {
             Time.Advance(deltaTime);
@@ -54,7 +60,9 @@ namespace UnityEngine
             RunDestroys();
         }
 
-        /// <summary>Sends OnApplicationQuit to the live scripts and marks the loop to end (Application.Quit calls it).</summary>
+        /// <summary>
+        /// Sends OnApplicationQuit to the live scripts and marks the loop to end (Application.Quit calls it).
+        /// </summary>
         public static void Quit()
         {
             if (QuitRequested)
@@ -87,19 +95,9 @@ namespace UnityEngine
             QuitRequested = false;
         }
 
-        /// <summary>Sends OnApplicationPause(paused) to the live scripts, as the engine does when the app goes to the background.</summary>
-        public static void Pause(bool paused)
-        {
-            Broadcast("OnApplicationPause", paused);
-        }
-
-        /// <summary>Sends OnApplicationFocus(focused) to the live scripts.</summary>
-        public static void Focus(bool focused)
-        {
-            Broadcast("OnApplicationFocus", focused);
-        }
-
-        /// <summary>Holds back Awake/OnEnable/OnDisable while a scene or a copy is put together; the outermost End sends them.</summary>
+        /// <summary>
+        /// Holds back Awake/OnEnable/OnDisable while a scene or a copy is put together; the outermost End sends them.
+        /// </summary>
         internal static void BeginDefer()
         {
             _deferDepth++;
@@ -146,7 +144,9 @@ namespace UnityEngine
             ApplyState(component);
         }
 
-        /// <summary>Brings every component under the object in line with its active state.</summary>
+        /// <summary>
+        /// Brings every component under the object in line with its active state.
+        /// </summary>
         internal static void RefreshHierarchy(GameObject gameObject)
         {
             foreach (Component component in gameObject.ComponentList.ToArray())
@@ -206,7 +206,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>OnDisable and OnDestroy for a component that goes, then takes it off its object.</summary>
+        /// <summary>
+        /// OnDisable and OnDestroy for a component that goes, then takes it off its object.
+        /// </summary>
         internal static void ComponentDestroyed(Component component)
         {
             if (component._destroyed || component._destroying)
@@ -279,7 +281,9 @@ namespace UnityEngine
 
         // ---- messages
 
-        /// <summary>Calls the named message on the target if its type declares one; logs what it throws.</summary>
+        /// <summary>
+        /// Calls the named message on the target if its type declares one; logs what it throws.
+        /// </summary>
         internal static object SendMessage(object target, string message, params object[] args)
         {
             if (!(target is MonoBehaviour))
@@ -335,7 +339,7 @@ namespace UnityEngine
             return found;
         }
 
-        private static void Broadcast(string message, params object[] args)
+        private static void Broadcast(string message)
         {
             foreach (GameObject gameObject in GameObject.All.ToArray())
             {
@@ -347,7 +351,7 @@ namespace UnityEngine
                 {
                     if (component._awoken && !component._destroyed)
                     {
-                        SendMessage(component, message, args);
+                        SendMessage(component, message);
                     }
                 }
             }
@@ -428,18 +432,9 @@ namespace UnityEngine
             return coroutine;
         }
 
-        internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine)
-        {
-            foreach (Coroutine coroutine in _coroutines)
-            {
-                if (coroutine.Owner == owner && coroutine.Routine == routine)
-                {
-                    coroutine.Done = true;
-                }
-            }
-        }
-
-        /// <summary>Stops the coroutines started from the named iterator method (its compiled class is named after it).</summary>
+        /// <summary>
+        /// Stops the coroutines started from the named iterator method (its compiled class is named after it).
+        /// </summary>
         internal static void StopCoroutine(MonoBehaviour owner, string methodName)
         {
             foreach (Coroutine coroutine in _coroutines)
@@ -470,7 +465,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Runs a coroutine to its next yield and notes what it waits for.</summary>
+        /// <summary>
+        /// Runs a coroutine to its next yield and notes what it waits for.
+        /// </summary>
         private static void Advance(Coroutine coroutine)
         {
             while (true)

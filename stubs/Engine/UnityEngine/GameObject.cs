@@ -6,10 +6,14 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    /// <summary>An object in a scene: a name, an active flag, a Transform and a list of components.</summary>
+    /// <summary>
+    /// An object in a scene: a name, an active flag, a Transform and a list of components.
+    /// </summary>
     public sealed class GameObject : Object
     {
-        /// <summary>Every live GameObject, in creation order.</summary>
+        /// <summary>
+        /// Every live GameObject, in creation order.
+        /// </summary>
         internal static readonly List<GameObject> All = new List<GameObject>();
 
         private readonly List<Component> _components = new List<Component>();
@@ -97,7 +101,9 @@ namespace UnityEngine
             EngineLoop.RefreshHierarchy(this);
         }
 
-        /// <summary>Turns the object into a prefab asset: out of its scene and out of the life cycle.</summary>
+        /// <summary>
+        /// Turns the object into a prefab asset: out of its scene and out of the life cycle.
+        /// </summary>
         internal void MakeAsset()
         {
             if (_isAsset)
@@ -225,13 +231,8 @@ namespace UnityEngine
 
         public Component[] GetComponentsInChildren(Type type)
         {
-            return GetComponentsInChildren(type, false);
-        }
-
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
-        {
             List<Component> all = new List<Component>();
-            CollectInChildren(all, includeInactive);
+            CollectInChildren(all, false);
             return all.FindAll(type.IsInstanceOfType).ToArray();
         }
 
@@ -249,25 +250,6 @@ namespace UnityEngine
                 }
             }
             return default(T);
-        }
-
-        public Component[] GetComponentsInParent(Type type, bool includeInactive)
-        {
-            List<Component> result = new List<Component>();
-            for (Transform current = _transform; current != null; current = current.parent)
-            {
-                if (includeInactive || current.gameObject.activeInHierarchy)
-                {
-                    foreach (Component component in current.gameObject._components)
-                    {
-                        if (type.IsInstanceOfType(component) && !component._destroyed)
-                        {
-                            result.Add(component);
-                        }
-                    }
-                }
-            }
-            return result.ToArray();
         }
 
         private void CollectOwn<T>(List<T> result)
@@ -294,7 +276,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Swaps the plain Transform for a RectTransform (or back), keeping place, values and children.</summary>
+        /// <summary>
+        /// Swaps the plain Transform for a RectTransform (or back), keeping place, values and children.
+        /// </summary>
         private Component ReplaceTransform(Type type)
         {
             if (type.IsInstanceOfType(_transform))
@@ -338,7 +322,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The built-in primitive shapes of GameObject.CreatePrimitive.</summary>
+    /// <summary>
+    /// The built-in primitive shapes of GameObject.CreatePrimitive.
+    /// </summary>
     public enum PrimitiveType
     {
         Sphere = 0,

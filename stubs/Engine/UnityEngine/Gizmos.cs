@@ -4,7 +4,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>A 4x4 transform matrix (identity and scale are what scripts use).</summary>
+    /// <summary>
+    /// A 4x4 transform matrix (identity and scale are what scripts use).
+    /// </summary>
     [Serializable]
     public struct Matrix4x4
     {
@@ -24,7 +26,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Editor scene-view drawing; nothing is drawn.</summary>
+    /// <summary>
+    /// Editor scene-view drawing; nothing is drawn.
+    /// </summary>
     public sealed class Gizmos
     {
         public static Color color { get; set; } = Color.white;
@@ -44,12 +48,16 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A style of immediate-mode GUI elements.</summary>
+    /// <summary>
+    /// A style of immediate-mode GUI elements.
+    /// </summary>
     public sealed class GUIStyle
     {
     }
 
-    /// <summary>The styles of the immediate-mode GUI.</summary>
+    /// <summary>
+    /// The styles of the immediate-mode GUI.
+    /// </summary>
     public sealed class GUISkin : ScriptableObject
     {
         private readonly GUIStyle _window = new GUIStyle();
@@ -60,12 +68,16 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A layout option of GUILayout.</summary>
+    /// <summary>
+    /// A layout option of GUILayout.
+    /// </summary>
     public sealed class GUILayoutOption
     {
     }
 
-    /// <summary>The immediate-mode GUI: draws nothing.</summary>
+    /// <summary>
+    /// The immediate-mode GUI: draws nothing.
+    /// </summary>
     public class GUI
     {
         private static readonly GUISkin _skin = new GUISkin();
@@ -78,7 +90,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The immediate-mode GUI with automatic layout: draws nothing, no button is ever clicked.</summary>
+    /// <summary>
+    /// The immediate-mode GUI with automatic layout: draws nothing, no button is ever clicked.
+    /// </summary>
     public class GUILayout
     {
         public static void Label(string text, params GUILayoutOption[] options)

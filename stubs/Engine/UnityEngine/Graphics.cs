@@ -5,17 +5,19 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>A shader by name; global keywords are kept as a set.</summary>
+    /// <summary>
+    /// A shader by name; global keywords change nothing.
+    /// </summary>
     public sealed class Shader : Object
     {
-        private static readonly HashSet<string> _keywords = new HashSet<string>();
-
         private Shader(string name)
         {
             this.name = name;
         }
 
-        /// <summary>Any name finds a shader: no shader files ship, so one stands for each name.</summary>
+        /// <summary>
+        /// Any name finds a shader: no shader files ship, so one stands for each name.
+        /// </summary>
         public static Shader Find(string name)
         {
             return new Shader(name);
@@ -23,16 +25,16 @@ namespace UnityEngine
 
         public static void EnableKeyword(string keyword)
         {
-            _keywords.Add(keyword);
         }
 
         public static void DisableKeyword(string keyword)
         {
-            _keywords.Remove(keyword);
         }
     }
 
-    /// <summary>A material: a shader and the property values scripts set on it.</summary>
+    /// <summary>
+    /// A material: a shader and the property values scripts set on it.
+    /// </summary>
     public class Material : Object
     {
         private Dictionary<string, object> _properties = new Dictionary<string, object>();
@@ -111,7 +113,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The base of textures: a size.</summary>
+    /// <summary>
+    /// The base of textures: a size.
+    /// </summary>
     public class Texture : Object
     {
         public int width { get; internal set; }
@@ -119,7 +123,9 @@ namespace UnityEngine
         public int height { get; internal set; }
     }
 
-    /// <summary>A blank placeholder texture: every pixel is white.</summary>
+    /// <summary>
+    /// A blank placeholder texture: every pixel is white.
+    /// </summary>
     public class Texture2D : Texture
     {
         public Texture2D(int width, int height)
@@ -139,7 +145,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The pixel format of a render texture.</summary>
+    /// <summary>
+    /// The pixel format of a render texture.
+    /// </summary>
     public enum RenderTextureFormat
     {
         ARGB32 = 0,
@@ -148,7 +156,9 @@ namespace UnityEngine
         Default = 7
     }
 
-    /// <summary>A texture a camera renders into; nothing renders here.</summary>
+    /// <summary>
+    /// A texture a camera renders into; nothing renders here.
+    /// </summary>
     public class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
@@ -158,28 +168,26 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A sprite: a rectangle of a texture with a pivot.</summary>
+    /// <summary>
+    /// A sprite: a rectangle of a texture.
+    /// </summary>
     public sealed class Sprite : Object
     {
-        private Sprite(Texture2D texture, Rect rect, Vector2 pivot)
+        private Sprite(Rect rect)
         {
-            this.texture = texture;
             this.rect = rect;
-            this.pivot = pivot;
         }
-
-        public Texture2D texture { get; private set; }
 
         public Rect rect { get; private set; }
 
-        public Vector2 pivot { get; private set; }
-
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite(texture, rect, pivot);
+            return new Sprite(rect);
         }
 
-        /// <summary>The blank placeholder sprite art loads as.</summary>
+        /// <summary>
+        /// The blank placeholder sprite art loads as.
+        /// </summary>
         internal static Sprite Placeholder(string name)
         {
             Sprite sprite = Create(new Texture2D(4, 4), new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));

@@ -4,7 +4,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>Keyboard and mouse keys (the ones scripts ask for, with the engine's values).</summary>
+    /// <summary>
+    /// Keyboard and mouse keys (the ones scripts ask for, with the engine's values).
+    /// </summary>
     public enum KeyCode
     {
         None = 0,
@@ -16,14 +18,18 @@ namespace UnityEngine
         LeftControl = 306
     }
 
-    /// <summary>A finger on the screen.</summary>
+    /// <summary>
+    /// A finger on the screen.
+    /// </summary>
     public struct Touch
     {
         public Vector2 position { get; set; }
         public int fingerId { get; set; }
     }
 
-    /// <summary>Input state: nothing pressed, the mouse at the origin, no touches.</summary>
+    /// <summary>
+    /// Input state: nothing pressed, the mouse at the origin, no touches.
+    /// </summary>
     public sealed class Input
     {
         public static Vector3 mousePosition

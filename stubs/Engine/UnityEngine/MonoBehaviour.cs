@@ -4,7 +4,9 @@ using System.Collections;
 
 namespace UnityEngine
 {
-    /// <summary>The base of game scripts: coroutines, delayed calls and the engine's messages.</summary>
+    /// <summary>
+    /// The base of game scripts: coroutines, delayed calls and the engine's messages.
+    /// </summary>
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -20,11 +22,6 @@ namespace UnityEngine
         public void StopCoroutine(string methodName)
         {
             EngineLoop.StopCoroutine(this, methodName);
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            EngineLoop.StopCoroutine(this, routine);
         }
 
         public void StopCoroutine(Coroutine routine)

@@ -5,7 +5,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>The base of everything the engine owns: a name, an id, and a life that Destroy ends.</summary>
+    /// <summary>
+    /// The base of everything the engine owns: a name, an id, and a life that Destroy ends.
+    /// </summary>
     public class Object
     {
         private static int _nextInstanceId;
@@ -25,7 +27,9 @@ namespace UnityEngine
             set { _name = value; }
         }
 
-        /// <summary>A shallow copy with its own id; engine assets with inner state override it.</summary>
+        /// <summary>
+        /// A shallow copy with its own id; engine assets with inner state override it.
+        /// </summary>
         internal virtual Object CloneObject()
         {
             Object copy = (Object)MemberwiseClone();
@@ -35,55 +39,27 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            return ObjectCopier.Copy(original, null, false, null, null);
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return ObjectCopier.Copy(original, parent, false, null, null);
-        }
-
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-        {
-            return ObjectCopier.Copy(original, parent, instantiateInWorldSpace, null, null);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return ObjectCopier.Copy(original, null, false, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-        {
-            return ObjectCopier.Copy(original, parent, false, position, rotation);
+            return ObjectCopier.Copy(original, null, false);
         }
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)ObjectCopier.Copy(original, null, false, null, null);
+            return (T)ObjectCopier.Copy(original, null, false);
         }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
-            return (T)ObjectCopier.Copy(original, parent, false, null, null);
+            return (T)ObjectCopier.Copy(original, parent, false);
         }
 
         public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
         {
-            return (T)ObjectCopier.Copy(original, parent, worldPositionStays, null, null);
+            return (T)ObjectCopier.Copy(original, parent, worldPositionStays);
         }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)ObjectCopier.Copy(original, null, false, position, rotation);
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            return (T)ObjectCopier.Copy(original, parent, false, position, rotation);
-        }
-
-        /// <summary>Destroys the object after the current frame's updates.</summary>
+        /// <summary>
+        /// Destroys the object after the current frame's updates.
+        /// </summary>
         public static void Destroy(Object obj)
         {
             Destroy(obj, 0f);
@@ -99,11 +75,6 @@ namespace UnityEngine
         }
 
         public static void DestroyImmediate(Object obj)
-        {
-            DestroyNow(obj);
-        }
-
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
         {
             DestroyNow(obj);
         }
@@ -159,7 +130,9 @@ namespace UnityEngine
             obj.OnDestroyObject();
         }
 
-        /// <summary>Ends this object's life; GameObject and Component tear down their parts.</summary>
+        /// <summary>
+        /// Ends this object's life; GameObject and Component tear down their parts.
+        /// </summary>
         internal virtual void OnDestroyObject()
         {
             _destroyed = true;

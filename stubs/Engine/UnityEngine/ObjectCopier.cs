@@ -8,7 +8,9 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    /// <summary>Makes the copies Object.Instantiate returns.</summary>
+    /// <summary>
+    /// Makes the copies Object.Instantiate returns.
+    /// </summary>
     internal static class ObjectCopier
     {
         private const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -16,7 +18,7 @@ namespace UnityEngine
 
         private static readonly Dictionary<Type, FieldInfo[]> _fields = new Dictionary<Type, FieldInfo[]>();
 
-        public static Object Copy(Object original, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation)
+        public static Object Copy(Object original, Transform parent, bool worldPositionStays)
         {
             if (original == null)
             {
@@ -45,15 +47,9 @@ namespace UnityEngine
                     }
                 }
                 copy.name = sourceObject.name + "(Clone)";
-                Transform copyTransform = copy.transform;
                 if (parent != null)
                 {
-                    copyTransform.SetParent(parent, worldPositionStays);
-                }
-                if (position.HasValue)
-                {
-                    copyTransform.position = position.Value;
-                    copyTransform.rotation = rotation.Value;
+                    copy.transform.SetParent(parent, worldPositionStays);
                 }
             }
             finally
@@ -105,7 +101,9 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Copies a non-scene object: a scriptable object by its serialized fields, an engine asset whole.</summary>
+        /// <summary>
+        /// Copies a non-scene object: a scriptable object by its serialized fields, an engine asset whole.
+        /// </summary>
         private static Object CopyAsset(Object original)
         {
             Object copy;
@@ -141,7 +139,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The copy of a field value the engine would serialize; false for a value it would not.</summary>
+        /// <summary>
+        /// The copy of a field value the engine would serialize; false for a value it would not.
+        /// </summary>
         private static bool TryCopyValue(object value, Type declared, Dictionary<Object, Object> map, int depth, out object copy)
         {
             copy = null;
@@ -216,7 +216,9 @@ namespace UnityEngine
             return false;
         }
 
-        /// <summary>The serialized fields of a type and its bases, down to the engine's own object classes.</summary>
+        /// <summary>
+        /// The serialized fields of a type and its bases, down to the engine's own object classes.
+        /// </summary>
         private static FieldInfo[] Fields(Type type)
         {
             FieldInfo[] fields;

@@ -5,7 +5,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>What a 3D raycast hit.</summary>
+    /// <summary>
+    /// What a 3D raycast hit.
+    /// </summary>
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
@@ -13,7 +15,9 @@ namespace UnityEngine
         public Collider collider { get; set; }
     }
 
-    /// <summary>What a 2D raycast hit.</summary>
+    /// <summary>
+    /// What a 2D raycast hit.
+    /// </summary>
     public struct RaycastHit2D
     {
         public Vector2 point { get; set; }
@@ -21,7 +25,9 @@ namespace UnityEngine
         public Collider2D collider { get; set; }
     }
 
-    /// <summary>A 3D collider; its own raycast hits its shape (a plain collider has none, so it misses).</summary>
+    /// <summary>
+    /// A 3D collider; its own raycast hits its shape (a plain collider has none, so it misses).
+    /// </summary>
     public class Collider : Component
     {
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
@@ -39,7 +45,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A box (center, size) in its object's space; a ray from outside hits its nearest face.</summary>
+    /// <summary>
+    /// A box (center, size) in its object's space; a ray from outside hits its nearest face.
+    /// </summary>
     public class BoxCollider : Collider
     {
         public Vector3 center { get; set; }
@@ -82,17 +90,23 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A 2D collider.</summary>
+    /// <summary>
+    /// A 2D collider.
+    /// </summary>
     public class Collider2D : Behaviour
     {
     }
 
-    /// <summary>A 3D physics body.</summary>
+    /// <summary>
+    /// A 3D physics body.
+    /// </summary>
     public class Rigidbody : Component
     {
     }
 
-    /// <summary>The 3D physics scene: empty, so raycasts hit nothing.</summary>
+    /// <summary>
+    /// The 3D physics scene: empty, so raycasts hit nothing.
+    /// </summary>
     public class Physics
     {
         public static RaycastHit[] RaycastAll(Ray ray)
@@ -101,7 +115,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The 2D physics scene: empty, so raycasts hit nothing.</summary>
+    /// <summary>
+    /// The 2D physics scene: empty, so raycasts hit nothing.
+    /// </summary>
     public class Physics2D
     {
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
@@ -110,7 +126,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Layer names and numbers: the engine's built-in layers, and the next free number for any other name.</summary>
+    /// <summary>
+    /// Layer names and numbers: the engine's built-in layers, and the next free number for any other name.
+    /// </summary>
     public struct LayerMask
     {
         private static readonly Dictionary<string, int> _layers = new Dictionary<string, int>

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>Named int, float and string preferences, kept for the run (Save writes nothing).</summary>
+    /// <summary>
+    /// Named int, float and string preferences, kept for the run (Save writes nothing).
+    /// </summary>
     public class PlayerPrefs
     {
         private static readonly Dictionary<string, object> _values = new Dictionary<string, object>();

@@ -3,7 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>A rotation, as the engine's Quaternion.</summary>
+    /// <summary>
+    /// A rotation, as the engine's Quaternion.
+    /// </summary>
     [Serializable]
     public struct Quaternion : IEquatable<Quaternion>
     {
@@ -158,9 +160,6 @@ namespace UnityEngine
                 (xy + wz) * point.x + (1f - (xx + zz)) * point.y + (yz - wx) * point.z,
                 (xz - wy) * point.x + (yz + wx) * point.y + (1f - (xx + yy)) * point.z);
         }
-
-        public static bool operator ==(Quaternion lhs, Quaternion rhs) { return Dot(lhs, rhs) > 0.999999f; }
-        public static bool operator !=(Quaternion lhs, Quaternion rhs) { return !(lhs == rhs); }
 
         private static Quaternion FromBasis(Vector3 right, Vector3 up, Vector3 forward)
         {

@@ -1,7 +1,9 @@
 // Stand-in for UnityEngine.Random (Unity 5.5/5.6 engine core): random numbers from System.Random.
 namespace UnityEngine
 {
-    /// <summary>Random numbers, as the engine's Random: float ranges inclusive, int ranges exclusive of max.</summary>
+    /// <summary>
+    /// Random numbers, as the engine's Random: float ranges inclusive, int ranges exclusive of max.
+    /// </summary>
     public sealed class Random
     {
         private static readonly System.Random _random = new System.Random();

@@ -3,7 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>A 2D rectangle given by x, y, width and height.</summary>
+    /// <summary>
+    /// A 2D rectangle given by x, y, width and height.
+    /// </summary>
     [Serializable]
     public struct Rect : IEquatable<Rect>
     {
@@ -20,49 +22,34 @@ namespace UnityEngine
             _height = height;
         }
 
-        public float x { get { return _x; } set { _x = value; } }
-        public float y { get { return _y; } set { _y = value; } }
-        public float width { get { return _width; } set { _width = value; } }
-        public float height { get { return _height; } set { _height = value; } }
+        public float x { get { return _x; } }
+        public float y { get { return _y; } }
+        public float width { get { return _width; } }
+        public float height { get { return _height; } }
 
         public Vector2 size
         {
             get { return new Vector2(_width, _height); }
-            set { _width = value.x; _height = value.y; }
         }
 
         public float xMin
         {
             get { return Math.Min(_x, _x + _width); }
-            set
-            {
-                float oldMax = xMax;
-                _x = value;
-                _width = oldMax - _x;
-            }
         }
 
         public float yMin
         {
             get { return Math.Min(_y, _y + _height); }
-            set
-            {
-                float oldMax = yMax;
-                _y = value;
-                _height = oldMax - _y;
-            }
         }
 
         public float xMax
         {
             get { return Math.Max(_x, _x + _width); }
-            set { _width = value - _x; }
         }
 
         public float yMax
         {
             get { return Math.Max(_y, _y + _height); }
-            set { _height = value - _y; }
         }
 
         public bool Contains(Vector2 point)
@@ -70,29 +57,14 @@ namespace UnityEngine
             return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
         }
 
-        public bool Contains(Vector3 point)
-        {
-            return Contains(new Vector2(point.x, point.y));
-        }
-
-        public static bool operator ==(Rect lhs, Rect rhs)
-        {
-            return lhs._x == rhs._x && lhs._y == rhs._y && lhs._width == rhs._width && lhs._height == rhs._height;
-        }
-
-        public static bool operator !=(Rect lhs, Rect rhs)
-        {
-            return !(lhs == rhs);
-        }
-
         public bool Equals(Rect other)
         {
-            return this == other;
+            return _x == other._x && _y == other._y && _width == other._width && _height == other._height;
         }
 
         public override bool Equals(object other)
         {
-            return other is Rect && this == (Rect)other;
+            return other is Rect && Equals((Rect)other);
         }
 
         public override int GetHashCode()

@@ -3,7 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>Offsets of the four edges of a rectangle.</summary>
+    /// <summary>
+    /// Offsets of the four edges of a rectangle.
+    /// </summary>
     [Serializable]
     public class RectOffset
     {
@@ -23,11 +25,6 @@ namespace UnityEngine
         public int right { get; set; }
         public int top { get; set; }
         public int bottom { get; set; }
-
-        public int horizontal
-        {
-            get { return left + right; }
-        }
 
         public int vertical
         {

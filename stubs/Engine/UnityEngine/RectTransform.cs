@@ -2,7 +2,9 @@
 // The rect is worked out from the parent's rect as the engine does; no layout pass runs.
 namespace UnityEngine
 {
-    /// <summary>A Transform for UI: a rectangle placed by anchors, pivot, size delta and anchored position.</summary>
+    /// <summary>
+    /// A Transform for UI: a rectangle placed by anchors, pivot, size delta and anchored position.
+    /// </summary>
     public sealed class RectTransform : Transform
     {
         private Vector2 _anchorMin = new Vector2(0.5f, 0.5f);
@@ -14,7 +16,9 @@ namespace UnityEngine
         {
         }
 
-        /// <summary>A rect axis.</summary>
+        /// <summary>
+        /// A rect axis.
+        /// </summary>
         public enum Axis
         {
             Horizontal = 0,
@@ -60,7 +64,9 @@ namespace UnityEngine
             set { _sizeDelta = value; }
         }
 
-        /// <summary>The pivot's position relative to the anchor reference point in the parent's rect.</summary>
+        /// <summary>
+        /// The pivot's position relative to the anchor reference point in the parent's rect.
+        /// </summary>
         public Vector2 anchoredPosition
         {
             get
@@ -119,7 +125,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Fills the four world corners: bottom-left, top-left, top-right, bottom-right.</summary>
+        /// <summary>
+        /// Fills the four world corners: bottom-left, top-left, top-right, bottom-right.
+        /// </summary>
         public void GetWorldCorners(Vector3[] fourCornersArray)
         {
             Rect r = rect;

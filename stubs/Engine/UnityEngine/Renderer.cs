@@ -1,9 +1,11 @@
 // Stand-in for UnityEngine.Renderer, MeshRenderer, SpriteRenderer, LineRenderer and ParticleSystem (Unity 5.5/5.6
-// engine core): nothing is drawn; they keep the materials and values scripts set. Reading material gives the
+// engine core): nothing is drawn or played; renderers keep the materials and values scripts set. Reading material gives the
 // renderer its own copy of the shared material, as the engine does.
 namespace UnityEngine
 {
-    /// <summary>The base of components that draw; here it only keeps its settings.</summary>
+    /// <summary>
+    /// The base of components that draw; here it only keeps its settings.
+    /// </summary>
     public class Renderer : Component
     {
         private Material _material;
@@ -42,12 +44,16 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Draws a mesh.</summary>
+    /// <summary>
+    /// Draws a mesh.
+    /// </summary>
     public class MeshRenderer : Renderer
     {
     }
 
-    /// <summary>Draws a sprite; a new one has the engine's default sprite material, as in the engine.</summary>
+    /// <summary>
+    /// Draws a sprite; a new one has the engine's default sprite material, as in the engine.
+    /// </summary>
     public sealed class SpriteRenderer : Renderer
     {
         private static readonly Material DefaultMaterial = new Material((Shader)null) { name = "Sprites-Default" };
@@ -57,12 +63,12 @@ namespace UnityEngine
             sharedMaterial = DefaultMaterial;
         }
 
-        public Sprite sprite { get; set; }
-
         public Color color { get; set; } = Color.white;
     }
 
-    /// <summary>Draws a line through points (the 5.x API with SetWidth/SetColors).</summary>
+    /// <summary>
+    /// Draws a line through points (the 5.x API with SetWidth/SetColors).
+    /// </summary>
     public sealed class LineRenderer : Renderer
     {
         private Vector3[] _positions = new Vector3[2];
@@ -81,29 +87,25 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A particle effect; it only keeps whether it plays.</summary>
+    /// <summary>
+    /// A particle effect; nothing plays.
+    /// </summary>
     public sealed class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
-
         public void Play()
         {
-            isPlaying = true;
         }
 
         public void Play(bool withChildren)
         {
-            isPlaying = true;
         }
 
         public void Stop()
         {
-            isPlaying = false;
         }
 
         public void Stop(bool withChildren)
         {
-            isPlaying = false;
         }
 
         public void Clear()

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Resources, ResourceRequest, TextAsset, AssetBundle and AssetBundleRequest (Unity 5.5/5.6
 // engine core). No asset ships: a load finds what the start program registered under that path (Resources.Register),
-// else what the start program's Fallback makes for the path (registered then), else a blank placeholder for a Sprite
+// else what the start program's Fallback makes (and registers) for the path, else a blank placeholder for a Sprite
 // or Texture2D, else null. Asynchronous loads are done at once.
 using System;
 using System.Collections.Generic;
@@ -8,12 +8,16 @@ using System.Text;
 
 namespace UnityEngine
 {
-    /// <summary>Loads assets by path from the registry the start program fills.</summary>
+    /// <summary>
+    /// Loads assets by path from the registry the start program fills.
+    /// </summary>
     public sealed class Resources
     {
         private static readonly Dictionary<string, Object> _assets = new Dictionary<string, Object>();
 
-        /// <summary>Makes the asset for a path nobody registered (null if it has none); what it makes is registered.</summary>
+        /// <summary>
+        /// Makes and registers the asset for a path nobody registered (null if it has none).
+        /// </summary>
         public static Func<string, Object> Fallback;
 
         /// <summary>
@@ -40,11 +44,6 @@ namespace UnityEngine
             return Find(path, typeof(Object));
         }
 
-        public static Object Load(string path, Type systemTypeInstance)
-        {
-            return Find(path, systemTypeInstance);
-        }
-
         public static T Load<T>(string path) where T : Object
         {
             return (T)Find(path, typeof(T));
@@ -66,10 +65,6 @@ namespace UnityEngine
             if (!_assets.TryGetValue(path, out asset) && Fallback != null)
             {
                 asset = Fallback(path);
-                if (asset != null)
-                {
-                    Register(path, asset);
-                }
             }
             if (asset != null && type.IsInstanceOfType(asset))
             {
@@ -87,7 +82,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>An asynchronous Resources load; done at once.</summary>
+    /// <summary>
+    /// An asynchronous Resources load; done at once.
+    /// </summary>
     public class ResourceRequest : AsyncOperation
     {
         private readonly Object _asset;
@@ -103,7 +100,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Text or bytes of a file asset.</summary>
+    /// <summary>
+    /// Text or bytes of a file asset.
+    /// </summary>
     public class TextAsset : Object
     {
         private readonly byte[] _bytes;
@@ -111,10 +110,6 @@ namespace UnityEngine
         public TextAsset(byte[] bytes)
         {
             _bytes = bytes ?? new byte[0];
-        }
-
-        public TextAsset(string text) : this(Encoding.UTF8.GetBytes(text ?? string.Empty))
-        {
         }
 
         public string text
@@ -128,10 +123,14 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A bundle of assets; its loads look in the Resources registry by asset name.</summary>
+    /// <summary>
+    /// A bundle of assets; its loads look in the Resources registry by asset name.
+    /// </summary>
     public class AssetBundle : Object
     {
-        /// <summary>A bundle file that exists opens; its assets are the registered ones, as with Resources.</summary>
+        /// <summary>
+        /// A bundle file that exists opens; its assets are the registered ones, as with Resources.
+        /// </summary>
         public static AssetBundle LoadFromFile(string path)
         {
             return System.IO.File.Exists(path) ? new AssetBundle() : null;
@@ -152,7 +151,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>An asynchronous AssetBundle load; done at once.</summary>
+    /// <summary>
+    /// An asynchronous AssetBundle load; done at once.
+    /// </summary>
     public class AssetBundleRequest : AsyncOperation
     {
         private readonly Object _asset;

@@ -1,7 +1,9 @@
 // Stand-in for UnityEngine.Screen and SleepTimeout (Unity 5.5/5.6 engine core): a fixed 1280x720 desktop window.
 namespace UnityEngine
 {
-    /// <summary>The player's window: a fixed size, as no window opens.</summary>
+    /// <summary>
+    /// The player's window: a fixed size, as no window opens.
+    /// </summary>
     public sealed class Screen
     {
         public static int width
@@ -24,7 +26,9 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
     }
 
-    /// <summary>Values of Screen.sleepTimeout.</summary>
+    /// <summary>
+    /// Values of Screen.sleepTimeout.
+    /// </summary>
     public sealed class SleepTimeout
     {
         public const int NeverSleep = -1;

@@ -7,7 +7,9 @@ using System.Text.Json;
 
 namespace UnityEngine
 {
-    /// <summary>Callbacks around the engine's serialization; Instantiate and Resources.Register call OnAfterDeserialize.</summary>
+    /// <summary>
+    /// Callbacks around the engine's serialization; Instantiate and Resources.Register call OnAfterDeserialize.
+    /// </summary>
     public interface ISerializationCallbackReceiver
     {
         void OnBeforeSerialize();
@@ -15,15 +17,12 @@ namespace UnityEngine
         void OnAfterDeserialize();
     }
 
-    /// <summary>JSON of an object's public fields, as the engine's JsonUtility.</summary>
+    /// <summary>
+    /// Objects from JSON of their public fields, as the engine's JsonUtility.
+    /// </summary>
     public static class JsonUtility
     {
         private static readonly JsonSerializerOptions _options = new JsonSerializerOptions { IncludeFields = true };
-
-        public static string ToJson(object obj)
-        {
-            return obj == null ? string.Empty : JsonSerializer.Serialize(obj, obj.GetType(), _options);
-        }
 
         public static T FromJson<T>(string json)
         {
@@ -31,13 +30,17 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The 5.x profiler settings; nothing is profiled.</summary>
+    /// <summary>
+    /// The 5.x profiler settings; nothing is profiled.
+    /// </summary>
     public sealed class Profiler
     {
         public static int maxNumberOfSamplesPerFrame { get; set; }
     }
 
-    /// <summary>This machine as a player of the legacy network API.</summary>
+    /// <summary>
+    /// This machine as a player of the legacy network API.
+    /// </summary>
     public struct NetworkPlayer
     {
         public string ipAddress
@@ -56,7 +59,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The legacy network API: only the local player.</summary>
+    /// <summary>
+    /// The legacy network API: only the local player.
+    /// </summary>
     public class Network
     {
         public static NetworkPlayer player
@@ -65,7 +70,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A Java object over JNI. There is no Java VM off Android: calls do nothing and return defaults.</summary>
+    /// <summary>
+    /// A Java object over JNI. There is no Java VM off Android: calls do nothing and return defaults.
+    /// </summary>
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args)
@@ -105,7 +112,9 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A Java class over JNI; see AndroidJavaObject.</summary>
+    /// <summary>
+    /// A Java class over JNI; see AndroidJavaObject.
+    /// </summary>
     public class AndroidJavaClass : AndroidJavaObject
     {
         public AndroidJavaClass(string className) : base(className)

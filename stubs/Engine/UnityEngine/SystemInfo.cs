@@ -7,7 +7,9 @@ using System.Text;
 
 namespace UnityEngine
 {
-    /// <summary>The kind of device the player runs on.</summary>
+    /// <summary>
+    /// The kind of device the player runs on.
+    /// </summary>
     public enum DeviceType
     {
         Unknown = 0,
@@ -18,7 +20,9 @@ namespace UnityEngine
 
     namespace Rendering
     {
-        /// <summary>The graphics API in use.</summary>
+        /// <summary>
+        /// The graphics API in use.
+        /// </summary>
         public enum GraphicsDeviceType
         {
             OpenGL2 = 0,
@@ -29,10 +33,14 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Hardware and OS facts of this machine.</summary>
+    /// <summary>
+    /// Hardware and OS facts of this machine.
+    /// </summary>
     public sealed class SystemInfo
     {
-        /// <summary>A stable id of this machine: a hash of its name and user.</summary>
+        /// <summary>
+        /// A stable id of this machine: a hash of its name and user.
+        /// </summary>
         public static string deviceUniqueIdentifier
         {
             get

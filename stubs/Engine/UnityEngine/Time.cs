@@ -1,7 +1,9 @@
 // Stand-in for UnityEngine.Time (Unity 5.5/5.6 engine core): frame time, advanced by EngineLoop.Step.
 namespace UnityEngine
 {
-    /// <summary>The frame clock: advances only with EngineLoop.Step, so real time and game time are the loop's.</summary>
+    /// <summary>
+    /// The frame clock: advances only with EngineLoop.Step, so real time and game time are the loop's.
+    /// </summary>
     public class Time
     {
         public static float deltaTime { get; private set; }

@@ -7,7 +7,9 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    /// <summary>Place of a GameObject in the hierarchy and in space.</summary>
+    /// <summary>
+    /// Place of a GameObject in the hierarchy and in space.
+    /// </summary>
     public class Transform : Component, IEnumerable
     {
         private Transform _parent;
@@ -125,16 +127,6 @@ namespace UnityEngine
             LookAt(target.position, Vector3.up);
         }
 
-        public void LookAt(Transform target, Vector3 worldUp)
-        {
-            LookAt(target.position, worldUp);
-        }
-
-        public void LookAt(Vector3 worldPosition)
-        {
-            LookAt(worldPosition, Vector3.up);
-        }
-
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)
         {
             Vector3 direction = worldPosition - position;
@@ -197,7 +189,9 @@ namespace UnityEngine
             return _children[index];
         }
 
-        /// <summary>Finds a child by name, or by a path of names separated by '/'.</summary>
+        /// <summary>
+        /// Finds a child by name, or by a path of names separated by '/'.
+        /// </summary>
         public Transform FindChild(string name)
         {
             Transform current = this;
@@ -264,7 +258,9 @@ namespace UnityEngine
             return _parent != null ? _parent._children : gameObject._scene.Roots;
         }
 
-        /// <summary>Leaves the parent (or the scene's root list) without any other change.</summary>
+        /// <summary>
+        /// Leaves the parent (or the scene's root list) without any other change.
+        /// </summary>
         internal void DetachFromParent()
         {
             if (_parent != null)
@@ -287,7 +283,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Copies the local placement of another transform (Instantiate).</summary>
+        /// <summary>
+        /// Copies the local placement of another transform (Instantiate).
+        /// </summary>
         internal virtual void CopyPlacement(Transform source)
         {
             _localPosition = source._localPosition;
@@ -295,7 +293,9 @@ namespace UnityEngine
             _localScale = source._localScale;
         }
 
-        /// <summary>Takes the place, values and children of the transform this one replaces on its object.</summary>
+        /// <summary>
+        /// Takes the place, values and children of the transform this one replaces on its object.
+        /// </summary>
         internal virtual void TakeOver(Transform old)
         {
             _localPosition = old._localPosition;

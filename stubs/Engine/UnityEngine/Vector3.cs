@@ -3,7 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>A 3D vector or point, as the engine's Vector3.</summary>
+    /// <summary>
+    /// A 3D vector or point, as the engine's Vector3.
+    /// </summary>
     [Serializable]
     public struct Vector3 : IEquatable<Vector3>
     {

@@ -1,9 +1,11 @@
-// Stand-in for UnityEngine.Vector4 (Unity 5.5/5.6 engine core): a 4D vector with real maths.
+// Stand-in for UnityEngine.Vector4 (Unity 5.5/5.6 engine core): a 4D vector.
 using System;
 
 namespace UnityEngine
 {
-    /// <summary>A 4D vector, as the engine's Vector4 (shader parameters and the like).</summary>
+    /// <summary>
+    /// A 4D vector, as the engine's Vector4 (shader parameters and the like).
+    /// </summary>
     [Serializable]
     public struct Vector4 : IEquatable<Vector4>
     {
@@ -22,8 +24,6 @@ namespace UnityEngine
 
         public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
 
-        public float sqrMagnitude { get { return x * x + y * y + z * z + w * w; } }
-
         public void Set(float newX, float newY, float newZ, float newW)
         {
             x = newX;
@@ -31,20 +31,6 @@ namespace UnityEngine
             z = newZ;
             w = newW;
         }
-
-        public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
-        public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
-        public static Vector4 operator -(Vector4 a) { return new Vector4(-a.x, -a.y, -a.z, -a.w); }
-        public static Vector4 operator *(Vector4 a, float d) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
-        public static Vector4 operator *(float d, Vector4 a) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
-        public static Vector4 operator /(Vector4 a, float d) { return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d); }
-        public static bool operator ==(Vector4 lhs, Vector4 rhs) { return (lhs - rhs).sqrMagnitude < 9.99999944E-11f; }
-        public static bool operator !=(Vector4 lhs, Vector4 rhs) { return !(lhs == rhs); }
-
-        public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
-        public static implicit operator Vector3(Vector4 v) { return new Vector3(v.x, v.y, v.z); }
-        public static implicit operator Vector4(Vector2 v) { return new Vector4(v.x, v.y, 0f, 0f); }
-        public static implicit operator Vector2(Vector4 v) { return new Vector2(v.x, v.y); }
 
         public bool Equals(Vector4 other)
         {

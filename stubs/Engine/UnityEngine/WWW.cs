@@ -10,7 +10,9 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    /// <summary>A web request a coroutine waits for.</summary>
+    /// <summary>
+    /// A web request a coroutine waits for.
+    /// </summary>
     public sealed class WWW : CustomYieldInstruction, IDisposable
     {
         private static readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
@@ -23,11 +25,8 @@ namespace UnityEngine
 
         public WWW(string url, byte[] postData)
         {
-            this.url = url;
             _task = Fetch(url, postData);
         }
-
-        public string url { get; private set; }
 
         public bool isDone
         {
