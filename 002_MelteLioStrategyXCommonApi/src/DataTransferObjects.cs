@@ -102,7 +102,7 @@ namespace MelteLio.StrategyX.Common.Api
 	{
 		/// <summary>
 		/// WeaponBothArmsSlot's value of 3 equals the bitwise OR of the right-arm and left-arm
-		/// values, and the values from LegsSlot on are powers of two. Any code that combines or
+		/// values, and the values from LegsSlot to ChestSlot are powers of two. Any code that combines or
 		/// tests slots by bits depends on these exact numbers.
 		/// </summary>
 		[ProtoEnum(Name=@"WeaponRightArmSlot", Value=1), System.Xml.Serialization.XmlEnum(Name="WeaponRightArmSlot")]

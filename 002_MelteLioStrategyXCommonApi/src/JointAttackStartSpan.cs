@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace MelteLio.StrategyX.Common.Api
 {
 	/// <summary>
-	/// Delay before a joint attack starts. Only these five spans exist; the value is an index, not
+	/// Delay before a joint attack starts. Only these six spans exist; the value is an index, not
 	/// minutes.
 	/// </summary>
 	[ProtoContract( Name = "JointAttackStartSpan" )]

@@ -19,7 +19,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
     private static void Write(global::MelteLio.StrategyX.Common.Api.LanguageKind value, global::ProtoBuf.ProtoWriter dest) {
       // The header goes out before the switch, so when the value is not a named member the field
       // header is already in dest at the moment the exception is raised.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
       // Switching on named members, rather than casting straight to int, is what rejects
       // out-of-range values such as an integer cast to the enum that matches no member.
       switch (value) {
@@ -140,7 +140,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
     /// one case per member, and unknown values throw.
     /// </summary>
     private static void Write(global::MelteLio.StrategyX.Common.Api.LanguageKindShort value, global::ProtoBuf.ProtoWriter dest) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
       switch (value) {
         case global::MelteLio.StrategyX.Common.Api.LanguageKindShort.ENG: {
           global::ProtoBuf.ProtoWriter.WriteInt32((int) global::MelteLio.StrategyX.Common.Api.LanguageKindShort.ENG, dest);
@@ -254,7 +254,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
     /// member without a case here makes writing it throw.
     /// </summary>
     private static void Write(global::MelteLio.StrategyX.Common.Api.MarchTargetKind value, global::ProtoBuf.ProtoWriter dest) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
       switch (value) {
         case global::MelteLio.StrategyX.Common.Api.MarchTargetKind.SVD: {
           global::ProtoBuf.ProtoWriter.WriteInt32((int) global::MelteLio.StrategyX.Common.Api.MarchTargetKind.SVD, dest);
@@ -306,7 +306,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
     /// step.
     /// </summary>
     private static void Write(global::MelteLio.StrategyX.Common.Api.DevicePlatform value, global::ProtoBuf.ProtoWriter dest) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
       switch (value) {
         case global::MelteLio.StrategyX.Common.Api.DevicePlatform.Android: {
           global::ProtoBuf.ProtoWriter.WriteInt32((int) global::MelteLio.StrategyX.Common.Api.DevicePlatform.Android, dest);
@@ -381,7 +381,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
         // The field 1 header is written unconditionally, so a kind equal to the enum's zero member
         // still appears on the wire. This differs from the sub-message fields of AutoHealArmyData,
         // which are skipped when default.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
         // Only the seven unit kinds are accepted. An undefined kind throws after the header is
         // written, so field 2 is never reached.
         switch (val) {
@@ -424,7 +424,7 @@ namespace MelteLio.StrategyX.Common.Serializer {
         // Modificator is a long written as a plain varint, not zigzag. A negative value such as -1
         // takes ten bytes, while 150 takes two (0x96 0x01) after the header byte 0x10 (field 2,
         // wire type 0).
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
         global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
       }
       // Re-emits fields that the reader stored as extension data on this object, so numbers this

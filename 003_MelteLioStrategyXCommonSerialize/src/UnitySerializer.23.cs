@@ -31,12 +31,12 @@ namespace MelteLio.StrategyX.Common.Serializer
             int val = instance.Id;
             // Id is a signed varint, so a negative Id takes ten bytes on the wire: protobuf
             // sign-extends negative int32 values to 64 bits.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::MelteLio.StrategyX.Common.Api.BankBundleType2 bundleType = instance.BundleType;
             // The header goes out before the switch checks the value, so when the default case
             // throws, dest already holds this header.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
             // Bundle types map to wire values 0 to 6 in the order listed, so ResourcesEpic is
             // written as 3. The switch in Read must remain the exact mirror of this one, or stored
             // data will decode to the wrong bundle type.
@@ -87,7 +87,7 @@ namespace MelteLio.StrategyX.Common.Serializer
             }
 
             global::MelteLio.StrategyX.Common.Api.PriceTier priceTier = instance.PriceTier;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
             // Price tiers use wire values 1 to 5 for Tier1 to Tier5 and 7 to 12 for the named
             // currencies, and 0 and 6 are never written. For example, Crystal becomes 8 and
             // Transactionents becomes 12. TierPriceData uses the same mapping, so all four
@@ -163,18 +163,18 @@ namespace MelteLio.StrategyX.Common.Serializer
             // values stay short: 3600 seconds takes two bytes after the header, and zero still
             // takes one byte because the field is always written.
             uint timeLimitInSecs = instance.TimeLimitInSecs;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(timeLimitInSecs, dest);
             ulong estimatedPriceInGold = instance.EstimatedPriceInGold;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
             // UInt64 covers the full unsigned range, so a gold amount above long.MaxValue is
             // written without any sign handling.
             global::ProtoBuf.ProtoWriter.WriteUInt64(estimatedPriceInGold, dest);
             ulong freeGold = instance.FreeGold;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt64(freeGold, dest);
             uint profitPercent = instance.ProfitPercent;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(profitPercent, dest);
             global::System.String lootContainerId = instance.LootContainerId;
             // A null loot container id writes no field 9 at all. After a read, the property then
@@ -542,7 +542,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Passing null makes the nested Read create a fresh descriptor for
                             // every element, so two entries never share one object.
-                            global::MelteLio.StrategyX.Common.Api.BankItemDescriptor item = Read((global::MelteLio.StrategyX.Common.Api.BankItemDescriptor)null, source);
+                            global::MelteLio.StrategyX.Common.Api.BankItemDescriptor item = Read(null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -598,7 +598,7 @@ namespace MelteLio.StrategyX.Common.Serializer
             // Currency is a plain int rather than an enum, so no range check applies. Any value,
             // including a negative one, is written and read back unchanged.
             int val = instance.Currency;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             double amount = instance.Amount;
             // The wire type must stay Fixed64 to match ReadDouble in Read. A double always takes
@@ -684,7 +684,7 @@ namespace MelteLio.StrategyX.Common.Serializer
         {
             if (instance.GetType() != typeof(global::MelteLio.StrategyX.Common.Api.TierPriceData)) { ThrowUnexpectedSubtype(typeof(global::MelteLio.StrategyX.Common.Api.TierPriceData), instance.GetType()); }
             global::MelteLio.StrategyX.Common.Api.PriceTier tier = instance.Tier;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
             // Same mapping as in the descriptor writer: Tier1 to Tier5 give 1 to 5, and Gold to
             // Transactionents give 7 to 12, so Vtoks becomes 11. A value without a case throws
             // after the field 1 header is already in dest.
@@ -897,7 +897,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // A new PriceEntry is created for each element because null is passed
                             // as the target.
-                            global::MelteLio.StrategyX.Common.Api.PriceEntry item = Read((global::MelteLio.StrategyX.Common.Api.PriceEntry)null, source);
+                            global::MelteLio.StrategyX.Common.Api.PriceEntry item = Read(null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -1007,7 +1007,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                             // This is the TierPriceData overload, which in turn reads its
                             // PriceEntry items, so one call here reads a whole tier with all its
                             // prices.
-                            global::MelteLio.StrategyX.Common.Api.TierPriceData item = Read((global::MelteLio.StrategyX.Common.Api.TierPriceData)null, source);
+                            global::MelteLio.StrategyX.Common.Api.TierPriceData item = Read(null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }

@@ -78,7 +78,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     	int c;
     	// SlotId is written even when it is 0. A negative value takes ten bytes as a plain varint.
     	c = a.SlotId;
-    	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
     	ProtoWriter.WriteInt32(c, b);
     	List<MelteLio.StrategyX.Common.Api.ChestAvailableItem> d;
     	d = a.AvailableItems;
@@ -172,7 +172,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     	int c;
     	// ChestRarity is always written, including 0.
     	c = a.ChestRarity;
-    	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
     	ProtoWriter.WriteInt32(c, b);
     	List<MelteLio.StrategyX.Common.Api.ChestSlotItems> d;
     	d = a.Items;
@@ -311,11 +311,11 @@ namespace MelteLio.StrategyX.Common.Serializer
     	long c;
     	// Written as a plain varint, not zigzag, so a negative tick count costs ten bytes.
     	c = a.LastFreeChestActivationTicks;
-    	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
     	ProtoWriter.WriteInt64(c, b);
     	int d;
     	d = a.CurrentSpinNumber;
-    	ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
     	ProtoWriter.WriteInt32(d, b);
     	ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -366,7 +366,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     	if (a.GetType() != typeof(MelteLio.StrategyX.Common.Api.GachaChestAvailableLootState)) TypeModel.ThrowUnexpectedSubtype(typeof(MelteLio.StrategyX.Common.Api.GachaChestAvailableLootState), a.GetType());
     	int c;
     	c = a.AcquiredRarity;
-    	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
     	ProtoWriter.WriteInt32(c, b);
     	MelteLio.StrategyX.Common.Api.LootBag d;
     	d = a.AcquiredLoot;
@@ -380,7 +380,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     	// AcquiredAtSpin is written even when AcquiredLoot is null.
     	int f;
     	f = a.AcquiredAtSpin;
-    	ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
     	ProtoWriter.WriteInt32(f, b);
     	ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -512,7 +512,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     	// A BeforeTicks of 0 is not written at all, so zero and an absent field look the same on
     	// the wire.
     	if (d != 0L) {
-        	ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+        	ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
         	ProtoWriter.WriteInt64(d, b);
     	}
     	ProtoWriter.AppendExtensionData(a, b);
@@ -565,7 +565,7 @@ namespace MelteLio.StrategyX.Common.Serializer
     	long c;
     	// TimeUtcTicks is always written, even when it is zero.
     	c = a.TimeUtcTicks;
-    	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
     	ProtoWriter.WriteInt64(c, b);
     	string d;
     	d = a.Text;
@@ -592,13 +592,13 @@ namespace MelteLio.StrategyX.Common.Serializer
     	// that negative signed values need.
     	uint h;
     	h = a.VipLevel;
-    	ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
+    	ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
     	ProtoWriter.WriteUInt32(h, b);
     	MelteLio.StrategyX.Common.Api.AllianceMemberRank i;
     	i = a.MemberRank;
     	// KING is never written, so field 6 appears only for the other ranks.
     	if (i != MelteLio.StrategyX.Common.Api.AllianceMemberRank.KING) {
-        	ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
+        	ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
         	// Each listed rank is written as its integer value.
         	switch (i) {
             	case MelteLio.StrategyX.Common.Api.AllianceMemberRank.KING:

@@ -32,7 +32,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 				System.Int64 tmp = value.TimeUtcTicks;
 				// Field 1 is a signed varint written by WriteInt64, so small positive tick counts
 				// are short on the wire while a negative value always takes ten bytes.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
 				ProtoBuf.ProtoWriter.WriteInt64(tmp, writer);
 			}
 			{ // Text
@@ -594,12 +594,12 @@ namespace MelteLio.StrategyX.Common.Serializer
 			}
 			{ // UserId
 				System.Int64 tmp = value.UserId;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
 				ProtoBuf.ProtoWriter.WriteInt64(tmp, writer);
 			}
 			{ // ChatRole
 				global::MelteLio.StrategyX.Common.Api.ChatRoleKind tmp = value.ChatRole;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
 				// Each member is written as its own underlying number, so the wire value always
 				// equals the enum's numeric value.
 				switch(((global::MelteLio.StrategyX.Common.Api.ChatRoleKind)tmp))

@@ -112,7 +112,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                 var field = instance.NewRank;
                 // The header is written before the value is checked and with no default check, so
                 // NewRank is always present in the output, even when it holds the enum's default.
-                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
                 switch (field)
                 {
                     case Api.AllianceMemberRank.Member:
@@ -156,7 +156,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                     // accepts both this form and the packed form.
                     foreach (int item in collection)
                     {
-                        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -300,7 +300,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                                     // the block's length is used up. For a block holding 3 and 5
                                     // the loop adds both and then EndSubItem closes the block.
                                     var subToken = ProtoReader.StartSubItem(source);
-                                    while (ProtoReader.HasSubValue(WireType.Variant, source))
+                                    while (ProtoReader.HasSubValue(WireType.Varint, source))
                                     {
                                         list.Add(source.ReadInt32());
                                     }
@@ -834,7 +834,7 @@ namespace MelteLio.StrategyX.Common.Serializer
                 // ActionKind is written even when it holds the enum default, because no default
                 // check precedes the header.
                 var field = instance.ActionKind;
-                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
                 switch (field)
                 {
                     case Api.AllianceMembershipChangeKind.Joined:

@@ -52,7 +52,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 		/// </summary>
 		private static void Write(MelteLio.StrategyX.Common.Api.RpcMessageType value, ProtoWriter dest)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
 			switch (value)
 			{
 				case MelteLio.StrategyX.Common.Api.RpcMessageType.Notification: ProtoWriter.WriteInt32((int)MelteLio.StrategyX.Common.Api.RpcMessageType.Notification, dest); break;
@@ -86,7 +86,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 		/// </summary>
 		private static void Write(MelteLio.StrategyX.Common.Api.BuildingType value, ProtoWriter dest)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
 			switch (value)
 			{
 				case MelteLio.StrategyX.Common.Api.BuildingType.Empty: ProtoWriter.WriteInt32((int)MelteLio.StrategyX.Common.Api.BuildingType.Empty, dest); break;
@@ -240,7 +240,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 		/// </summary>
 		private static void Write(MelteLio.StrategyX.Common.Api.TimerKind value, ProtoWriter dest)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
 			switch (value)
 			{
 				case MelteLio.StrategyX.Common.Api.TimerKind.TimerBuild: ProtoWriter.WriteInt32((int)MelteLio.StrategyX.Common.Api.TimerKind.TimerBuild, dest); break;
@@ -318,7 +318,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 			}
 			// Unlike the reference fields, State is always written, even when it holds its default
 			// value, so every encoded ResearchInfo carries field 2.
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
 			switch (obj.State)
 			{
 				case MelteLio.StrategyX.Common.Api.ResearchState.Progress: ProtoWriter.WriteInt32((int)MelteLio.StrategyX.Common.Api.ResearchState.Progress, dest); break;
@@ -498,7 +498,7 @@ namespace MelteLio.StrategyX.Common.Serializer
 			}
 			// The action is always written, default value included, so a receiver can always tell
 			// Add, Update and Remove apart.
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
 			switch (obj.ResearchAction)
 			{
 				case MelteLio.StrategyX.Common.Api.ResearchAction.Add: ProtoWriter.WriteInt32((int)MelteLio.StrategyX.Common.Api.ResearchAction.Add, dest); break;

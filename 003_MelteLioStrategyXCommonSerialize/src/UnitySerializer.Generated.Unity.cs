@@ -77,7 +77,7 @@ public sealed partial class UnitySerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(MelteLio.StrategyX.Common.Api.HeroEnergyDelta), instance.GetType());
 		}
 		long delta = instance.Delta;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt64(delta, protoWriter);
 		// Unknown fields captured by Read are appended after the known field, so they survive a
 		// read-then-write round trip.
@@ -126,31 +126,31 @@ public sealed partial class UnitySerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(MelteLio.StrategyX.Common.Api.HeroLevelDescriptor), instance.GetType());
 		}
 		int level = instance.Level;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(level, protoWriter);
 		long xP = instance.XP;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt64(xP, protoWriter);
 		long totalXP = instance.TotalXP;
-		ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt64(totalXP, protoWriter);
 		int mainSkillPoints = instance.MainSkillPoints;
-		ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(mainSkillPoints, protoWriter);
 		int totalMainSkillPoints = instance.TotalMainSkillPoints;
-		ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(totalMainSkillPoints, protoWriter);
 		int invaderSkillPoints = instance.InvaderSkillPoints;
-		ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(invaderSkillPoints, protoWriter);
 		int totalInvaderSkillPoints = instance.TotalInvaderSkillPoints;
-		ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(7, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(totalInvaderSkillPoints, protoWriter);
 		long influence = instance.Influence;
-		ProtoWriter.WriteFieldHeader(8, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(8, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt64(influence, protoWriter);
 		long gold = instance.Gold;
-		ProtoWriter.WriteFieldHeader(9, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(9, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt64(gold, protoWriter);
 		ProtoWriter.AppendExtensionData((IExtensible)instance, protoWriter);
 	}
@@ -413,7 +413,7 @@ public sealed partial class UnitySerializer : TypeModel {
 	/// throws, so nothing is written after the header for it.
 	/// </summary>
 	private static void Write(MelteLio.StrategyX.Common.Api.HeroAttackType attackType, ProtoWriter protoWriter) {
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
 		switch (attackType) {
 			case MelteLio.StrategyX.Common.Api.HeroAttackType.Melee:
 			ProtoWriter.WriteInt32(1, protoWriter);
@@ -592,10 +592,10 @@ public sealed partial class UnitySerializer : TypeModel {
 			ProtoWriter.EndSubItem(val, protoWriter);
 		}
 		int marchKind = instance.MarchKind;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(marchKind, protoWriter);
 		int marchState = instance.MarchState;
-		ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
+		ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
 		ProtoWriter.WriteInt32(marchState, protoWriter);
 		MelteLio.StrategyX.Common.Api.TimerInfo timerInfo = instance.TimerInfo;
 		if (timerInfo != null) {

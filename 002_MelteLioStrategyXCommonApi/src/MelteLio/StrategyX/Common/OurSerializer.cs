@@ -11,37 +11,31 @@ namespace MelteLio.StrategyX.Common
     /// </summary>
     public static class OurSerializer
     {
-        private static TypeModel _model = RuntimeTypeModel.Default;
-
-        public static TypeModel Model
-        {
-            get { return _model; }
-            set { _model = value; }
-        }
+        public static TypeModel Model { get; set; } = RuntimeTypeModel.Default;
 
         public static void Serialize(Stream destination, object instance)
         {
-            _model.Serialize(destination, instance);
+            Model.Serialize(destination, instance);
         }
 
         public static T Deserialize<T>(Stream source)
         {
-            return (T) _model.Deserialize(source, null, typeof(T));
+            return (T) Model.Deserialize(source, null, typeof(T));
         }
 
         public static object Deserialize(Type type, Stream source)
         {
-            return _model.Deserialize(source, null, type);
+            return Model.Deserialize(source, null, type);
         }
 
         public static void SerializeWithLengthPrefix<T>(Stream destination, T instance, PrefixStyle style)
         {
-            _model.SerializeWithLengthPrefix(destination, instance, typeof(T), style, 0);
+            Model.SerializeWithLengthPrefix(destination, instance, typeof(T), style, 0);
         }
 
         public static T DeserializeWithLengthPrefix<T>(Stream source, PrefixStyle style)
         {
-            return (T) _model.DeserializeWithLengthPrefix(source, null, typeof(T), style, 0);
+            return (T) Model.DeserializeWithLengthPrefix(source, null, typeof(T), style, 0);
         }
 
         /// <summary>
@@ -49,7 +43,7 @@ namespace MelteLio.StrategyX.Common
         /// </summary>
         public static T DeepClone<T>(this T instance)
         {
-            return (T) _model.DeepClone(instance);
+            return (T) Model.DeepClone(instance);
         }
     }
 }

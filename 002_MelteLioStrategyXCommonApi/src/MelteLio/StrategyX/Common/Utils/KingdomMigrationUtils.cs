@@ -26,7 +26,7 @@ namespace MelteLio.StrategyX.Common.Utils
         reasons.Add(CantMigrateReason.MarchesPresentReason);
 
       if (userInfluence < 0)
-        userInfluence = GetArmyInfluence(army, gd);
+        userInfluence = gd.GetInfluenceByArmyState(ArmyStateEx.Sum(army.UserArmy.CityTroops, army.UserArmy.OutOfCityTroops));
       // A kingdom without ranked players sets no influence limit.
       if (stats.AverageTopInfluence > 0 && userInfluence > stats.AverageTopInfluence)
         reasons.Add(CantMigrateReason.InfluenceTooHighReason);
@@ -45,20 +45,6 @@ namespace MelteLio.StrategyX.Common.Utils
         reasons.Add(CantMigrateReason.KingdomTooYoung);
 
       return reasons;
-    }
-
-    private static long GetArmyInfluence(IUserArmyManager army, IGameDataStorage gd)
-    {
-      ulong influence = 0;
-      var state = army.UserArmy;
-      foreach (var troops in new[] { state.CityTroops, state.OutOfCityTroops })
-      {
-        foreach (var troop in troops)
-        {
-          influence += gd.GetDescriptorForCombatUnit(troop.CombatUnitType).Influence * troop.Amount;
-        }
-      }
-      return (long) influence;
     }
   }
 }
