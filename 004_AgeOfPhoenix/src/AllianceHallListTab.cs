@@ -1,6 +1,5 @@
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Common.Api;
 using System.Collections.Generic;
 using UnityEngine;

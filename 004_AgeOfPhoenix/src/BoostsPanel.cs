@@ -5,7 +5,6 @@ using BoostId = MelteLio.StrategyX.Common.Api.BoostKind;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 

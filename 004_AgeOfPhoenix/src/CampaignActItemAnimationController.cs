@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using Utils;
 using UnityEngine.UI.Extensions;
 using MelteLio.StrategyX.Common.Api;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 

@@ -8,7 +8,6 @@ using AgeOfPhoenix.Client.System.Scripts;
 using UnityEngine;
 using UnityEngine.UI;
 using S = I2.Loc.ScriptLocalization;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

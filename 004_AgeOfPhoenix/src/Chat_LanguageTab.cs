@@ -1,7 +1,6 @@
 #region Usings
 
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;

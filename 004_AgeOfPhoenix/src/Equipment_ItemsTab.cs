@@ -3,7 +3,6 @@ using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Core.Extensions;

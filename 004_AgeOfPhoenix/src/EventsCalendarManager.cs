@@ -10,7 +10,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityTools.Threading;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Void = MelteLio.StrategyX.Common.Api.Void;
 
 public class EventsCalendarManager : AClientManager

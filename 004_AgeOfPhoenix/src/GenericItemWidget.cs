@@ -8,7 +8,6 @@ using MelteLio.StrategyX.Common.Api;
 using GDConsts = MelteLio.StrategyX.Common.GD.GDConsts;
 using ItemId = MelteLio.StrategyX.Common.Api.ItemId;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;

@@ -3,9 +3,9 @@ using UnityEngine.UI.Extensions;
 using Binding;
 using DG.Tweening;
 using MelteLio.StrategyX.Common.Api;
+using frame8.Logic.Misc.Other.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 /// <summary>

@@ -3,7 +3,6 @@ using I2.Loc;
 using System;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;

@@ -3,7 +3,6 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using static AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.BuyCardContent;
 using AgeOfPhoenix.Client.System.Core.Extensions;

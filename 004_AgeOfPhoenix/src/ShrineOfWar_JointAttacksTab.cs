@@ -3,7 +3,6 @@ using Binding;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Void = MelteLio.StrategyX.Common.Api.Void;
 
 public class ShrineOfWar_JointAttacksTab : AnItemsTab

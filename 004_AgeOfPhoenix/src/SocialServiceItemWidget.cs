@@ -6,9 +6,9 @@ using MelteLio.StrategyX.Common.Api;
 using UnityAsyncSprite = UnityEngine.AsyncSprite;
 using UnityEngine;
 using UnityEngine.Events;
+using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 public class SocialServiceItemWidget : APropertyBindableBehaviour
 {

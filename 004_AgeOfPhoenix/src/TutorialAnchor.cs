@@ -1,5 +1,4 @@
 using System;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using UnityEngine;
 using UnityEngine.UI;

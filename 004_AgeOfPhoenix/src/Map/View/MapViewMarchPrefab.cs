@@ -1,6 +1,5 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Map.Providers;
 using UnityEngine;
 using Utils;

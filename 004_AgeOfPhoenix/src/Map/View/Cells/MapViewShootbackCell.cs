@@ -1,4 +1,5 @@
 using System.Collections;
+using MelteLio.StrategyX.Client.Api.Utils;
 using Map.Converters;
 using Map.Objects;
 using Map.Utils;

@@ -5,7 +5,6 @@ using Map.Utils;
 using Map.View.Cells;
 using UnityEngine;
 using Utils;
-using static Utils.ResourceManager;
 
 namespace Map.View.Controllers
 {

@@ -2,7 +2,6 @@ using System.Collections;
 using Map.Objects;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
-using static Utils.ResourceManager;
 
 namespace Map.View.Controllers
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api.Lifetimes;

@@ -1,6 +1,5 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
 using MelteLio.StrategyX.Client.System.Scripts.Components.GUI.PopupComponents;
 using UnityEngine;

@@ -1,8 +1,10 @@
 using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Authentification;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
+using MelteLio.StrategyX.Client.Api.UnityLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityTools.Threading;

@@ -16,6 +16,7 @@ using AgeOfPhoenix.Client.System.Scripts.GooglePlay;
 using AgeOfPhoenix.Client.System.Scripts.IAP;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using MelteLio.StrategyX.Common.ResourceSystem;
+using MelteLio.StrategyX.Client.Assets.MRGC;
 using MelteLio.StrategyX.Client.Api;
 using I2.Loc;
 using Debug = UnityEngine.Debug;

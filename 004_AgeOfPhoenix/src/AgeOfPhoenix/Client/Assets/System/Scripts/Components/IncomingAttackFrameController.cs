@@ -1,7 +1,6 @@
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using Binding;

@@ -4,7 +4,6 @@ using UnityEngine.Purchasing;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine.UI;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.IAP;
 using I2.Loc;

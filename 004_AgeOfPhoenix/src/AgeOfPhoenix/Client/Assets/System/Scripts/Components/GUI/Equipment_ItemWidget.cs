@@ -7,7 +7,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts;
 using MelteLio.StrategyX.Common.Utils;

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
 using MelteLio.StrategyX.Client.Assets.Imported_Systems.Layout;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using MelteLio.StrategyX.Common.Api;
 using Binding;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 

@@ -1,5 +1,4 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents;

@@ -1,7 +1,6 @@
 using Binding;
 using UnityEngine;
 using MelteLio.StrategyX.Common.Api;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI

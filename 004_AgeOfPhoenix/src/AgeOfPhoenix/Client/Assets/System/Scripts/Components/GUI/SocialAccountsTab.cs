@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Binding;
 using MelteLio.StrategyX.Client.Api;
 using MelteLio.StrategyX.Common.Api;

@@ -12,7 +12,6 @@ using MelteLio.StrategyX.Client.Assets.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using DG.Tweening;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 

@@ -11,7 +11,6 @@ using DG.Tweening;
 using I2.Loc;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 {

@@ -8,7 +8,6 @@ using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;
 using Utils;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using MelteLio.StrategyX.Common.Api;
 using Object = UnityEngine.Object;

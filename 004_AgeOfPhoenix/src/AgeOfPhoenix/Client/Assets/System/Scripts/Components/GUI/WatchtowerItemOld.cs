@@ -3,7 +3,6 @@ using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
 using Binding;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;

@@ -1,5 +1,4 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using Map.View;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System.CodeDom;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using MelteLio.StrategyX.Common.Api;

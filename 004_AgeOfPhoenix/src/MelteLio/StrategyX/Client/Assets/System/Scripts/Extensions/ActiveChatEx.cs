@@ -1,6 +1,5 @@
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Extensions {
 	using AgeOfPhoenix.Client.Assets.System.Core;
-	using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 	using AgeOfPhoenix.Client.System.Scripts;
 	using I2.Loc;
 	using UnityEngine;

@@ -1,9 +1,7 @@
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 {
     using Binding;
-    using AgeOfPhoenix.Client.Assets.System.Core;
     using static AgeOfPhoenix.Client.Assets.System.Core.Game;
-    using global::Map.Objects;
     using MelteLio.StrategyX.Client.Api.Lifetimes;
     using MelteLio.StrategyX.Common.Api;
 

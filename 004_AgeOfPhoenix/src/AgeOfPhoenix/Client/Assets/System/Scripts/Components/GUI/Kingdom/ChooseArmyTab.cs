@@ -2,7 +2,6 @@ using Binding;
 using System.Collections.Generic;
 using UnityEngine;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;

@@ -1,11 +1,14 @@
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Controls;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using Binding;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using Map.Managers;
+using Map.MapLogics;
+using Map.Navigation;
 using Map.Objects;
 using Map.Utils;
 using UnityEngine;

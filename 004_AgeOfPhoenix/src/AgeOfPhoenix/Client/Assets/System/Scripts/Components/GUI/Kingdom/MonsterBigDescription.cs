@@ -1,5 +1,6 @@
 using System.Linq;
 using Binding;
+using frame8.Logic.Misc.Other.Extensions;
 using Map.Managers;
 using Map.Objects;
 using Map.Utils;

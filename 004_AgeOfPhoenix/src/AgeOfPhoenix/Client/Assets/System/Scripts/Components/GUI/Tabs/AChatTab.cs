@@ -11,7 +11,6 @@ using UnityEngine.UI;
 using UnityTools.Threading;
 using System.Collections;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.System.Scripts;
 using Binding;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Chat;

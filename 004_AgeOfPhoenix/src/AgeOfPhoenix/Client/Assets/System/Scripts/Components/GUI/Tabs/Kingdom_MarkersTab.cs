@@ -9,7 +9,6 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     using global::System.Linq;
     using Binding;
     using AgeOfPhoenix.Client.Assets.System.Core;
-    using static AgeOfPhoenix.Client.Assets.System.Core.Game;
     using I2.Loc;
     using global::Map.Managers;
     using global::Map.Objects;

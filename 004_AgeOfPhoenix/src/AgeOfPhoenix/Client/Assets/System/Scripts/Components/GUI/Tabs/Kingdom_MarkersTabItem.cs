@@ -6,7 +6,6 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     using Binding;
     using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
     using AgeOfPhoenix.Client.Assets.System.Core;
-    using static AgeOfPhoenix.Client.Assets.System.Core.Game;
     using I2.Loc;
     using MelteLio.StrategyX.Client.Api.Lifetimes;
     using MelteLio.StrategyX.Common.Api;

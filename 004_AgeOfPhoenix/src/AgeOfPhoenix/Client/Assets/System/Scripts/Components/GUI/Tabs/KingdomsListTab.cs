@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Common.Api;

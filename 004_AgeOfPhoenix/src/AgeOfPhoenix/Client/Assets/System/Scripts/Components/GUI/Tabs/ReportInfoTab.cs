@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Binding;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using I2.Loc;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Linq;
 using Binding;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.WindowComponents

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using MelteLio.StrategyX.Common.Api;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.City;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using I2.Loc;
-using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 
 namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
