@@ -28,7 +28,6 @@ namespace Tests.CommonApi
             Assert.Equal(cropped, itemId.CroppedId);
         }
 
-
         [Theory]
         [InlineData("CardFood_5k", "Food", 5000ul)]
         [InlineData("CardStone_10", "Stone", 10ul)]
@@ -68,8 +67,6 @@ namespace Tests.CommonApi
             Assert.Equal(kind == ItemKind.Unknown ? ResourceType.UnknownResource : (ResourceType) Enum.Parse(typeof(ResourceType), kind.ToString()), resource);
             Assert.Equal(generator.ToSpotKind(), ResourceConverter.ResourceSpotKindFromItemKind(kind));
         }
-
-
 
         [Fact]
         public void CraftOddsAreEachRaritysShareOfTheIngredientWeight()

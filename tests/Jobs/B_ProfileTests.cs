@@ -136,12 +136,7 @@ namespace Tests.Jobs
         [Fact]
         public void B7_InviteAPlayerToMyAlliance()
         {
-            // A chief of an alliance
-            using (var client = ShowPlayer(Player(7), JobClient.WithFullState(state =>
-            {
-                state.UserInfo.Rank = AllianceMemberRank.Chief;
-                state.UserInfo.AllianceInfo = Answers.Plain<AllianceInfoCropped>();
-            })))
+            using (var client = ShowPlayer(Player(7), J_AllianceTests.InAlliance(AllianceMemberRank.Chief)))
             {
                 client.Tab<PlayerInfoTab>().SendInviteToAlliance();
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
@@ -225,8 +224,7 @@ namespace Tests.Jobs
                 Game.UI.Manager.OpenPopup(PopupId.CounselorTasksPopup, null);
                 // The first task, joining an alliance: its button runs the action bound to the row
                 var row = client.Shown<GenericBindableWidget>(client.Popup<CounselorTasksContent>());
-                var button = typeof(GenericBindableWidget).GetMethod("FindGetter", BindingFlags.Instance | BindingFlags.NonPublic);
-                ((Action) ((Func<object>) button.Invoke(row, new object[] { "ButtonAction", null }))())();
+                ((Action) JobClient.Bound(row, "ButtonAction"))();
 
                 client.Tab<Alliance_CreateTab>();
             }

@@ -359,11 +359,7 @@ namespace Tests.Jobs
         [Fact]
         public void J17_LeaveTheAlliance()
         {
-            using (var client = new JobClient(JobClient.WithFullState(state =>
-            {
-                state.UserInfo.Rank = AllianceMemberRank.Warrior;
-                state.UserInfo.AllianceInfo = Answers.Plain<AllianceInfoCropped>();
-            })))
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior)))
             {
                 // BottomPanel.OpenAlliance
                 Game.State.AlliancesManager.OpenAllianceTab();

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -39,7 +38,7 @@ namespace Tests.Jobs
             {
                 var tab = client.Open<Chat_CommonTab>(WindowId.Chat);
                 client.Popup<ChatRulesContent>().OnAcceptClick();
-                Type(tab, "MessageText", " Hello all ");
+                JobClient.Type(tab, "MessageText", " Hello all ");
                 tab.SendChatMessage();
 
                 Assert.Equal("Hello all", client.Request<ChatMessageRequest>("PostKingdomChatMessage").Text);
@@ -68,7 +67,7 @@ namespace Tests.Jobs
                 client.Shown<Chat_Message>(tab).OpenMenu();
                 client.Popup<ChatActionsContent>().OnСomplainClick();
                 var report = client.Popup<ChatUserReportContent>();
-                Type(report, "Comment", "spam");
+                JobClient.Type(report, "Comment", "spam");
                 report.SendReport();
 
                 var blame = client.Request<ChatMessageInfo>("BlameMessageForModerator");
@@ -109,7 +108,7 @@ namespace Tests.Jobs
                 Game.UI.GetTab<Chat_PrivateTab>(WindowId.PrivateChat).OpenWith(new UserId { Id = 2 });
                 var tab = client.Tab<Chat_PrivateTab>();
                 client.Request<UserId>("GetPrivateMailList");
-                Type(tab, "MessageText", "Hello");
+                JobClient.Type(tab, "MessageText", "Hello");
                 tab.SendChatMessage();
 
                 var mail = client.Request<PrivateMailRequest>("PostPrivateMail");
@@ -213,22 +212,6 @@ namespace Tests.Jobs
             var user = Answers.Plain<UserInfoCropped>();
             user.UserId = new UserId { Id = id };
             return user;
-        }
-
-        /// <summary>
-        /// What an input field's binding does: sets the [Bindable] property it is bound to.
-        /// </summary>
-        private static void Type(object target, string property, string text)
-        {
-            for (var type = target.GetType(); type != null; type = type.BaseType)
-            {
-                var info = type.GetProperty(property, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (info != null)
-                {
-                    info.SetValue(target, text);
-                    return;
-                }
-            }
         }
     }
 }

@@ -352,7 +352,7 @@ namespace Tests.Jobs
                 tab.ChooseAll();
                 tab.Attack();
 
-                var march = client.Request<StartReinforcementMarchRequest>("StartReinforcementMarch");
+                client.Request<StartReinforcementMarchRequest>("StartReinforcementMarch");
             }
         }
 
@@ -377,7 +377,7 @@ namespace Tests.Jobs
                 Tap(12, 11);
                 client.Shown<AttackMonster>(client.Popup<MapObjectPopupContent>()).OneHitAttack();
 
-                var attack = client.Request<StartHeroMarchRequest>("StartHeroMarch");
+                client.Request<StartHeroMarchRequest>("StartHeroMarch");
             }
         }
 
@@ -454,7 +454,7 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardMarchSpeed)))
             {
-                var march = Marches(client);
+                Marches(client);
 
                 Assert.Equal(1L, client.Request<MarchId>("GetArmyStateInMarch").UserId.Id);
             }

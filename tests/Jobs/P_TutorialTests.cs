@@ -93,7 +93,6 @@ namespace Tests.Jobs
                     "the mini tutorial's popup on the materials");
             }
         }
-    
 
         [Fact]
         public void P4_FollowTheArrowToTheQuestsBuilding()

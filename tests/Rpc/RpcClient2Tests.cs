@@ -1,10 +1,7 @@
-using System;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.Threading;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
 using UnityTools.Threading;
 using Xunit;
 
@@ -13,45 +10,10 @@ namespace Tests.Rpc
     [Collection("Engine")]
     public class RpcClient2Tests
     {
-        /// <summary>
-        /// Holds what the transport threads hand over until the test runs it, as the engine's main
-        /// thread would.
-        /// </summary>
-        private class QueueDispatcher : IDispatcher
-        {
-            private readonly Queue<Action> _actions = new Queue<Action>();
-
-            public void Dispatch(Action action)
-            {
-                lock (_actions)
-                    _actions.Enqueue(action);
-            }
-
-            public void RunUntil(Func<bool> done)
-            {
-                var time = Stopwatch.StartNew();
-                while (!done())
-                {
-                    Action action = null;
-                    lock (_actions)
-                    {
-                        if (_actions.Count > 0)
-                            action = _actions.Dequeue();
-                    }
-                    if (action != null)
-                        action();
-                    else if (time.Elapsed > TimeSpan.FromSeconds(10))
-                        throw new TimeoutException();
-                    else
-                        Thread.Sleep(1);
-                }
-            }
-        }
-
         [Fact]
         public void ACallSendsItsFrameAndItsAnswerResolvesTheTask()
         {
-            var dispatcher = new QueueDispatcher();
+            var dispatcher = new GameObject("UnityDispatcher").AddComponent<UnityDispatcher>();
             var connection = Lifetimes.Define(EternalLifetime.Instance, "test");
             using (var server = new LoopbackServer())
             {
@@ -65,7 +27,7 @@ namespace Tests.Rpc
                 var first = server.Read();
                 var call = server.Read();
                 server.Write(RpcMessageType.Response, call.CallId, call.MethodName, new LoginResponse { LoginResult = new BoolAck(true), LicenseAgreementVersion = new LicenseAgreementVersion(), MyUserId = new UserId { Id = 7 } }, 0);
-                dispatcher.RunUntil(() => answer != null);
+                EngineFrames.RunUntil(() => answer != null);
                 connection.Terminate();
 
                 Assert.Equal("GetUserInfo", first.MethodName);
@@ -75,6 +37,8 @@ namespace Tests.Rpc
                 Assert.Equal("token", LoopbackServer.Message<LoginRequest>(call).Token);
                 Assert.Equal(7, answer.MyUserId.Id);
             }
+            Object.Destroy(dispatcher.gameObject);
+            EngineLoop.Step(0.02f);
         }
     }
 }
