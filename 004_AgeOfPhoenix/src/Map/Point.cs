@@ -67,11 +67,6 @@ namespace Map
             return new Point(a.x + b.x, a.y + b.y);
         }
 
-        public static Point operator -(Point a, Point b)
-        {
-            return new Point(a.x - b.x, a.y - b.y);
-        }
-
         public static Point operator /(Point a, int value)
         {
             return new Point(a.x / value, a.y / value);

@@ -29,11 +29,6 @@ namespace Map.Utils
             return new DVector3(a.x + b.x, a.y + b.y, a.z + b.z);
         }
 
-        public static DVector3 operator -(DVector3 a, DVector3 b)
-        {
-            return new DVector3(a.x - b.x, a.y - b.y, a.z - b.z);
-        }
-
         public static implicit operator Vector3(DVector3 value)
         {
             return value.ToVector3();

@@ -23,11 +23,6 @@ namespace Map.Utils
             return x >= 0 && x < Width && y >= 0 && y < Height;
         }
 
-        public bool Contains(MapPoint point)
-        {
-            return Contains(point.x, point.y);
-        }
-
         public bool Contains(Point point)
         {
             return Contains(point.x, point.y);

@@ -28,11 +28,7 @@ namespace Map.Utils
         /// </summary>
         public int Height;
 
-        public int Left { get { return X; } }
-
         public int Right { get { return X + Width; } }
-
-        public int Top { get { return Y; } }
 
         public int Bottom { get { return Y + Height; } }
 

@@ -64,7 +64,6 @@ namespace MelteLio.StrategyX.Common.Api
         public IUnityTask<BoolAck> TrainBeastsForGold(TrainRequest request) => Call<BoolAck>("TrainBeastsForGold", request);
         public IUnityTask<BoolAck> DismissUnits(TrainRequest request) => Call<BoolAck>("DismissUnits", request);
         public IUnityTask<BoolAck> CancelTrain(Void request) => Call<BoolAck>("CancelTrain", request);
-        public IUnityTask<BoolAck> CancelBeastsTrain(Void request) => Call<BoolAck>("CancelBeastsTrain", request);
         public IUnityTask<BoolAck> HealUnits(MultipleTroopsRequest request) => Call<BoolAck>("HealUnits", request);
         public IUnityTask<BoolAck> HealUnitsForGold(MultipleTroopsRequest request) => Call<BoolAck>("HealUnitsForGold", request);
         public IUnityTask<BoolAck> KillWoundedUnits(MultipleTroopsRequest request) => Call<BoolAck>("KillWoundedUnits", request);

@@ -23,11 +23,6 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             return value.ToString("#,0", Invariant);
         }
 
-        public static string ToCommaString(this uint value)
-        {
-            return value.ToString("#,0", Invariant);
-        }
-
         public static string ToCommaString(this long value)
         {
             return value.ToString("#,0", Invariant);

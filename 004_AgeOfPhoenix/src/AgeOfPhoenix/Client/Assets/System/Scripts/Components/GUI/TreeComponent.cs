@@ -35,9 +35,6 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// </summary>
         protected void HideTreeChildren()
         {
-            if (Cards == null)
-                return;
-
             foreach (var card in Cards)
             {
                 card.gameObject.SetActive(false);

@@ -143,8 +143,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
                 _selectedGem = gems.Find(g => g.Itemid == _selectedGem.Itemid);
             }
 
-            ClearContainer(_itemsContainer);
-            FillItems(_itemsContainer, _gemPrefab, gems, SetupItem);
+            RefillItems(_gemPrefab, gems, SetupItem);
 
             MakeBindReadyAndRebindAll();
         }
