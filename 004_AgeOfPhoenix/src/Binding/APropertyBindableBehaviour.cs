@@ -115,7 +115,7 @@ namespace Binding
         /// <summary>
         /// Writes the named [Bindable] property. Null when there is no such writable property.
         /// </summary>
-        protected internal virtual Action<object> FindSetter(string member)
+        internal Action<object> FindSetter(string member)
         {
             MemberInfo info;
             if (!GetBindableMembers(GetType()).TryGetValue(member, out info))

@@ -16,8 +16,6 @@ namespace UnityEngine
         private AsyncSprite _sprite;
         private LifetimeDefinition _spriteDefinition;
 
-        public AsyncSprite Sprite { get { return _sprite; } }
-
         public void Set(AsyncSprite sprite)
         {
             if (_image == null)

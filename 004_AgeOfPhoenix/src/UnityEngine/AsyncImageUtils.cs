@@ -1,3 +1,4 @@
+using AgeOfPhoenix.Client.System.Scripts.Extensions;
 using UnityEngine.UI;
 
 namespace UnityEngine
@@ -10,10 +11,7 @@ namespace UnityEngine
     {
         public static void Set(this Image image, AsyncSprite sprite)
         {
-            AsyncImage asyncImage = image.GetComponent<AsyncImage>();
-            if (asyncImage == null)
-                asyncImage = image.gameObject.AddComponent<AsyncImage>();
-            asyncImage.Set(sprite);
+            image.gameObject.GetOrAddComponent<AsyncImage>().Set(sprite);
         }
     }
 }

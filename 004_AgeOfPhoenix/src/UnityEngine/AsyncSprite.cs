@@ -25,7 +25,6 @@ namespace UnityEngine
         }
 
         public string Name { get { return _name; } }
-        public IAsyncTextureAtlas Atlas { get { return _atlas; } }
 
         /// <summary>
         /// What to show while the sprite loads; null for none.

@@ -138,14 +138,13 @@ namespace Utils
                 Loaded();
             }
 
-            private bool StopLoading()
+            private void StopLoading()
             {
                 if (_loading == null)
-                    return false;
+                    return;
 
                 _coroutineProvider.StopCoroutine(_loading);
                 _loading = null;
-                return true;
             }
 
             private void Loaded()

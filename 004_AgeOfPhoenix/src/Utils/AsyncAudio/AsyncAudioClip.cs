@@ -22,8 +22,6 @@ namespace Utils.AsyncAudio
             _holders = new HashSet<object>();
         }
 
-        public string Name => _name;
-
         /// <summary>
         /// Null until the loader has loaded the collection, and after it unloads.
         /// </summary>
