@@ -32,7 +32,8 @@ namespace Host
     /// [Serializable] class left null is made empty, as the engine loads it; an asset (ScriptableObject) field gets one
     /// filled the same way, its tables (arrays keyed by an enum) an entry per member. Value fields keep their defaults, other
     /// assets stay null, and so do fields of the scene's own types (a prefab can't reference the scene).
-    /// Where the owner's code takes the parts of an array or list by position, FieldCounts gives how many.
+    /// Where the owner's code takes the parts of an array or list by position, FieldCounts gives how many; where it looks
+    /// a list's entries up by an enum, FieldTables names the list, which gets one entry per member.
     /// Where the owner's code takes more from a field's object than its type says, FieldParts gives it; where one class
     /// serves several prefabs told apart by a value, RootValues gives the value.
     /// </summary>
@@ -127,7 +128,10 @@ namespace Host
         /// a Toggle and a GenericBindableWidget from its rank rows; CounselorTasksContent.FillTasksList a
         /// GenericBindableWidget from its task rows; GachaChestTab.InitTableRoomRenderTexture a GachaChestRoomController from
         /// its chest scene; MarkerInfoContent.SetupTypes a MarkerTypeItem from its marker type rows;
-        /// OnslaughtBeginContent.FillItems a Toggle from its start time rows.
+        /// OnslaughtBeginContent.FillItems a Toggle from its start time rows; ChatBanPopup.FillItems a Toggle from its
+        /// duration rows; ChatLanguageSelectorContent.FillList and GameLanguageSelectorContent.FillList a Toggle and a
+        /// GenericBindableWidget from their language rows; Kingdom_MarkersTab.SetupFilters a MarkerTypeItem from its filter
+        /// rows and AddItem a Kingdom_MarkersTabItem from its marker rows.
         /// </summary>
         private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
         {
@@ -138,6 +142,13 @@ namespace Host
             { "GachaChestTab._chestScenePrefab", new[] { typeof(GachaChestRoomController) } },
             { "MarkerInfoContent._markerTypePrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
             { "OnslaughtBeginContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle) } },
+            { "ChatBanPopup._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle) } },
+            { "ChatLanguageSelectorContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle),
+                typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
+            { "GameLanguageSelectorContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle),
+                typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
+            { "Kingdom_MarkersTab._filterItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
+            { "Kingdom_MarkersTab._markerItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.Kingdom_MarkersTabItem) } },
         };
 
         /// <summary>
@@ -200,6 +211,16 @@ namespace Host
             typeof(PopupWindows), typeof(TopWindowsAnim), typeof(HudController)
         };
 
+        /// <summary>
+        /// Lists of [Serializable] entries keyed by an enum that a prefab fills with one entry per member, each filled
+        /// as a field is (by owner class and field): Workshop_InlayTab's category buttons, one per EquipmentKind with its
+        /// button (MiniTutorialWorkshop points its arrow at GetCategoryButton's).
+        /// </summary>
+        private static readonly HashSet<string> FieldTables = new HashSet<string>
+        {
+            "Workshop_InlayTab.caterories",
+        };
+
         private static Dictionary<string, Type> _roots;
 
         /// <summary>
@@ -255,6 +276,13 @@ namespace Host
             {
                 foreach (var field in type.GetFields(Serialized.FieldFlags))
                 {
+                    if (FieldTables.Contains(type.Name + "." + field.Name))
+                    {
+                        foreach (var entry in (Array) Table(field.FieldType.GetGenericArguments()[0].MakeArrayType(), component.gameObject, depth))
+                        {
+                            ((System.Collections.IList) field.GetValue(component)).Add(entry);
+                        }
+                    }
                     if (Serialized.IsSerialized(field) && field.GetValue(component) == null)
                     {
                         Type[] held;
@@ -324,7 +352,7 @@ namespace Host
         /// <summary>
         /// An asset's table: an array of [Serializable] entries keyed by an enum field gets one entry per member of the
         /// enum, as such an asset lists every member its owners look up (ButtonColoredStates.GetSettings: "every colour
-        /// used must be listed in the asset"); null for any other type.
+        /// used must be listed in the asset"), and so does a list FieldTables names; null for any other type.
         /// </summary>
         private static object Table(Type type, GameObject owner, int depth)
         {

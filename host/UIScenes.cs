@@ -79,12 +79,13 @@ namespace Host
 
             // The panels: the bottom bar (items, mail, troops, alliance, the menu) and the town's bottom bar in every
             // state, the town's top panel in the city, the map navigation in the kingdom, the running timers' side
-            // panel in every state.
+            // panel in every state; and the chat's preview above the bottom bar, through which the chat opens.
             Panel<BottomPanel>(bottomHud.gameObject);
             Panel<TownBottomUIPanel>(bottomHud.gameObject);
             Panel<TownTopUIPanel>(topCityHud);
             Panel<NavigationUI>(topKingdomHud);
             Panel<TimersUIPanel>(hud.gameObject);
+            Panel<ClientChatController>(bottomHud.gameObject);
 
             var controller = rootObject.AddComponent<HudController>();
             Serialized.Set(controller, "_hud", hud);

@@ -45,7 +45,7 @@ namespace Tests.Jobs
 
         // The sword "Equipment1" (tier 1 of equipment and sets unlocked, two grades of its material at hand); the player
         // owns one (uid 1, simple grade) with the gem, if given, in its first socket.
-        private static void Sword(Server server, UserFullState state, string gem = null)
+        internal static void Sword(Server server, UserFullState state, string gem = null)
         {
             Piece(server, "Equipment1");
             Boost(state, BoostKind.ItemTierUnlock, 1);

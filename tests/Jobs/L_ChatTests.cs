@@ -20,9 +20,7 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(server => server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Hi")))))
             {
-                // ClientChatController.OpenChatWindow (kingdom chat)
-                var tab = client.Open<Chat_CommonTab>(WindowId.Chat);
-                client.Popup<ChatRulesContent>().OnAcceptClick();
+                var tab = OpenChat(client);
                 // The user scrolls up to the oldest row, the page loader.
                 tab.GetComponentInChildren<InfiniteScroll>().GoToListItem(tab.GetItemCount() - 1);
                 client.Shown<ChatPageLoader>(tab).OnButtonClick();
@@ -58,6 +56,24 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void L4_ShareAMarkerInTheChat()
+        {
+            var markers = Answers.Plain<KingdomMarkersList>();
+            markers.Markers.Add(new KingdomMarker { Location = new KingdomLocation { X = 12, Y = 34 }, Type = KingdomMarkerType.Mark });
+            using (var client = new JobClient(server => server.Answers.Set("GetMarkers", markers)))
+            {
+                var tab = OpenChat(client);
+                // The chat's marker button
+                tab.AddMarker();
+                // The marker's row in the markers tab, opened for a pick
+                client.Shown<Kingdom_MarkersTabItem>(client.Tab<Kingdom_MarkersTab>()).SelectMarker();
+
+                Assert.Same(tab, client.Tab<Chat_CommonTab>());
+                Assert.Equal("12:34", tab.GetComponentInChildren<InputField>().text);
+            }
+        }
+
+        [Fact]
         public void L5_ComplainAboutAChatMessage()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Rude")))))
@@ -73,6 +89,28 @@ namespace Tests.Jobs
                 var blame = client.Request<ChatMessageInfo>("BlameMessageForModerator");
                 Assert.Equal("Rude", blame.Message.Text);
                 Assert.Equal("spam", blame.Comment);
+            }
+        }
+
+        [Fact]
+        public void L5_BanTheAuthorOfAChatMessage()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Rude")));
+                JobClient.WithFullState(state => state.ChatStatus.Role = ChatRoleKind.Moderator)(server);
+            }))
+            {
+                client.Shown<Chat_Message>(OpenChat(client)).OpenMenu();
+                client.Popup<ChatActionsContent>().OnBanClick();
+                var popup = client.Popup<ChatBanPopup>();
+                // The second of the durations the game data gives (1, 24 and 168 hours)
+                popup.GetComponentsInChildren<Toggle>()[1].isOn = true;
+                popup.OnBanClick();
+
+                var ban = client.Request<BanInfo>("InstantChatBan");
+                Assert.Equal(2, ban.UserId.Id);
+                Assert.Equal(System.TimeSpan.FromHours(24).Ticks, ban.TimeSpan);
             }
         }
 
@@ -188,6 +226,40 @@ namespace Tests.Jobs
 
                 client.Request<Void>("RemoveUserMessagesFromAllChats");
             }
+        }
+
+        [Fact]
+        public void L12_ChooseTheChatTranslationLanguage()
+        {
+            using (var client = new JobClient())
+            {
+                Q_MenuTests.Menu(client).ShowSettings();
+                var settings = client.Tab<SettingsUIController>();
+                settings.OnChatLanguageSelect();
+                var popup = client.Popup<ChatLanguageSelectorContent>();
+                // The German row's toggle (a row for each LanguageKind, in its order)
+                var german = popup.GetComponentsInChildren<Toggle>()[(int) LanguageKind.German];
+                german.isOn = true;
+                popup.SelectValue(german);
+                popup.ApplyLanguage();
+                Assert.Equal("German", Game.Settings.ChatTranslationLanguage);
+
+                // Opened again, the popup shows the choice (the rows of the first opening go at the frame's end).
+                settings.OnChatLanguageSelect();
+                client.Step();
+                Assert.True(client.Popup<ChatLanguageSelectorContent>().GetComponentsInChildren<Toggle>()[(int) LanguageKind.German].isOn);
+            }
+        }
+
+        /// <summary>
+        /// The HUD's chat preview (ClientChatController.OpenChatWindow): the kingdom chat, its rules accepted.
+        /// </summary>
+        private static Chat_CommonTab OpenChat(JobClient client)
+        {
+            client.Hud<ClientChatController>().OpenChatWindow();
+            var tab = client.Tab<Chat_CommonTab>();
+            client.Popup<ChatRulesContent>().OnAcceptClick();
+            return tab;
         }
 
         private static ChatMessageList Chat(ChatMessageEntry message)

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using GameServer;
@@ -91,6 +92,29 @@ namespace Tests.Jobs
                 var popup = TutorialSmallPopup.GetInstance();
                 client.RunUntil(() => popup.IsVisible && popup.GetComponentInChildren<Text>(true).text == ScriptLocalization.Get("TutorialText_FuseItems2"),
                     "the mini tutorial's popup on the materials");
+            }
+        }
+
+        [Fact]
+        public void P3_FollowTheWorkshopMiniTutorialToTheCategory()
+        {
+            using (var client = new JobClient(server =>
+            {
+                C_CityTests.Descriptor(server, BuildingType.Workshop, BuildingSlotKind.UniqueSlot);
+                C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Workshop, 1) }, state => G_EquipmentTests.Sword(server, state));
+            }))
+            {
+                client.Hud<BottomPanel>().OpenMenu();
+                client.Tab<MenuTab>().ShowWorkShop();
+                client.Tab<GeneralInfoTab>();
+                // The workshop's inlay tab, where the tutorial's arrow points
+                var weapons = client.SelectTab<Workshop_InlayTab>().GetCategoryButton(EquipmentKind.Weapon);
+
+                // The arrow at the category of the player's sword
+                client.RunUntil(() => weapons.GetComponent<TutorialAnchor>() != null, "the anchor on the weapons' button");
+                var arrow = TutorialArrow.GetInstance();
+                Assert.True(arrow.IsVisible);
+                Assert.Same(weapons, typeof(TutorialArrow).GetField("_target", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(arrow));
             }
         }
 

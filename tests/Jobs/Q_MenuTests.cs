@@ -4,8 +4,10 @@ using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using AgeOfPhoenix.Client.Assets.System.Core.Settings;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests.Jobs
@@ -16,7 +18,7 @@ namespace Tests.Jobs
         /// <summary>
         /// BottomPanel.OpenMenu: the main menu.
         /// </summary>
-        private static MenuTab Menu(JobClient client)
+        internal static MenuTab Menu(JobClient client)
         {
             client.Hud<BottomPanel>().OpenMenu();
             return client.Tab<MenuTab>();
@@ -32,6 +34,37 @@ namespace Tests.Jobs
                 client.Tab<SettingsUIController>().IsMusicOn = false;
 
                 Assert.Equal(0, PlayerPrefs.GetInt(typeof(SettingsManager).FullName + ":IsMusicOn"));
+            }
+        }
+
+        [Fact]
+        public void Q2_ChooseTheGameLanguage()
+        {
+            using (var client = new JobClient())
+            {
+                try
+                {
+                    Menu(client).ShowSettings();
+                    var settings = client.Tab<SettingsUIController>();
+                    settings.OnGameLanguageSelect();
+                    var popup = client.Popup<GameLanguageSelectorContent>();
+                    // The Russian row's toggle (a row for each language the localisation has: English, Russian)
+                    var russian = popup.GetComponentsInChildren<Toggle>()[1];
+                    russian.isOn = true;
+                    popup.SelectValue(russian);
+                    popup.ApplyLanguage();
+                    Assert.Equal("Russian", LocalizationManager.CurrentLanguage);
+
+                    // Opened again, the popup shows the choice (the rows of the first opening go at the frame's end).
+                    settings.OnGameLanguageSelect();
+                    client.Step();
+                    Assert.True(client.Popup<GameLanguageSelectorContent>().GetComponentsInChildren<Toggle>()[1].isOn);
+                }
+                finally
+                {
+                    // The language is kept beyond the run; the other tests start in English.
+                    LocalizationManager.CurrentLanguage = "English";
+                }
             }
         }
 

@@ -50,8 +50,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 return;
             }
 
-            FillList();
+            // Shown first: the rows' toggles are looked up among active objects only.
             base.Show(data);
+            FillList();
         }
 
         private void FillList()

@@ -52,8 +52,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
             }
 
             _message = (ChatMessageEntry) data;
-            Init();
+            // Shown first: the rows' toggles are looked up among active objects only.
             base.Show(data);
+            Init();
         }
 
         /// <summary>
