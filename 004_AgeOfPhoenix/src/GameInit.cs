@@ -2,6 +2,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System;
 using System.Collections;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
+using MelteLio.StrategyX.Common;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -17,6 +18,7 @@ public class GameInit : MonoBehaviour
 	private void Awake()
 	{
 		Debug.logger.logHandler = new LogHandler();
+		CommonLogger.Instance.Impl = new CommonLoggerImpl();
 		DontDestroyOnLoad(_static);
 		Game.SetInitDone();
 

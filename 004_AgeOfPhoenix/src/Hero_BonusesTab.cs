@@ -111,14 +111,14 @@ public class Hero_BonusesTab : AnItemsTab
 
 	private void AddCategory(string title)
 	{
-		GenericBindableWidget genericBindableWidget = SpawnWidget(_itemsContainer, _categoryPrefab);
+		GenericBindableWidget genericBindableWidget = SpawnWidget(_itemsContainer, _categoryPrefab, true);
 		genericBindableWidget.SetValue("Title", I2.Loc.ScriptLocalization.Get(title));
 		genericBindableWidget.MakeBindReadyAndRebindAll();
 	}
 
 	private void AddLocalizedItemValue(string title, string value, bool valueIsNegative = false)
 	{
-		GenericBindableWidget genericBindableWidget = SpawnWidget(_itemsContainer, _item2Prefab);
+		GenericBindableWidget genericBindableWidget = SpawnWidget(_itemsContainer, _item2Prefab, true);
 		genericBindableWidget.SetValue("Title", title);
 		genericBindableWidget.SetValue("Value", value);
 		genericBindableWidget.SetValue("ValueIsNegative", valueIsNegative);

@@ -727,6 +727,7 @@ public class UIPrefabsConfig
                 , TabId.Forge_MaterialsTab
                 , TabId.Forge_EquipmentTab
                 , TabId.Forge_StockTab
+                , TabId.Forge_SetsTab
             );
 
             Map(TabId.CraftEquipmentItemTab, "UIPrefabs/Tabs/CraftEquipmentItem/CraftEquipmentItemWindowsTab");
@@ -812,6 +813,7 @@ public class UIPrefabsConfig
                 , TabId.Forge_MaterialsTab
                 , TabId.Forge_EquipmentTab
                 , TabId.Forge_StockTab
+                , TabId.Forge_SetsTab
             );
             Map(TabId.CraftEquipmentItemTab, "UIPrefabs/Tabs/CraftEquipmentItem/CraftEquipmentItemTab");
 

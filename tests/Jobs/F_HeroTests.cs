@@ -1,3 +1,4 @@
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -32,13 +33,26 @@ namespace Tests.Jobs
         [Fact]
         public void F1_ViewTheHero()
         {
-            using (var client = new JobClient(JobClient.WithFullState(state => state.Hero.NameInfo.Name = "Aldric")))
+            using (var client = new JobClient(server =>
+            {
+                // Level 2 from 100 XP, level 3 200 XP further; the hero of level 2 has 150 XP.
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2, XP = 100, TotalXP = 100 });
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 3, XP = 200, TotalXP = 300 });
+                JobClient.WithFullState(state =>
+                {
+                    state.Hero.NameInfo.Name = "Aldric";
+                    state.Hero.Level = 2;
+                    state.Inventory.Items.Add(new InventoryItem("XP", 150));
+                })(server);
+            }))
             {
                 client.Hud<BottomPanel>().OpenMenu();
                 client.Tab<MenuTab>().ShowHero();
                 var doll = client.Tab<Hero_DollTab>();
 
-                Assert.Equal("Aldric", JobClient.Bound(doll, "Name"));
+                Assert.Equal(new object[] { "Aldric", "2", "50", "25%" },
+                    new[] { "Name", "Level", "XpCurrent", "XpProgressInfo" }.Select(m => JobClient.Bound(doll, m)));
             }
         }
 
@@ -99,12 +113,16 @@ namespace Tests.Jobs
             using (var client = new JobClient(server =>
             {
                 server.Answers.Gd.HeroTalentsDescriptors.Add(Talent());
-                JobClient.WithFullState(state => state.Talents = new HeroTalents { Talents = { new HeroTalentWithLevel { TalentId = "Talent1", Level = 1 } } })(server);
+                JobClient.WithFullState(state => state.Talents = new HeroTalents { Talents = { new HeroTalentWithLevel { TalentId = "Talent1", Level = 2 } } })(server);
             }))
             {
                 Doll(client).OpenBonuses();
+                var rows = client.Tab<Hero_BonusesTab>().ItemsContainer.GetComponentsInChildren<GenericBindableWidget>();
 
-                Assert.Equal(true, JobClient.Bound(client.Tab<Hero_BonusesTab>(), "HasBonuses"));
+                // The talents' title, then the talent's row: 1% a level, at level 2
+                Assert.Equal(2, rows.Length);
+                Assert.Equal(new object[] { "BonusesFromTalents", "Talent1_Name", "2%" },
+                    new[] { JobClient.Bound(rows[0], "Title"), JobClient.Bound(rows[1], "Title"), JobClient.Bound(rows[1], "Value") });
             }
         }
 
@@ -158,7 +176,8 @@ namespace Tests.Jobs
                 Doll(client).EquipSlot(0);
                 client.Popup<YesNoContent>().Accept();
 
-                client.Tab<Forge_EquipmentTab>();
+                // The forge's equipment for the slot's kind
+                Assert.Equal((int) EquipmentKind.Weapon, client.Tab<Forge_EquipmentTab>().Filter);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -136,12 +137,13 @@ namespace Tests.Jobs
                 server.Answers.Gd.EquipmentSetsDescriptors.Add(set);
             })))
             {
-                // The forge's equipment tab, then the sets category (kind 0)
-                client.Open<Forge_EquipmentTab>(WindowId.Forge, 2).OpenCraftList(0);
-                var set = client.Shown<Forge_SetItem>(client.Tab<Forge_EquipmentTab>());
+                // The forge's equipment tab, then its sets button; the set's row opened
+                client.Open<Forge_EquipmentTab>(WindowId.Forge, 2).OpenSets();
+                var set = client.Shown<Forge_SetItem>(client.Tab<Forge_SetsTab>());
                 set.OpenDetailInfo();
 
-                Assert.Equal("Equipment2", client.Shown<Forge_EquipmentItem>(set).RecipeDesc.EquipmentDescriptorCroppedId);
+                Assert.Equal(new[] { "Equipment2", "Equipment3" },
+                    set.GetComponentsInChildren<Forge_EquipmentItem>().Select(item => item.RecipeDesc.EquipmentDescriptorCroppedId));
             }
         }
 
@@ -155,7 +157,8 @@ namespace Tests.Jobs
                 tab.EnableInventory();
                 client.Shown<GenericItemWidget>(tab).OnWidgetButtonClick();
 
-                client.Tab<Equipment_ItemInfoTab>();
+                // The sword's page
+                Assert.Equal(1, client.Shown<Equipment_ItemWidget>(client.Tab<Equipment_ItemInfoTab>()).Item.UID.Uid);
             }
         }
 

@@ -39,13 +39,17 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void I1_BrowseTheBankOffers()
+        public void I1_BrowseAndRefreshTheBankOffers()
         {
             using (var client = new JobClient(Offer()))
             {
                 client.Hud<TownTopUIPanel>().OpenStore();
+                var tab = client.Tab<Bank_Tab>();
 
-                Assert.Equal("100", JobClient.Bound(client.Shown<BundleOfferView>(client.Tab<Bank_Tab>()), "GoldAmount"));
+                Assert.Equal("100", JobClient.Bound(client.Shown<BundleOfferView>(tab), "GoldAmount"));
+                // The refresh row's button
+                client.Shown<BankUpdateOffersItem>(tab).UpdateOffers();
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("UpdateOffers");
             }
         }
 

@@ -49,7 +49,7 @@ namespace Tests.Jobs
 
         private static Action<Server> Const(string key, string value)
         {
-            return server => server.Answers.Gd.Consts.Add(new GeneralConstDescriptor { Key = key, Value = value });
+            return server => server.Answers.Gd.Consts.Find(c => c.Key == key).Value = value;
         }
 
         /// <summary>

@@ -39,6 +39,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         private InfiniteScroll _infiniteScroll;
         [SerializeField]
         private BundleOfferView _itemPrefab;
+        [SerializeField]
+        private BankUpdateOffersItem _updateOffersItem;
         
         private List<BankOffer> _data;
         
@@ -120,6 +122,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
            {
                PopulateItems();
            });
+            _updateOffersItem.Init(_nextRefreshEnabledTime, UpdateOffers);
 
             // The index list is null on first show and after OnClose, so the content is rebuilt
             // only then. Later activations keep which offers were expanded.
