@@ -127,7 +127,9 @@ namespace Host
         /// a Toggle and a GenericBindableWidget from its rank rows; CounselorTasksContent.FillTasksList a
         /// GenericBindableWidget from its task rows; GachaChestTab.InitTableRoomRenderTexture a GachaChestRoomController from
         /// its chest scene; MarkerInfoContent.SetupTypes a MarkerTypeItem from its marker type rows;
-        /// OnslaughtBeginContent.FillItems a Toggle from its start time rows.
+        /// OnslaughtBeginContent.FillItems a Toggle from its start time rows; Kingdom_MarkersTab.SetupFilters a
+        /// MarkerTypeItem from its filter rows and AddItem a Kingdom_MarkersTabItem from its bookmark rows;
+        /// ToggleListSelectorContent.FillFilter a Toggle and a Text from its value rows.
         /// </summary>
         private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
         {
@@ -138,6 +140,9 @@ namespace Host
             { "GachaChestTab._chestScenePrefab", new[] { typeof(GachaChestRoomController) } },
             { "MarkerInfoContent._markerTypePrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
             { "OnslaughtBeginContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle) } },
+            { "Kingdom_MarkersTab._filterItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
+            { "Kingdom_MarkersTab._markerItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.Kingdom_MarkersTabItem) } },
+            { "ToggleListSelectorContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle), typeof(UnityEngine.UI.Text) } },
         };
 
         /// <summary>

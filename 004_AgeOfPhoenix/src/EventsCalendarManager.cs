@@ -50,7 +50,7 @@ public class EventsCalendarManager : AClientManager
 		}
 		// Clan ladders and eclipses are sorted by the numeric value of their kind, so the order
 		// follows the enum.
-		return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.Ladder || e.Kind == CalendarEventKind.SolarEclipse).OrderBy((CalendarItemData e) => e.Kind).ToList();
+		return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.AllianceHallCycle || e.Kind == CalendarEventKind.SolarEclipse).OrderBy((CalendarItemData e) => e.Kind).ToList();
 	}
 
 	public CalendarItemData GetShieldEvent ()

@@ -46,9 +46,9 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
         // OnSelectClick ignores clicks while this is false.
         _inited = false;
         
-        FillItems();
-
         base.Show(data);
+
+        FillItems();
     }
 
     public void OnSelectClick()
@@ -65,7 +65,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
         {
             // Popup is dismissed before the army window opens.
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.JoinAttackMarch,
                     unitType => unitType.Kind != CombatUnitKind.Hero && unitType.Kind != CombatUnitKind.Learner, _userId, _targetData.HallId, selected);
             return;
         }
@@ -89,7 +89,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
             }
 
             Game.UI.Manager.Back(true);
-            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.ArmyMarch,
+            Game.UI.GetTab<ChooseArmyTab>(WindowId.ChooseArmy, (int)ChooseArmyTab.Tabs.Regular).Open(_targetData.Location, MarchKind.JoinAttackMarch,
                     unitType => unitType.Kind != CombatUnitKind.Hero && unitType.Kind != CombatUnitKind.Learner, _userId, _targetData.HallId, selected);
         });
        }

@@ -100,7 +100,8 @@ public class Staff_MarchesTab : AnItemsTab
 
         IsMarchesAvailable = _marches.Any();
 
-        RebindAll();
+        RefillItems(MarchPrefab, _marches, (item, march) => SetupMarchItem(item.gameObject, march, true));
+        MakeBindReadyAndRebindAll();
     }
 
     #endregion

@@ -5,7 +5,6 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents;
-using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using GameServer;
@@ -142,6 +141,11 @@ namespace Tests.Jobs
         }
 
         /// <summary>
+        /// The user's (1) march that WithMarch puts in the state.
+        /// </summary>
+        private static readonly MarchId UserMarch = MarchId.GetNewUserMarchId(new UserId { Id = 1 });
+
+        /// <summary>
         /// A "before": the staff building (whose window lists the marches), the user's march from the city to (12, 11),
         /// under way with 10 infantry, and the item (with its shop entry) given.
         /// </summary>
@@ -157,7 +161,7 @@ namespace Tests.Jobs
                 C_CityTests.City(server, new[] { C_CityTests.Cell(5, BuildingType.Staff, 1) }, state =>
                 {
                     var march = Answers.Plain<MarchInfo>();
-                    march.MarchId = MarchId.GetNewUserMarchId(state.UserInfo.UserId);
+                    march.MarchId = UserMarch;
                     march.MarchKind = (int) MarchKind.ArmyMarch;
                     march.MarchState = (int) MarchState.InProcess;
                     march.SourceLocation = new KingdomLocation(10, 10);
@@ -169,19 +173,13 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// The menu's marches (the staff window's marches tab), with the row of the user's march as the list binder of
-        /// its prefab makes it.
+        /// The menu's marches (the staff window's marches tab), and the row of the user's march.
         /// </summary>
         private static MarchItem Marches(JobClient client)
         {
             client.Hud<BottomPanel>().OpenMenu();
             client.Tab<MenuTab>().ShowMarches();
-            var tab = client.Tab<Staff_MarchesTab>();
-            var row = new GameObject("Row").AddComponent<MarchItem>();
-            row.transform.SetParent(tab.transform, false);
-            Host.UIPrefabs.Fill(row, 0);
-            tab.SetupMarchItem(row.gameObject, tab.Marches.Cast<object>().Single(), true);
-            return row;
+            return client.Shown<MarchItem>(client.Tab<Staff_MarchesTab>().ItemsContainer);
         }
 
         /// <summary>
@@ -433,7 +431,7 @@ namespace Tests.Jobs
                 // The recall card's Apply button
                 client.Shown<GenericItemWidget>(popup).Apply();
 
-                Assert.Equal(1L, client.Request<MarchId>("RecallMarch").UserId.Id);
+                Assert.Equal(UserMarch, client.Request<MarchId>("RecallMarch"));
             }
         }
 
@@ -445,7 +443,9 @@ namespace Tests.Jobs
                 Marches(client).BoostMarch();
                 client.Shown<GenericItemWidget>(client.Tab<PurchaseShopItemsTab>()).Apply();
 
-                Assert.Equal(ItemKind.CardMarchSpeed.ToString(), client.Request<BoostMarchRequest>("BoostMarch").InventoryId);
+                var boost = client.Request<BoostMarchRequest>("BoostMarch");
+                Assert.Equal(UserMarch, boost.MarchId);
+                Assert.Equal(ItemKind.CardMarchSpeed.ToString(), boost.InventoryId);
             }
         }
 
@@ -454,9 +454,10 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardMarchSpeed)))
             {
-                Marches(client);
+                var row = Marches(client);
 
-                Assert.Equal(1L, client.Request<MarchId>("GetArmyStateInMarch").UserId.Id);
+                Assert.Equal("X:12, Y:11", JobClient.Bound(row, "DestinationCellLocation"));
+                Assert.Equal(UserMarch, client.Request<MarchId>("GetArmyStateInMarch"));
             }
         }
 
@@ -495,24 +496,27 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N14_BookmarkACell()
+        public void N14_RemoveABookmarkFromTheList()
         {
-            using (var client = new JobClient(JobClient.WithFullState(state => Boost(state, BoostKind.LandmarkMaxAmount, 5))))
+            var marker = Answers.Plain<KingdomMarker>();
+            marker.Location = new KingdomLocation(12, 11);
+            marker.Type = KingdomMarkerType.Green;
+            var markers = Answers.Plain<KingdomMarkersList>();
+            markers.Markers.Add(marker);
+            using (var client = new JobClient(server => server.Answers.Set("GetMarkers", markers)))
             {
                 OpenMap(client);
-                Tap(12, 11);
-                client.Shown<BookmarkPopupInfo>(client.Popup<MapObjectPopupContent>()).OpenMarkerInfo();
-                var popup = client.Popup<MarkerInfoContent>();
-                JobClient.Type(popup, "Comment", "Lake");
-                popup.SaveMarker();
+                client.Hud<NavigationUI>().ShowMarkers();
+                // The bookmark's row in the list, and its remove button
+                client.Shown<Kingdom_MarkersTabItem>(client.Tab<Kingdom_MarkersTab>()).RemoveMarker();
 
-                var marker = client.Request<KingdomMarkerRequest>("SetMarker");
-                Assert.Equal(new[] { 12, 11 }, new[] { marker.Location.X, marker.Location.Y });
+                var removed = client.Request<KingdomLocation>("DeleteMarker");
+                Assert.Equal(new[] { 12, 11 }, new[] { removed.X, removed.Y });
             }
         }
 
         [Fact]
-        public void N15_FindACityWithTheWatchtowerAndGoThere()
+        public void N15_FilterTheWatchtowerNavigator()
         {
             using (var client = new JobClient(server =>
             {
@@ -522,12 +526,15 @@ namespace Tests.Jobs
             {
                 OpenMap(client);
                 client.Hud<NavigationUI>().OpenWatchtowerNavigation();
-                // The city's row in the navigator's list, and its location's button
-                var town = client.Shown<WatchtowerItemCity>(client.Tab<Watchtower_NavigatorTab>().GetComponentInChildren<InfiniteScroll>());
-                town.GoToLocation(new KingdomLocation(200, 500));
-                client.Popup<GoToCoordinatesConfirmContent>().OnGoToClick();
+                client.Tab<Watchtower_NavigatorTab>().LocationTypeFilterClick();
+                // The farmlands row of the location types, its toggle switched on
+                var popup = client.Popup<ToggleListSelectorContent>();
+                var farmlands = popup.GetComponentsInChildren<UnityEngine.UI.Toggle>()[(int) ELocationType.Farmlands];
+                farmlands.isOn = true;
+                popup.SelectValue(farmlands);
 
-                client.RunUntil(() => Game.State.MapManager.View.Position == new MapPoint(200, 500), "the map centred on the city");
+                client.RunUntil(() => client.Requests<WatchTowerRequest>("GetWatchTowerObjects").Any(r =>
+                    r.GeneratorKind == (int) KingdomCellGeneratorType.FoodGenerator), "the farmlands searched");
             }
         }
 
@@ -607,6 +614,71 @@ namespace Tests.Jobs
                 JointAttack(client).StartClick();
 
                 client.Request<MelteLio.StrategyX.Common.Api.Void>("StartJointAttackImmediately");
+            }
+        }
+
+        [Fact]
+        public void N18_StartAJointAttack()
+        {
+            // A resource cell of level 15, which counts as an alliance's
+            var resource = Cell(KingdomCellObjectType.ResourceGenerator);
+            resource.GeneratorKind = 1;
+            resource.ObjectLevel = 15;
+            using (var client = new JobClient(WithArmy(server =>
+            {
+                WithObject(12, 11, resource)(server);
+                C_CityTests.Descriptor(server, BuildingType.ShrineOfWar, BuildingSlotKind.UniqueSlot);
+                server.Answers.Gd.AllianceRoles.Add(new AllianceRolePermissions { MemberRole = (int) AllianceMemberRole.ChiefRole,
+                    AllowedAction = { (int) AllianceManagementActionType.InitiateJointAttackAction } });
+            }, state =>
+            {
+                Chief(state);
+                J_AllianceTests.Chief(state);
+                state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(6, BuildingType.ShrineOfWar, 1) } };
+            })))
+            {
+                OpenMap(client, 12, 11);
+                Tap(12, 11);
+                client.Shown<CaptureAction>(client.Popup<MapObjectPopupContent>()).Onslaught();
+                // The second delay's row, its toggle the one on (as the rows' toggle group leaves it)
+                var popup = client.Popup<OnslaughtBeginContent>();
+                var toggles = popup.GetComponentsInChildren<UnityEngine.UI.Toggle>();
+                foreach (var toggle in toggles)
+                {
+                    toggle.isOn = toggle == toggles[1];
+                }
+                popup.OnSelectClick();
+                var tab = ArmyChooser(client);
+                tab.ChooseAll();
+                tab.Attack();
+
+                Assert.Equal(JointAttackStartSpan.In20Minutes, client.Request<JointAttackRequest>("InitiateJointAttack").StartIn);
+            }
+        }
+
+        [Fact]
+        public void N24_SpendArmyOnACampaignNpc()
+        {
+            var campaign = O_QuestsTests.Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started);
+            campaign.CurrentChapter.CurrentAct.ActiveQuests[0].Descriptor.QuestKind = (int) CampaignQuestKindEnum.Q_SendReinforcementToNpc;
+            var npc = Answers.Plain<CampaignNpcLocationResponse>();
+            npc.Location = new KingdomLocation(12, 11);
+            using (var client = new JobClient(WithArmy(server =>
+            {
+                server.Answers.Set("GetCampaignState", campaign);
+                server.Answers.Set("GetNpcLocationForQuest", npc);
+            })))
+            {
+                // TownTopUIPanel.OpenCampaign, then the quest's action button
+                client.Shown<CampaignQuestItem>(client.Open<CampaignActTab>(WindowId.Campaign)).ActionButtonClick();
+                var tab = ArmyChooser(client);
+                tab.ChooseAll();
+                tab.Attack();
+
+                // The quest's 10 points still missing cap the army
+                var spent = client.Request<CampaignActOrQuestWithArmyRequest>("DoCampaignActionWithArmy");
+                Assert.Equal(7, spent.QuestId.Id);
+                Assert.Equal(10UL, spent.ArmyState.Count);
             }
         }
     }

@@ -56,6 +56,13 @@ namespace Tests.Jobs
                 client.Shown<CampaignActItem>(client.Open<CampaignActTab>(WindowId.Campaign)).ClaimButtonClick();
 
                 Assert.Equal("2", client.Request<CampaignActId>("ClaimCampaignAct").Id);
+                // The claim window shows the act, its animation played through
+                CampaignActClaimWindow window = null;
+                client.RunUntil(() => (window = Object.FindObjectsOfType<CampaignActClaimWindow>().FirstOrDefault(w => w.gameObject.activeInHierarchy)) != null,
+                    "the claim window");
+                client.Step(90);
+                Assert.Equal("2", window.ClaimedAct.ActId.Id);
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -115,12 +122,21 @@ namespace Tests.Jobs
         [Fact]
         public void O8_ShowAnEventsInfo()
         {
-            using (var client = new JobClient(server => server.Answers.Set("GetCalendar", Calendar())))
+            var hall = Answers.Plain<CalendarItemData>();
+            hall.Kind = CalendarEventKind.AllianceHallCycle;
+            hall.CurrentAllianceHallState = (int) AllianceHallState.ShieldsDown;
+            hall.DurationTicks = System.TimeSpan.TicksPerDay;
+            hall.StartTimeUtcTicks = System.DateTime.UtcNow.Ticks;
+            var calendar = Calendar();
+            calendar.ActiveItems.Add(hall);
+            using (var client = new JobClient(server => server.Answers.Set("GetCalendar", calendar)))
             {
-                // TownTopUIPanel.OpenEvents
-                client.Shown<Events_TabBoostItem>(client.Open<Events_Tab>(WindowId.Events)).OnItemClick_ShowEventInfo();
+                // TownTopUIPanel.OpenEvents; the events' rows (the ladder has its own)
+                var tab = client.Open<Events_Tab>(WindowId.Events);
+                client.Shown<Events_TabBoostItem>(tab).OnItemClick_ShowEventInfo();
 
-                client.Popup<EventInfoPopupContent>();
+                Assert.Single(tab.GetComponentsInChildren<Events_TabBoostItem>());
+                Assert.Equal("AHShieldsDownEvent_Name", JobClient.Bound(client.Popup<EventInfoPopupContent>(), "EventInfoTitle"));
             }
         }
 
@@ -216,7 +232,7 @@ namespace Tests.Jobs
         /// <summary>
         /// Chapter 1 whose current act (2) holds one quest (7) to spend resources on.
         /// </summary>
-        private static CampaignState Campaign(CampaignItemStatus act, CampaignItemStatus quest)
+        internal static CampaignState Campaign(CampaignItemStatus act, CampaignItemStatus quest)
         {
             var questState = Answers.Plain<CampaignQuestState>();
             questState.QuestId.Id = 7;

@@ -1,5 +1,6 @@
 // Stand-in for the DragonBones runtime for Unity (namespace DragonBones). No armature data ships: a built armature
-// is an empty object, and playing an animation draws nothing.
+// holds only the slot objects the client reads (under its "Slots" child, each with the mesh renderer the runtime draws
+// it with: "text", CampaignActClaimWindow's caption slot), and playing an animation draws nothing.
 using UnityEngine;
 
 namespace DragonBones
@@ -29,7 +30,13 @@ namespace DragonBones
 
         public UnityArmatureComponent BuildArmatureComponent(string armatureName)
         {
-            return new GameObject(armatureName).AddComponent<UnityArmatureComponent>();
+            var armature = new GameObject(armatureName).AddComponent<UnityArmatureComponent>();
+            var slots = new GameObject("Slots");
+            slots.transform.SetParent(armature.transform, false);
+            var text = new GameObject("text");
+            text.transform.SetParent(slots.transform, false);
+            text.AddComponent<MeshRenderer>();
+            return armature;
         }
     }
 

@@ -264,6 +264,7 @@ namespace MelteLio.StrategyX.Common.Api
         public IUnityTask<CampaignState> GetCampaignState(Void request) => Call<CampaignState>("GetCampaignState", request);
         public IUnityTask<CampaignNpcLocationResponse> GetNpcLocationForQuest(CampaignActOrQuestRequest request) => Call<CampaignNpcLocationResponse>("GetNpcLocationForQuest", request);
         public IUnityTask<BoolAck> DoCampaignAction(CampaignActOrQuestRequest request) => Call<BoolAck>("DoCampaignAction", request);
+        public IUnityTask<BoolAck> DoCampaignActionWithArmy(CampaignActOrQuestWithArmyRequest request) => Call<BoolAck>("DoCampaignActionWithArmy", request);
         public IUnityTask<BoolAck> ClaimCampaignQuest(CampaignQuestId request) => Call<BoolAck>("ClaimCampaignQuest", request);
         public IUnityTask<BoolAck> ClaimCampaignAct(CampaignActId request) => Call<BoolAck>("ClaimCampaignAct", request);
         public IUnityTask<TileDescriptor> GetTileDescriptor(TileInfo request) => Call<TileDescriptor>("GetTileDescriptor", request);

@@ -39,8 +39,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 return;
 
             _title = _currentData.Title;
-            FillFilter(_currentData);
             base.Show(data);
+            FillFilter(_currentData);
         }
 
         private void FillFilter(Data data)

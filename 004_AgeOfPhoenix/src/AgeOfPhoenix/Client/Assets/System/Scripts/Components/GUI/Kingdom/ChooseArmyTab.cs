@@ -735,6 +735,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     }
                     break;
                 case MarchKind.ReinforcingMarch:
+                    if (_data.CampaignSpendArmyRequest != null)
+                    {
+                        Game.Rpc.DoCampaignActionWithArmy(new CampaignActOrQuestWithArmyRequest
+                        {
+                            QuestId = _data.CampaignSpendArmyRequest.QuestId,
+                            ActId = _data.CampaignSpendArmyRequest.ActId,
+                            ArmyState = _currentArmyState
+                        }).Then(UpdateCanAttack);
+                        break;
+                    }
                     Game.State.MapManager.Context.UserMarches.StartReinfocementMarsh(_currentArmyState, _data.Target,
                         _heroInfo.IsHeroChosen, GetTargetId()).Then(UpdateCanAttack);
                     break;
