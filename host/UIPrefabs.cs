@@ -131,7 +131,8 @@ namespace Host
         /// OnslaughtBeginContent.FillItems a Toggle from its start time rows; ChatBanPopup.FillItems a Toggle from its
         /// duration rows; ChatLanguageSelectorContent.FillList and GameLanguageSelectorContent.FillList a Toggle and a
         /// GenericBindableWidget from their language rows; Kingdom_MarkersTab.SetupFilters a MarkerTypeItem from its filter
-        /// rows and AddItem a Kingdom_MarkersTabItem from its marker rows.
+        /// rows and AddItem a Kingdom_MarkersTabItem from its marker rows;
+        /// ToggleListSelectorContent.FillFilter a Toggle and a Text from its value rows.
         /// </summary>
         private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
         {
@@ -149,6 +150,7 @@ namespace Host
                 typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
             { "Kingdom_MarkersTab._filterItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
             { "Kingdom_MarkersTab._markerItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.Kingdom_MarkersTabItem) } },
+            { "ToggleListSelectorContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle), typeof(UnityEngine.UI.Text) } },
         };
 
         /// <summary>
