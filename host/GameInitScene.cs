@@ -1,11 +1,15 @@
 // Part of the start program (see Program.cs): scene 0, GameInit. It holds GameInit and the objects that live for the
 // whole run (_static): Game with its StateManager, ConnectionManager and AudioManager.
+using System;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using AgeOfPhoenix.Client.System.Audio;
+using AgeOfPhoenix.Client.System.Core.Extensions;
+using AgeOfPhoenix.Client.System.Scripts;
 using AgeOfPhoenix.Client.System.Scripts.RPC;
 using AssetRefUtil;
+using BundleManifests;
 using BundleManifests.Serializations;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -69,12 +73,20 @@ namespace Host
         }
 
         /// <summary>
-        /// What Game's resource provider reads: the manifest of the asset bundles (no bundle ships, so it lists none)
-        /// and the sprite sheet of the loading animation (no sprites).
+        /// What Game's resource provider reads: the manifest of the asset bundles and the sprite sheet of the loading
+        /// animation (no sprites). No bundle ships: the manifest lists by name the avatar sprites the client asks for,
+        /// each an entry and a bundle of its own, so each name has a sprite of its own (its bundle, on a host that is
+        /// not this machine, is never fetched).
         /// </summary>
         public static void RegisterResourceManifests()
         {
-            var manifest = BundleManifestSerializer.Serialize(new ResourceContainer());
+            var container = new ResourceContainer();
+            foreach (UserAvatarKind avatar in Enum.GetValues(typeof(UserAvatarKind)))
+            {
+                var name = avatar.ToString().ToUnderscore();
+                container.list.Add(new Resource { Name = name, Hash = "1", Bundle = name, ResourceType = BundleResourceType.Sprite });
+            }
+            var manifest = BundleManifestSerializer.Serialize(container);
             Resources.Register("bundles/android/etc/manifest_binary", new TextAsset(manifest));
             Resources.Register("PreloaderSpriteSheet", new AsyncTextureAtlasSettings { Sprites = new Sprite[0] });
         }

@@ -36,7 +36,8 @@ namespace Host
         }
 
         /// <summary>
-        /// "UIPrefabs/Connection/LoginPopups": the popups panel with its popups, each hidden until opened.
+        /// "UIPrefabs/Connection/LoginPopups": the popups panel with its popups, each hidden until opened (the
+        /// login history with its rows' container and a hidden row template).
         /// </summary>
         private static void RegisterLoginPopups()
         {
@@ -48,7 +49,10 @@ namespace Host
             Serialized.Set(loginResponse, "_helpContent", Hidden<HelpContent>("Help", loginResponse.gameObject));
             Serialized.Set(loginPopups, "_loginResponse", loginResponse);
             Serialized.Set(loginPopups, "_licenseConsentPopup", Hidden<LicenseConsentContent>("LicenseConsent", panel));
-            Serialized.Set(loginPopups, "_loginHistoryPopup", Hidden<DebugLoginHistoryContent>("LoginHistory", panel));
+            var loginHistory = Hidden<DebugLoginHistoryContent>("LoginHistory", panel);
+            Serialized.Set(loginHistory, "_itemsContent", Serialized.Child("Items", loginHistory.gameObject).transform);
+            Serialized.Set(loginHistory, "_itemPrefab", Hidden<DebugLoginHistoryItem>("ItemTemplate", loginHistory.gameObject));
+            Serialized.Set(loginPopups, "_loginHistoryPopup", loginHistory);
 
             var debugLogin = Hidden<DebugLoginContent>("DebugLogin", panel);
             Serialized.Set(debugLogin, "_hudSelector", Serialized.Child<DebugHudSelectorContent>("HudSelector", debugLogin.gameObject));

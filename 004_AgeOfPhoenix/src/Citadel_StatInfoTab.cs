@@ -736,14 +736,14 @@ public class Citadel_StatInfoTab : AnItemsTab
     /// </summary>
     private void AddCategory(string title)
     {
-        var prefab = SpawnWidget(_itemsContainer, _categoryPrefab);
+        var prefab = SpawnWidget(_itemsContainer, _categoryPrefab, true);
         prefab.SetValue("Title", ScriptLocalization.Get(title));
         prefab.MakeBindReadyAndRebindAll();
     }
 
     private void AddTitle3(string title1, string title2, string title3)
     {
-        var title = SpawnWidget(_itemsContainer, _item3TitlePrefab);
+        var title = SpawnWidget(_itemsContainer, _item3TitlePrefab, true);
         title.SetValue("Title1", ScriptLocalization.Get(title1));
         title.SetValue("Title2", ScriptLocalization.Get(title2));
         title.SetValue("Title3", ScriptLocalization.Get(title3));
@@ -756,7 +756,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     /// </summary>
     private void AddLocalizedItemValue(string title, string value, bool valueIsNegative = false)
     {
-        var prefab = SpawnWidget(_itemsContainer, _item2Prefab);
+        var prefab = SpawnWidget(_itemsContainer, _item2Prefab, true);
         prefab.SetValue("Title", title);
         prefab.SetValue("Value", value);
         prefab.SetValue("ValueIsNegative", valueIsNegative);
@@ -765,7 +765,7 @@ public class Citadel_StatInfoTab : AnItemsTab
 
     private void AddItemValue(string title, string value, bool valueIsNegative = false)
     {
-        var item = SpawnWidget(_itemsContainer, _item2Prefab);
+        var item = SpawnWidget(_itemsContainer, _item2Prefab, true);
         item.SetValue("Title", ScriptLocalization.Get(title));
         item.SetValue("Value", value);
         item.SetValue("ValueIsNegative", valueIsNegative);
@@ -778,7 +778,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     /// </summary>
     private void AddItem2Value(string title, string value1, string value2, bool value1IsNegative = false, bool value2IsNegative = false)
     {
-        var item = SpawnWidget(_itemsContainer, _item3Prefab);
+        var item = SpawnWidget(_itemsContainer, _item3Prefab, true);
         item.SetValue("Title", ScriptLocalization.Get(title));
         item.SetValue("Value1", value1);
         item.SetValue("Value2", value2);

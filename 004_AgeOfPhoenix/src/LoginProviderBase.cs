@@ -136,6 +136,7 @@ public class LoginProviderBase {
         if(loginResponse.LoginResult.Result) {
             // Server info must be set before ConnectAsync checks the game data version.
             Game.InitServetInfo(loginResponse.ServerVersion);
+            new LoginHistoryTools().StoreCurrentLoginToken();
 
             _onConnectionFinded(false);
 

@@ -51,6 +51,7 @@ public class UIPrefabsConfig
         Map(WindowId.AccountMenu, "UIPrefabs/Windows/AccountMenu"
             , TabId.SocialAccountsTab
             , TabId.PrivacyTab
+            , TabId.AccountMenuTab
             );
 
         Map(WindowId.AccountRestore, "UIPrefabs/Windows/AccountRestore"

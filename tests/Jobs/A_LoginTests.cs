@@ -93,7 +93,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A6_DebugLoginWithAToken()
+        public void A6_DebugLoginWithATokenKeepsItInTheHistory()
         {
             string token = null;
             using (var client = new JobClient(server =>
@@ -110,6 +110,12 @@ namespace Tests.Jobs
                 Assert.Equal(token, client.Request<LoginRequest>("Login").Token);
                 client.ToCity();
                 Assert.Empty(client.Requests<RegistrationRequest>("Register"));
+
+                // Back on the login screen (a restart), its history button: the login's row
+                Game.Root.RestartGame();
+                client.LoginPopup<DebugLoginContent>().OpenHistory();
+                var row = client.Shown<DebugLoginHistoryItem>(client.LoginPopup<DebugLoginHistoryContent>());
+                Assert.Equal(token, JobClient.Bound(row, "Token"));
             }
         }
 
@@ -135,16 +141,51 @@ namespace Tests.Jobs
             return row;
         }
 
-        [Fact]
-        public void A7_LinkFacebookEndsAtTheSignIn()
+        /// <summary>
+        /// The account window's account menu tab (its header's tap).
+        /// </summary>
+        private static AccountMenuTab AccountMenu(JobClient client)
         {
-            using (var client = new JobClient())
-            {
-                // Facebook, not linked yet: the sign-in stand-in reports not signed in, so linking ends there.
-                Row(Accounts(client), new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB }).Link();
-                client.Step(30);
+            Accounts(client);
+            return client.SelectTab<AccountMenuTab>();
+        }
 
-                Assert.Empty(client.Requests<object>("CheckFBLinkedAccounts"));
+        [Fact]
+        public void A7_LinkGooglePlay()
+        {
+            // The Google Play account is linked to no player yet
+            var unlinked = Answers.Plain<LinkedUserResponse>();
+            unlinked.Result = new BoolAck(false);
+            using (var client = new JobClient(server => server.Answers.Set("CheckGPLinkedAccounts", unlinked)))
+            {
+                AccountMenu(client).OpenLinkAccountMenu();
+                // The social platform's button: Google Play on Android
+                client.Tab<AccountLinkingTab>().LinkToSocialPlatforms();
+
+                Assert.Equal("gp-code-g100001", client.Request<GPRegistrationRequest>("LinkGP").AccessToken);
+            }
+        }
+
+        [Fact]
+        public void A8_OverwriteOrRestoreALinkedFacebookAccount()
+        {
+            // The Facebook account is linked to another player
+            var linked = Answers.Plain<LinkedUserResponse>();
+            linked.LinkedUser = Answers.Plain<LinkedUser>();
+            linked.LinkedUser.UserId = new UserId { Id = 7 };
+            using (var client = new JobClient(server => server.Answers.Set("CheckFBLinkedAccounts", linked)))
+            {
+                var facebook = Row(Accounts(client), new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB });
+                // Overwrite: the link goes to this player
+                facebook.Link();
+                client.Popup<SocialLinkConflictContent>().RewriteLinkedData();
+                Assert.Equal("fb-token-100001", client.Request<FBRegistrationRequest>("LinkFB").AccessToken);
+
+                // Restore: the other player's token is asked for
+                facebook.Link();
+                client.RunUntil(() => client.Requests<object>("CheckFBLinkedAccounts").Length == 2, "the second check");
+                client.Popup<SocialLinkConflictContent>().RestoreLinkedData();
+                Assert.Equal("fb-token-100001", client.Request<FBRegistrationRequest>("GetLoginTokenForFBUser").AccessToken);
             }
         }
 
@@ -164,14 +205,24 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A10_RestoreFromFacebookEndsAtTheSignIn()
+        public void A10_RestoreFromGooglePlay()
         {
-            using (var client = new JobClient())
+            string restored = null;
+            using (var client = new JobClient(server =>
             {
-                Row(Accounts(client), new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB }).Restore();
-                client.Step(30);
+                // The token of the player the Google Play account is linked to
+                var answer = (RegistrationResponse) server.Answers.Default("Register");
+                restored = answer.Token;
+                server.Answers.Set("GetLoginTokenForGPUser", answer);
+            }))
+            {
+                AccountMenu(client).OpenRestoreAccountMenu();
+                client.Tab<AccountRestoringTab>().RestoreFromSocialPlatform();
 
-                Assert.Empty(client.Requests<object>("GetLoginTokenForFBUser"));
+                Assert.Equal("gp-code-g100001", client.Request<GPRegistrationRequest>("GetLoginTokenForGPUser").AccessToken);
+                // The restart logs in again, with the server's token
+                client.RunUntil(() => client.Requests<LoginRequest>("Login").Length == 2, "the login after the restart");
+                Assert.Equal(restored, client.Requests<LoginRequest>("Login")[1].Token);
             }
         }
 

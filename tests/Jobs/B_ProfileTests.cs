@@ -51,18 +51,16 @@ namespace Tests.Jobs
         public void B3_ChangeTheAvatar()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
-            {
-                state.UserInfo.UserAvatarInfo.Avatar = 2;
-                state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangePlayerAvatar.ToString(), 1));
-            })))
+                state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangePlayerAvatar.ToString(), 1)))))
             {
                 Profile(client).ChangeUserpic();
                 var popup = client.Popup<UserChangeAvatarContent>();
-                // The first avatar of the list, then the card's Apply
-                client.Shown<GenericBindableWidget>(popup).Click();
+                // The third avatar of the list, then the card's Apply
+                client.RunUntil(() => popup.GetComponentsInChildren<GenericBindableWidget>().Length > 2, "the avatars");
+                popup.GetComponentsInChildren<GenericBindableWidget>()[2].Click();
                 client.Shown<GenericItemWidget>(popup).Apply();
 
-                Assert.Equal(0u, client.Request<UserAvatarInfo>("ChangePlayerAvatar").Avatar);
+                Assert.Equal(2u, client.Request<UserAvatarInfo>("ChangePlayerAvatar").Avatar);
             }
         }
 
@@ -84,18 +82,19 @@ namespace Tests.Jobs
         [Fact]
         public void B5_ViewOwnStatistics()
         {
-            using (var client = new JobClient())
+            using (var client = new JobClient(JobClient.WithFullState(state => state.Hero.Level = 7)))
             {
                 // The statistics tab's header in the citadel window
                 Profile(client);
                 var tab = client.SelectTab<Citadel_StatisticsTab>();
                 client.Request<Void>("GetMyStatistics");
-                // The food row (the first under the resources title)
-                client.RunUntil(() => tab.ItemsContainer.GetComponentsInChildren<GenericBindableWidget>().Length > 1, "the rows");
-                tab.ItemsContainer.GetComponentsInChildren<GenericBindableWidget>()[1].Click();
+                // The hero row (the fifth under the military title)
+                client.RunUntil(() => tab.ItemsContainer.GetComponentsInChildren<GenericBindableWidget>().Length > 11, "the rows");
+                tab.ItemsContainer.GetComponentsInChildren<GenericBindableWidget>()[11].Click();
 
-                client.Tab<Citadel_StatInfoTab>();
-                Assert.Empty(client.Errors);
+                // Under the general title: the hero's level first
+                var rows = client.Tab<Citadel_StatInfoTab>().ItemsContainer.GetComponentsInChildren<GenericBindableWidget>();
+                Assert.Equal("7", JobClient.Bound(rows[1], "Value"));
             }
         }
 

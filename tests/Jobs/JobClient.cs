@@ -46,14 +46,17 @@ namespace Tests.Jobs
         /// </summary>
         public JobClient(Action<Server> before = null, bool toCity = true)
         {
-            // A fresh engine (what other tests left goes) and a fresh install: no preferences, no game data kept.
+            // A fresh engine (what other tests left goes) and a fresh install: no preferences, no game data kept (an
+            // Android client keeps it in the cache folder), nobody signed in to Facebook or Google Play.
             EngineLoop.EndRun();
             Application.logMessageReceived += Log;
             PlayerPrefs.DeleteAll();
-            foreach (var file in Directory.GetFiles(Application.persistentDataPath))
+            foreach (var file in Directory.GetFiles(Application.persistentDataPath).Concat(Directory.GetFiles(Application.temporaryCachePath)))
             {
                 File.Delete(file);
             }
+            Facebook.Unity.FB.LogOut();
+            GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
             Server = new Server(0);
             if (before != null)
             {

@@ -1,5 +1,6 @@
-// Stand-in for the Facebook SDK for Unity (Facebook.Unity.FB). Init succeeds and calls back, but nobody is ever
-// signed in: login answers cancelled, Graph API calls answer with an error, and purchases are recorded nowhere.
+// Stand-in for the Facebook SDK for Unity (Facebook.Unity.FB). Init succeeds and calls back; login signs in one made-up
+// player (user id 100001, access token fb-token-100001) until LogOut. Graph API calls answer with an error, and
+// purchases are recorded nowhere.
 using System;
 using System.Collections.Generic;
 
@@ -33,13 +34,13 @@ namespace Facebook.Unity
     /// </summary>
     public static class FB
     {
-        private const string NotLoggedIn = "Not logged in to Facebook.";
+        private const string NoGraph = "The Graph API is not reachable here.";
 
         public static bool IsInitialized { get; private set; }
 
         public static bool IsLoggedIn
         {
-            get { return false; }
+            get { return AccessToken.CurrentAccessToken != null; }
         }
 
         public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
@@ -57,21 +58,23 @@ namespace Facebook.Unity
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
         {
+            AccessToken.CurrentAccessToken = new AccessToken { TokenString = "fb-token-100001" };
             if (callback != null)
             {
-                callback(new Result { Cancelled = true });
+                callback(new Result());
             }
         }
 
         public static void LogOut()
         {
+            AccessToken.CurrentAccessToken = null;
         }
 
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, IDictionary<string, string> formData = null)
         {
             if (callback != null)
             {
-                callback(new Result { Error = NotLoggedIn });
+                callback(new Result { Error = NoGraph });
             }
         }
 
@@ -123,16 +126,13 @@ namespace Facebook.Unity
     }
 
     /// <summary>
-    /// The access token of the signed-in user; there is none here.
+    /// The access token of the signed-in user (null while nobody is).
     /// </summary>
     public class AccessToken
     {
-        public static AccessToken CurrentAccessToken
-        {
-            get { return null; }
-        }
+        public static AccessToken CurrentAccessToken { get; internal set; }
 
-        public string TokenString { get; private set; }
+        public string TokenString { get; internal set; }
     }
 
     /// <summary>

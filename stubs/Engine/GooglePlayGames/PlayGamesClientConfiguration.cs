@@ -3,7 +3,7 @@
 namespace GooglePlayGames.BasicApi
 {
     /// <summary>
-    /// What the client asks for when it signs in; with no sign-in it holds nothing.
+    /// What the client asks for when it signs in; the stand-in's made-up player needs none of it, so it holds nothing.
     /// </summary>
     public struct PlayGamesClientConfiguration
     {

@@ -1,5 +1,5 @@
-// Stand-in for the Google Play Games plugin for Unity (GooglePlayGames.PlayGamesPlatform). Nobody is ever signed in:
-// Authenticate answers false and no server auth code is handed out.
+// Stand-in for the Google Play Games plugin for Unity (GooglePlayGames.PlayGamesPlatform). Authenticate signs in one
+// made-up player (player id g100001, server auth code gp-code-g100001) until SignOut.
 using System;
 using GooglePlayGames.BasicApi;
 
@@ -11,6 +11,8 @@ namespace GooglePlayGames
     public class PlayGamesPlatform
     {
         private static PlayGamesPlatform _instance;
+
+        private bool _authenticated;
 
         private PlayGamesPlatform()
         {
@@ -34,16 +36,18 @@ namespace GooglePlayGames
 
         public bool IsAuthenticated()
         {
-            return false;
+            return _authenticated;
         }
 
         public void Authenticate(Action<bool, string> callback, bool silent)
         {
-            callback(false, "Google Play Games is not available.");
+            _authenticated = true;
+            callback(true, null);
         }
 
         public void SignOut()
         {
+            _authenticated = false;
         }
 
         /// <summary>
@@ -51,6 +55,10 @@ namespace GooglePlayGames
         /// </summary>
         public void GetServerAuthCode(Action<string> callback)
         {
+            if (_authenticated)
+            {
+                callback("gp-code-g100001");
+            }
         }
     }
 

@@ -1,10 +1,10 @@
-// Stand-in for UnityEngine.Application and its enums (Unity 5.5/5.6 engine core). The stand-in is a desktop player:
-// LinuxPlayer, WindowsPlayer or OSXPlayer after the machine it runs on. Its folders sit under <temp>/AgeOfPhoenix.
+// Stand-in for UnityEngine.Application and its enums (Unity 5.5/5.6 engine core). The stand-in reports the platform the
+// client is built for, Android (its bundle manifest path says so), but runs on this machine: there is no browser, store,
+// web page or advertising id. Its folders sit under <temp>/AgeOfPhoenix.
 using System;
 using System.Globalization;
 using System.IO;
 using System.Net.NetworkInformation;
-using System.Runtime.InteropServices;
 
 namespace UnityEngine
 {
@@ -116,14 +116,7 @@ namespace UnityEngine
 
         public static RuntimePlatform platform
         {
-            get
-            {
-                if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
-                {
-                    return RuntimePlatform.WindowsPlayer;
-                }
-                return RuntimeInformation.IsOSPlatform(OSPlatform.OSX) ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
-            }
+            get { return RuntimePlatform.Android; }
         }
 
         public static bool isEditor
@@ -200,7 +193,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A desktop player has no browser or store to hand the URL to: it goes to the log.
+        /// There is no browser or store to hand the URL to: it goes to the log.
         /// </summary>
         public static void OpenURL(string url)
         {
@@ -208,21 +201,21 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Runs script in the hosting web page; a desktop player has none, so nothing happens.
+        /// Runs script in the hosting web page; there is none, so nothing happens.
         /// </summary>
         public static void ExternalEval(string script)
         {
         }
 
         /// <summary>
-        /// Calls a function of the hosting web page; a desktop player has none, so nothing happens.
+        /// Calls a function of the hosting web page; there is none, so nothing happens.
         /// </summary>
         public static void ExternalCall(string functionName, params object[] args)
         {
         }
 
         /// <summary>
-        /// A desktop player has no advertising id: answers false and never calls back.
+        /// There is no advertising id: answers false and never calls back.
         /// </summary>
         public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod)
         {

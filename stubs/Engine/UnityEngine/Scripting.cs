@@ -71,7 +71,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// A Java object over JNI. There is no Java VM off Android: calls do nothing and return defaults.
+    /// A Java object over JNI. There is no Java VM here: calls do nothing; one that returns a Java object returns
+    /// another such object, any other call the default (a string null).
     /// </summary>
     public class AndroidJavaObject : IDisposable
     {
@@ -85,7 +86,7 @@ namespace UnityEngine
 
         public T Call<T>(string methodName, params object[] args)
         {
-            return default(T);
+            return Result<T>();
         }
 
         public void CallStatic(string methodName, params object[] args)
@@ -94,21 +95,26 @@ namespace UnityEngine
 
         public T CallStatic<T>(string methodName, params object[] args)
         {
-            return default(T);
+            return Result<T>();
         }
 
         public T Get<T>(string fieldName)
         {
-            return default(T);
+            return Result<T>();
         }
 
         public T GetStatic<T>(string fieldName)
         {
-            return default(T);
+            return Result<T>();
         }
 
         public void Dispose()
         {
+        }
+
+        private static T Result<T>()
+        {
+            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(null) : default(T);
         }
     }
 

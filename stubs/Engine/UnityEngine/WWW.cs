@@ -1,6 +1,7 @@
-// Stand-in for UnityEngine.WWW (Unity 5.5/5.6 engine core): a GET (or a POST with data) over HttpClient, or a read of
-// a file:// URL, on a background task; coroutines yield it until it is done. Its texture is a blank placeholder of the
-// image's size.
+// Stand-in for UnityEngine.WWW (Unity 5.5/5.6 engine core): a GET (or a POST with data) over HttpClient to this machine
+// (a request to another host, such as the asset bundles' host the client names, fails unsent), or a read of a file://
+// URL, on a background task; coroutines yield it until it is done. Its texture is a blank placeholder of the image's
+// size.
 using System;
 using System.IO;
 using System.Net;
@@ -93,6 +94,10 @@ namespace UnityEngine
             if (uri.IsFile)
             {
                 return await File.ReadAllBytesAsync(uri.LocalPath).ConfigureAwait(false);
+            }
+            if (!uri.IsLoopback)
+            {
+                throw new HttpRequestException(uri.Host + " is not reached from here, only this machine is.");
             }
             using (HttpResponseMessage response = postData != null
                 ? await _client.PostAsync(uri, new ByteArrayContent(postData)).ConfigureAwait(false)
