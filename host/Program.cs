@@ -15,6 +15,7 @@ namespace Host
     /// Usage: Host PORT [SECONDS] [--token TOKEN]. PORT is the game server stand-in's port on 127.0.0.1. Without
     /// SECONDS it runs until the client quits; with SECONDS it ends once the city state is reached (exit code 0) or
     /// the login failure is shown or SECONDS pass (exit code 1). TOKEN is set as the login token the client keeps.
+    /// Host --map-editor runs the map editor instead (see MapEditorScene).
     /// </summary>
     public static class Program
     {
@@ -24,6 +25,10 @@ namespace Host
 
         public static int Main(string[] args)
         {
+            if (args.Length == 1 && args[0] == "--map-editor")
+            {
+                return MapEditorScene.Run();
+            }
             int port;
             if (args.Length < 1 || !int.TryParse(args[0], out port))
             {

@@ -10,9 +10,9 @@ namespace Map.Objects
 		public static readonly KingdomId A00 = new KingdomId(0);
 
 		/// <summary>
-		/// The map editor's kingdom; no server kingdom has a negative id.
+		/// The map editor's kingdom; the server numbers its kingdoms from 1 up, far below this id.
 		/// </summary>
-		public static readonly KingdomId BarbarianKingdomId = new KingdomId(-1);
+		public static readonly KingdomId BarbarianKingdomId = new KingdomId(int.MaxValue);
 
 		private KingdomId(int id)
 		{
