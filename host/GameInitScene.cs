@@ -1,5 +1,7 @@
 // Part of the start program (see Program.cs): scene 0, GameInit. It holds GameInit and the objects that live for the
 // whole run (_static): Game with its StateManager, ConnectionManager and AudioManager.
+using System;
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
@@ -80,29 +82,32 @@ namespace Host
         }
 
         /// <summary>
-        /// The libraries AudioManager loads. No sound ships: the first lists the music themes of the start by name,
-        /// with no clip to load.
+        /// The libraries AudioManager loads, each with its mixer group. No sound ships: every AudioId has a blank clip
+        /// named as it (it plays, and loads nothing), the music themes in the first library, the other sounds in the last.
         /// </summary>
         private static void RegisterAudioLibraries()
         {
             foreach (var name in new[] { "Ambient", "Build-starts", "Kingdom", "Notifications", "Spinner", "UI_Sounds" })
             {
                 var clips = new AudioLibrary.AudioClipInfo[0];
-                if (name == "Ambient")
+                if (name == "Ambient" || name == "UI_Sounds")
                 {
-                    clips = new[] { Clip(AudioId.WarTheme, 1), Clip(AudioId.CityTheme, 2), Clip(AudioId.WorldTheme, 3) };
+                    clips = Enum.GetValues(typeof(AudioId)).Cast<AudioId>()
+                        .Where(id => id != AudioId.None && id.IsMusicTheme() == (name == "Ambient")).Select(Clip).ToArray();
                 }
                 var library = new AudioLibrary { name = name };
+                Serialized.Set(library, "_output", new AudioMixerGroup { name = name });
                 Serialized.Set(library, "_clips", clips);
                 Resources.Register("AudioLibraries/" + name, library);
             }
         }
 
-        private static AudioLibrary.AudioClipInfo Clip(AudioId id, int key)
+        private static AudioLibrary.AudioClipInfo Clip(AudioId id)
         {
             var clip = new AudioLibrary.AudioClipInfo();
             Serialized.Set(clip, "_name", id.ToString());
-            Serialized.Set(clip, "_key", key);
+            Serialized.Set(clip, "_key", (int) id);
+            Serialized.Set(clip, "_clipName", id.ToString());
             return clip;
         }
     }

@@ -20,7 +20,7 @@ namespace Host
     /// <summary>
     /// Builds the placeholder prefab of a UI path. The root's component: for a fixed path, the one in FixedPaths; for a
     /// window, the TopWindow class named after the prefab (LevelUpWindow; Foo: FooWindow), else GenericWindow; for a tab, the
-    /// ATab class named as its TabId or prefab (underscores and case aside), else the one in TabClasses; for a popup, the
+    /// one in TabClasses, else the ATab class named as its TabId or prefab (underscores and case aside); for a popup, the
     /// PopupContent class named as the prefab without "(Dialog)PopUp" and with "Content" (YesNoDialogPopUp: YesNoContent),
     /// else the one in PopupClasses; a map object popup also holds the parts in PopupParts, each on a child.
     /// The root of a window, tab or popup is saved inactive: UIManager's Show and
@@ -28,10 +28,11 @@ namespace Host
     /// Serialized fields (public, or [SerializeField]) are filled down to MaxDepth: a component field gets a child
     /// object holding a component of the field's type, itself filled (a Transform field: the child's RectTransform);
     /// a GameObject field a child object; a field named as a prefab or template gets an object of its own, outside the
-    /// root, as a prefab's reference to another prefab; a Sprite field the blank placeholder; a string, array, list or
-    /// [Serializable] class left null is made empty, as the engine loads it; an asset (ScriptableObject) field gets one
-    /// filled the same way, its tables (arrays keyed by an enum) an entry per member. Value fields keep their defaults, other
-    /// assets stay null, and so do fields of the scene's own types (a prefab can't reference the scene).
+    /// root, as a prefab's reference to another prefab; a Sprite field the blank placeholder, a Material field a blank
+    /// material; a string, array, list or [Serializable] class left null is made empty, as the engine loads it; an asset
+    /// (ScriptableObject) field gets one filled the same way, its tables (arrays keyed by an enum) an entry per member.
+    /// Value fields keep their defaults, other assets stay null, and so do fields of the scene's own types (a prefab can't
+    /// reference the scene).
     /// Where the owner's code takes the parts of an array or list by position, FieldCounts gives how many.
     /// Where the owner's code takes more from a field's object than its type says, FieldParts gives it; where one class
     /// serves several prefabs told apart by a value, RootValues gives the value.
@@ -41,7 +42,9 @@ namespace Host
         private const int MaxDepth = 4;
 
         /// <summary>
-        /// Tabs whose class is named neither as their TabId nor as their prefab; the classes the callers open them as.
+        /// Tabs whose class is named neither as their TabId nor as their prefab, or whose namesake is not the tab the
+        /// prefab holds; the classes the callers open them as. HospitalHealingTab is Hospital_HealingTabNew, the
+        /// healing queue of HealingQueueItem rows (Hospital_HealingTab, its namesake, builds no rows).
         /// </summary>
         private static readonly Dictionary<TabId, string> TabClasses = new Dictionary<TabId, string>
         {
@@ -61,6 +64,7 @@ namespace Host
             { TabId.EventsInfoTab, "Events_TaskInfoTab" },
             { TabId.HeroMainSkillsTreeTab, "HeroSkillsTreeTab" },
             { TabId.HeroInvaderSkillsTreeTab, "HeroSkillsTreeTab" },
+            { TabId.HospitalHealingTab, "Hospital_HealingTabNew" },
             { TabId.MailBlacklistTab, "BlacklistTab" },
             { TabId.MailConversationsTab, "Mails_PrivateChatsTab" },
             { TabId.MailFavoritesTab, "Mails_PrivateChatsTab" },
@@ -145,13 +149,16 @@ namespace Host
         /// field): how many, and the int field, if any, of each part that holds its position from 1. DailyBonusTab has
         /// a day object for each day of the week (ActivateCore takes _dayObjects[CurrentDay - 1], each DailyBonusItem
         /// its day in _dayIndex); Forge_CraftItemTab a tweened image for each of its four ingredient slots
-        /// (ActivateTweensForElement takes them by slot).
+        /// (ActivateTweensForElement takes them by slot); GachaChestTab a reward slot for each item of the chest's loot
+        /// (FillChestCategories and FillChestLoot put item i in _rewardContainers[i]). The prefab's parts replace the
+        /// empty list a class starts with.
         /// </summary>
         private static readonly Dictionary<string, KeyValuePair<int, string>> FieldCounts = new Dictionary<string, KeyValuePair<int, string>>
         {
             { "DailyBonusTab._dayObjects", new KeyValuePair<int, string>(7, "_dayIndex") },
             { "Forge_CraftItemTab._tweenScaleObjects", new KeyValuePair<int, string>(4, null) },
             { "Forge_CraftItemTab._tweenAlphaObjects", new KeyValuePair<int, string>(4, null) },
+            { "GachaChestTab._rewardContainers", new KeyValuePair<int, string>(5, null) },
         };
 
         /// <summary>
@@ -255,7 +262,7 @@ namespace Host
             {
                 foreach (var field in type.GetFields(Serialized.FieldFlags))
                 {
-                    if (Serialized.IsSerialized(field) && field.GetValue(component) == null)
+                    if (Serialized.IsSerialized(field) && (field.GetValue(component) == null || FieldCounts.ContainsKey(type.Name + "." + field.Name)))
                     {
                         Type[] held;
                         FieldParts.TryGetValue(type.Name + "." + field.Name, out held);
@@ -291,6 +298,10 @@ namespace Host
             if (type == typeof(Sprite))
             {
                 return Resources.Load<Sprite>(name);
+            }
+            if (type == typeof(Material))
+            {
+                return new Material(Shader.Find(name));
             }
             if (type.IsArray)
             {
@@ -430,8 +441,8 @@ namespace Host
             foreach (var tab in config.TabsIdMap)
             {
                 string name;
-                var type = Find(classes, typeof(ATab), tab.Key.ToString()) ?? Find(classes, typeof(ATab), Name(tab.Value.Path))
-                    ?? (TabClasses.TryGetValue(tab.Key, out name) ? Find(classes, typeof(ATab), name) : null);
+                var type = (TabClasses.TryGetValue(tab.Key, out name) ? Find(classes, typeof(ATab), name) : null)
+                    ?? Find(classes, typeof(ATab), tab.Key.ToString()) ?? Find(classes, typeof(ATab), Name(tab.Value.Path));
                 if (type != null)
                 {
                     _roots[tab.Value.Path] = type;

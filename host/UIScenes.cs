@@ -18,6 +18,8 @@ namespace Host
         {
             var rootObject = new GameObject("UIRoot");
             var uiRoot = rootObject.AddComponent<UIRoot>();
+            // The tree tabs' connections (UIRoot takes its TreeConfig from its own object).
+            UIPrefabs.Fill(rootObject.AddComponent<TreeConfig>(), 0);
             uiRoot.Camera = Serialized.Child<Camera>("UICamera", rootObject);
             uiRoot.Canvas = Serialized.Child<Canvas>("Canvas", rootObject);
             var canvas = uiRoot.Canvas.gameObject;

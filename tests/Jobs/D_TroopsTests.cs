@@ -145,6 +145,27 @@ namespace Tests.Jobs
             }
         }
 
+        [Fact]
+        public void D10_WatchTheHealingQueue()
+        {
+            using (var client = new JobClient(server =>
+            {
+                Unit(server, Infantry);
+                JobClient.WithFullState(state => state.UserArmy.HealingQueues.Add(new AutoHealArmyData { TimerId = new TimerId("Heal1"),
+                    InProgress = new ArmyState { Troops = { new Troop(Infantry, 10) } } }))(server);
+            }))
+            {
+                // The hospital window's healing tab
+                var tab = client.Open<Hospital_HealingTabNew>(WindowId.Hospital, 1);
+                var row = client.Shown<HealingQueueItem>(tab);
+
+                Assert.Equal("10", client.Shown<TroopItem>(row).Count);
+                Assert.Equal("1", JobClient.Bound(tab, "InQueue"));
+                Assert.StartsWith("10 / ", (string) JobClient.Bound(tab, "HospitalCapacity"));
+                Assert.Empty(client.Errors);
+            }
+        }
+
         /// <summary>
         /// An ally's reinforcement stationed in my city, as GetStationedReinforcements answers it.
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -79,17 +80,28 @@ namespace Tests.Jobs
         [Fact]
         public void F4_UpgradeAHeroTalent()
         {
+            // A second talent in the next tier, joined to the first from above.
+            var next = Talent();
+            next.TalentId = "Talent2";
+            next.VisualTier = 1;
+            next.InConnectionType = (int) TreeConnectionType.Top;
             using (var client = new JobClient(server =>
             {
                 server.Answers.Gd.HeroTalentsDescriptors.Add(Talent());
+                server.Answers.Gd.HeroTalentsDescriptors.Add(next);
                 JobClient.WithFullState(state => state.Inventory.Items.Add(new InventoryItem(ItemKind.HeroSkillPoints.ToString(), 1)))(server);
             }))
             {
                 Doll(client).OpenSkills();
-                client.Shown<HeroSkillsTreeCard>(client.Tab<HeroSkillsTreeTab>().ItemsContainer).ShowTalentInformation();
+                var tree = client.Tab<HeroSkillsTreeTab>().ItemsContainer;
+                client.RunUntil(() => tree.GetComponentsInChildren<HeroSkillsTreeCard>().Length == 2, "both cards");
+                var cards = tree.GetComponentsInChildren<HeroSkillsTreeCard>();
+                Assert.Equal(new[] { "Talent1", "Talent2" }, cards.Select(c => c.TalentDescriptor.TalentId));
+                cards[0].ShowTalentInformation();
                 client.Tab<Hero_SkillUpgradeTab>().Upgrade();
 
                 Assert.Equal("Talent1", client.Request<TalentId>("MasterTalent").Id);
+                Assert.Empty(client.Errors);
             }
         }
 

@@ -162,14 +162,31 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H9_SpinTheGachaChestForFree()
+        public void H9_SpinOpenAndClaimTheGachaChest()
         {
-            using (var client = new JobClient())
+            using (var client = new JobClient(server => server.Answers.Gd.ChestSpinChars.Add(new ChestSpinChars { SpinNumber = 1,
+                ProbabilityList = { new ChestSpinProbability { RarityLevel = (int) ItemRarityKind.Rare, Probability = 1 } } })))
             {
                 client.Hud<TownTopUIPanel>().OpenDailyChest();
-                client.Tab<GachaChestTab>().OnFreeButtonClick();
-
+                var tab = client.Tab<GachaChestTab>();
+                tab.OnFreeButtonClick();
                 client.Request<MelteLio.StrategyX.Common.Api.Void>("OpenGachaChest");
+                // The server's answer to the spin: the loot won, 3 hero speed cards and 5 troop speed cards.
+                var loot = new LootBag();
+                loot.Items.Add(new InventoryItem(ItemKind.HeroSpeedCard.ToString(), 3));
+                loot.Items.Add(new InventoryItem(ItemKind.TroopSpeedCard.ToString(), 5));
+                client.Server.Notify("GachaChestAvailableToClaim",
+                    new GachaChestAvailableLootState { AcquiredLoot = loot, AcquiredRarity = (int) ItemRarityKind.Rare });
+                // The counts the reward slots show
+                Func<string[]> rewards = () => tab.GetComponentsInChildren<GenericItemWidget>()
+                    .Select(w => (string) JobClient.Bound(w, "HaveCount")).ToArray();
+                client.RunUntil(() => rewards().SequenceEqual(new[] { "3", "5" }), "the loot's slots");
+                tab.OnOpenButtonClick();
+                tab.OnClaimButtonClick();
+
+                client.Request<MelteLio.StrategyX.Common.Api.Void>("ClaimGachaChest");
+                Assert.Equal(new[] { "3", "5" }, rewards());
+                Assert.Empty(client.Errors);
             }
         }
 
