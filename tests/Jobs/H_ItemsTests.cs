@@ -169,6 +169,8 @@ namespace Tests.Jobs
             {
                 client.Hud<TownTopUIPanel>().OpenDailyChest();
                 var tab = client.Tab<GachaChestTab>();
+                // The tab shows its chest two frames after it opens; the user taps after that.
+                client.Step(2);
                 tab.OnFreeButtonClick();
                 client.Request<MelteLio.StrategyX.Common.Api.Void>("OpenGachaChest");
                 // The server's answer to the spin: the loot won, 3 hero speed cards and 5 troop speed cards.
