@@ -19,8 +19,6 @@ namespace Host
     /// </summary>
     public static class MapEditorScene
     {
-        private const float FrameSeconds = 1f / 30;
-
         /// <summary>
         /// Builds the scene, runs frames until the map has its data, then calls the commands; 1 if the map never loads.
         /// </summary>
@@ -108,7 +106,7 @@ namespace Host
                 {
                     return false;
                 }
-                EngineLoop.Step(FrameSeconds);
+                EngineLoop.Step(Program.FrameSeconds);
                 Thread.Sleep(1);
             }
             return true;

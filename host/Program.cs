@@ -19,7 +19,7 @@ namespace Host
     /// </summary>
     public static class Program
     {
-        private const float FrameSeconds = 1f / 30;
+        internal const float FrameSeconds = 1f / 30;
 
         private static bool _prepared;
 
