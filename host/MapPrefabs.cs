@@ -2,6 +2,7 @@
 // view prefab from Resources ("Prefabs/Map", StrategyXContextProvider.MapPrefabPath), and no prefab ships; so this
 // builds it in code the first time the path is loaded, as the engine would load it: the map camera with the touch
 // camera, its input controller and angle, the ground collider, the grid and the selection renderers, and the canvas.
+// The pieces of the border drawn round the territory of a hall (MapViewUserAllianceHallController) are blank meshes.
 using System.Linq;
 using Map.View;
 using Map.View.Components;
@@ -23,10 +24,22 @@ namespace Host
         private static readonly string[] GroundIds = { "Ground_01", "Ground_02", "Ground_03", "Ground_04" };
 
         /// <summary>
-        /// The map view prefab; null for any other path.
+        /// The pieces of a hall's territory border (MapPrefabPathProvider's alliance hall edge paths).
+        /// </summary>
+        private static readonly string[] HallEdgePaths =
+        {
+            "Prefabs/AllianceHalls/Border_line", "Prefabs/AllianceHalls/Corner_inner", "Prefabs/AllianceHalls/Corner_outer"
+        };
+
+        /// <summary>
+        /// The map view prefab, or a hall's border piece; null for any other path.
         /// </summary>
         public static GameObject Build(string path)
         {
+            if (HallEdgePaths.Contains(path))
+            {
+                return HallEdge(path);
+            }
             if (path != MapPath)
             {
                 return null;
@@ -85,6 +98,19 @@ namespace Host
             Resources.Register(MapPath + "/" + id, tile);
             tile.SetActive(true);
             return cell;
+        }
+
+        /// <summary>
+        /// A piece of a hall's border: a mesh, whose renderer gets the material of the hall's bonus.
+        /// </summary>
+        private static GameObject HallEdge(string path)
+        {
+            var edge = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+            edge.SetActive(false);
+            edge.AddComponent<MeshRenderer>();
+            Resources.Register(path, edge);
+            edge.SetActive(true);
+            return edge;
         }
     }
 }

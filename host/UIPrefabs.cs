@@ -163,8 +163,9 @@ namespace Host
         /// a day object for each day of the week (ActivateCore takes _dayObjects[CurrentDay - 1], each DailyBonusItem
         /// its day in _dayIndex); Forge_CraftItemTab a tweened image for each of its four ingredient slots
         /// (ActivateTweensForElement takes them by slot); GachaChestTab a reward slot for each item of the chest's loot
-        /// (FillChestCategories and FillChestLoot put item i in _rewardContainers[i]). The prefab's parts replace the
-        /// empty list a class starts with.
+        /// (FillChestCategories and FillChestLoot put item i in _rewardContainers[i]); AllianceHallResourcesTab a row
+        /// for each resource a hall stores, food to wood (UpdateResourcesData puts kind k in _resourcesWidgets[k - 1]).
+        /// The prefab's parts replace the empty list a class starts with.
         /// </summary>
         private static readonly Dictionary<string, KeyValuePair<int, string>> FieldCounts = new Dictionary<string, KeyValuePair<int, string>>
         {
@@ -172,6 +173,7 @@ namespace Host
             { "Forge_CraftItemTab._tweenScaleObjects", new KeyValuePair<int, string>(4, null) },
             { "Forge_CraftItemTab._tweenAlphaObjects", new KeyValuePair<int, string>(4, null) },
             { "GachaChestTab._rewardContainers", new KeyValuePair<int, string>(5, null) },
+            { "AllianceHallResourcesTab._resourcesWidgets", new KeyValuePair<int, string>(4, null) },
         };
 
         /// <summary>

@@ -1,9 +1,11 @@
+using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using MelteLio.StrategyX.Common.Api;
 
 public partial class AllianceHall_ResourcesHelpTab
 {
 	/// <summary>
-	/// The resources a convoy carries, one slider each, in resource order.
+	/// The resources a convoy carries, in resource order.
 	/// </summary>
 	private static readonly ResourceType[] ConvoyResources =
 	{
@@ -14,12 +16,13 @@ public partial class AllianceHall_ResourcesHelpTab
 	};
 
 	/// <summary>
-	/// Rebuilds the sliders for the current hall, each capped by the hall's stock and the per-send
-	/// limit.
+	/// Rebuilds the sliders for the current hall, one for each resource it holds, each capped by the
+	/// hall's stock and the per-send limit.
 	/// </summary>
 	private void FillResources()
 	{
 		ClearContainer(_itemsContainer);
-		FillItems(_itemPrefab, ConvoyResources, (item, resource) => item.Initialize(resource, OnValueChanged, _canSendCount, _currentHallId));
+		var held = ConvoyResources.Where(resource => Game.State.AllianceHallManager.GetAllianceHallResource(_currentHallId, resource) != null);
+		FillItems(_itemPrefab, held, (item, resource) => item.Initialize(resource, OnValueChanged, _canSendCount, _currentHallId));
 	}
 }

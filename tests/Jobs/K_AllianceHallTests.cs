@@ -4,6 +4,7 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using GameServer;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -21,7 +22,7 @@ namespace Tests.Jobs
         /// The user, an alliance's chief with 100 infantry and one march, and the kingdom's one hall (id 4), held by
         /// the user's alliance (the plain one) unless by another's; more answers if given.
         /// </summary>
-        private static Action<Server> Halls(bool mine = true, Action<Server> more = null)
+        internal static Action<Server> Halls(bool mine = true, Action<Server> more = null)
         {
             var hall = Answers.Plain<AllianceHallEssentialInfo>();
             hall.Info.HallId.KingdomId = 1;
@@ -45,6 +46,16 @@ namespace Tests.Jobs
                 state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(new BoostProviderId(BuildingType.Citadel, 0),
                     BoostKind.MarchesNumberValue), 1));
             });
+        }
+
+        /// <summary>
+        /// The hall's storage (GetAHResourceStorage) holding the items.
+        /// </summary>
+        private static Action<Server> Storing(params InventoryItem[] items)
+        {
+            var storage = new LootBag();
+            storage.Items.AddRange(items);
+            return server => server.Answers.Set("GetAHResourceStorage", storage);
         }
 
         private static Action<Server> Const(string key, string value)
@@ -91,13 +102,23 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K3_SetTheHallsTax()
+        public void K3_SeeTheHallsResourcesAndSetItsTax()
         {
-            using (var client = new JobClient(Halls(more: Const("AllianceHallTaxMaxValue", "30"))))
+            using (var client = new JobClient(Halls(more: server =>
+            {
+                Const("AllianceHallTaxMaxValue", "30")(server);
+                Storing(new InventoryItem(ResourceType.Food.ToItemId(), 500), new InventoryItem(ResourceType.Iron.ToItemId(), 300))(server);
+            })))
             {
                 HallRow(client).ShowInfo();
                 client.Tab<AllianceHallInfoTab>();
                 var tab = client.SelectTab<AllianceHallResourcesTab>();
+                // The rows of food and iron (kinds 1 and 3).
+                var food = tab.transform.FindChild("_resourcesWidgets0").GetComponent<GenericBindableWidget>();
+                var iron = tab.transform.FindChild("_resourcesWidgets2").GetComponent<GenericBindableWidget>();
+                client.RunUntil(() => JobClient.Bound(food, "Count") != null, "the hall's resources shown");
+                Assert.Equal("500", JobClient.Bound(food, "Count"));
+                Assert.Equal("300", JobClient.Bound(iron, "Count"));
                 // The tax slider's plus.
                 tab.GetComponentInChildren<SmartSlider>().Increase();
                 tab.OnSetTaxClick();
@@ -105,21 +126,18 @@ namespace Tests.Jobs
                 var request = client.Request<ChangeAHTaxRequest>("ChangeTax");
                 Assert.Equal(4, request.HallId.Id);
                 Assert.Equal(1, request.NewTaxPercent);
+                Assert.Empty(client.Errors);
             }
         }
 
         [Fact]
         public void K4_SendTheHallsResourcesToAMember()
         {
-            var storage = new LootBag();
-            foreach (var resource in new[] { ResourceType.Food, ResourceType.Stone, ResourceType.Iron, ResourceType.Wood })
-            {
-                storage.Items.Add(new InventoryItem(resource.ToItemId(), 1000));
-            }
             using (var client = new JobClient(Halls(more: server =>
             {
                 Const("AllianceHallResourceLimit", "1000")(server);
-                server.Answers.Set("GetAHResourceStorage", storage);
+                // A hall holding food and iron only.
+                Storing(new InventoryItem(ResourceType.Food.ToItemId(), 1000), new InventoryItem(ResourceType.Iron.ToItemId(), 1000))(server);
                 J_AllianceTests.Members(J_AllianceTests.Member(42, AllianceMemberRank.General))(server);
             })))
             {
@@ -128,17 +146,22 @@ namespace Tests.Jobs
                 client.SelectTab<AllianceHallResourcesTab>().OnSendResourcesClick();
                 client.Shown<GenericAllianceMemberWidget>(client.Tab<AllianceHallResourcesAidTab>()).SendResourcesHelp();
                 var tab = client.Tab<AllianceHall_ResourcesHelpTab>();
-                // The food row's slider (its maximum as the row binds it) moved to 100.
+                // The food and iron rows' sliders (their maximum as the rows bind it) moved to 100 and 200.
+                var rows = tab.ItemsContainer.GetComponentsInChildren<AllianceHall_ResourcesHelpTabItem>();
                 var slider = new GameObject().AddComponent<Slider>();
                 slider.maxValue = 1000;
                 slider.value = 100;
-                client.Shown<AllianceHall_ResourcesHelpTabItem>(tab).OnSliderValueChanged(slider);
+                rows[0].OnSliderValueChanged(slider);
+                slider.value = 200;
+                rows[1].OnSliderValueChanged(slider);
                 tab.SendResources();
 
                 var request = client.Request<StartAHTradeConvoyRequest>("StartAHConvoy");
                 Assert.Equal(4, request.From.Id);
                 Assert.Equal(42, request.TransferTo.Id);
-                Assert.Equal(100ul, request.LootToTransfer.Items.Single().Count);
+                Assert.Equal(new[] { ResourceType.Food.ToItemId() + " 100", ResourceType.Iron.ToItemId() + " 200" },
+                    request.LootToTransfer.Items.Select(item => item.Itemid + " " + item.Count));
+                Assert.Empty(client.Errors);
             }
         }
 

@@ -262,6 +262,29 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void N1_DrawTheTerritoryOfMyAlliancesHall()
+        {
+            // The hall's territory in the game data: columns 20 to 23, rows 20 to 22.
+            var kind = Answers.Plain<AllianceHallKindDescriptor>();
+            kind.Id = 4;
+            kind.AllianceHallBonusKind = (int) AllianceHallBonusKind.BuildingBonusKind;
+            kind.TeritoryBoundaries = new KingdomLocationPair { FirstPoint = new KingdomLocation(20, 20), SecondPoint = new KingdomLocation(23, 22) };
+            using (var client = new JobClient(K_AllianceHallTests.Halls(more: server => server.Answers.Gd.AHBonuses.Add(kind))))
+            {
+                OpenMap(client);
+                var border = Game.State.MapManager.View.TransformProvider.AllianceHallRegionTransform;
+                client.RunUntil(() => border.childCount > 0, "the hall's border drawn");
+
+                // A corner piece at each of the territory's four corners, and the edges between.
+                var pieces = Enumerable.Range(0, border.childCount).Select(i => border.GetChild(i).name).ToList();
+                Assert.Equal(4, pieces.Count(name => name.StartsWith("Border_line")));
+                Assert.Contains(pieces, name => name.StartsWith("Corner_outer"));
+                Assert.Contains(pieces, name => name.StartsWith("Corner_inner"));
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        [Fact]
         public void N2_TapACellAndSeeItsPopup()
         {
             var resource = Cell(KingdomCellObjectType.ResourceGenerator);
