@@ -110,14 +110,15 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(server => Farm(server, 0)))
             {
-                // ConstructionTab.ShowBuildingInfo, the building chosen
-                Game.UI.GetTabForConstruction(BuildingType.Farm).OpenForConstruction(BuildingType.Farm);
+                // A plot past the first free one (26), then the farm chosen for it
+                Game.CityRoot.GetPlaceComponent(41).OnPointerClick(null);
+                client.Shown<BuildTabItem>(client.Tab<ConstructionTab>()).SelectBuildindClick();
                 // The build button (a ButtonRequest)
                 client.Tab<GeneralInfoTab>().GetComponentInChildren<UpgradePanel>().ResourceButtonClick(() => { });
 
                 var request = client.Request<BuildRequest>("Build");
                 Assert.Equal(BuildingType.Farm, request.BuildingType);
-                Assert.Equal(26, request.Cell.Id);
+                Assert.Equal(41, request.Cell.Id);
             }
         }
 

@@ -13,13 +13,13 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
     public static class InputEventScript
     {
         /// <summary>
-        /// Builds on the first free cell the building may stand on.
+        /// Builds on the plot the user last tapped.
         /// </summary>
         public static void Build(BuildingType buildingType, ActionKind actionKind, Action callback)
         {
             var request = new BuildRequest
             {
-                Cell = Game.State.City.GetCellforBuilding(buildingType),
+                Cell = new CityCellId(Game.CityRoot.LastActivePlaceID),
                 BuildingType = buildingType
             };
             var task = actionKind == ActionKind.ForGold ? Game.Rpc.BuildForGold(request) : Game.Rpc.Build(request);
