@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using GameServer;
 using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.Jobs
@@ -30,13 +32,13 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// The unit in the game data, and a training capacity (the boost of the kind) of 100.
+        /// The unit in the game data, a training capacity (the boost of the kind) of 100, and the buildings given.
         /// </summary>
-        private static void Trainable(Server server, CombatUnitType unit, BoostKind capacity)
+        private static void Trainable(Server server, CombatUnitType unit, BoostKind capacity, params BuildingWithCell[] buildings)
         {
             Unit(server, unit);
-            JobClient.WithFullState(state => state.Boosts.Boosts.Add(
-                new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), capacity), 100)))(server);
+            C_CityTests.City(server, buildings, state => state.Boosts.Boosts.Add(
+                new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), capacity), 100)));
         }
 
         /// <summary>
@@ -115,13 +117,22 @@ namespace Tests.Jobs
         public void D6_TrainBeasts()
         {
             var beast = new CombatUnitType(CombatUnitKind.Beasts, 1);
-            using (var client = new JobClient(server => Trainable(server, beast, BoostKind.BeastsTrainCapacityValue)))
+            using (var client = new JobClient(server =>
             {
-                // TroopItem.OpenTrainTab, a beast card of Menagerie_TroopsTab (rows of its list binder)
-                Game.UI.GetTab<CombatUnitInfo>(WindowId.CombatUnitInfo, 0).OpenForTrain(beast);
+                C_CityTests.Descriptor(server, BuildingType.Menagerie, BuildingSlotKind.InsideCitadel);
+                Trainable(server, beast, BoostKind.BeastsTrainCapacityValue, C_CityTests.Cell(11, BuildingType.Menagerie, 1));
+            }))
+            {
+                // The Menagerie's beasts tab; what the prefab's list binder does for each of Troops: a card set up by the tab
+                var tab = client.Open<Menagerie_TroopsTab>(WindowId.Menagerie, 1);
+                var card = new GameObject("Card").AddComponent<TroopItem>();
+                tab.SetupTroop(card.gameObject, tab.Troops.Cast<object>().Single(), true);
+                // The card's train button
+                card.OpenTrainTab();
                 client.Tab<CombatUnitInfo>().Train();
 
                 Assert.Equal(beast.Name, client.Request<TrainRequest>("TrainBeasts").UnitType.Name);
+                Assert.Empty(client.Errors);
             }
         }
 

@@ -49,7 +49,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// </summary>
         [Bindable]
         public bool Locked =>
-            Game.RequirementsManager.ValidateCombatUnitRequirement(_unitType, 0, Game.TimeSource.Now)
+            (_unitType.Kind == CombatUnitKind.Beasts
+                ? Game.RequirementsManager.ValidateBeastsUnitRequirement(_unitType, 0, Game.TimeSource.Now)
+                : Game.RequirementsManager.ValidateCombatUnitRequirement(_unitType, 0, Game.TimeSource.Now))
                 .FailedRequirements.Any(r => r is MelteLio.StrategyX.Common.RequirementsSystem.ResearchRequirement);
 
         [Bindable]
