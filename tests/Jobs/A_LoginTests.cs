@@ -142,12 +142,15 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// The account window's account menu tab (its header's tap).
+        /// The accounts list's row of the platform's service, offered beside Facebook while not linked.
         /// </summary>
-        private static AccountMenuTab AccountMenu(JobClient client)
+        private static SocialServiceItemWidget PlatformRow(JobClient client)
         {
-            Accounts(client);
-            return client.SelectTab<AccountMenuTab>();
+            var tab = Accounts(client);
+            System.Func<SocialLinkInfo> platform = () => ((Binding.Collection) JobClient.Bound(tab, "SocialCollection"))
+                .Cast<SocialLinkInfo>().FirstOrDefault(a => a.SocialLinkKindId != (int) SocialLinkKind.FB);
+            client.RunUntil(() => platform() != null, "the platform's row");
+            return Row(tab, platform());
         }
 
         [Fact]
@@ -158,11 +161,11 @@ namespace Tests.Jobs
             unlinked.Result = new BoolAck(false);
             using (var client = new JobClient(server => server.Answers.Set("CheckGPLinkedAccounts", unlinked)))
             {
-                AccountMenu(client).OpenLinkAccountMenu();
-                // The social platform's button: Google Play on Android
-                client.Tab<AccountLinkingTab>().LinkToSocialPlatforms();
+                // The platform's row: Google Play on Android
+                PlatformRow(client).Link();
 
                 Assert.Equal("gp-code-g100001", client.Request<GPRegistrationRequest>("LinkGP").AccessToken);
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -216,13 +219,13 @@ namespace Tests.Jobs
                 server.Answers.Set("GetLoginTokenForGPUser", answer);
             }))
             {
-                AccountMenu(client).OpenRestoreAccountMenu();
-                client.Tab<AccountRestoringTab>().RestoreFromSocialPlatform();
+                PlatformRow(client).Restore();
 
                 Assert.Equal("gp-code-g100001", client.Request<GPRegistrationRequest>("GetLoginTokenForGPUser").AccessToken);
                 // The restart logs in again, with the server's token
                 client.RunUntil(() => client.Requests<LoginRequest>("Login").Length == 2, "the login after the restart");
                 Assert.Equal(restored, client.Requests<LoginRequest>("Login")[1].Token);
+                Assert.Empty(client.Errors);
             }
         }
 

@@ -32,9 +32,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                // The fixed service that CanLinkPlayCenter and SetSocialAccounts offer as the
-                // platform link.
-                return SocialLinkKind.GameCenter;
+                // The platform link that CanLinkPlayCenter and SetSocialAccounts offer: Google Play
+                // on Android, Game Center elsewhere, as AccountLinkingTab picks.
+                return Application.platform == RuntimePlatform.Android
+                    ? SocialLinkKind.GooglePlayService
+                    : SocialLinkKind.GameCenter;
             }
         }
 
