@@ -101,7 +101,7 @@ public class Staff_MarchesTab : AnItemsTab
         IsMarchesAvailable = _marches.Any();
 
         RefillItems(MarchPrefab, _marches, (item, march) => SetupMarchItem(item.gameObject, march, true));
-        MakeBindReadyAndRebindAll();
+        RebindAll();
     }
 
     #endregion

@@ -1,9 +1,14 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
+using Binding;
 using GameServer;
 using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.Jobs
@@ -55,7 +60,14 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(InfantryInCity))
             {
-                Assert.Equal("20", CityTroopRow(client).Count);
+                var row = CityTroopRow(client);
+                var tab = row.GetComponentInParent<Staff_TroopsTab>();
+
+                Assert.Equal("20", row.Count);
+                Assert.Equal("20", JobClient.Bound(tab, "TotalTroopsCountText"));
+                Assert.Equal(true, JobClient.Bound(tab, "IsTroopsAvailable"));
+                Assert.Equal(false, JobClient.Bound(tab, "IsReinforcementsAvailable"));
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -136,12 +148,16 @@ namespace Tests.Jobs
             {
                 // The hospital window's resurrection tab
                 var tab = client.Open<Hospital_ResurrectionTab>(WindowId.Hospital, 2);
-                client.Shown<Hospital_ResurrectionTabItem>(tab).SelectAll();
+                var row = client.Shown<Hospital_ResurrectionTabItem>(tab);
+                Assert.Equal("0/10", JobClient.Bound(tab, "SelectedAndTotalLabel"));
+                Assert.Equal(true, JobClient.Bound(tab, "HaveWarriorsForRessurection"));
+                row.SelectAll();
                 tab.Resurrect();
 
                 var troop = Assert.Single(client.Request<MultipleTroopsRequest>("ResurrectDeadUnits").Troops);
                 Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
                 Assert.Equal(10UL, troop.Amount);
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -180,12 +196,19 @@ namespace Tests.Jobs
         [Fact]
         public void D12_ViewReinforcementsInMyCity()
         {
-            using (var client = new JobClient(Reinforcement))
+            using (var client = new JobClient(server =>
+            {
+                Reinforcement(server);
+                JobClient.WithFullState(state => state.Boosts.Boosts.Add(new BoostValueWithProvider(
+                    new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), BoostKind.TroopsInJointAttackValue), 300)))(server);
+            }))
             {
                 // The garrison window's reinforcements tab
                 var tab = client.Open<Garrison_ReinforcementsTab>(WindowId.Garrison, 1);
 
                 client.Shown<Garrison_TabItem>(tab);
+                Assert.Equal("5/300", JobClient.Bound(tab, "ProgressText"));
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -212,11 +235,52 @@ namespace Tests.Jobs
                 C_CityTests.City(server, new[] { C_CityTests.Cell(2, BuildingType.Staff, 1) }, state => state.Marches.Add(march));
             }))
             {
-                // MarchesGarrisonController.OpenStaffGarrisonTab
-                Game.UI.GetTab<Staff_GarrisonTab>(WindowId.Staff, 3).Open();
+                // MarchesGarrisonController.OpenStaffGarrisonTab, with the tab's list binder (its rows then ask
+                // GetArmyStateInMarch)
+                var tab = Game.UI.GetTab<Staff_GarrisonTab>(WindowId.Staff, 3);
+                var garrisons = PushedValues.On(tab, "Garrisons");
+                tab.Open();
+                client.Tab<Staff_GarrisonTab>();
 
-                // The march is among the garrisons the tab's list binder shows (its rows then ask GetArmyStateInMarch)
-                Assert.True(client.Tab<Staff_GarrisonTab>().IsGarrisonsAvailable);
+                // The march is among the garrisons pushed to the binder once the tab shows
+                var shown = Assert.Single(Assert.IsType<Collection>(garrisons.Last).Cast<MarchInfo>());
+                Assert.Equal(march.MarchId, shown.MarchId);
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        /// <summary>
+        /// A binder as a prefab holds one: the last value of the view's member pushed to it.
+        /// </summary>
+        private class PushedValues : ABinder
+        {
+            private Func<object> _getter;
+
+            public object Last { get; private set; }
+
+            /// <summary>
+            /// A binder of the member under the view, bound once the view shows.
+            /// </summary>
+            public static PushedValues On(APropertyBindableBehaviour view, string member)
+            {
+                var holder = new GameObject(member);
+                holder.SetActive(false);
+                var binder = holder.AddComponent<PushedValues>();
+                typeof(ABinder).GetField("_target", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(binder, view);
+                typeof(ABinder).GetField("_path", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(binder, member);
+                holder.transform.SetParent(view.transform, false);
+                holder.SetActive(true);
+                return binder;
+            }
+
+            protected override void Bind(bool init)
+            {
+                Last = _getter();
+            }
+
+            private void Awake()
+            {
+                Init(ref _getter, true);
             }
         }
     }

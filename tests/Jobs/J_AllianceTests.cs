@@ -413,12 +413,21 @@ namespace Tests.Jobs
         [Fact]
         public void J20_AllianceStatistics()
         {
-            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior)))
+            var statistics = Answers.Plain<MyAllianceStatistics>();
+            statistics.HelpStatistics.AskedHelps = 4;
+            statistics.HelpStatistics.ProvidedHelps = 7;
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, server => server.Answers.Set("GetAllianceStatistic", statistics))))
             {
                 OpenAllianceTab<Alliance_MyAllianceTab>(client).OpenStatistic();
-                client.Tab<Alliance_StatisticTab>();
+                var tab = client.Tab<Alliance_StatisticTab>();
 
                 client.Request<AllianceId>("GetAllianceStatistic");
+                client.RunUntil(() => !((Binding.Collection) JobClient.Bound(tab, "_statistics")).IsEmpty, "the statistics rows");
+                // The rows the list binder shows: a title key and its value, the ratio of provided to asked helps third
+                var ratio = ((Binding.Collection) JobClient.Bound(tab, "_statistics")).Cast<object>().ElementAt(2);
+                Assert.Equal("AlStat_RatioHelps", ratio.GetType().GetField("Title").GetValue(ratio));
+                Assert.Equal("1.75", ratio.GetType().GetField("Value").GetValue(ratio));
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -579,14 +588,24 @@ namespace Tests.Jobs
             {
                 ladder.LadderInfo.Rewards.Add(new LadderRewardInfo { ReachPoints = (ulong) (i * 100), Reward = new LootBag() });
             }
-            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior)))
+            var contributor = Answers.Plain<AllianceLadderContributorInfo>();
+            contributor.UserId.Id = 2;
+            contributor.UserShortInfo.UserName = "Ally";
+            contributor.Points = 1200;
+            var contributors = new AllianceLadderContributorsList();
+            contributors.List.Add(contributor);
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, server => server.Answers.Set("GetAllianceLadderContributors", contributors))))
             {
                 // Events_TabItem.ShowDetailClick
                 Game.UI.GetTab<Events_TaskInfoTab>(WindowId.EventInfo, 0).Open(ladder);
                 client.Tab<Events_TaskInfoTab>().ShowAllianceRanking();
 
                 Assert.Equal(3, client.Request<LadderId>("GetAllianceLadderContributors").Id);
-                client.Tab<AllianceMembersRanking_Tab>();
+                var row = client.Shown<GenericBindableWidget>(client.Tab<AllianceMembersRanking_Tab>());
+                Assert.Equal("Ally", JobClient.Bound(row, "Name"));
+                Assert.Equal("1,200", JobClient.Bound(row, "Points"));
+                Assert.Equal(false, JobClient.Bound(row, "ItsMe"));
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -598,8 +617,11 @@ namespace Tests.Jobs
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, server => server.Answers.Set("GetAllJointAttacks", attacks))))
             {
                 OpenAllianceTab<Alliance_MyAllianceTab>(client).OpenOnslaughts();
+                var tab = client.Tab<ShrineOfWar_JointAttacksTab>();
 
-                client.Shown<JointAttackInfoWidget>(client.Tab<ShrineOfWar_JointAttacksTab>());
+                client.Shown<JointAttackInfoWidget>(tab);
+                Assert.Equal(true, JobClient.Bound(tab, "HaveOnslaughts"));
+                Assert.Empty(client.Errors);
             }
         }
     }

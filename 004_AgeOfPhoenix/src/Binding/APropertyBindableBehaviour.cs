@@ -10,9 +10,10 @@ namespace Binding
     /// <summary>
     /// Base of the view models that binders show. Its [Bindable] members, properties or methods with
     /// one argument, public or not, are found by reflection under their names. Binders register
-    /// themselves with it; nothing is pushed to them until MakeBindReadyAndRebindAll, and
-    /// nothing after MakeBindUnready or once it is destroyed. It declares no engine messages,
-    /// which subclasses declare for themselves.
+    /// themselves with it. It is ready (binders that register then catch up) from its first push:
+    /// RebindAll, RaisePropertyChanged or MakeBindReadyAndRebindAll. After MakeBindUnready nothing
+    /// is pushed until MakeBindReadyAndRebindAll, nor once it is destroyed. It declares no engine
+    /// messages, which subclasses declare for themselves.
     /// </summary>
     public abstract class APropertyBindableBehaviour : MonoBehaviour
     {
@@ -24,6 +25,7 @@ namespace Binding
 
         private Dictionary<string, List<ABinder>> _binders;
         private bool _readyForBind;
+        private bool _unready;
 
         public bool ReadyForBind
         {
@@ -32,21 +34,22 @@ namespace Binding
 
         public void MakeBindReadyAndRebindAll()
         {
-            _readyForBind = true;
+            _unready = false;
             RebindAll();
         }
 
         public void MakeBindUnready()
         {
             _readyForBind = false;
+            _unready = true;
         }
 
         /// <summary>
-        /// Pushes every bound member to its binders, when ready.
+        /// Pushes every bound member to its binders, unless made unready.
         /// </summary>
         public void RebindAll()
         {
-            if (!_readyForBind || _binders == null || this == null)
+            if (!MakeReady())
                 return;
 
             var binders = new List<ABinder>();
@@ -57,12 +60,12 @@ namespace Binding
         }
 
         /// <summary>
-        /// Pushes the named member to its binders, when ready.
+        /// Pushes the named member to its binders, unless made unready.
         /// </summary>
         public void RaisePropertyChanged(string name)
         {
             List<ABinder> list;
-            if (!_readyForBind || _binders == null || this == null || !_binders.TryGetValue(name, out list))
+            if (!MakeReady() || !_binders.TryGetValue(name, out list))
                 return;
 
             foreach (var binder in list.ToArray())
@@ -76,6 +79,18 @@ namespace Binding
             if (unary != null)
                 body = unary.Operand;
             RaisePropertyChanged(((MemberExpression)body).Member.Name);
+        }
+
+        /// <summary>
+        /// Readies it for a push, unless made unready or destroyed; true when it has binders.
+        /// </summary>
+        private bool MakeReady()
+        {
+            if (_unready || this == null)
+                return false;
+
+            _readyForBind = true;
+            return _binders != null;
         }
 
         internal void AddBinder(string member, ABinder binder, Lifetime lifetime)
