@@ -133,14 +133,17 @@ namespace Host
         /// GenericBindableWidget from its task rows; GachaChestTab.InitTableRoomRenderTexture a GachaChestRoomController from
         /// its chest scene; MarkerInfoContent.SetupTypes a MarkerTypeItem from its marker type rows;
         /// OnslaughtBeginContent.FillItems a Toggle from its start time rows; ChatBanPopup.FillItems a Toggle from its
-        /// duration rows; ChatLanguageSelectorContent.FillList and GameLanguageSelectorContent.FillList a Toggle and a
-        /// GenericBindableWidget from their language rows; Kingdom_MarkersTab.SetupFilters a MarkerTypeItem from its filter
-        /// rows and AddItem a Kingdom_MarkersTabItem from its marker rows;
+        /// duration rows; ChatLanguageSelectorContent.FillList, GameLanguageSelectorContent.FillList and
+        /// AllianceLanguageSelectorContent.FillList a Toggle and a GenericBindableWidget from their language rows;
+        /// Kingdom_MarkersTab.SetupFilters a MarkerTypeItem from its filter rows and AddItem a Kingdom_MarkersTabItem from
+        /// its marker rows;
         /// ToggleListSelectorContent.FillFilter a Toggle and a Text from its value rows.
         /// </summary>
         private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
         {
             { "AllianceStoreTab._itemPrefab", new[] { typeof(AllianceItemWidget) } },
+            { "AllianceLanguageSelectorContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle),
+                typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
             { "AllianceChangeMemberRankContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle),
                 typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },
             { "CounselorTasksContent._itemPrefab", new[] { typeof(AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs.GenericBindableWidget) } },

@@ -20,6 +20,8 @@ namespace Host
             var uiRoot = rootObject.AddComponent<UIRoot>();
             // The tree tabs' connections (UIRoot takes its TreeConfig from its own object).
             UIPrefabs.Fill(rootObject.AddComponent<TreeConfig>(), 0);
+            // The colours the alliance banner's picker offers (AllianceColorCode 1 to their count), a plain set.
+            uiRoot.bannerColors = new[] { Color.red, Color.green, Color.blue, Color.yellow, Color.white, Color.gray };
             uiRoot.Camera = Serialized.Child<Camera>("UICamera", rootObject);
             uiRoot.Canvas = Serialized.Child<Canvas>("Canvas", rootObject);
             var canvas = uiRoot.Canvas.gameObject;

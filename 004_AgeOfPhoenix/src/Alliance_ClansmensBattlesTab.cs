@@ -51,4 +51,10 @@ public class Alliance_ClansmensBattlesTab : AInfinityPagerTab<Alliance_ClansmenB
     {
         item.Init(_items[index] as ReportWrapperWithId);
     }
+
+    public override int GetItemType(int index)
+    {
+        // Type 0 renders a report row; the loader entry uses the other template.
+        return _items[index].GetType() == typeof(ReportWrapperWithId) ? 0 : 1;
+    }
 }

@@ -89,14 +89,14 @@ namespace Tests.Jobs
         }
 
         /// <summary>
-        /// The General's row of the members list (below the Chief's and the General's rank headers), scrolled to: the
-        /// placeholder list is one row high.
+        /// A member's row of the members list, scrolled to (the placeholder list is one row high): by default the
+        /// General's, below the Chief's and the General's rank headers.
         /// </summary>
-        private static GenericAllianceMemberWidget MemberRow(JobClient client)
+        private static GenericAllianceMemberWidget MemberRow(JobClient client, int row = 2)
         {
             var tab = OpenAllianceTab<Alliance_MembershipTab>(client);
-            client.RunUntil(() => tab.GetItemCount() > 2, "the members listed");
-            tab.GetComponentInChildren<InfiniteScroll>().GoToListItem(2);
+            client.RunUntil(() => tab.GetItemCount() > row, "the members listed");
+            tab.GetComponentInChildren<InfiniteScroll>().GoToListItem(row);
             return client.Shown<GenericAllianceMemberWidget>(tab);
         }
 
@@ -107,6 +107,28 @@ namespace Tests.Jobs
         {
             client.Hud<BottomPanel>().OpenAlliance();
             return client.Tab<ATab>() is T ? client.Tab<T>() : client.SelectTab<T>();
+        }
+
+        /// <summary>
+        /// The language popup (opened by the caller's ChangeLanguage): the language's row chosen (a row for each
+        /// LanguageKind, in its order) and applied.
+        /// </summary>
+        private static void ChooseLanguage(JobClient client, LanguageKind language)
+        {
+            var popup = client.Popup<AllianceLanguageSelectorContent>();
+            var toggle = popup.GetComponentsInChildren<Toggle>()[(int) language];
+            toggle.isOn = true;
+            popup.SelectValue(toggle);
+            popup.ApplyLanguage();
+        }
+
+        /// <summary>
+        /// The banner editor's colour picker: the entry of the colour code tapped (codes run from 1).
+        /// </summary>
+        private static void PickColour(AllianceBannerEditorContent popup, int code)
+        {
+            var colours = popup.transform.FindChild("colorsScroll").GetComponent<HorizontalInfinityScrollRect>();
+            colours.content.GetComponentsInChildren<InfinityScrollContent>()[code - 1].OnClick();
         }
 
         [Fact]
@@ -128,7 +150,12 @@ namespace Tests.Jobs
             {
                 var tab = OpenAllianceTab<Alliance_CreateTab>(client);
                 tab.EditAllianceBanner();
-                client.Popup<AllianceBannerEditorContent>().Save();
+                var editor = client.Popup<AllianceBannerEditorContent>();
+                PickColour(editor, 3);
+                editor.Save();
+                client.Tab<Alliance_CreateTab>();
+                tab.ChangeLanguage();
+                ChooseLanguage(client, LanguageKind.German);
                 client.Tab<Alliance_CreateTab>();
                 JobClient.Type(tab, "AllianceName", "Phoenix");
                 JobClient.Type(tab, "AllianceTag", "PHX");
@@ -138,6 +165,9 @@ namespace Tests.Jobs
                 Assert.Equal("Phoenix", request.AllianceName);
                 Assert.Equal("PHX", request.AllianceTag);
                 Assert.True(request.AllianceBanner.AllianceLogoSkin > 0);
+                Assert.Equal(3, request.AllianceBanner.AllianceColorCode);
+                Assert.Equal(LanguageKind.German, request.Language);
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -204,9 +234,12 @@ namespace Tests.Jobs
         [Fact]
         public void J7_ViewMembers()
         {
-            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, Members(Member(42, AllianceMemberRank.General)))))
+            var warrior = Member(43, AllianceMemberRank.Warrior);
+            warrior.UserName = "Spear";
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, Members(Member(42, AllianceMemberRank.General), warrior))))
             {
-                Assert.Equal("Ally", MemberRow(client).Name);
+                // Below the General's row, the Ensigns' header and the Warriors' header.
+                Assert.Equal("Spear", MemberRow(client, 5).Name);
             }
         }
 
@@ -267,12 +300,15 @@ namespace Tests.Jobs
             {
                 OpenAllianceTab<Alliance_ManagementTab>(client).ChangeAllianceBanner();
                 var popup = client.Popup<AllianceBannerEditorContent>();
-                // The logo picker's next arrow, then the card's Apply.
+                // The logo picker's next arrow and a colour, then the card's Apply.
                 popup.GetComponentInChildren<HorizontalInfinityScrollRect>().DragToNext();
+                PickColour(popup, 4);
                 client.Shown<GenericItemWidget>(popup).Apply();
 
                 var logo = Game.State.AlliancesManager.UserAllianceInfo.AllianceBanner.AllianceLogoSkin;
-                Assert.NotEqual(logo, client.Request<AllianceBanner>("ChangeAllianceBanner").AllianceLogoSkin);
+                var request = client.Request<AllianceBanner>("ChangeAllianceBanner");
+                Assert.NotEqual(logo, request.AllianceLogoSkin);
+                Assert.Equal(4, request.AllianceColorCode);
             }
         }
 
@@ -283,10 +319,15 @@ namespace Tests.Jobs
             {
                 OpenAllianceTab<Alliance_ManagementTab>(client).ChangeAllianceDescription();
                 var popup = client.Popup<AllianceChangeDescriptionContent>();
+                popup.ChangeLanguage();
+                ChooseLanguage(client, LanguageKind.French);
+                client.Popup<AllianceChangeDescriptionContent>();
                 popup.Input = "We rise";
                 popup.Apply();
 
-                Assert.Equal("We rise", client.Request<ChangeDescriptionRequest>("ChangeAllianceDescription").Text);
+                var request = client.Request<ChangeDescriptionRequest>("ChangeAllianceDescription");
+                Assert.Equal("We rise", request.Text);
+                Assert.Equal(LanguageKind.French, request.LanguageKind);
             }
         }
 
@@ -298,15 +339,17 @@ namespace Tests.Jobs
                 MemberRow(client).OpenUserMenuPopup();
                 client.Popup<UserMenuContent>().ChangeRankClick();
                 var popup = client.Popup<AllianceChangeMemberRankContent>();
-                // The rank rows run from the highest below the chief's own: General (the member's), then Ensign.
-                var toggle = popup.transform.FindChild("_itemsContainer").GetComponentsInChildren<Toggle>()[1];
-                toggle.isOn = true;
-                popup.SelectValue(toggle);
+                // The rank rows run from the highest below the chief's own: General (the member's), Ensign, Warrior and
+                // Rookie, the last.
+                var toggles = popup.transform.FindChild("_itemsContainer").GetComponentsInChildren<Toggle>();
+                Assert.Equal(4, toggles.Length);
+                toggles[3].isOn = true;
+                popup.SelectValue(toggles[3]);
                 popup.ChangeRank();
 
                 var request = client.Request<ChangeMemberRankRequest>("ChangeAllianceMemberRank");
                 Assert.Equal(42, request.UserId.Id);
-                Assert.Equal(AllianceMemberRank.Ensign, request.NewRank);
+                Assert.Equal(AllianceMemberRank.Rookie, request.NewRank);
             }
         }
 
@@ -425,12 +468,32 @@ namespace Tests.Jobs
         [Fact]
         public void J21_ClansmensBattleReports()
         {
-            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior)))
+            // A first page of one field battle, a member against a stranger, with more to come.
+            var battle = Answers.Plain<FieldBattleReport>();
+            battle.AttackerInfo = new ReportInfoContainer { UserReportInfo = new UserReportInfo { UserInfo = Member(42, AllianceMemberRank.General) } };
+            battle.DefenderInfo = new ReportInfoContainer { UserReportInfo = new UserReportInfo { UserInfo = Answers.Plain<UserInfoCropped>() } };
+            var report = Answers.Plain<ReportWrapperWithId>();
+            report.Report.ReportKind = (int) ReportKind.FieldReportKind;
+            report.Report.FieldBattleReport = battle;
+            var page = Answers.Plain<ReportContainer>();
+            page.Reports.Add(report);
+            page.HasMore = true;
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, server => server.Answers.Set("GetMyAllianceMatesReports", page))))
             {
                 OpenAllianceTab<Alliance_MyAllianceTab>(client).OpenAllianceMembersBattles();
-                client.Tab<Alliance_ClansmensBattlesTab>();
-
+                var tab = client.Tab<Alliance_ClansmensBattlesTab>();
                 Assert.Equal(0, client.Request<ReportRangeRequest>("GetMyAllianceMatesReports").StartOffset);
+                client.Shown<Alliance_ClansmenBattleItem>(tab);
+
+                // The loader's row below the report, scrolled to (the placeholder list is one row high), tapped.
+                client.RunUntil(() => tab.GetItemCount() == 2, "the loader listed");
+                tab.GetComponentInChildren<InfiniteScroll>().GoToListItem(1);
+                client.Shown<PageLoader>(tab).OnButtonClick();
+
+                client.RunUntil(() => client.Requests<ReportRangeRequest>("GetMyAllianceMatesReports").Length == 2, "page 2 asked for");
+                Assert.Equal(20, client.Requests<ReportRangeRequest>("GetMyAllianceMatesReports")[1].StartOffset);
+                // Nothing logged but the enemy's avatar bundle failing to load (its host is not reached from here).
+                Assert.Empty(client.Errors.Where(e => !e.StartsWith("AsyncBundle ")));
             }
         }
 
@@ -494,9 +557,17 @@ namespace Tests.Jobs
         [Fact]
         public void J24_BuyInTheAllianceShop()
         {
+            // A General without the chief's or the treasurer's role sees no store button.
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.General)))
+            {
+                Assert.False((bool) JobClient.Bound(OpenAllianceTab<Alliance_MyAllianceTab>(client), "CanManageStore"));
+            }
+
             using (var client = new JobClient(Shop()))
             {
-                OpenAllianceTab<Alliance_MyAllianceTab>(client).OpenAllianceStore();
+                var alliance = OpenAllianceTab<Alliance_MyAllianceTab>(client);
+                Assert.True((bool) JobClient.Bound(alliance, "CanManageStore"));
+                alliance.OpenAllianceStore();
                 client.Shown<AllianceItemWidget>(client.Tab<AllianceStoreTab>()).Buy();
                 var popup = client.Popup<AllianceShopItemContent>();
                 popup.GetComponentInChildren<SmartSlider>().Increase();

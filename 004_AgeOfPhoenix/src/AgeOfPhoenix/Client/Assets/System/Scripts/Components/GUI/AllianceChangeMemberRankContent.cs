@@ -74,8 +74,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             for (int i = kinds.Count - 1; i >= 0; i--)
             {
                 var rank = kinds[i];
-                // Chief and NotAMember can never be assigned from this dialog.
-                if (rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.Chief || rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.NotAMember)
+                // Chief, NotAMember and UndefinedRank can never be assigned from this dialog.
+                if (rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.Chief || rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.NotAMember
+                    || rank == MelteLio.StrategyX.Common.Api.AllianceMemberRank.UndefinedRank)
                 {
                     continue;
                 }

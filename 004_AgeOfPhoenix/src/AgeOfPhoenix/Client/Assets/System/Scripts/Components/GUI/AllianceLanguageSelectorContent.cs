@@ -30,10 +30,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 return;
 
             // Items are rebuilt on every Show, so the list always matches the enum and the current
-            // selection.
-            FillList();
-
+            // selection. Shown first: the rows' toggles are looked up among active objects only.
             base.Show(data);
+            FillList();
         }
 
         private void FillList()

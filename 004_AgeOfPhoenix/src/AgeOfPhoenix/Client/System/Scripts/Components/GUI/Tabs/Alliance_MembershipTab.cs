@@ -63,7 +63,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			// keys stay dense and in display order.
 			_data.Clear();
 			// Headers are always added even if no member has that rank, so an empty rank shows a
-			// header with no rows. Ranks appear in the order 7, 6, 5, 3; members of any other rank
+			// header with no rows. Ranks appear in the order 7, 6, 5, 4, 3; members of any other rank
 			// are not listed.
 			_data.Add(_data.Count, (object)(AllianceMemberRank)7);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)7).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
@@ -77,6 +77,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			});
 			_data.Add(_data.Count, (object)(AllianceMemberRank)5);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)5).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
+			{
+				_data.Add(_data.Count, user);
+			});
+			_data.Add(_data.Count, (object)(AllianceMemberRank)4);
+			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)4).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});

@@ -127,8 +127,9 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				// Store management is allowed for a Chief or a General.
-				return State.StartUserInfo.Rank == AllianceMemberRank.Chief || State.StartUserInfo.Rank == AllianceMemberRank.General;
+				// Store management is allowed for the chief's or the treasurer's role, as the store's tabs are.
+				return State.StartUserInfo.AllianceMemberRoles.Contains((int)AllianceMemberRole.ChiefRole)
+					|| State.StartUserInfo.AllianceMemberRoles.Contains((int)AllianceMemberRole.TreasurerRole);
 			}
 		}
 
