@@ -56,14 +56,10 @@ namespace MelteLio.StrategyX.Common.Api
         Reserved5 = 9,
 
         /// <summary>
-        /// Named by the client (004), which handles them apart; no member above means the same.
+        /// Named by the client (004), which handles it apart; no member above means the same.
         /// </summary>
         [ProtoEnum(Name = @"ShieldFree", Value = 10)]
         [XmlEnum("ShieldFree")]
         ShieldFree = 10,
-
-        [ProtoEnum(Name = @"SolarEclipse", Value = 11)]
-        [XmlEnum("SolarEclipse")]
-        SolarEclipse = 11,
     }
 }

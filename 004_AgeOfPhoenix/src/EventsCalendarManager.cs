@@ -48,9 +48,9 @@ public class EventsCalendarManager : AClientManager
 		{
 			return null;
 		}
-		// Clan ladders and eclipses are sorted by the numeric value of their kind, so the order
-		// follows the enum.
-		return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.AllianceHallCycle || e.Kind == CalendarEventKind.SolarEclipse).OrderBy((CalendarItemData e) => e.Kind).ToList();
+		// Kingdom boosts, invaders and alliance hall events are sorted by the numeric value of their
+		// kind, so the order follows the enum.
+		return this._calendarState.ActiveItems.Where((CalendarItemData e) => e.Kind == CalendarEventKind.KingdomEvent || e.Kind == CalendarEventKind.Monsters || e.Kind == CalendarEventKind.AllianceHallCycle).OrderBy((CalendarItemData e) => e.Kind).ToList();
 	}
 
 	public CalendarItemData GetShieldEvent ()

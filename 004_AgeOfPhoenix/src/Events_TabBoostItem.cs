@@ -63,7 +63,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
             case CalendarEventKind.AllianceHallCycle:
                 // The localization key is built from the alliance hall state, so each state needs
                 // its own "AH…Event_Name" and "AH…Event_Desc" entries.
-                return I2.Loc.ScriptLocalization.Get($"AH{_calendarEvent.CurrentAllianceHallState}Event_Name");
+                return I2.Loc.ScriptLocalization.Get($"AH{(AllianceHallState)_calendarEvent.CurrentAllianceHallState}Event_Name");
             default:
                 return string.Empty;
         }
@@ -78,7 +78,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
             case CalendarEventKind.Monsters:
                 return I2.Loc.ScriptLocalization.Get("MonsterEventDesc");
             case CalendarEventKind.AllianceHallCycle:
-                return I2.Loc.ScriptLocalization.Get($"AH{_calendarEvent.CurrentAllianceHallState}Event_Desc");
+                return I2.Loc.ScriptLocalization.Get($"AH{(AllianceHallState)_calendarEvent.CurrentAllianceHallState}Event_Desc");
             default:
                 return string.Empty;
         }
@@ -94,7 +94,7 @@ public class Events_TabBoostItem : APropertyBindableBehaviour
                 return IconPreloader.LoadEventMonsterIcon(Game.Data.GetMonsterKindStr(_calendarEvent.MonsterKindId));
             case CalendarEventKind.AllianceHallCycle:
                 // The sprite name follows the same per-state pattern as the localization keys.
-                return IconPreloader.LoadExternalSprite($"ah_{_calendarEvent.CurrentAllianceHallState}_event");
+                return IconPreloader.LoadExternalSprite($"ah_{(AllianceHallState)_calendarEvent.CurrentAllianceHallState}_event");
             default:
                 return null;
         }

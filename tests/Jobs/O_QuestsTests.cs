@@ -120,23 +120,31 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O8_ShowAnEventsInfo()
+        public void O8_ShowTheEventsAndAnEventsInfo()
         {
-            var hall = Answers.Plain<CalendarItemData>();
-            hall.Kind = CalendarEventKind.AllianceHallCycle;
+            var boost = Event(CalendarEventKind.KingdomEvent);
+            boost.KingdomEventDerscriptor = Answers.Plain<KingdomEventDescriptor>();
+            boost.KingdomEventDerscriptor.Boost = new SimpleBoostValue { Kind = BoostKind.BuildingSpeedPercent, Value = 150 };
+            var invaders = Event(CalendarEventKind.Monsters);
+            var hall = Event(CalendarEventKind.AllianceHallCycle);
             hall.CurrentAllianceHallState = (int) AllianceHallState.ShieldsDown;
-            hall.DurationTicks = System.TimeSpan.TicksPerDay;
-            hall.StartTimeUtcTicks = System.DateTime.UtcNow.Ticks;
             var calendar = Calendar();
-            calendar.ActiveItems.Add(hall);
+            calendar.ActiveItems.AddRange(new[] { hall, invaders, boost });
             using (var client = new JobClient(server => server.Answers.Set("GetCalendar", calendar)))
             {
-                // TownTopUIPanel.OpenEvents; the events' rows (the ladder has its own)
+                // TownTopUIPanel.OpenEvents; the events' rows (the ladder has its own), in the order of their kinds
                 var tab = client.Open<Events_Tab>(WindowId.Events);
-                client.Shown<Events_TabBoostItem>(tab).OnItemClick_ShowEventInfo();
+                client.Shown<Events_TabBoostItem>(tab);
+                var rows = tab.GetComponentsInChildren<Events_TabBoostItem>();
+                Assert.Equal(new[] { "BoostEventDescShort", "MonsterEventDescShort", "AHShieldsDownEvent_Name" },
+                    rows.Select(r => (string) JobClient.Bound(r, "EventName")));
+                Assert.Equal(new[] { "BuildingSpeedPercent_Name", "MonsterEventDesc", "AHShieldsDownEvent_Desc" },
+                    rows.Select(r => (string) JobClient.Bound(r, "EventDescription")));
+                Assert.Equal("+15%", JobClient.Bound(rows[0], "EventPercent"));
+                rows[2].OnItemClick_ShowEventInfo();
 
-                Assert.Single(tab.GetComponentsInChildren<Events_TabBoostItem>());
                 Assert.Equal("AHShieldsDownEvent_Name", JobClient.Bound(client.Popup<EventInfoPopupContent>(), "EventInfoTitle"));
+                Assert.Empty(client.Errors);
             }
         }
 
@@ -256,16 +264,25 @@ namespace Tests.Jobs
         }
 
         /// <summary>
+        /// An active calendar event of the kind, a day long.
+        /// </summary>
+        private static CalendarItemData Event(CalendarEventKind kind)
+        {
+            var item = Answers.Plain<CalendarItemData>();
+            item.Kind = kind;
+            item.DurationTicks = System.TimeSpan.TicksPerDay;
+            item.StartTimeUtcTicks = System.DateTime.UtcNow.Ticks;
+            return item;
+        }
+
+        /// <summary>
         /// One active ladder (4).
         /// </summary>
         private static CalendarState Calendar()
         {
-            var ladder = Answers.Plain<CalendarItemData>();
-            ladder.Kind = CalendarEventKind.Ladder;
+            var ladder = Event(CalendarEventKind.Ladder);
             ladder.LadderId = Answers.Plain<LadderId>();
             ladder.LadderId.Id = 4;
-            ladder.DurationTicks = System.TimeSpan.TicksPerDay;
-            ladder.StartTimeUtcTicks = System.DateTime.UtcNow.Ticks;
             var calendar = Answers.Plain<CalendarState>();
             calendar.ActiveItems.Add(ladder);
             return calendar;
