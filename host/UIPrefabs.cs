@@ -136,7 +136,8 @@ namespace Host
         /// duration rows; ChatLanguageSelectorContent.FillList and GameLanguageSelectorContent.FillList a Toggle and a
         /// GenericBindableWidget from their language rows; Kingdom_MarkersTab.SetupFilters a MarkerTypeItem from its filter
         /// rows and AddItem a Kingdom_MarkersTabItem from its marker rows;
-        /// ToggleListSelectorContent.FillFilter a Toggle and a Text from its value rows.
+        /// ToggleListSelectorContent.FillFilter a Toggle and a Text from its value rows; MiniTutorialWorkshop an AsyncImage
+        /// from Equipment_ItemsTab's first item row (its arrow points at it).
         /// </summary>
         private static readonly Dictionary<string, Type[]> FieldParts = new Dictionary<string, Type[]>
         {
@@ -155,6 +156,7 @@ namespace Host
             { "Kingdom_MarkersTab._filterItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.MarkerTypeItem) } },
             { "Kingdom_MarkersTab._markerItemPrefab", new[] { typeof(AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs.Kingdom_MarkersTabItem) } },
             { "ToggleListSelectorContent._itemPrefab", new[] { typeof(UnityEngine.UI.Toggle), typeof(UnityEngine.UI.Text) } },
+            { "Equipment_ItemsTab._itemPrefab", new[] { typeof(AsyncImage) } },
         };
 
         /// <summary>

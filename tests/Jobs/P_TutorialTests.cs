@@ -96,7 +96,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P3_FollowTheWorkshopMiniTutorialToTheCategory()
+        public void P3_FollowTheWorkshopMiniTutorialToTheItem()
         {
             using (var client = new JobClient(server =>
             {
@@ -108,13 +108,23 @@ namespace Tests.Jobs
                 client.Tab<MenuTab>().ShowWorkShop();
                 client.Tab<GeneralInfoTab>();
                 // The workshop's inlay tab, where the tutorial's arrow points
-                var weapons = client.SelectTab<Workshop_InlayTab>().GetCategoryButton(EquipmentKind.Weapon);
+                var inlay = client.SelectTab<Workshop_InlayTab>();
+                var weapons = inlay.GetCategoryButton(EquipmentKind.Weapon);
 
                 // The arrow at the category of the player's sword
                 client.RunUntil(() => weapons.GetComponent<TutorialAnchor>() != null, "the anchor on the weapons' button");
                 var arrow = TutorialArrow.GetInstance();
+                var target = typeof(TutorialArrow).GetField("_target", BindingFlags.Instance | BindingFlags.NonPublic);
                 Assert.True(arrow.IsVisible);
-                Assert.Same(weapons, typeof(TutorialArrow).GetField("_target", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(arrow));
+                Assert.Same(weapons, target.GetValue(arrow));
+
+                // The weapons' button; the arrow at the icon of the first row, the sword
+                inlay.OpenWeapon();
+                var row = client.Shown<Equipment_ItemWidget>(client.Tab<Equipment_ItemsTab>());
+                client.RunUntil(() => ReferenceEquals(target.GetValue(arrow), row.GetComponentInChildren<UnityEngine.AsyncImage>().transform), "the arrow at the sword");
+                Assert.Equal(1, row.Item.UID.Uid);
+                Assert.True(arrow.IsVisible);
+                Assert.Empty(client.Errors);
             }
         }
 
