@@ -76,8 +76,10 @@ namespace Host
         /// <summary>
         /// What Game's resource provider reads: the manifest of the asset bundles and the sprite sheet of the loading
         /// animation (no sprites). No bundle ships: the manifest lists by name the avatar sprites the client asks for,
-        /// each an entry and a bundle of its own, so each name has a sprite of its own (its bundle, on a host that is
-        /// not this machine, is never fetched).
+        /// each an entry and a bundle of its own, so each name has a sprite of its own. Each time an avatar shows, the
+        /// client fetches its bundle from the bundles' host (GameResourcesPathLoader), which this machine doesn't reach:
+        /// AsyncBundle logs the failure as an error ("AsyncBundle url: ... is not reached from here ...") and the avatar
+        /// stays blank.
         /// </summary>
         public static void RegisterResourceManifests()
         {
