@@ -19,23 +19,20 @@ namespace Tests.ClientState
     [Collection("Engine")]
     public class ClientStateTests : IDisposable
     {
-        private readonly GameObject _dispatcher;
-        private readonly GameObject _root;
         private readonly LifetimeDefinition _connection = Lifetimes.Define(EternalLifetime.Instance, "test");
         private readonly LoopbackServer _server = new LoopbackServer();
         private int _messageId;
 
         public ClientStateTests()
         {
-            _dispatcher = new GameObject("UnityDispatcher");
-            _dispatcher.AddComponent<UnityDispatcher>();
+            new GameObject("UnityDispatcher").AddComponent<UnityDispatcher>();
             Host.GameInitScene.RegisterResourceManifests();
-            _root = new GameObject("_static");
-            _root.SetActive(false);
-            _root.AddComponent<Game>();
-            new GameObject("ConnectionManager").transform.SetParent(_root.transform);
-            _root.transform.GetChild(0).gameObject.AddComponent<ConnectionManager>();
-            _root.SetActive(true);
+            var root = new GameObject("_static");
+            root.SetActive(false);
+            root.AddComponent<Game>();
+            new GameObject("ConnectionManager").transform.SetParent(root.transform);
+            root.transform.GetChild(0).gameObject.AddComponent<ConnectionManager>();
+            root.SetActive(true);
             Game.Rpc.Connect(_connection.Lifetime, _server.Address);
             _server.Accept();
         }
@@ -44,9 +41,8 @@ namespace Tests.ClientState
         {
             _connection.Terminate();
             _server.Dispose();
-            UnityEngine.Object.Destroy(_root);
-            UnityEngine.Object.Destroy(_dispatcher);
-            EngineLoop.Step(0.02f);
+            // The engine's end of play: the game's lifetime ends, and with it what it subscribed to the UI manager.
+            EngineLoop.EndRun();
         }
 
         /// <summary>

@@ -60,8 +60,8 @@ namespace Tests.Rpc
 
                 Assert.True(reached);
             }
-            UnityEngine.Object.Destroy(root);
-            EngineLoop.Step(0.02f);
+            // The engine's end of play: the game's lifetime ends, and with it what it subscribed to the UI manager.
+            EngineLoop.EndRun();
         }
     }
 }
