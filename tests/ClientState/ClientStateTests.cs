@@ -25,6 +25,16 @@ namespace Tests.ClientState
 
         public ClientStateTests()
         {
+            StartGame();
+            Game.Rpc.Connect(_connection.Lifetime, _server.Address);
+            _server.Accept();
+        }
+
+        /// <summary>
+        /// The game's static object with its connection manager, as the GameInit scene holds it, and the dispatcher.
+        /// </summary>
+        internal static void StartGame()
+        {
             new GameObject("UnityDispatcher").AddComponent<UnityDispatcher>();
             Host.GameInitScene.RegisterResourceManifests();
             var root = new GameObject("_static");
@@ -33,8 +43,6 @@ namespace Tests.ClientState
             new GameObject("ConnectionManager").transform.SetParent(root.transform);
             root.transform.GetChild(0).gameObject.AddComponent<ConnectionManager>();
             root.SetActive(true);
-            Game.Rpc.Connect(_connection.Lifetime, _server.Address);
-            _server.Accept();
         }
 
         public void Dispose()

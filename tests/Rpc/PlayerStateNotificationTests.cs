@@ -2,13 +2,11 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using AgeOfPhoenix.Client.Assets.System.Core;
-using AgeOfPhoenix.Client.System.Scripts.RPC;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common;
 using MelteLio.StrategyX.Common.Api;
 using ProtoBuf;
 using UnityEngine;
-using UnityTools.Threading;
 using Xunit;
 
 namespace Tests.Rpc
@@ -33,14 +31,7 @@ namespace Tests.Rpc
         [Fact]
         public void ANotificationReachesTheSubscriberPlayerStateRegisters()
         {
-            new GameObject("UnityDispatcher").AddComponent<UnityDispatcher>();
-            Host.GameInitScene.RegisterResourceManifests();
-            var root = new GameObject("_static");
-            root.SetActive(false);
-            root.AddComponent<Game>();
-            new GameObject("ConnectionManager").transform.SetParent(root.transform);
-            root.transform.GetChild(0).gameObject.AddComponent<ConnectionManager>();
-            root.SetActive(true);
+            Tests.ClientState.ClientStateTests.StartGame();
             Game.ExternalDataLoader.SaveGD(EmptyGameData());
             Game.LoadGameData(Game.ExternalDataLoader);
             var connection = Lifetimes.Define(EternalLifetime.Instance, "test");
