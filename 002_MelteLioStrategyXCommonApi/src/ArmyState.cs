@@ -34,7 +34,7 @@ namespace MelteLio.StrategyX.Common.Api {
         public override int GetHashCode() {
             // The sum of hashes ignores order, which is still consistent with the order-sensitive
             // Equals; overflow wraps by default.
-            return Troops.Sum(troop => troop.GetHashCode());
+            return Troops.Aggregate(0, (hash, troop) => unchecked(hash + troop.GetHashCode()));
         }
 
         public string GetDescription() {
