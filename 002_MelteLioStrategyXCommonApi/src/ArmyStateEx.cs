@@ -348,7 +348,8 @@ namespace MelteLio.StrategyX.Common.Api
         public static bool HasWarriors(this ArmyState state)
         {
             return state.Troops
-                .Any(x => x.CombatUnitType.Kind != CombatUnitKind.Spies);
+                .Any(x => x.CombatUnitType.Kind != CombatUnitKind.Spies &&
+                          x.CombatUnitType.Kind != CombatUnitKind.Beasts);
         }
 
         public static bool HasBeasts(this ArmyState state)
