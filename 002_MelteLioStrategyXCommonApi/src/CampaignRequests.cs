@@ -231,6 +231,13 @@ namespace MelteLio.StrategyX.Common.Api
 			QuestKind = other.QuestKind;
 			LootBagId = other.LootBagId;
 			QuestTarget = other.QuestTarget;
+			QuestDescriptorId = other.QuestDescriptorId;
+			CombatUnitKind = other.CombatUnitKind;
+			OptionalLocalization = other.OptionalLocalization;
+			BuildingPlaces = other.BuildingPlaces;
+			UnlockButtons = other.UnlockButtons;
+			Locales = other.Locales;
+			Army = other.Army;
 		}
 
 		public CampaignQuestDescriptor() {}
