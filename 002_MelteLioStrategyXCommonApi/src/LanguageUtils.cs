@@ -10,7 +10,7 @@ namespace MelteLio.StrategyX.Common.Api
     {
       kind = LanguageKind.English;
       // Null or empty input is rejected before Substring runs.
-      if (string.IsNullOrEmpty(langCode))
+      if (string.IsNullOrEmpty(langCode) || langCode.Length < 2)
         return false;
       switch (langCode.Substring(0, 2))
       {
