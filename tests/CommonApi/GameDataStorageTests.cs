@@ -31,6 +31,19 @@ namespace Tests.CommonApi
             Assert.Equal(2, data.GetMonsterLevelByUnlockResearchId("Tracking"));
         }
 
+        [Fact]
+        public void CountsInvadersPerTierOnceForAMonsterKindWithSeveralLevels()
+        {
+            var gd = MinimalGd();
+            for (var level = 1; level <= 6; level++)
+                gd.Bundle.MonsterDescriptors.Add(new MonsterDescriptor { MonsterKindId = 7, Level = level, AmountPerArea = level * 10 });
+
+            var invaders = gd.Build().GetNumberOfInvaders();
+
+            Assert.Equal(new[] { 7 }, invaders.Keys);
+            Assert.Equal(60, invaders[7][6]);
+        }
+
         [Theory]
         [InlineData("building level gap", typeof(ApplicationException))]
         [InlineData("building starts above 1", typeof(ApplicationException))]

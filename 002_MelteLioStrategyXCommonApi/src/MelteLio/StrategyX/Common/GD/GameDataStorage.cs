@@ -754,7 +754,7 @@ namespace MelteLio.StrategyX.Common.GD
 	        // Keys hold one entry per kind and level, so the same kind id appears once per level.
 	        foreach (var invaderKind in _monsters.Keys)
 	        {
-	            ans.Add(invaderKind.MonsterKindId, GetNumberOfInvadersForEachTier(invaderKind.MonsterKindId));
+	            ans[invaderKind.MonsterKindId] = GetNumberOfInvadersForEachTier(invaderKind.MonsterKindId);
 	        }
             return ans;
 	    }
