@@ -68,8 +68,8 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
             // This is a straight subtraction. With 100 and a 250 boost, the result is 100 - 25 =
             // 75. The sum is done in float, so large values lose precision before the cast back to
             // ulong.
-            var result = (ulong)((float)value - (float)value * boostPercent / (float)BoostpercentMultiplier);
-            return result > 0 ? result : 0;
+            var result = (float)value - (float)value * boostPercent / (float)BoostpercentMultiplier;
+            return result > 0 ? (ulong)result : 0;
         }
 
         /// <summary>
