@@ -59,7 +59,7 @@ namespace MelteLio.StrategyX.Common.Api
         }
 
         /// <summary>
-        /// Lossy reverse conversion. OwnerAllianceId is not restored even though Compress keeps it,
+        /// Lossy reverse conversion. OwnerAllianceId is restored as Compress keeps it,
         /// and SiegeData is shared with the compact object rather than cloned. CurrentEvent stays
         /// null and NextSatelliteEvent stays 0.
         /// </summary>
@@ -71,6 +71,7 @@ namespace MelteLio.StrategyX.Common.Api
                 SatelliteId = self.SatelliteId,
                 SiegeData = self.SiegeData,
                 Owner = self.Owner,
+                OwnerAllianceId = self.OwnerAllianceId,
             };
         }
     }

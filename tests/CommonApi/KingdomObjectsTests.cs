@@ -65,8 +65,8 @@ namespace Tests.CommonApi
             Assert.Equal(satellite.Owner, back.Owner);
             Assert.Equal(50, back.SiegeData.StartedAt);
             Assert.Equal(B, back.SiegeData.BesiegerAllianceId);
-            // Documented losses: the owner alliance, the event and its time do not come back.
-            Assert.Null(back.OwnerAllianceId);
+            // Documented losses: the event and its time do not come back.
+            Assert.Equal(A, back.OwnerAllianceId);
             Assert.Equal(0, back.NextSatelliteEvent);
             Assert.Equal(new[] { 2L, 10L, 20L }, new[] { ruinsBack.PassiveRuinState, ruinsBack.LastArmyRefresh, ruinsBack.DeclineStartedAt });
             Assert.False(ruinsBack.NonPlayerCityRuins);
