@@ -24,9 +24,9 @@ namespace MelteLio.StrategyX.Common.Api
 
         public static SuggestedQuestId GenerateId(string suggestedQuestId)
         {
-            // Result of the try is ignored, so an id that cannot be compressed yields whatever
-            // compressedId holds on failure.
-            PrefixBasedIdUtils.TryCompressPrefixBasedId(suggestedQuestId, PrefixBasedIdKind.SuggestedQuest, out var compressedId);
+            // An id that cannot be compressed is rejected rather than sent as a default value.
+            if (!PrefixBasedIdUtils.TryCompressPrefixBasedId(suggestedQuestId, PrefixBasedIdKind.SuggestedQuest, out var compressedId))
+                throw new ArgumentException("Suggested quest id cannot be compressed.", nameof(suggestedQuestId));
 
             return new SuggestedQuestId
             {
