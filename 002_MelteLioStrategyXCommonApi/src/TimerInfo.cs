@@ -125,8 +125,8 @@ namespace MelteLio.StrategyX.Common.Api
         }
 
         /// <summary>
-        /// The check below never fires since the value is unsigned. A zero-length timer divides by
-        /// zero, giving a non-finite value cast to long.
+        /// The check below never fires since the value is unsigned. A zero-length timer counts as
+        /// fully completed.
         /// </summary>
         public static long PercentsCompleted<T>(this T timerInfo, TimeSource timeSource) where T : ITimerInfo
         {
@@ -135,6 +135,8 @@ namespace MelteLio.StrategyX.Common.Api
                 boostSecondsToFinish = 0;
 
             var overallTime = timerInfo.OverallTime();
+            if (overallTime == 0)
+                return 100;
 
             // Example: 100 s overall with 25 s left gives (1 - 0.25) * 100 = 75.
             return (long) ((1 - (double) boostSecondsToFinish / overallTime) * 100);
@@ -148,8 +150,11 @@ namespace MelteLio.StrategyX.Common.Api
             var realFinishTime = new LocalTicks(timerInfo.FinishTime).SubtractSeconds(timerInfo.BoostSeconds);
             var difference = realFinishTime.Subtract(timeSource.Now);
             var totalSeconds = difference.TotalSeconds < 0 ? 0 : difference.TotalSeconds;
+            var overallTime = OverallTime(timerInfo);
+            if (overallTime == 0)
+                return 1;
 
-            return 1 - (double) totalSeconds / OverallTime(timerInfo);
+            return 1 - (double) totalSeconds / overallTime;
         }
 
         /// <summary>

@@ -29,5 +29,15 @@ namespace Tests.CommonApi
             timer.ApplyBoost(10);
             Assert.Equal(10ul, timer.SecondsToFinish(At(50)));
         }
+
+        [Fact]
+        public void AZeroLengthTimerCountsAsCompleted()
+        {
+            var timer = new TimerInfo("t", At(100), At(100), default(TimerKind));
+            var clock = new TimeSource(At(100));
+
+            Assert.Equal(100L, timer.PercentsCompleted(clock));
+            Assert.Equal(1.0, timer.Progress(clock), 6);
+        }
     }
 }
