@@ -143,9 +143,17 @@ namespace MelteLio.StrategyX.Common.Api
             if(obj == null)
                 return false;
 
-            // GetHashCode is not overridden, so equal troops may hash differently in sets and
+            // GetHashCode is overridden to match, so equal troops hash alike in sets and
             // dictionaries.
             return obj is Troop && Equals((Troop)obj);
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return ((CombatUnitType?.GetHashCode() ?? 0) * 397) ^ Amount.GetHashCode();
+            }
         }
 
         public string GetDescription()
