@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using static AgeOfPhoenix.Client.Assets.System.Core.Game;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
@@ -133,7 +134,7 @@ public class ClientChestManager : AClientManager
     {
         _scoutChestState = evt;
 
-        foreach (var action in _scoutChestListeners)
+        foreach (var action in _scoutChestListeners.ToArray())
         {
             action(evt);
         }
@@ -175,7 +176,7 @@ public class ClientChestManager : AClientManager
                 // listeners run.
                 _dailyBonusesData.CanCheckInToday = false;
 
-                foreach (var action in _dailyBonusListeners)
+                foreach (var action in _dailyBonusListeners.ToArray())
                 {
                     action();
                 }
@@ -194,7 +195,7 @@ public class ClientChestManager : AClientManager
             {
                 _dailyBonusesData = dailyBonusesData;
 
-                foreach (var action in _dailyBonusListeners)
+                foreach (var action in _dailyBonusListeners.ToArray())
                 {
                     action();
                 }

@@ -185,7 +185,7 @@ public class PersonalReportInfoTab : ATab
 
     private void NotifyReportSetup()
     {
-        foreach (var listener in _reportSetupListeners)
+        foreach (var listener in _reportSetupListeners.ToArray())
         {
             // Each listener is wrapped on its own, so one that throws is logged and does not stop
             // the rest.

@@ -193,9 +193,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         {
             _currentNumberInInvites = notif.Incoming;
             _currentNumberOutInvites = notif.Outgoing;
-            // Unlike the other notifiers this iterates the live list, so a listener that changes
-            // the subscriptions while it runs will make the enumerator throw.
-            foreach (var listener in _onAllianceInvitesListeners)
+            // Copied first so a listener may subscribe or unsubscribe during the loop.
+            foreach (var listener in _onAllianceInvitesListeners.ToArray())
             {
                 Catch.Error(() => listener(), "Exception while firing event AlliancesManager->NumberOfAllianceInvitesChanged: {0}");
             }
@@ -205,7 +204,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         {
             _numberOfUserInvites = submitions.NumberOfInvites;
             _numberOfUserRequests = submitions.NumberOfRequests;
-            foreach (var listener in _onUserInvitesListeners)
+            foreach (var listener in _onUserInvitesListeners.ToArray())
             {
                 Catch.Error(() => listener(), "Exception while firing event AlliancesManager->NumberOfAllianceInvitesChanged: {0}");
             }
@@ -306,7 +305,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         private void SubmissionRequestsChanged()
         {
-            foreach (var listener in _onSentSubmissionRequestsChanged)
+            foreach (var listener in _onSentSubmissionRequestsChanged.ToArray())
             {
                 Catch.Error(() => listener(), "Exception while firing event AlliancesManager->OnSentSubmissionRequestsChanged: {0}");
             }

@@ -58,7 +58,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 });
             }
             
-            foreach (var listener in _offersChangedListeners)
+            foreach (var listener in _offersChangedListeners.ToArray())
             {
                 var l = listener;
                 // Each listener is wrapped separately so one throwing does not stop the others.

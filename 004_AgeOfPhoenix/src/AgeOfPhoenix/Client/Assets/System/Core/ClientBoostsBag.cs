@@ -67,7 +67,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             {
                 Boosts = boostKinds.Select(x => new SimpleBoostValue {Value = GetCurrentValue(x), Kind = x}).ToList()
             };
-            foreach (var listener in _listeners)
+            foreach (var listener in _listeners.ToArray())
             {
                 var tmp = listener;
                 // Each listener runs inside Catch.Error, so one that throws does not stop the

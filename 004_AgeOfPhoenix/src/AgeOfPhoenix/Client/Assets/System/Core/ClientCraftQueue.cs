@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System;
@@ -22,7 +23,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
             // fired.
             SetState(craftQueue.Queue);
 
-            foreach (var l in _listeners) {
+            foreach (var l in _listeners.ToArray()) {
                 var tmp = l;
                 // Each listener runs under Catch.Error, so one throwing listener does not stop the
                 // rest.

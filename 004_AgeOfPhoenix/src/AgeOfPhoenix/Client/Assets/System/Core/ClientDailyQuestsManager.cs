@@ -96,7 +96,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
                 }
             }
 
-            foreach (var action in _listeners) {
+            foreach (var action in _listeners.ToArray()) {
                 // Each listener is wrapped in Catch.Error, so one that throws does not stop the
                 // rest.
                 Catch.Error(() => action(questInfo), "Exception while firing event DailyQuestsManager->QuestStatusChanged: {0}");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
@@ -58,7 +59,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
             if (inventoryDelta.Delta.Count == 0) {
                 return;
             }
-            foreach (var l in _listeners) {
+            foreach (var l in _listeners.ToArray()) {
                 var tmp = l;
                 Catch.Error(() => tmp(inventoryDelta), "Exception while firing event in ClientInventory->FireUpdate: {0}");
             }

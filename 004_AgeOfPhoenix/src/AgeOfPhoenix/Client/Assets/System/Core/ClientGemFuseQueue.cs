@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Common.Api;
 using AgeOfPhoenix.Client.System;
@@ -21,7 +22,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
             // A null queue keeps the previous state, but listeners are notified anyway.
             SetState(notification.Queue);
 
-            foreach (var l in _listeners) {
+            foreach (var l in _listeners.ToArray()) {
                 var tmp = l;
                 Catch.Error(() => tmp(), "Exception while firing event GemFuseQueue->QueueChanged: {0}");
             }

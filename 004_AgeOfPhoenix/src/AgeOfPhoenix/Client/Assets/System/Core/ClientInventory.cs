@@ -381,7 +381,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             if (delta.Count == 0)
                 return;
 
-            foreach (var action in _resourcesListeners)
+            foreach (var action in _resourcesListeners.ToArray())
             {
                 var tmp = action;
                 // Each listener is wrapped on its own so that an exception in one listener does
@@ -395,7 +395,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             if (inventoryDelta.Items.Count == 0)
                 return;
 
-            foreach (var listener in _listeners)
+            foreach (var listener in _listeners.ToArray())
             {
                 var tmp = listener;
                 // Each listener is wrapped on its own so that an exception in one listener does

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Analytics;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
@@ -92,10 +93,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 			}
 			_vipStatus = vipStatus;
 
-			// The listener list is iterated directly, so a listener removed during the callback
-			// may break the loop, and an exception in one handler stops the rest and the analytics
+			// The listeners are called from a copy of the list, so one removed during the callback
+			// does not break the loop; an exception in one handler stops the rest and the analytics
 			// event.
-			foreach (var listener in _listeners)
+			foreach (var listener in _listeners.ToArray())
 			{
 				listener.Invoke(_vipStatus);
 			}

@@ -154,7 +154,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
       _boosterListeners.Add(lifetimeIntersection, action);
     }
     private void OnMarkerChanged(ActiveBoosterCardData data) {
-      foreach (var action in _boosterListeners) {
+      foreach (var action in _boosterListeners.ToArray()) {
         // Each listener is isolated so one failing callback does not stop the rest from being
         // notified.
         try {

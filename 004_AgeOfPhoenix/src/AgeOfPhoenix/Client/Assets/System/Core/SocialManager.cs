@@ -157,7 +157,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         }
 
         private void OnNewsListChanged(NewsList newsList) {
-            foreach (var item in _newsListeners) {
+            foreach (var item in _newsListeners.ToArray()) {
                 var currentListener = item;
                 // Each listener is wrapped separately so one throwing listener does not stop the
                 // rest from being notified.

@@ -135,7 +135,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
             MakeBindReadyAndRebindAll();
 
-            foreach (var listener in _reportSetupListeners)
+            foreach (var listener in _reportSetupListeners.ToArray())
             {
                 Catch.Error(() => listener(_report), "Exception while firing event SystemReportInfoTab->NotifyReportSetup: {0}");
             }
