@@ -326,7 +326,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 inventoryDelta.Items.Add(SetInternal(item));
             }
 
-            FireInventoryChanged(delta);
+            FireInventoryChanged(inventoryDelta);
         }
 		
         /// <summary>
