@@ -200,10 +200,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             MessageText = notif.Message;
 
             // A text notice shows reward items only when a reward list exists. Otherwise
-            // _hasReward keeps whatever value the last reward notice left.
+            // the reward panel is hidden.
             if (notif.Reward != null)
             {
                 FillNotificationContent(notif);
+            }
+            else
+            {
+                _hasReward = false;
             }
 
             RebindAll();
