@@ -102,6 +102,29 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void O6_ClaimAQuestBesideOnesTheGameDataLacks()
+        {
+            var done = Answers.Plain<AllSuggestedQuests>();
+            done.CompletedQuestIds.Add(SuggestedQuestId.GenerateId("SuggestedQuest9"));
+            done.CompletedQuestIds.Add(SuggestedQuestId.GenerateId("SuggestedQuest3"));
+            done.SuggestedQuestIds.Add(SuggestedQuestId.GenerateId("SuggestedQuest9"));
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest3" });
+                server.Answers.Set("GetAllSuggestedQuests", done);
+                JobClient.WithFullState(state => state.NumberOfCompletedQuests = 2)(server);
+            }))
+            {
+                var tab = client.Open<QuestsTab>(WindowId.Quests, 1);
+                QuestsTab_Item claimable = null;
+                client.RunUntil(() => (claimable = tab.GetComponentsInChildren<QuestsTab_Item>().FirstOrDefault(i => i.CanClaim)) != null, "the completed quest");
+                claimable.Claim();
+
+                Assert.Equal("SuggestedQuest3", client.Request<QuestId>("ClaimSuggestedQuest").Id);
+            }
+        }
+
+        [Fact]
         public void O7_StartADailyQuest()
         {
             var quest = Answers.Plain<DailyQuestInfo>();

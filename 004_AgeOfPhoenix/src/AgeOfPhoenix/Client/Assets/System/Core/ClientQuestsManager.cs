@@ -174,14 +174,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 		private void SetSuggestedQuests(List<SuggestedQuestId> list)
 		{
 			_suggestedQuests.Clear();
-			// Ids not found in game data are still added, so the list can hold null entries.
-			list.ForEach(qustId => { _suggestedQuests.Add(Game.Data.GetQuestById(qustId.GetGDId())); });
+			// Ids not found in game data are skipped, so the list holds no null entries.
+			list.ForEach(qustId => { var quest = Game.Data.GetQuestById(qustId.GetGDId()); if (quest != null) _suggestedQuests.Add(quest); });
 		}
 
 		private void SetCompletedQuests(List<SuggestedQuestId> list)
 		{
 			_completedQuests.Clear();
-			list.ForEach(questId => { _completedQuests.Add(Game.Data.GetQuestById(questId.GetGDId())); });
+			list.ForEach(questId => { var quest = Game.Data.GetQuestById(questId.GetGDId()); if (quest != null) _completedQuests.Add(quest); });
 		}
 
 		private void SetCompletedQuestsCount(int count)
