@@ -46,7 +46,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
                     case KingdomCellObjectType.PassiveRuins:
                         // Named ruins use "Ruins_Name". NPC ruins, ruins whose city name contains
                         // "NPC", and unnamed ruins use the unnamed title.
-                        return cellObj.IsNpc || cellObj.CityName.Contains("NPC") || (cellObj.CityName.IsNullOrEmpty())?"UnnamedRuins_Title":"Ruins_Name";
+                        return cellObj.IsNpc || (string.IsNullOrEmpty(cellObj.CityName)) || cellObj.CityName.Contains("NPC")?"UnnamedRuins_Title":"Ruins_Name";
                     case KingdomCellObjectType.SatelliteCity:
                         return "Satellite_Name";
                 }
