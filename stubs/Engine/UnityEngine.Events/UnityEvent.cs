@@ -16,6 +16,11 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0>(T0 arg0);
 
     /// <summary>
+    /// A listener with two arguments.
+    /// </summary>
+    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+
+    /// <summary>
     /// The base of UnityEvents: a list of listeners called in the order they were added.
     /// </summary>
     [Serializable]

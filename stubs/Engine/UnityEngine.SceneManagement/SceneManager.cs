@@ -4,6 +4,7 @@
 // a scene in the next frame; Single mode first destroys the objects of the other scenes except DontDestroyOnLoad ones.
 using System;
 using System.Collections.Generic;
+using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
 {
@@ -31,6 +32,11 @@ namespace UnityEngine.SceneManagement
         internal static readonly SceneData AssetScene = new SceneData(string.Empty);
         private static SceneData _active;
         private static SceneData _building;
+
+        /// <summary>
+        /// Raised once a scene's objects are built and awake, before their Start.
+        /// </summary>
+        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
         /// <summary>
         /// Registers the builder of a scene; scenes get build indices in the order they are registered.
@@ -184,6 +190,10 @@ namespace UnityEngine.SceneManagement
             {
                 _building = outer;
                 EngineLoop.EndDefer();
+            }
+            if (sceneLoaded != null)
+            {
+                sceneLoaded(new Scene(scene), mode);
             }
         }
 

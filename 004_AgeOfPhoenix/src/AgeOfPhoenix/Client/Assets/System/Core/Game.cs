@@ -290,7 +290,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         /// <summary>
         /// Created on first use and bound to the lifetime current at that moment, which is held as
-        /// a static. After a restart terminates that lifetime, the old instance is still returned.
+        /// a static. Init drops the cached instance, so a fresh one is made for each new lifetime.
         /// </summary>
         public static StorageManager Storage
         {
@@ -468,6 +468,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         void Init()
         {
             _lifetimeDefinition = Lifetimes.Define(EternalLifetime.Instance, "Game");
+            _storageManager = null;
             _onUpdate = new Signal(_lifetimeDefinition.Lifetime);
             _state = new PlayerState(_lifetimeDefinition.Lifetime);
             _timers = new TimerManager(_lifetimeDefinition.Lifetime);
@@ -484,8 +485,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         /// <summary>
         /// Ends the session: deactivates the current root, then terminates the lifetime so its
-        /// subscribers are torn down, then frees memory and unused assets. IsPreloading is cleared
-        /// at the end.
+        /// subscribers are torn down, then frees memory and unused assets.
         /// </summary>
         void CleanUp()
         {
@@ -512,6 +512,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             // managed objects can be freed too.
             global::System.GC.Collect();
             Resources.UnloadUnusedAssets();
+        }
+
+        private static void OnLoginSceneLoaded(Scene scene, LoadSceneMode mode)
+        {
+            SceneManager.sceneLoaded -= OnLoginSceneLoaded;
             IsPreloading = false;
         }
 
@@ -585,6 +590,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
                 CleanUp();
             }
 
+            SceneManager.sceneLoaded += OnLoginSceneLoaded;
             SceneManager.LoadScene("Scene_Login");
             Init();
         }
