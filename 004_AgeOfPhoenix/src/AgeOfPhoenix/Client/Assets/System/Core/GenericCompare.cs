@@ -27,7 +27,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         {
             var first = _expr(x);
             var second = _expr(y);
-            return first != null && first.Equals(second);
+            return first == null ? second == null : first.Equals(second);
         }
 
         public int GetHashCode(object obj)
@@ -37,7 +37,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         public int GetHashCode(T obj)
         {
-            return _expr(obj).GetHashCode();
+            var key = _expr(obj);
+            return key == null ? 0 : key.GetHashCode();
         }
     }
 }
