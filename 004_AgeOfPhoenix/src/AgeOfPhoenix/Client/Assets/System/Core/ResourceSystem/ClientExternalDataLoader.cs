@@ -162,8 +162,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.ResourceSystem
 
         public List<TierPriceData> LoadStorePrices()
         {
-            // The file holds a bare list, so a missing file makes this method return null rather
-            // than throw.
+            // The file holds a bare list, so a missing file makes this method return an empty list
+            // rather than throw.
             return LoadGameData<List<TierPriceData>>(Descriptors.Configuration.FixedPricesFileName);
         }
         public List<SimpleBoostValue> LoadPredefinedBoosts()
@@ -198,12 +198,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.ResourceSystem
         }
 
         /// <summary>
-        /// The new() constraint is not used by the load path, which returns default(T) when the
-        /// file is absent.
+        /// The new() constraint supplies an empty instance when the load path returns nothing
+        /// because the file is absent.
         /// </summary>
         private T LoadGameData<T>(string fileName) where T : new()
         {
-            return LoadBinaryData<T>(fileName);
+            var data = LoadBinaryData<T>(fileName);
+            return data == null ? new T() : data;
         }
 
         
