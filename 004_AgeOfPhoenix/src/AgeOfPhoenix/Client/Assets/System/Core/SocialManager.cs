@@ -199,9 +199,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
         }
 
         private void OnSocialIdChanged(SocialIdList socialIdList) {
-            // The primary SocialId is reset to the Facebook id before listeners run, so listeners
-            // see the updated value.
-            Game.State.StartUserInfo.SocialId = Game.State.StartUserInfo.FbId();
+            // The primary SocialId is reset to the Facebook id, when there is one, before listeners
+            // run, so listeners see the updated value.
+            var fbId = Game.State.StartUserInfo.FbId();
+            if (!StringUtil.IsNullOrEmpty(fbId))
+                Game.State.StartUserInfo.SocialId = fbId;
             for (int i = 0; i < _socialIdListeners.Count; ++i) {
                 Action<SocialIdList> listener = _socialIdListeners[i];
                 if (listener == null) {
