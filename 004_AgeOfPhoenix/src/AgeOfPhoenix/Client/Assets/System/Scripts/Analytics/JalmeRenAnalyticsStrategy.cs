@@ -116,13 +116,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Analytics
             if (Game.State.StartUserInfo == null) return;
             var userId = Game.State.StartUserInfo.UserId.Id;
             var sb = new StringBuilder(Domain, 500);
-            sb.AppendFormat("EventName={0}", Uri.EscapeUriString(eventName));
+            sb.AppendFormat("EventName={0}", Uri.EscapeDataString(eventName));
             sb.AppendFormat("&UserId={0}", Uri.EscapeUriString(userId.ToString()));
             if (data != null)
             {
                 foreach (var pair in data)
                 {
-                    sb.AppendFormat("&{0}={1}", Uri.EscapeUriString(pair.Key), Uri.EscapeUriString(pair.Value.ToString()));
+                    sb.AppendFormat("&{0}={1}", Uri.EscapeDataString(pair.Key), Uri.EscapeDataString(pair.Value.ToString()));
                 }
             }
             sb.AppendFormat(
@@ -163,8 +163,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Analytics
 
         IEnumerator DoRequest(string url, byte[] postData)
         {
-            WWW www = new WWW(url, postData);
-            yield return www;
+            using (WWW www = new WWW(url, postData))
+            {
+                yield return www;
+            }
         }
     }
 }
