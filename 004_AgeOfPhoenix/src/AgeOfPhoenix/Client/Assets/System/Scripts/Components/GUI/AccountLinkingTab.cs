@@ -149,8 +149,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         void LoginResponce(bool responce)
         {
-            // Only a successful login clears the busy state here.
-            if (responce == true)
+            // Only a failed login clears the busy state here; after a successful one the linking check clears it.
+            if (responce == false)
             {
                 StopLinking();
             }
