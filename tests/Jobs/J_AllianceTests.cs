@@ -354,6 +354,22 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void J13_ApplyAMembersRankUnchanged()
+        {
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
+            {
+                MemberRow(client).OpenUserMenuPopup();
+                client.Popup<UserMenuContent>().ChangeRankClick();
+                var popup = client.Popup<AllianceChangeMemberRankContent>();
+                // Apply with the member's own rank still checked: the dialog closes and the rank stays.
+                popup.ChangeRank();
+
+                client.RunUntil(() => Game.UI.Manager.GetCurrentController() != popup, "the dialog closed");
+                Assert.Empty(client.Requests<ChangeMemberRankRequest>("ChangeAllianceMemberRank"));
+            }
+        }
+
+        [Fact]
         public void J14_ExpelAMember()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))

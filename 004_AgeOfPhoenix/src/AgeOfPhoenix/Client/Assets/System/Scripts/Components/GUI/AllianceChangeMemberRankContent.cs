@@ -69,6 +69,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             ClearContainer();
             _toggles.Clear();
+            _selectedRank = _user.Rank;
             var kinds = Enum.GetValues(typeof(MelteLio.StrategyX.Common.Api.AllianceMemberRank)).Cast<MelteLio.StrategyX.Common.Api.AllianceMemberRank>().ToList();
             // Ranks are listed in reverse enum order.
             for (int i = kinds.Count - 1; i >= 0; i--)
@@ -127,8 +128,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         public void ChangeRank()
         {
-            // Until a toggle event fires, _selectedRank holds the enum's default value, not the
-            // member's current rank.
+            // Until a toggle event fires, _selectedRank holds the member's current rank.
             if (_user.Rank != _selectedRank)
             {
                 Game.Rpc.ChangeAllianceMemberRank(new ChangeMemberRankRequest()
