@@ -63,6 +63,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         public void Init(ProviderKind providerKind, IEnumerable<BoostValueWithProvider> boosters)
         {
             _boosters = boosters;
+            _compareBoosters = null;
             Init(providerKind);
         }
 
