@@ -30,6 +30,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private Coroutine _fadeCoroutine;
         private Vector3 _startPosition;
         private RectTransform _rectTransform;
+        private bool _hasStartPosition;
 
         [SerializeField]
         private bool AddToGlobalList = true;
@@ -78,7 +79,18 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             base.Start();
             _rectTransform = GetComponent<RectTransform>();
+            EnsureStartPosition();
+        }
+
+        private void EnsureStartPosition()
+        {
+            if (_hasStartPosition)
+            {
+                return;
+            }
+            UIUtils.FindAndSet(ref _rectTransform, gameObject);
             _startPosition = _rectTransform.localPosition;
+            _hasStartPosition = true;
         }
 
         protected override void OnRectTransformDimensionsChange()
@@ -112,6 +124,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 StopCoroutine(_fadeCoroutine);
             }
             UIUtils.FindAndSet(ref _rectTransform, gameObject);
+            EnsureStartPosition();
             // An inactive object cannot start coroutines, so the panel jumps straight to the end.
             if (!gameObject.activeInHierarchy)
             {
@@ -132,6 +145,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 StopCoroutine(_fadeCoroutine);
             }
             UIUtils.FindAndSet(ref _rectTransform, gameObject);
+            EnsureStartPosition();
             if (!gameObject.activeInHierarchy)
             {
                 _currentFadeVal = 1;
@@ -148,7 +162,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             // Each frame closes deltaTime*speed of the remaining gap, e.g. 0.0167*7 ≈ 0.12 at 60
             // fps; a step of 1 or more lands on the target at once.
-            while (Math.Abs(_currentFadeVal - target) > float.Epsilon)
+            while (!Mathf.Approximately(_currentFadeVal, target))
             {
                 _currentFadeVal = Mathf.Lerp(_currentFadeVal, target, Time.deltaTime * speed);
                 _currentFadeVal = Mathf.Clamp01(_currentFadeVal);
@@ -161,6 +175,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 }
                 yield return null;
             }
+            _currentFadeVal = target;
+            _rectTransform.localPosition = GetPosition(target);
             _fadeCoroutine = null;
         }
 
