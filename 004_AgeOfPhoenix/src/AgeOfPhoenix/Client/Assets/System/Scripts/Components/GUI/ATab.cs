@@ -210,7 +210,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
                 ParentWindow.ResetTitle();
 
-                ActivateCore( ParentWindow.HistoryData.Data );
+                ActivateCore( ParentWindow.HistoryData == null ? null : ParentWindow.HistoryData.Data );
 
                 if (saveToHistory)
                 {

@@ -208,7 +208,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public void RefreshTabs(ATab currentTab)
 		{
 			HideTabs();
-			var tabsForShown = _tabs.Where(tab => tab.AvailableToShow(HistoryData.Data));
+			var tabsForShown = _tabs.Where(tab => tab.AvailableToShow(HistoryData == null ? null : HistoryData.Data));
 			_env.Open(tabsForShown, TitleKey, currentTab);
 		}
 
