@@ -21,6 +21,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         private KingdomCellObjectRpc _cellObj;
         private UserInfoCropped _userInfo;
         private Lifetime _lifetime;
+        private int _stateVersion;
 
         [Bindable]
         public bool ShowInfo
@@ -221,6 +222,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             // keeping the previous cell's owner.
             _cellObj = null;
             _userInfo = null;
+            _stateVersion++;
             MapCell mapCell = State.MapManager.Context.CurrentKingdom.Grid.Get(_location);
             if (mapCell != null)
             {
@@ -245,12 +247,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                         break;
                     case KingdomCellObjectType.SatelliteCity:
                         userId = _cellObj.SatelliteData != null ? _cellObj.SatelliteData.Owner : null;
-                        // A spawn place with no owner starts no request and no rebind, so the
-                        // bindings keep whatever was last bound.
+                        // A spawn place with no owner starts no request and rebinds to the empty state.
                         if (userId != null)
                         {
+                            int version = _stateVersion;
                             Rpc.GetUserInfo(userId).Then(info =>
                             {
+                                if (version != _stateVersion || _lifetime.IsTerminated)
+                                {
+                                    return;
+                                }
                                 _userInfo = null;
                                 if (info != null)
                                 {
@@ -259,8 +265,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                                 RebindAll();
                             });
                         }
+                        else
+                        {
+                            RebindAll();
+                        }
                         break;
                 }
+            }
+            else
+            {
+                RebindAll();
             }
         }
 
