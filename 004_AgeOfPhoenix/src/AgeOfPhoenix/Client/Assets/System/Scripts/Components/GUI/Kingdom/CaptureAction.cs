@@ -17,6 +17,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
     {
         KingdomCellObjectRpc _cellObj;
         private KingdomLocation _location;
+        private Lifetime _subscribedLifetime;
 
         [Bindable]
         public bool ShowSelf
@@ -74,7 +75,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             _location = location;
             UpdateState();
 
-            Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+            // A refresh under the same lifetime keeps the existing subscription.
+            if (!Equals(lifetime, _subscribedLifetime))
+            {
+                _subscribedLifetime = lifetime;
+                Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+            }
             MakeBindReadyAndRebindAll();
         }
 

@@ -18,6 +18,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
     public class CaptureInfo : APropertyBindableBehaviour, IMapObjectContent
     {
         private KingdomLocation _location;
+        private Lifetime _subscribedLifetime;
         private KingdomCellObjectRpc _cellObj;
         private UserInfoCropped _userInfo;
         private Lifetime _lifetime;
@@ -187,6 +188,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             // UpdateState may rebind from a callback. This first bind shows the empty state until
             // that data arrives.
             MakeBindReadyAndRebindAll();
+            // A refresh under the same lifetime keeps the existing subscriptions.
+            if (Equals(lifetime, _subscribedLifetime))
+            {
+                return;
+            }
+            _subscribedLifetime = lifetime;
             State.Hero.ListenHeroChange(lifetime, OnHeroChanged);
             // Added and updated cells share one handler. The flag passed on add is ignored.
             State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellAdded(lifetime, (mapCell, b) => OnCellObjChanged(mapCell));

@@ -13,6 +13,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
     {
         private KingdomLocation _location;
         private KingdomCellObjectRpc _cellObj;
+        private Lifetime _subscribedLifetime;
 
         [Bindable]
         public string StateString
@@ -96,8 +97,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             // data.
             MakeBindReadyAndRebindAll();
             // A single change event covers add, update and remove, unlike CaptureInfo, and hero
-            // changes are not followed.
-            State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+            // changes are not followed. A refresh under the same lifetime keeps the subscription.
+            if (!Equals(lifetime, _subscribedLifetime))
+            {
+                _subscribedLifetime = lifetime;
+                State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+            }
         }
 
         private void OnCellObjectChanged(global::Map.Utils.MapPoint cell)

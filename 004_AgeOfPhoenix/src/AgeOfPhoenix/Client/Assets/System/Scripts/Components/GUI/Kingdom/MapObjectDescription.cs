@@ -23,6 +23,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom {
     {
         private KingdomLocation _location;
         private KingdomCellObjectRpc _cellObj;
+        private Lifetime _subscribedLifetime;
         
         [Bindable]
         public string LocationText
@@ -113,8 +114,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom {
             _cellObj = null;
             UpdateState();
             // The subscription lasts only as long as the popup's lifetime. Re-Init during a
-            // refresh adds another subscription under the same lifetime.
-            Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjChanged);
+            // refresh under the same lifetime keeps the existing subscription.
+            if (!Equals(lifetime, _subscribedLifetime))
+            {
+                _subscribedLifetime = lifetime;
+                Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjChanged);
+            }
             // This comes after UpdateState so that the first bind sees the fresh cell data.
             MakeBindReadyAndRebindAll();
         }

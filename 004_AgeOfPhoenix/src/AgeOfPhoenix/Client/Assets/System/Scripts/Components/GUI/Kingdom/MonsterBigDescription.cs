@@ -156,6 +156,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
         public void Init(KingdomLocation location, Lifetime lifetime)
         {
+            // A refresh under the same lifetime keeps the existing subscription.
+            bool subscribed = Equals(lifetime, Lifetime);
             Lifetime = lifetime;
             // The nearest parent CanvasGroup drives the spine material alpha in Update, so the
             // animation fades along with the panel.
@@ -166,7 +168,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             UpdateState();
             // Subscribed after the first UpdateState; later changes to this cell refresh the view
             // for the lifetime.
-            Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(Lifetime, OnCellObjChanged);
+            if (!subscribed)
+                Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(Lifetime, OnCellObjChanged);
             MakeBindReadyAndRebindAll();
         }
 

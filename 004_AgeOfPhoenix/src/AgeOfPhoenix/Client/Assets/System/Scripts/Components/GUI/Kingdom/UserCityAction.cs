@@ -19,6 +19,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 	{
 		private KingdomLocation _location;
 		private Lifetime _lifetime;
+		private Lifetime _subscribedLifetime;
 
 		[Bindable]
 		public bool CanShowCity
@@ -57,8 +58,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 			_location = location;
 			MakeBindReadyAndRebindAll();
 			// The subscription lasts for the lifetime passed in, so it ends when the caller ends
-			// that lifetime.
-			Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+			// that lifetime; a refresh under the same lifetime keeps it.
+			if (!Equals(lifetime, _subscribedLifetime))
+			{
+				_subscribedLifetime = lifetime;
+				Game.State.MapManager.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+			}
 		}
 
 		private void OnCellObjectChanged(MapPoint cell)
