@@ -146,9 +146,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             get
             {
-                // Reads _spinePrefab without a null check, so this must not be evaluated before
-                // InstantiateAnimation has run.
-                return !(_spinePrefab.Prefab == null);
+                // False until InstantiateAnimation has set _spinePrefab.
+                return _spinePrefab != null && !(_spinePrefab.Prefab == null);
             }
         }
 
@@ -222,10 +221,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                 {
                     _spinePrefab.SubscribeOnLoaded(Lifetime, OnViewResult);
                 }
-                _spinePrefab.Retain(this);
+                monsterSpinePrefab.Retain(this);
                 // Each rebuild adds one retain and one release on the same lifetime, so they stay
                 // balanced when it ends.
-                Lifetime.AddAction(() => _spinePrefab.Release(this));
+                Lifetime.AddAction(() => monsterSpinePrefab.Release(this));
             }
             RaisePropertyChanged("ShowAnimation");
         }
