@@ -38,11 +38,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public string LastMessageText => HasAnyMessage ? LastMessage.Text.Replace("\n", " ") : string.Empty;
 
 		/// <summary>
-		/// Reads the last message without checking HasAnyMessage, so with an empty list Last()
-		/// throws.
+		/// Reads the last message only when HasAnyMessage is true; an empty chat yields false.
 		/// </summary>
 		[Bindable]
-		public bool LastMessageFromMe => LastMessage.SenderUserId.IsPlayer();
+		public bool LastMessageFromMe => HasAnyMessage && LastMessage.SenderUserId.IsPlayer();
 
 		[Bindable]
 		public bool HasAnyMessage => _chat != null && _chat.Messages.Any();
