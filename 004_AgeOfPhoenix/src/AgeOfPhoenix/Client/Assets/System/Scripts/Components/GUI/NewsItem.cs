@@ -26,6 +26,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private NewsEntry _entry;
         private Sprite _sprite;
+        private Material _materialCopy;
 
         private bool _isDetailedViewOpened;
         private bool _isRead;
@@ -57,7 +58,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 // Each item gets its own material copy, so tweening "_EffectAmount" on one item
                 // does not change every image that shares the asset.
-                _image.material = new Material(_image.material);
+                if (_materialCopy == null)
+                {
+                    _materialCopy = new Material(_image.material);
+                    _image.material = _materialCopy;
+                }
                 // Image loading and the first rebind only run for items that are not cached;
                 // cached items keep whatever the image already shows.
                 if (!cached)
@@ -161,6 +166,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                     _image.sprite = Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), Vector2.one * .5f);
                     _image.CrossFadeAlpha(initialColor.a, 0.3f, true);
                 }
+                www.Dispose();
                 if (_spinner != null) _spinner.SetActive(false);
                 RebindAll();
             }
