@@ -38,9 +38,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             {
                 _data.AppointAction?.Invoke();
             }
-            catch (Exception)
+            catch (Exception e)
             {
                 Debug.LogError("Error on call action");
+                Debug.LogException(e);
             }
             
             CloseSelf();
