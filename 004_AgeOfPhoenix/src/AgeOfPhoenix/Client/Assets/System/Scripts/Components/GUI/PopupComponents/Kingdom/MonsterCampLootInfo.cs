@@ -7,6 +7,7 @@ using MelteLio.StrategyX.Common.Api;
 using UnityEngine;
 using Collection = Binding.Collection;
 using MelteLio.StrategyX.Client.Api.Lifetimes;
+using System.Collections.Generic;
 
 namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom
 {
@@ -16,6 +17,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
         private GenericItemHint _hintPrefab;
 
         private KingdomLocation _location;
+
+        private readonly Dictionary<GenericItemWidget, string> _itemByWidget = new Dictionary<GenericItemWidget, string>();
 
         public MonsterCampLootInfo()
         {
@@ -55,21 +58,21 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
 
         public void SetupLoot(GameObject gObj, object data, bool isNew)
         {
-            // Only freshly created widgets are wired up; reused ones would otherwise stack further
-            // Click handlers.
-            if (!isNew)
-            {
-                return;
-            }
             var item = data.ToString();
             var widget = gObj.GetComponent<GenericItemWidget>();
+            _itemByWidget[widget] = item;
             widget.Init(item);
-            widget.Click += () =>
+            // Only freshly created widgets get a Click handler; reused ones would otherwise stack further
+            // Click handlers.
+            if (isNew)
             {
-                // A new hint instance is made on every click, anchored to the clicked widget.
-                var itemInfoPopUp = Instantiate(_hintPrefab);
-                itemInfoPopUp.Show(new ItemId(item), widget.transform, 1f);
-            };
+                widget.Click += () =>
+                {
+                    // A new hint instance is made on every click, anchored to the clicked widget.
+                    var itemInfoPopUp = Instantiate(_hintPrefab);
+                    itemInfoPopUp.Show(new ItemId(_itemByWidget[widget]), widget.transform, 1f);
+                };
+            }
             widget.MakeBindReadyAndRebindAll();
         }
     }
