@@ -254,12 +254,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				{
 					// The analytics event is logged even when the server rejects the recall; it
 					// reads _destinationCell, which is only set once the destination request
-					// completes.
+					// completes, and is skipped until then.
 					if (!serverAnswer.Result)
 					{
 						Game.UI.Manager.ShowError(serverAnswer.ErrorMessageId);
 					}
-					AnalyticsContext.LogMarchCancelledEvent((MarchKind)_march.MarchKind, (KingdomCellObjectType)_destinationCell.ObjectType, _march.DestinationLocation.ToShortString(), Game.State.Hero.InMarch);
+					if (_destinationCell != null)
+						AnalyticsContext.LogMarchCancelledEvent((MarchKind)_march.MarchKind, (KingdomCellObjectType)_destinationCell.ObjectType, _march.DestinationLocation.ToShortString(), Game.State.Hero.InMarch);
 				});
 			});
 		}

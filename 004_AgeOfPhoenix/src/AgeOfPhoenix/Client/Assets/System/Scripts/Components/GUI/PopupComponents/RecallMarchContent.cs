@@ -51,8 +51,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
             // A returning march counts its timer the other way.
             _timer.Inverse = _marchInfo.MarchState == (int)MarchState.MovingBackward;
 
-            // Destination cell is fetched asynchronously; RecallMarch reads its type and fails if
-            // this has not arrived.
+            // Destination cell is fetched asynchronously; RecallMarch reads its type and skips the
+            // analytics event if this has not arrived.
             Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_marchInfo.DestinationLocation)
                 .Then(cell => _destCell = cell);
             
@@ -83,7 +83,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
         {
             // Recall is sent before the analytics event is logged.
             Game.State.MapManager.Context.UserMarches.RecallMarch(_marchId);
-            AnalyticsContext.LogMarchCancelledEvent((MarchKind)_marchInfo.MarchKind, (KingdomCellObjectType) _destCell.ObjectType,_marchInfo.DestinationLocation.ToShortString(), Game.State.Hero.InMarch);
+            if (_destCell != null)
+                AnalyticsContext.LogMarchCancelledEvent((MarchKind)_marchInfo.MarchKind, (KingdomCellObjectType) _destCell.ObjectType,_marchInfo.DestinationLocation.ToShortString(), Game.State.Hero.InMarch);
         }
     }
 }
