@@ -96,9 +96,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 			public void ShowInfo()
 			{
-				// Toggles the field directly, skipping the setter's rebind; the parent tab then
+				// Toggles through the setter so the arrow rebinds; the parent tab then
 				// moves the shared detail widget.
-				_isOpenedDetailedInfo = !_isOpenedDetailedInfo;
+				IsOpenedDetailedInfo = !_isOpenedDetailedInfo;
 				_parentTab.ShowQuestInfo(this);
 			}
 
