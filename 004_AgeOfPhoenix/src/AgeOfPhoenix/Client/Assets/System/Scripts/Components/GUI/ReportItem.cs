@@ -28,7 +28,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		[Bindable]
 		public string Location {
 			get {
-				return this._report.Report.GetLocation (false).ToString ();
+				return this._report == null ? string.Empty : this._report.Report.GetLocation (false).ToString ();
 			}
 		}
 
