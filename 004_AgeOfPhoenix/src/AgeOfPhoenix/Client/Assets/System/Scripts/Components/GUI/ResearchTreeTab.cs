@@ -160,6 +160,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 // may have finished or changed.
                 if (_effectObject != null)
                     _effectObject.SetActive(false);
+                foreach (var researchTreeCard in Cards)
+                    CheckOnActiveResearch(researchTreeCard);
             }
         }
     }
