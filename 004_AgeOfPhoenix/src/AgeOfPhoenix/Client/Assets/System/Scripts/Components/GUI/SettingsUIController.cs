@@ -234,6 +234,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI {
             // Stored back as the enum name, so OnChatLanguageSelect can parse it again.
             var newLanguage = ((LanguageKind)newLanguageId).ToString();
             Game.Settings.ChatTranslationLanguage = newLanguage;
+            MakeBindReadyAndRebindAll();
 
             ParentWindow.SetLocalizedTitle(ScriptLocalization.SettingsTab);
         }
