@@ -140,7 +140,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                         socialAccount.SocialLinkKindId = (int)SocialLinkKind.MailRu;
                         break;
                     default:
-                        // Any other network returns here, which also skips the rebind at the end.
+                        // Any other network adds no entry and returns here after the rebind.
+                        MakeBindReadyAndRebindAll();
                         return;
                 }
 
