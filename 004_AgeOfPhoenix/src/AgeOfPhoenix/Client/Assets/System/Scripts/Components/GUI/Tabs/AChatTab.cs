@@ -60,12 +60,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 		protected virtual void OnChatChanged(TData message)
 		{
-			// The message is cached only if it is new, but a widget is spawned even for a
-			// duplicate.
-			if (!_itemsCache.Contains(message))
+			// A message already in the cache is ignored; a new one is cached and gets a widget.
+			if (_itemsCache.Contains(message))
 			{
-				_itemsCache.Add(message);
+				return;
 			}
+
+			_itemsCache.Add(message);
 
 			var item = SpawnWidget<TItem>(_itemsContainer, GetPrefab(message), true);
 			OnItemFilled(item, message);
@@ -176,7 +177,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 			using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 			{
-				AndroidJavaObject view = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity").Get<AndroidJavaObject>("mUnityPlayer").Call<AndroidJavaObject>("getView");
+				using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
+				using (AndroidJavaObject player = activity.Get<AndroidJavaObject>("mUnityPlayer"))
+				using (AndroidJavaObject view = player.Call<AndroidJavaObject>("getView"))
 				using (AndroidJavaObject rect = new AndroidJavaObject("android.graphics.Rect"))
 				{
 					view.Call("getWindowVisibleDisplayFrame", rect);
