@@ -100,7 +100,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         public virtual int GetItemType(int index)
         {
-            return 0;
+            return _items[index] is PageLoader.PageLoaderData ? 1 : 0;
         }
 
     }
