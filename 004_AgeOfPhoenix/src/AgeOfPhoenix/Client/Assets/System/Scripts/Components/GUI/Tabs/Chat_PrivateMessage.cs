@@ -129,11 +129,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         protected override void Translate(bool translated)
         {
             if (translated)
-                I2.Loc.GoogleTranslation.Translate(this._privateMessage.Text, "auto", ChatUtils.GetTranslationLanguage(), (global::System.Action<string>)(res =>
+            {
+                PrivateMailEntry requested = this._privateMessage;
+                I2.Loc.GoogleTranslation.Translate(requested.Text, "auto", ChatUtils.GetTranslationLanguage(), (global::System.Action<string>)(res =>
                 {
+                    if (!object.Equals(this._privateMessage, requested))
+                        return;
                     this.text = res;
                     this.RaisePropertyChanged("Message");
                 }));
+            }
             else
             {
                 this.text = this._privateMessage.Text;
