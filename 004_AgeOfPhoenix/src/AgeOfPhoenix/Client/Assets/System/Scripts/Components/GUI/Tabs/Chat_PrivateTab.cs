@@ -209,7 +209,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     {
       if (ReferenceEquals(obj, null))
         obj = UnityEngine.Object.Instantiate<GameObject>(itemType == 0 ? this._chatItemMy.gameObject : this._chatItemResp.gameObject);
-      if (index > this.GetItemCount())
+      if (index >= this.GetItemCount())
         return null;
       // Index 0 maps to the last list entry. With 5 messages, index 0 reads [4] and index 4 reads
       // [0].
