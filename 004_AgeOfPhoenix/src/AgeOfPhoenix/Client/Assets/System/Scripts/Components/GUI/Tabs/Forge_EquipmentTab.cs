@@ -474,7 +474,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             if (itemType == 0)
             {
                 RectTransform rect = obj.GetComponent<RectTransform>();
-                rect.sizeDelta = new Vector2(rect.anchoredPosition.x, rect.anchoredPosition.y);
+                rect.sizeDelta = _itemPrefab.GetComponent<RectTransform>().sizeDelta;
 
                 var item = obj.GetComponent<Forge_EquipmentItem>();
                 item.RecipeDesc = _data[index];
