@@ -92,8 +92,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             get
             {
-                // Takes a fresh list from the pool each call and never returns it.
-                return Game.State.MapManager.Context.Bookmark.GetCollection(ListPool<Bookmark>.Pop()).Count;
+                // Takes a list from the pool for counting and returns it afterwards.
+                var bookmarks = Game.State.MapManager.Context.Bookmark.GetCollection(ListPool<Bookmark>.Pop());
+                var count = bookmarks.Count;
+                ListPool.Push(bookmarks);
+                return count;
             }
         }
         private int MaxBookmarkCount

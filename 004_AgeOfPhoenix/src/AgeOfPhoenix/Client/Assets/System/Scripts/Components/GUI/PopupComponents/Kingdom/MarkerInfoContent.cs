@@ -116,8 +116,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
         {
             get
             {
-                // Counts every bookmark, not only those in the current kingdom.
-                return Game.State.MapManager.Context.Bookmark.GetCollection(ListPool<Bookmark>.Pop()).Count;
+                // Counts every bookmark, not only those in the current kingdom. The pooled list is
+                // returned afterwards.
+                var bookmarks = Game.State.MapManager.Context.Bookmark.GetCollection(ListPool<Bookmark>.Pop());
+                var count = bookmarks.Count;
+                ListPool.Push(bookmarks);
+                return count;
             }
         }
 
