@@ -187,11 +187,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
                             // deletion.
                             _checkedList.ForEach(i => _items.Remove(i));
 
-                            if (_items.Count != 0)
+                            if (_items.OfType<MelteLio.StrategyX.Common.Api.ReportWrapperWithId>().Any())
                             {
-                                // The first remaining entry is cast to a report, which assumes it
-                                // is not the trailing loader entry.
-                                ShowReport((MelteLio.StrategyX.Common.Api.ReportWrapperWithId)_items.First());
+                                // The first remaining report is shown; the trailing loader entry
+                                // is skipped.
+                                ShowReport(_items.OfType<MelteLio.StrategyX.Common.Api.ReportWrapperWithId>().First());
                             }
                             else
                             {
@@ -216,7 +216,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             Game.State.ReportsManager.DeleteReport(_storedReport);
 
-            if (_currentActiveItemIndex > 0 )
+            if (_currentActiveItemIndex > 0 && _currentActiveItemIndex < _items.Count)
             {
                 _storedReport = (MelteLio.StrategyX.Common.Api.ReportWrapperWithId)_items[--_currentActiveItemIndex];
 
