@@ -78,7 +78,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		[Bindable]
 		public bool HasRewards
 		{
-			get { return _report != null && _report.Report.GetRewards().Any(); }
+			get { return _report != null && _report.Report.GetRewards().Any(reward => reward.Count != 0); }
 		}
 
 		[Bindable]
@@ -175,8 +175,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				// Zero-count rewards are filtered out, while HasRewards counts them, so HasRewards
-				// can be true with an empty list.
+				// Zero-count rewards are filtered out, as HasRewards also ignores them.
 				return _report == null ? Collection.Default : new Collection(_report.Report.GetRewards().Where(
 					reward => reward.Count != 0));
 			}
