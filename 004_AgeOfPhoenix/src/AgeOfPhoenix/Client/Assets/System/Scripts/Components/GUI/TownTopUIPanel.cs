@@ -756,6 +756,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 LifetimeDefinition.Terminate();
             }
+            if (DailyChestContent.OnDailyChestPopUpHide != null && DailyChestContent.OnDailyChestPopUpHide.Target == (object)this)
+            {
+                DailyChestContent.OnDailyChestPopUpHide = null;
+            }
         }
 
         #endregion Unity callbacks
@@ -809,9 +813,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
             #region Last quest init
 
-            // Subscribed with Game.Lifetime, not this panel's lifetime, so these handlers outlive
-            // the panel and keep firing after OnDestroy.
-            Game.State.ChestManager.ListenDailyBonusChange(Game.Lifetime, OnDailyChestChanged);
+            // Subscribed with this panel's lifetime, so these handlers end when OnDestroy
+            // terminates it.
+            Game.State.ChestManager.ListenDailyBonusChange(LifetimeDefinition.Lifetime, OnDailyChestChanged);
             // No lifetime is passed here, so this subscription is not tied to the panel's
             // lifetime.
             Game.State.ChestManager.ListenMeintenanceChest(() =>
@@ -828,16 +832,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             _chestStateBeforeOpen = _chestState;
             // A static callback; the last created panel overwrites it.
             DailyChestContent.OnDailyChestPopUpHide = OnDailyChestPopUpHide_ShowChest;
-            Game.State.GachaChestManager.ListenGachaChestStateChanged(AgeOfPhoenix.Client.Assets.System.Core.Game.Lifetime, OnLokiChestChanged);
-            Game.State.DailyQuests.ListenQuestsListRefreshed(Game.Lifetime, OnDailyQuestsChanged);
-            Game.State.DailyQuests.ListenQuestStatusChange(Game.Lifetime, OnDailyQuestStatusChanged);
-            Game.State.VipStatusManager.ListenVipStatusChange(Game.Lifetime, OnVipStatusChanged);
-            Game.State.Quests.ListenCompletedCountChanged(Game.Lifetime, OnCompletedQuestsCountChanged);
-            Game.State.Quests.ListenRecommendedQuestChanged(Game.Lifetime, OnRecomendedQuestChanged);
-            Game.State.EventsCalendarManager.ListenEventsCalendarChanged(Game.Lifetime, OnCalendarChanged);
-            Game.State.Boosters.SubscribeMarkerChanged(Game.Lifetime, UpdateActiveBooster);
+            Game.State.GachaChestManager.ListenGachaChestStateChanged(LifetimeDefinition.Lifetime, OnLokiChestChanged);
+            Game.State.DailyQuests.ListenQuestsListRefreshed(LifetimeDefinition.Lifetime, OnDailyQuestsChanged);
+            Game.State.DailyQuests.ListenQuestStatusChange(LifetimeDefinition.Lifetime, OnDailyQuestStatusChanged);
+            Game.State.VipStatusManager.ListenVipStatusChange(LifetimeDefinition.Lifetime, OnVipStatusChanged);
+            Game.State.Quests.ListenCompletedCountChanged(LifetimeDefinition.Lifetime, OnCompletedQuestsCountChanged);
+            Game.State.Quests.ListenRecommendedQuestChanged(LifetimeDefinition.Lifetime, OnRecomendedQuestChanged);
+            Game.State.EventsCalendarManager.ListenEventsCalendarChanged(LifetimeDefinition.Lifetime, OnCalendarChanged);
+            Game.State.Boosters.SubscribeMarkerChanged(LifetimeDefinition.Lifetime, UpdateActiveBooster);
 
-            Game.State.BankOffersManager.ListenBankOffersChanged(Game.Lifetime, (offers) =>
+            Game.State.BankOffersManager.ListenBankOffersChanged(LifetimeDefinition.Lifetime, (offers) =>
             {
                 RaisePropertyChanged("IsSpecialOfferTimerIsOn");
                 RaisePropertyChanged("SpecialOffer");
@@ -850,22 +854,22 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // shown Opening state while the coroutine still waits.
             Game.UI.Manager.SubscribeOnOpen(LifetimeDefinition.Lifetime, ResetMaintenanceChest);
 
-            Game.State.SocialManager.ListenNewsListChanged(Game.Lifetime, list =>
+            Game.State.SocialManager.ListenNewsListChanged(LifetimeDefinition.Lifetime, list =>
             {
                 RaisePropertyChanged("ShowNews");
                 RaisePropertyChanged("NewsCount");
             });
 
-            Game.State.CampaignManager.SubscribeOnActChanged(Game.Lifetime, act =>
+            Game.State.CampaignManager.SubscribeOnActChanged(LifetimeDefinition.Lifetime, act =>
             {
                 RaisePropertyChanged("CampaignChangesCount");
                 RaisePropertyChanged("ShowCampaignChanges");
                 RebindeSummaryQuestsInfo();
             });
 
-            Game.State.SatelliteManager.SubscribeOnSatelliteLosted(Game.Lifetime, RebindSatellites);
-            Game.State.SatelliteManager.SubscribeOnSatelliteChanged(Game.Lifetime, RebindSatellites);
-            Game.State.SatelliteManager.SubscribeOnSatelliteAdded(Game.Lifetime, RebindSatellites);
+            Game.State.SatelliteManager.SubscribeOnSatelliteLosted(LifetimeDefinition.Lifetime, RebindSatellites);
+            Game.State.SatelliteManager.SubscribeOnSatelliteChanged(LifetimeDefinition.Lifetime, RebindSatellites);
+            Game.State.SatelliteManager.SubscribeOnSatelliteAdded(LifetimeDefinition.Lifetime, RebindSatellites);
 
             Game.UI.Manager.SubscribeOnClose(LifetimeDefinition.Lifetime, () =>
             {
