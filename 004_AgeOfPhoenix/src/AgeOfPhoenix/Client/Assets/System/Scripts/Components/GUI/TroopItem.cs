@@ -21,6 +21,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         [SerializeField] private TimerWidget _trainingTimer;
         [SerializeField] private Image       _upgradeEffect;
 
+        private Material _upgradeMaterial;
+
 
         protected CombatUnitType _unitType;
         protected ulong?         _count;
@@ -118,8 +120,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         /// </summary>
         protected void SetProgress()
         {
-            if (_upgradeEffect != null)
-                _upgradeEffect.material = new Material(_upgradeEffect.material);
+            if (_upgradeEffect != null && _upgradeMaterial == null)
+            {
+                _upgradeMaterial = new Material(_upgradeEffect.material);
+                _upgradeEffect.material = _upgradeMaterial;
+            }
             if (IsTraining && _trainingTimer != null) _trainingTimer.Initialize(TimerKind.TrainTimer);
         }
 
