@@ -175,6 +175,28 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void F7_CloseTheLevelUpWindowWithADoubleTap()
+        {
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2 });
+            }))
+            {
+                client.Server.Notify("HeroLevelChanged", new HeroLevelInfo { NewLevel = 2 });
+                var window = Game.UI.GetTopWindow<LevelUpWindow>(WindowId.LevelUp);
+                client.RunUntil(() => window.gameObject.activeInHierarchy, "the level-up window");
+                // The close button tapped twice before the hide animation ends
+                window.CloseSelf();
+                window.CloseSelf();
+
+                client.RunUntil(() => !window.gameObject.activeInHierarchy, "the level-up window closed");
+                client.Step(5);
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        [Fact]
         public void F8_FillAnEmptyEquipmentSlot()
         {
             using (var client = new JobClient(server =>

@@ -67,6 +67,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private Queue<IEnumerator> _queue = new Queue<IEnumerator>();
 
+        private bool _transitionRunning;
+
         private Dictionary<WindowId, UIController> _windowsPool;
         private Dictionary<TabId, ATab> _tabsPool;
         private Dictionary<PopupId, PopupContent> _popupsPool;
@@ -230,6 +232,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             {
                 _lifetimeDefinishion.Terminate();
             }      
+            if (_wndLifetimeDefinition != null)
+            {
+                _wndLifetimeDefinition.Terminate();
+            }
         }
         #endregion
 
@@ -245,7 +251,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 yield return new WaitForEndOfFrame();
                 if (_queue.Count > 0)
                 {
-                    yield return StartCoroutine(_queue.Dequeue());
+                    var transition = _queue.Dequeue();
+                    _transitionRunning = true;
+                    yield return StartCoroutine(transition);
+                    _transitionRunning = false;
                 }
             }
         }
@@ -488,6 +497,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private IEnumerator CloseTopWindowAysnc()
         {
             yield return StartCoroutine(Game.UI.TopWindows.AnimHide());
+            if (_topWindowsHistory.Count == 0)
+            {
+                yield break;
+            }
             CloseController(_topWindowsHistory.Pop());
             if (_topWindowsHistory.Count > 0)
             {
@@ -918,7 +931,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private IEnumerator CloseAllAsync()
         {
             var countBefore = _history.Count;
-            while (_queue.Count > 0)
+            while (_queue.Count > 0 || _transitionRunning)
             {
                 yield return null;
             }
