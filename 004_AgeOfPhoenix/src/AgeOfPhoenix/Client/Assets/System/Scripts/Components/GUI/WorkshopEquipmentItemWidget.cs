@@ -54,10 +54,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			{
 				_bonuses.Add(valueBoost);
 			}
-			// Items without a set return here without calling RebindAll, and only set items
-			// rebind.
+			// Items without a set rebind and return here.
 			if (Set == null)
 			{
+				RebindAll();
 				return;
 			}
 			// The set bonus is read at the item's own level index.
