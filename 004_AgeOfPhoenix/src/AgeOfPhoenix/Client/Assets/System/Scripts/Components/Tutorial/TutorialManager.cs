@@ -34,6 +34,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.Tutorial
         private Utils.Signal _onTutorialFinished;
         private Utils.Signal _onTutorialStart;
         private bool _useTutorialShadow = true;
+        private bool _campaignTutorPending;
 
         public TutorialManager(Lifetime lifeime)
         {
@@ -123,9 +124,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.Tutorial
 
         private void TryStartCampaignTutorial()
         {
-            // The null check on _campaignTutor stops a second campaign tutorial from starting.
-            if (_campaignTutor == null && Game.State.CampaignManager.IsTutorialEnabled())
+            // The null check on _campaignTutor and the pending flag stop a second campaign tutorial from starting.
+            if (_campaignTutor == null && !_campaignTutorPending && Game.State.CampaignManager.IsTutorialEnabled())
             {
+                _campaignTutorPending = true;
                 Game.CoroutineProvider.StartCoroutine(WaitInitCityAndStart());
             }
         }
@@ -137,6 +139,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.Tutorial
             {
                 yield return null;
             }
+            _campaignTutorPending = false;
             StartTutorial();
         }
         private void StartTutorial()
