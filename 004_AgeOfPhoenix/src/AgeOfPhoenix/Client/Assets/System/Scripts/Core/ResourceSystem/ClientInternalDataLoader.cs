@@ -262,6 +262,15 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Core.ResourceSystem
             catch (Exception ex)
             {
                 Debug.LogWarning("ERROR on deserialize GD:" + ex.Message);
+                try
+                {
+                    var file = Resources.Load("GD/gd_bundle") as TextAsset;
+                    ReadGd(new MemoryStream(file.bytes));
+                }
+                catch (Exception fallbackEx)
+                {
+                    Debug.LogWarning("ERROR on deserialize GD:" + fallbackEx.Message);
+                }
             }
         }
 
@@ -273,10 +282,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Core.ResourceSystem
         {
             using (Stream source = new GZipStream(stream, CompressionMode.Decompress))
             {
-                _gdVersion = OurSerializer.DeserializeWithLengthPrefix<GDBundleHeader>(source,
+                var header = OurSerializer.DeserializeWithLengthPrefix<GDBundleHeader>(source,
                     ProtoBuf.PrefixStyle.Fixed32);
-                _gdBundle = OurSerializer.DeserializeWithLengthPrefix<GDBundle>(source,
+                var bundle = OurSerializer.DeserializeWithLengthPrefix<GDBundle>(source,
                     ProtoBuf.PrefixStyle.Fixed32);
+                _gdVersion = header;
+                _gdBundle = bundle;
             }
         }
 
