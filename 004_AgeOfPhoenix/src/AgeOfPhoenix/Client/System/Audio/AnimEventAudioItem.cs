@@ -41,7 +41,7 @@ namespace AgeOfPhoenix.Client.System.Audio
             {
                 if (item.Name != songName)
                     continue;
-                item.Clip.Play(this).SetLoop(true);
+                item.Clip.Play(this)?.SetLoop(true);
                 return;
             }
         }
