@@ -47,7 +47,7 @@ namespace AgeOfPhoenix.Client.System.Audio
                     // 1..254 (Range's upper bound is exclusive), so every key ends up unique. More
                     // than 254 clips would loop forever.
                     int newKey = UnityEngine.Random.Range(1, byte.MaxValue);
-                    while (_keyToIndex.ContainsKey(newKey))
+                    while (_keyToIndex.ContainsKey(newKey) || Array.Exists(_clips, c => c.Key == newKey))
                         newKey = UnityEngine.Random.Range(1, byte.MaxValue);
                     // The new key is written back into the clip entry, so it is kept if the asset
                     // is saved again.
@@ -137,7 +137,7 @@ namespace AgeOfPhoenix.Client.System.Audio
                 return;
             // Finds the source by object name, which equals the clip name; only the first child
             // with that name is stopped.
-            var source = Root.transform.FindChild(name);
+            var source = Root != null ? Root.transform.FindChild(name) : null;
             if (source != null)
                 source.GetComponent<AsyncAudioSource>().Stop(useFade);
         }
