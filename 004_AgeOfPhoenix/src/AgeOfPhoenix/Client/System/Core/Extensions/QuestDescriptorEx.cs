@@ -55,10 +55,10 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                         @this.TriggerBuilding.BuildingType.GetLocalizedName(),
                         @this.TriggerBuilding.Level);
                 case QuestTrigger.TrainTrigger:
-                    // The closing tag is added after Format, so the template's text after the
-                    // placeholder also ends up inside the colored span.
+                    // The color tags wrap only the count, so the template's text after the
+                    // placeholder stays outside the colored span.
                     return string.Format(ScriptLocalization.Get($"Quests_Train{@this.TriggerUnitId}_Desc"),
-                        lPref + @this.TriggerCount.ToCommaString()) + rPref;
+                        lPref + @this.TriggerCount.ToCommaString() + rPref);
                 case QuestTrigger.ResearchTrigger:
                     return string.Format(ScriptLocalization.Get(Game.UI.GetTab<QuestInfoTab>(WindowId.QuestInfo).TemplateResearchDescKey),
                          new ItemId(@this.TriggerTech.ResearchId).GetLocalizedName(), @this.TriggerTech.Level);
