@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Analytics;
 using MelteLio.StrategyX.Common.Api;
@@ -19,9 +21,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
 
         public void Init()
         {
-            // Debug logging is enabled unconditionally here, in every build that initializes this
-            // strategy.
-            AppsFlyer.setIsDebug(true);
+            // Debug logging is enabled only in development builds.
+            AppsFlyer.setIsDebug(Game.IsDebug);
             AppsFlyer.setAppsFlyerKey(DevKey);
             AppsFlyer.setAppID(SettingsHelper.BundleId);
             AppsFlyer.init(DevKey);
@@ -58,11 +59,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
 
         public void LogPayment(PurchaseEventArgs eventArgs, BankOffer bankOffer, double priceInUSD)
         {
-            // priceInUSD.ToString() uses the current culture, so the decimal separator depends on
-            // the device locale.
+            // priceInUSD is formatted with the invariant culture, so the decimal separator does not
+            // depend on the device locale.
             Dictionary<string, string> revenueInfo = new Dictionary<string, string>
             {
-                {"af_revenue", priceInUSD.ToString()},
+                {"af_revenue", priceInUSD.ToString(CultureInfo.InvariantCulture)},
                 {"af_content_id", bankOffer.OfferId.ToString()},
                 {"af_currency", eventArgs.purchasedProduct.metadata.isoCurrencyCode},
                 {"af_price", eventArgs.purchasedProduct.metadata.localizedPriceString}

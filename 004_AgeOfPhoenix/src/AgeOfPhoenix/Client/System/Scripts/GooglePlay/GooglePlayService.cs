@@ -69,7 +69,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.GooglePlay
             // The configuration must be installed before Activate, or the platform starts without
             // the email, id token and scopes requested here.
             PlayGamesPlatform.InitializeInstance(config);
-            PlayGamesPlatform.DebugLogEnabled = true;
+            PlayGamesPlatform.DebugLogEnabled = Game.IsDebug;
 
             PlayGamesPlatform.Activate();
         }
