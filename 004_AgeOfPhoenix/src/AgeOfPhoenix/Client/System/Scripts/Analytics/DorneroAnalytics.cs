@@ -34,7 +34,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
             var deviceId = string.Empty;
             var url = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=Platform&Value={2}", userId, 1, Uri.EscapeUriString(string.Concat(Application.platform, deviceId)));
             queue.Enqueue(url);
-            var url2 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DeviceName&Value={2}", userId, 2, Uri.EscapeUriString(SystemInfo.deviceName));
+            var url2 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DeviceName&Value={2}", userId, 2, Uri.EscapeDataString(SystemInfo.deviceName));
             queue.Enqueue(url2);
             var url3 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=Locale&Value={2}", userId, 3, Uri.EscapeUriString(Application.systemLanguage.ToString()));
             queue.Enqueue(url3);
@@ -62,8 +62,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
 
         static IEnumerator DoRequest(string url)
         {
-            var www = new WWW(url);
-            yield return www;
+            using (var www = new WWW(url))
+            {
+                yield return www;
+            }
         }
     }
 }

@@ -40,13 +40,13 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
         {
             var userId = Game.State.StartUserInfo.UserId.Id;
             var sb = new StringBuilder(Domain + "event.php?", 500);
-            sb.AppendFormat("EventName={0}", global::System.Uri.EscapeUriString(eventName));
+            sb.AppendFormat("EventName={0}", global::System.Uri.EscapeDataString(eventName));
             sb.AppendFormat("&UserId={0}", global::System.Uri.EscapeUriString(userId.ToString()));
             if (data != null)
             {
                 foreach (var pair in data)
                 {
-                    sb.AppendFormat("&{0}={1}", global::System.Uri.EscapeUriString(pair.Key), global::System.Uri.EscapeUriString(pair.Value.ToString()));
+                    sb.AppendFormat("&{0}={1}", global::System.Uri.EscapeDataString(pair.Key), global::System.Uri.EscapeDataString(pair.Value.ToString()));
                 }
             }
             Game.Run(DoRequest(sb.ToString()));
@@ -54,8 +54,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
 
         private static IEnumerator DoRequest(string url)
         {
-            var www = new WWW(url);
-            yield return www;
+            using (var www = new WWW(url))
+            {
+                yield return www;
+            }
         }
 
         public void LogPayment(PurchaseEventArgs eventArgs, BankOffer bankOffer, double priceInUSD)
