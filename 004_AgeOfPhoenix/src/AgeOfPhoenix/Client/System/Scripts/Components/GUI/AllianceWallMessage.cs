@@ -86,8 +86,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
 			{
 				// Off restores the original text at once. On replaces it when the translation
 				// callback arrives.
-				Translate(value);
 				_translated = value;
+				Translate(value);
 			}
 		}
 
@@ -108,6 +108,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
 			_text = _message.Text;
 
 			var userInfo = State.StartUserInfo;
+
+			IsOwnMessage = false;
 
 			if (userInfo.UserId.Equals(_message.Author.UserId))
 			{
@@ -168,6 +170,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI
                 // translation language.
                 GoogleTranslation.Translate(_message.Text, "auto", ChatUtils.GetTranslationLanguage(), res =>
                  {
+                     if (!_translated)
+                     {
+                         return;
+                     }
                      _text = res;
                      RaisePropertyChanged("Text");
                  });
