@@ -123,11 +123,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			{
 				List<long> ids = _messageIds.Select((AllianceWallMessageId i) => i.Id).ToList();
 				// Ids are captured now; ticks changed while the dialog is open do not alter what
-				// gets deleted. The request targets the player's own alliance, not the alliance
-				// shown.
+				// gets deleted. The request targets the alliance whose wall is shown.
 				AllianceWallMessageIds messagesToDelete = new AllianceWallMessageIds
 				{
-					AllianceId = State.AlliancesManager.UserAllianceId,
+					AllianceId = _allianceInfo.AllianceId,
 					MessageIds = ids
 				};
 				UI.Manager.OpenPopup(PopupId.YesNoDialogPopUp, new YesNoContent.Data
