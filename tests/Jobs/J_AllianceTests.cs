@@ -491,6 +491,23 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void J20_AllianceStatisticsWithNoHelpAsked()
+        {
+            var statistics = Answers.Plain<MyAllianceStatistics>();
+            statistics.HelpStatistics.ProvidedHelps = 3;
+            using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, server => server.Answers.Set("GetAllianceStatistic", statistics))))
+            {
+                OpenAllianceTab<Alliance_MyAllianceTab>(client).OpenStatistic();
+                var tab = client.Tab<Alliance_StatisticTab>();
+
+                client.RunUntil(() => !((Binding.Collection) JobClient.Bound(tab, "_statistics")).IsEmpty, "the statistics rows");
+                // 3 provided helps and none asked: the ratio row shows 0, as for no helps at all
+                var ratio = ((Binding.Collection) JobClient.Bound(tab, "_statistics")).Cast<object>().ElementAt(2);
+                Assert.Equal("0", ratio.GetType().GetField("Value").GetValue(ratio));
+            }
+        }
+
+        [Fact]
         public void J21_ClansmensBattleReports()
         {
             // A first page of one field battle, a member against a stranger, with more to come.

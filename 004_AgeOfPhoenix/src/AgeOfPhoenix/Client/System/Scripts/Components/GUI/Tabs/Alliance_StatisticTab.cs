@@ -103,10 +103,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             _statList.Add(new StatElement("AlStat_ProvidedHelps",
                 stat.HelpStatistics.ProvidedHelps.ToCommaString()));
             // A float division cannot throw: 0/0 gives NaN, which is shown as 0, but 5 asked helps
-            // and 0 provided gives 0, while 0 asked and 3 provided gives Infinity, which is not
-            // caught.
+            // and 0 provided gives 0, while 0 asked and 3 provided gives Infinity, which is also
+            // shown as 0.
             var f_res = (float)stat.HelpStatistics.ProvidedHelps / (float)stat.HelpStatistics.AskedHelps;
-            f_res = float.IsNaN(f_res) ? 0 : f_res;
+            f_res = float.IsNaN(f_res) || float.IsInfinity(f_res) ? 0 : f_res;
             // Up to two decimals with trailing zeros dropped, e.g. 7/4 shows 1.75 and 3/2 shows
             // 1.5.
             _statList.Add(new StatElement("AlStat_RatioHelps", $"{f_res:0.##}"));
