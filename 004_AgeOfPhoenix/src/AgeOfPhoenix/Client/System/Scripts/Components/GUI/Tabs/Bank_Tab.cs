@@ -230,11 +230,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         public void OnStartDrag()
         {
             _startPosition = Input.mousePosition.y;
+            _stopPosition = _startPosition;
         }
 
         public void OnDrag()
         {
-            _stopPosition = Input.mousePosition.y;
             if (Mathf.Abs(_stopPosition - Input.mousePosition.y) > 0)
             {
                 _startPosition = _stopPosition;
