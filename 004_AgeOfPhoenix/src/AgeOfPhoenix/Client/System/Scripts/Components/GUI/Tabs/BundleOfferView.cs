@@ -186,8 +186,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             _item = item;
 
-            // Toggles, so a pooled view that was already open would close again.
-            if (isLootOpened)
+            // OpenLootList toggles, so it is only called when the current state differs.
+            if (IsLootOpened != isLootOpened)
             {
                 OpenLootList();
             }
