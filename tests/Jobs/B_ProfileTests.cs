@@ -133,6 +133,35 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void B6_BackToAnotherPlayersHero()
+        {
+            var first = Player(7);
+            first.NameInfo.Name = "Brann";
+            var second = Player(8);
+            second.NameInfo.Name = "Cora";
+            using (var client = ShowPlayer(first))
+            {
+                var doll = client.SelectTab<Hero_DollTab>();
+                client.RunUntil(() => "Brann".Equals(JobClient.Bound(doll, "Name")), "the first player's hero");
+                client.Server.Answers.Set("GetUserInfoEx", second);
+                second.UserInfo.ShowInfo();
+                client.Tab<PlayerInfoTab>();
+                client.SelectTab<Hero_DollTab>();
+                client.RunUntil(() => "Cora".Equals(JobClient.Bound(doll, "Name")), "the second player's hero");
+
+                // The window's back button: the first player's page again, on its hero, then its profile
+                client.Server.Answers.Set("GetUserInfoEx", first);
+                Game.UI.Manager.Back();
+                client.Tab<Hero_DollTab>();
+                client.RunUntil(() => "Brann".Equals(JobClient.Bound(doll, "Name")), "the first player's hero again");
+                var asked = client.Requests<UserId>("GetUserInfoEx").Length;
+                client.SelectTab<PlayerInfoTab>();
+                client.RunUntil(() => client.Requests<UserId>("GetUserInfoEx").Length > asked, "the first player's profile again");
+                Assert.Equal(7, client.Request<UserId>("GetUserInfoEx").Id);
+            }
+        }
+
+        [Fact]
         public void B7_InviteAPlayerToMyAlliance()
         {
             using (var client = ShowPlayer(Player(7), J_AllianceTests.InAlliance(AllianceMemberRank.Chief)))

@@ -468,7 +468,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         }
 
         /// <summary>
-        /// Re-entry with a hero already loaded skips re-resolving the user and only refreshes. For
+        /// Re-entry with a hero already loaded and no new UserStats or UserId in the data skips
+        /// re-resolving the user and only refreshes. For
         /// your own hero the info is re-read from State and the listeners are attached again,
         /// because subscriptions are tied to Lifetime. Another player's hero keeps the stats it was
         /// given before.
@@ -476,7 +477,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         protected override void ActivateCore(object data)
         {
             _activeSets = new List<EquippedSet>();
-            if (!IsFirstTimeOpened && _hero != null)
+            if (!IsFirstTimeOpened && _hero != null && !(data is UserStats) && !(data is UserId))
             {
                 if (IsSelf)
                 {

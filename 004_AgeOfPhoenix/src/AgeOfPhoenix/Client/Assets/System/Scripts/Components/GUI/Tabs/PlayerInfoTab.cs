@@ -81,12 +81,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         }
 
         /// <summary>
-        /// Runs the load only on the first activation; later activations keep the stats already
-        /// fetched for this tab.
+        /// Runs the load on the first activation, and when the data names another player than
+        /// the one loaded (Back to an earlier player's page); other activations keep the stats
+        /// already fetched for this tab.
         /// </summary>
         protected override void ActivateCore(object data)
         {
-            if (!IsFirstTimeOpened)
+            // The data is the UserId the window was opened with, or the stats saved to history
+            // once they loaded.
+            var userId = data is UserStats ? ((UserStats)data).UserInfo.UserId : data as UserId;
+            if (!IsFirstTimeOpened && Equals(userId, _userId))
             {
                 return;
             }
@@ -99,7 +103,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // stats while loading.
             _userStats = null;
 
-            _userId = data as UserId;
+            _userId = userId;
 
             Game.Rpc.GetUserInfoEx(_userId)
             .Then(userInfo =>
