@@ -17,7 +17,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
         {
             // With no target, the copy is added to the same GameObject as the source.
             if (go==null)go = source.gameObject;
-            T tar = go.AddComponent<T>();
+            T tar = go.AddComponent(source.GetType()) as T;
             Type type = source.GetType();
             
             // DeclaredOnly limits the copy to members declared on the runtime type itself, so
@@ -132,7 +132,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
         /// </summary>
         public static T AddComponent<T>(this GameObject go, T toAdd) where T : Component
         {
-            return go.AddComponent<T>().GetCopyOf(toAdd);
+            return go.AddComponent(toAdd.GetType()).GetCopyOf(toAdd);
         }
 
 
