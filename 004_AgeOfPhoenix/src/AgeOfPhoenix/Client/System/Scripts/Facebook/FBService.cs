@@ -165,6 +165,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.Facebook
 
             // Keeps the game from reloading while the Facebook login UI pauses the app; released
             // in the login callback.
+            if (_cookie != null)
+            {
+                _cookie.Dispose();
+            }
             _cookie = Game.Root.DoNotReloadOnAppPauseCookie();
             Debug.Log("Start Facebook login with permissions: ");
 

@@ -85,6 +85,10 @@ namespace AgeOfPhoenix.Client.System.Scripts.GooglePlay
 
             // Held while the sign-in UI is in front, so the app pausing meanwhile does not trigger
             // a reload; it is released in the Authenticate callback.
+            if (_cookie != null)
+            {
+                _cookie.Dispose();
+            }
             _cookie = Root.DoNotReloadOnAppPauseCookie();
             Debug.Log("GooglePlay: start login method");
 
