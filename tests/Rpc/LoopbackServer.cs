@@ -61,6 +61,14 @@ namespace Tests.Rpc
             _stream.Write(bytes.ToArray(), 0, (int) bytes.Length);
         }
 
+        /// <summary>
+        /// A keep-alive: a frame header of length 0 with no body.
+        /// </summary>
+        public void WriteKeepAlive()
+        {
+            _stream.Write(new byte[4], 0, 4);
+        }
+
         public void Drop()
         {
             _client.Close();

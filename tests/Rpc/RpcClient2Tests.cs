@@ -40,5 +40,30 @@ namespace Tests.Rpc
             Object.Destroy(dispatcher.gameObject);
             EngineLoop.Step(0.02f);
         }
+
+        [Fact]
+        public void AKeepAliveFromTheServerKeepsTheConnection()
+        {
+            var dispatcher = new GameObject("UnityDispatcher").AddComponent<UnityDispatcher>();
+            var connection = Lifetimes.Define(EternalLifetime.Instance, "test");
+            using (var server = new LoopbackServer())
+            {
+                var rpc = new RpcClient2(connection.Lifetime, dispatcher);
+                rpc.Connect(connection.Lifetime, server.Address);
+                UserInfoCropped answer = null;
+                rpc.GetUserInfo(new UserId { Id = 5 }).Then(info => answer = info);
+
+                server.Accept();
+                var call = server.Read();
+                server.WriteKeepAlive();
+                server.Write(RpcMessageType.Response, call.CallId, call.MethodName, new UserInfoCropped(), 0);
+                EngineFrames.RunUntil(() => answer != null);
+                connection.Terminate();
+
+                Assert.NotNull(answer);
+            }
+            Object.Destroy(dispatcher.gameObject);
+            EngineLoop.Step(0.02f);
+        }
     }
 }

@@ -53,8 +53,8 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC.Channel
         public void CloseAndJoin()
         {
             _closeEvent.Set();
-            _readStream.Close();
-            _writeStream.Close();
+            _readStream?.Close();
+            _writeStream?.Close();
             if (_readThread.ThreadState != ThreadState.Unstarted)
                 _readThread.Join();
             if (_writeThread.ThreadState != ThreadState.Unstarted)
@@ -113,6 +113,11 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC.Channel
                             if (wantToRead > 2097152 || wantToRead < 0)
                                 throw new Exception("Invalid incoming packetSize: " + wantToRead);
                             totalRead = 0;
+                            if (wantToRead == 0)
+                            {
+                                wantToRead = 4;
+                                continue;
+                            }
                             readHeader = false;
                             if (wantToRead > readBytes.Length)
                                 readBytes = new byte[wantToRead];
