@@ -427,9 +427,14 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC {
                 WWW www = new WWW(Game.ServerInfo.GdUrl);
                 yield return www;
 
-                // A failed download saves nothing, and the flow goes on with the local data.
+                // A failed download saves nothing and ends the connection attempt.
                 if (string.IsNullOrEmpty(www.error)) {
                     Game.ExternalDataLoader.SaveGD(www.bytes);
+                } else {
+                    Debug.LogError(www.error);
+                    www.Dispose();
+                    ConnectionFail(ErrorMessageId.ServerIsUnreachable);
+                    yield break;
                 }
 
                 www.Dispose();
