@@ -66,7 +66,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC
         {
             if (_calls.Count != 0)
             {
-                foreach (var action in _calls)
+                foreach (var action in _calls.ToArray())
                 {
                     try
                     {
@@ -83,7 +83,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC
             if (!_callsTable.TryGetValue(methodName, out lst))
                 return;
 
-            foreach (var action in lst)
+            foreach (var action in lst.ToArray())
             {
                 try
                 {
