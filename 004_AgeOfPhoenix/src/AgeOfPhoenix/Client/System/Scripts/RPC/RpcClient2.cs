@@ -119,6 +119,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC
             readOnlyLifetime.AddAction(() =>
             {
                     _tcpTransport = null;
+                    _connected = false;
                     _calls.Clear();
                     _sw = null;
                 }
@@ -201,9 +202,9 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC
         }
 
         /// <summary>
-        /// Meant to be polled. The first pending call older than CallTimeout decides the outcome: a
-        /// Register or long call still inside its 30 s limit ends the check early, and anything
-        /// else clears all calls and reports an error.
+        /// Meant to be polled. A pending call older than CallTimeout is checked: a Register or
+        /// long call still inside its 30 s limit is skipped, and anything else clears all calls
+        /// and reports an error.
         /// </summary>
         public void CheckTimeouts()
         {
@@ -217,19 +218,19 @@ namespace AgeOfPhoenix.Client.System.Scripts.RPC
             {
                 var val = callInfo.Value;
                 // For example, a "GetMap" call sent at 10 s checked at 30 s is 20 s old, past 15
-                // but under 30, so the check returns.
+                // but under 30, so it is skipped.
                 if (curTime - val.Time <= CallTimeout)
                     continue;
 
                 if (val.MethodName == "Register")
                 {
                     if (curTime - val.Time < RegisterCallTimeout)
-                        return;
+                        continue;
                 }
                 else if (IsLongCall(val))
                 {
                     if (curTime - val.Time < LongGetCallTimeout)
-                        return;
+                        continue;
                 }
 
                 OnErrorInternal("RPC call timeout: " + val.MethodName);
