@@ -66,9 +66,9 @@ public class AllianceChangeDescriptionContent : PopupContent
             {
                 if (response.Result)
                 {
-                    // Only the text is stored locally, and the chosen language is not written
-                    // back.
+                    // The text and the chosen language are both stored locally.
                     Game.State.AlliancesManager.UserAllianceInfo.AllianceDescription = Input;
+                    Game.State.AlliancesManager.UserAllianceInfo.Language = _selectedLanguage;
                 }
             });
         }
