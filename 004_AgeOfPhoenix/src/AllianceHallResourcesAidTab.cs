@@ -87,6 +87,8 @@ public class AllianceHallResourcesAidTab : AnItemsTab
 	{
 		// An empty search shows everyone; otherwise the match is a case-sensitive substring of the
 		// user name.
+		if (_list == null)
+			return;
 		FillMembersList(string.IsNullOrEmpty(SearchText) ? _list : _list.FindAll(m => m.MembersInfo.UserName.Contains(SearchText)));
 	}
 }

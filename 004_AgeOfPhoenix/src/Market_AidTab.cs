@@ -78,8 +78,10 @@ public class Market_AidTab : AnItemsTab
 
     public void Search()
     {
-        // The search is case-sensitive and runs only on members who are online. Calling it before
-        // the member list has loaded throws, because _list is still null.
+        // The search is case-sensitive and runs only on members who are online. Before the member
+        // list has loaded it does nothing.
+        if (_list == null)
+            return;
         FillMembersList(string.IsNullOrEmpty(SearchText) ? _list : _list.FindAll(m => m.MembersInfo.UserName.Contains(SearchText)));
     }
 }
