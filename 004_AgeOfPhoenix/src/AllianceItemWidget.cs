@@ -43,8 +43,9 @@ public class AllianceItemWidget : GenericItemWidget
         else
             base.Init(new ItemId(item.ItemId), isNegative);
 
-        // This subscribes on every Init call. A pooled widget that is initialised again can end up
-        // with UpdateItem attached more than once.
+        // This subscribes on every Init call. UpdateItem is removed first, so a pooled widget that
+        // is initialised again keeps it attached only once.
+        OnApplyCallback -= UpdateItem;
         OnApplyCallback += UpdateItem;
         RebindAll();
     }
