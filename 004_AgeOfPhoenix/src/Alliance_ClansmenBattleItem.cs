@@ -73,13 +73,12 @@ public class Alliance_ClansmenBattleItem : Binding.APropertyBindableBehaviour
         var allianceInfo = _report.GetUserInfo(!isMyAttack).UserInfo.AllianceInfo;
         _textEnemyAllianceName.text = allianceInfo == null ? String.Empty : allianceInfo.GetNameWithTag();
 
-        // The banner is only switched on here and never switched off. A reused row can keep a
-        // banner from an earlier report when the enemy has no alliance.
+        // The banner is switched on when the enemy has an alliance and switched off otherwise.
         if (allianceInfo != null)
         {
             _enemyAllianceBanner.Banner = allianceInfo.AllianceBanner;
-            _enemyAllianceBanner.gameObject.SetActive(true);
         }
+        _enemyAllianceBanner.gameObject.SetActive(allianceInfo != null);
 
         _imageArrowAttack.gameObject.SetActive(isMyAttack);
         _imageArrowDefence.gameObject.SetActive(!isMyAttack);
