@@ -124,9 +124,10 @@ public class Alliance_CreateTab : ATab
     
     void OnLanguageChange(int selected)
     {
-        // No change is raised here, so the language name and flag bindings show the new language
-        // only after a later rebind.
+        // Change is raised for the language name and flag so the bindings show the new language.
         _selectedLanguage = (LanguageKind)selected;
+        RaisePropertyChanged("AllianceLanguageName");
+        RaisePropertyChanged("AllianceLanguageFlag");
     }
 
     public void CreateAlliance()
