@@ -21,14 +21,14 @@ public abstract class AnItemsPanel
                                          int separatorMultiple = -1)
             where TC : MonoBehaviour
     {
-        RefillItems(_itemsContainer, prefab, itemsData, setItemWidget, separator);
+        RefillItems(_itemsContainer, prefab, itemsData, setItemWidget, separator, separatorMultiple);
     }
 
     protected void FillItems<TC, Item>(TC prefab, IEnumerable<Item> itemsData, Action<TC, Item> setItemWidget,
                                        GameObject separator = null, int separatorMultiple = -1)
             where TC : MonoBehaviour
     {
-        FillItems(_itemsContainer, prefab, itemsData, setItemWidget, separator: separator);
+        FillItems(_itemsContainer, prefab, itemsData, setItemWidget, separator: separator, separatorMultiple: separatorMultiple);
     }
 
     public static void RefillItems<TC, Item>(
@@ -85,11 +85,10 @@ public abstract class AnItemsPanel
             widget.gameObject.SetActive(true);
             if (separator == null)
                 continue;
-            // A separator is never placed after the last item. When separatorMultiple is set, the
-            // loop ends at the first index divisible by it, which is index 0, so only the first
-            // item is spawned.
-            if (separatorMultiple != -1 && i % separatorMultiple == 0 || i == items.Count - 1)
-                break;
+            // A separator is never placed after the last item. When separatorMultiple is set, a
+            // separator is placed only after every separatorMultiple-th item.
+            if (separatorMultiple != -1 && (i + 1) % separatorMultiple != 0 || i == items.Count - 1)
+                continue;
             UnityEngine.Object.Instantiate(separator, itemsContainer, false);
         }
     }
