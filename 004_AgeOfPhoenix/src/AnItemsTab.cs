@@ -124,7 +124,7 @@ public abstract class AnItemsTab
     protected void ResetScrollPosition(bool isVerticalScroll = true)
     {
         if (_scrollRect != null)
-            _scrollRect.normalizedPosition = isVerticalScroll ? Vector2.up : Vector2.right;
+            _scrollRect.normalizedPosition = isVerticalScroll ? Vector2.up : Vector2.zero;
     }
 
 	protected void ScrollToItem(RectTransform item)

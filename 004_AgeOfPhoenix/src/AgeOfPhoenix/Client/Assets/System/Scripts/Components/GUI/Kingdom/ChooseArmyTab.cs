@@ -296,7 +296,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             var sv = GetComponentInChildren<ScrollRect>();
             if (sv != null)
             {
-                sv.normalizedPosition = isVerticalScroll ? Vector2.up : Vector2.right;
+                sv.normalizedPosition = isVerticalScroll ? Vector2.up : Vector2.zero;
             }
         }
 
