@@ -30,9 +30,8 @@ public class AskQuestionContent : PopupContent
         // The user and kingdom ids go first so support can find the account.
         string header = string.Format("U:{0}, K:{1}", State.StartUserInfo.UserId, State.StartUserInfo.KingdomId);
         
-        // %0A is an encoded newline inside the mailto body; only Body is escaped here, so Name and
-        // Mail go in as typed.
-        return string.Format("{0}%0A{1}%0A{2}%0A%0A{3}", header, Name, Mail, EscapeURL(Body));
+        // %0A is an encoded newline inside the mailto body; Name, Mail and Body are escaped here.
+        return string.Format("{0}%0A{1}%0A{2}%0A%0A{3}", header, EscapeURL(Name), EscapeURL(Mail), EscapeURL(Body));
     }
 
     private string EscapeURL(string url)
