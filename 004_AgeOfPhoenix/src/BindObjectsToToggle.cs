@@ -23,7 +23,8 @@ public class BindObjectsToToggle : MonoBehaviour
     private void Awake()
     {
         // A toggle not set in the inspector is looked up on the same object.
-        _targetToggle = _targetToggle ?? GetComponent<Toggle>();
+        if (_targetToggle == null)
+            _targetToggle = GetComponent<Toggle>();
     }
 
     void Start()
