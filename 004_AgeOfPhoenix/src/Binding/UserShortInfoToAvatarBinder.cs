@@ -42,7 +42,7 @@ namespace Binding
             if (OnlySocialIcon || info.UserAvatarInfo.UseSocialIcon)
             {
                 // Only SocialId is used here, with no FbId() fallback.
-                fbId = info.SocialId;
+                fbId = info.SocialId ?? string.Empty;
                 var asyncSprite = ResourceProvider.GetSprite(fbId);
                 _sprite.Set(ResourceProvider.GetSprite(fbId));
                 // Other ids fall through to the preset avatar below, replacing the sprite just
@@ -61,7 +61,7 @@ namespace Binding
                             sprite.name = fbId;
                             _sprite.Set(ResourceProvider.GetSprite(sprite));
                         }
-                        else
+                        else if (fbId == id)
                             _sprite.Set(IconPreloader.LoadAvatar(_getter().UserAvatarInfo, smallAvatar));
                     });
                     // Skips the preset line so it does not overwrite the pending social sprite.
