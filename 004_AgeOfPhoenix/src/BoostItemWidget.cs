@@ -123,8 +123,7 @@ public class BoostItemWidget : APropertyBindableBehaviour
         _boost = boost;
         _boostUpgrade = boost;
         // A capacity boost also stores its building, which overrides both the name and the icon.
-        if (boost is CapacityBoostValue)
-        _boostCapacity = (CapacityBoostValue)boost;    
+        _boostCapacity = boost as CapacityBoostValue;
 
         MakeBindReadyAndRebindAll();
     }
