@@ -67,7 +67,7 @@ public class BoostersShopCategoriesTab : AnItemsTab, IContentFiller
                 continue;
             // Active categories go to the front in shop order through the "last" cursor; the
             // others are appended.
-            if (boostData == null || _categories.Count <= last)
+            if (boostData == null)
                 _categories.Add(boostKind);
             else
                 _categories.Insert(last++, boostKind);
