@@ -60,6 +60,10 @@ public class CampaignActClaimWindow : TopWindow
 
     private void InitDragonAnim()
     {
+        if (_armatureComponent != null)
+        {
+            Destroy(_armatureComponent.gameObject);
+        }
         UnityFactory.factory.LoadData(_data);
         _armatureComponent = UnityFactory.factory.BuildArmatureComponent("Armature");
 
