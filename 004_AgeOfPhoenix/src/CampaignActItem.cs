@@ -175,8 +175,8 @@ public class CampaignActItem : APropertyBindableBehaviour
     {
         _lifetime = lifetime;
         animController.OnInit(entry);
-        // The first update forces a fresh quest sort, which sets _prevSorting before any
-        // incremental update reads it.
+        // The first update forces a fresh quest sort. Any update that finds no stored sorting
+        // sorts afresh too.
         OnActUpdated(entry, true, true);
     }
 
@@ -270,7 +270,7 @@ public class CampaignActItem : APropertyBindableBehaviour
         // This list is _prevSorting itself, so the in-place writes below change the stored order
         // too.
         var result = _prevSorting;
-        if(needResortQuests)
+        if(needResortQuests || _prevSorting == null)
         {
             result = newQuests.OrderByDescending(q => q.Status).ThenByDescending(q => q.NeedInternalAction()).ToList();
             _prevSorting = result;
@@ -290,7 +290,7 @@ public class CampaignActItem : APropertyBindableBehaviour
         }
         foreach(var newQuest in newQuests)
         {
-            foreach(var prevQuest in _prevSorting)
+            foreach(var prevQuest in _prevSorting.ToList())
             {
                 if(newQuest.GetId() == prevQuest.GetId())
                 {
@@ -300,6 +300,7 @@ public class CampaignActItem : APropertyBindableBehaviour
                 }
             }
         }
+        var removedCount = 0;
         foreach(var ind in indsFromList)
         {
             if(indsToList.Count > 0)
@@ -307,9 +308,10 @@ public class CampaignActItem : APropertyBindableBehaviour
                 result[ind] = newQuests[indsToList[0]];
                 indsToList.RemoveAt(0);
             }
-            else if(result.Count > ind)
+            else if(result.Count > ind - removedCount)
             {
-                result.RemoveAt(ind);
+                result.RemoveAt(ind - removedCount);
+                removedCount++;
             }
         }
         foreach(var ind in indsToList)
