@@ -15,6 +15,7 @@ public class CampaignChapterItem : APropertyBindableBehaviour
     private bool _isDone;
     private float _progress;
     private ChapterState _entry;
+    private Material _progressMaterial;
 
     [Bindable]
     private AsyncSprite MainImage
@@ -57,11 +58,20 @@ public class CampaignChapterItem : APropertyBindableBehaviour
         _progress = entry.Status == CampaignItemStatus.CI_Started ? (float)entry.ClaimedActs.Count / entry.TotalActs : 1;
         // The material is copied so that setting the slider does not change the shared material of
         // every chapter bar.
-        var mat = Instantiate(_progressBar.material);
-        _progressBar.material = mat;
+        if (_progressMaterial == null)
+        {
+            _progressMaterial = Instantiate(_progressBar.material);
+            _progressBar.material = _progressMaterial;
+        }
         _progressBar.material.SetFloat("slider", _progress);
         
         MakeBindReadyAndRebindAll();
+    }
+
+    private void OnDestroy()
+    {
+        if (_progressMaterial != null)
+            Destroy(_progressMaterial);
     }
 
     public void OnClick()
