@@ -134,8 +134,8 @@ public class Chat_Message : APropertyBindableBehaviour
     {
       if (this._translated != value)
         this.Translate(value);
-      // This is stored right away, before an asynchronous translation returns. A quick toggle back
-      // can therefore overlap with a translation still in flight.
+      // This is stored right away, before an asynchronous translation returns. A translation that
+      // returns after a quick toggle back is dropped.
       this._translated = value;
     }
   }
@@ -161,6 +161,7 @@ public class Chat_Message : APropertyBindableBehaviour
     this._message = msg;
     this._messageText = msg.Text;
     this._isAlliance = isAlliance;
+    this.IsAlliance = isAlliance;
     if (!oneLine)
       return;
     this._textMessage = this._textMessage.Replace('\n', ' ');
@@ -283,14 +284,17 @@ public class Chat_Message : APropertyBindableBehaviour
   /// </summary>
   protected virtual void Translate(bool translated)
   {
-    if (this._container.Message.IsRemovedByModerator)
+    if (this._message.IsRemovedByModerator)
       return;
     if (translated)
     {
+      this._translated = true;
       // The source language is auto-detected and the target comes from ChatUtils. The result
       // arrives later through the callback.
       I2.Loc.GoogleTranslation.Translate(this._message.GetMessageText(), "auto", ChatUtils.GetTranslationLanguage(), (System.Action<string>) (res =>
       {
+        if (!this._translated)
+          return;
         this._messageText = res;
         // The container is updated so the translation survives when the row is recycled.
         if (this._container != null)
