@@ -167,9 +167,12 @@ public class CityButton : APropertyBindableBehaviour, IPointerClickHandler, IHin
         {
             if(i != null)
             {
-                // Each image gets a fresh grayscale material. Show only resets _EffectAmount to 0
+                // Each image gets its own grayscale material once. Show only resets _EffectAmount to 0
                 // on it and does not restore the original material.
-                i.material = new Material(_grayscaleShader);
+                if(i.material.shader != _grayscaleShader)
+                {
+                    i.material = new Material(_grayscaleShader);
+                }
                 i.material.SetFloat("_EffectAmount", _lockedState.GrayscaleValue);
             }
         });
