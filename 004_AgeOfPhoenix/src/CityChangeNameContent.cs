@@ -110,6 +110,7 @@ public class CityChangeNameContent : PopupContent
             {
                 if (ans.Result)
                 {
+                    State.StartUserInfo.CityName = NameInput;
                     CloseSelf();
                     _data?.OnCloseEvent?.Invoke();
                 }
