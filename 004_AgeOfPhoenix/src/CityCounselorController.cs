@@ -30,9 +30,9 @@ public class CityCounselorController : MonoBehaviour
 	    }
         _buttonObject.transform.position = _counselorObject.transform.position + _deltaPosition;
         float size = Game.CityRoot.MainCamera.orthographicSize;
-        // Grows only past orthographic size 10: size 22 gives 22/10/1.1 = 2; size 10 or less stays
+        // Grows only past orthographic size 11: size 22 gives 22/10/1.1 = 2; size 11 or less stays
         // at 1.
-        _buttonObject.transform.localScale = Vector3.one * (size > 10 ? size/10f / 1.1f : 1);
+        _buttonObject.transform.localScale = Vector3.one * Mathf.Max(1f, size/10f / 1.1f);
 	}
 
     private void UpdateCounselorButtonZoom(PinchUpdateData pinchUpdateData)
