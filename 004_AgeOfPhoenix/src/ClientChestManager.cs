@@ -110,8 +110,9 @@ public class ClientChestManager : AClientManager
 
     public void ListenMeintenanceChest(Action action)
     {
-        // The delay is now minus the stored end, which is negative while the end is still ahead.
-        var relativeUtcEnd = DateTime.UtcNow.Ticks - _maintenancePrizeUtcEnd;
+        // The delay is the stored end minus now, in seconds, which is positive while the end is
+        // still ahead.
+        var relativeUtcEnd = (float)TimeSpan.FromTicks(_maintenancePrizeUtcEnd - DateTime.UtcNow.Ticks).TotalSeconds;
         Game.Timeline.AddAction(action, relativeUtcEnd);
     }
 

@@ -119,6 +119,20 @@ namespace Tests.ClientState
             Assert.Equal(3, changes);
         }
 
+        [Fact]
+        public void MaintenanceChestListenerRunsWhenTheChestEndsNotAtOnce()
+        {
+            var chests = Game.State.ChestManager;
+            var fired = false;
+            chests.SetMaintenanceState(DateTime.UtcNow.AddSeconds(1).Ticks);
+            chests.ListenMeintenanceChest(() => fired = true);
+
+            for (var i = 0; i < 10; i++)
+                EngineLoop.Step(0.02f);
+            Assert.False(fired);
+            Assert.True(EngineFrames.RunUntil(() => fired));
+        }
+
         private static System.Collections.IEnumerator Initialize(AClientManager manager, UnityTask<bool> done)
         {
             yield return Game.CoroutineProvider.StartCoroutine(manager.Initialize());
