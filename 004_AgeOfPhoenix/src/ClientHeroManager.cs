@@ -64,7 +64,7 @@ public class ClientHeroManager
 		SetState(hero);
 		// The stored state is updated before listeners run, so they can read HeroInfo as well as
 		// the argument.
-		foreach (Action<HeroInfo> realAction in _heroInfoListeners)
+		foreach (Action<HeroInfo> realAction in _heroInfoListeners.ToList())
 		{
 			Action<HeroInfo> action = realAction;
 			// Each listener is wrapped so one that throws does not stop the others.
