@@ -37,6 +37,10 @@ public class Coordinates
         var offset = 0;
         foreach (Match match in RLocation.Matches(inputString))
         {
+            int parseX, parseY;
+            if (!int.TryParse(match.Groups[1].Value, out parseX) || !int.TryParse(match.Groups[2].Value, out parseY))
+                continue;
+
             var hex = _text.CoordinateColor.ToRGBHex();
             var replacement =
                 String.Format(
@@ -48,9 +52,6 @@ public class Coordinates
             inputString = inputString.Remove(match.Index + offset, match.Length);
 
             inputString = inputString.Insert(match.Index + offset, replacement);
-
-            int parseX = int.Parse(match.Groups[1].Value);
-            int parseY = int.Parse(match.Groups[2].Value);
 
             substrings.Add(new SubstringInfo
             {

@@ -74,6 +74,16 @@ namespace Tests.ClientUI
             Object.DestroyImmediate(text.gameObject);
         }
 
+        [Fact]
+        public void ChatTextLeavesADecimalNumberPairAsTextAndStillLinksTheCoordinatesAfterIt()
+        {
+            var text = new GameObject("Text", typeof(RectTransform)).AddComponent<TextEx>();
+
+            text.text = "Mix 1.5:2 and meet at 12:34";
+            Assert.Equal("Mix 1.5:2 and meet at <u><color=#FFFFFF>X:12, Y:34</color></u>", text.text);
+            Object.DestroyImmediate(text.gameObject);
+        }
+
         private static Sprite MakeSprite(string name)
         {
             Sprite sprite = Sprite.Create(new Texture2D(4, 4), new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));
