@@ -68,7 +68,8 @@ public class CustomPrizeContent : PopupContent
     public void ClosePopup()
     {
         // Closing claims the first prize; the request is sent without waiting for its result.
-        Rpc.ClaimCustomPrizeChest(prizes.Prizes[0].Uid);
+        if (prizes != null)
+            Rpc.ClaimCustomPrizeChest(prizes.Prizes[0].Uid);
         // Cleared so the same prize is not claimed or shown again without new data.
         prizes = null;
         CloseSelf();
