@@ -116,7 +116,10 @@ public class DailyChestContent : PopupContent
         _visiblePanel = EVisiblePanel.rewardPanel;
 
         if(result.Result == null)
+        {
+            RebindAll();
             return;
+        }
 
         reward = result.Result.Items;
 
