@@ -182,9 +182,9 @@ public class DailyQuests_Tab : AnItemsTab
     {
         if (_questsList != null)
         {
-            // Refills only when a timer finishes exactly on the reset second; seconds are compared
-            // for equality.
-            if (new LocalTicks(Game.State.DailyQuests.ResetTime).Subtract(Game.TimeSource.Now).TotalSeconds == 0 &&
+            // Refills only when a timer finishes once the reset time has been reached; seconds are
+            // compared against zero.
+            if (new LocalTicks(Game.State.DailyQuests.ResetTime).Subtract(Game.TimeSource.Now).TotalSeconds <= 0 &&
                  timerAction == TimerManager.TimerAction.Finished)
             {
                
