@@ -9,12 +9,20 @@ public class DailyRewardItemWidget : GenericItemWidget
     [SerializeField] private Material _raysMaterial;
     [SerializeField] private MeshRenderer _meshRenderer;
 
+    private Material _raysInstance;
+
     public void Init(InventoryItem itemId, bool isNegative = false)
     {
         _canvasGroup.alpha = 0;
         // The material is copied so fading one card does not fade every renderer sharing the
         // asset.
-        _meshRenderer.sharedMaterial = Instantiate(_raysMaterial);
+        if (_raysInstance != null)
+        {
+            _raysInstance.DOKill();
+            Destroy(_raysInstance);
+        }
+        _raysInstance = Instantiate(_raysMaterial);
+        _meshRenderer.sharedMaterial = _raysInstance;
         _meshRenderer.sharedMaterial.color = _meshRenderer.sharedMaterial.color.WithAlpha(0);
         base.Init(itemId, isNegative);
     }
@@ -33,5 +41,14 @@ public class DailyRewardItemWidget : GenericItemWidget
     {
         _canvasGroup.DOFade(0, 0.3f);
         _meshRenderer.sharedMaterial.DOFade(0, 0.15f);
+    }
+
+    private void OnDestroy()
+    {
+        if (_raysInstance != null)
+        {
+            _raysInstance.DOKill();
+            Destroy(_raysInstance);
+        }
     }
 }
