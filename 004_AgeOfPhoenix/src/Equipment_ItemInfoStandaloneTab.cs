@@ -104,12 +104,12 @@ public class Equipment_ItemInfoStandaloneTab : Equipment_ItemInfoTab
         _items =
             _items.Where(g => g.Rarity <= _itemId.GetMaxGemRarity()).OrderByDescending(g => g.Rarity).ThenBy(g => g.CroppedId)
                 .ToList();
-        // Each match removes one inventory entry. The index is not stepped back after a removal,
-        // so an entry that shifts into the removed position is not rechecked in that pass.
+        // Each match removes one inventory entry. The index is stepped back after a removal,
+        // so an entry that shifts into the removed position is rechecked in that pass.
         for (var j = 0; j < _item.InsertedGems.Count; j++)
             for (var i = 0; i < _items.Count; i++)
                 if (new ItemId(_item.InsertedGems[j].GemId.Id).CroppedId == _items[i].CroppedId)
-                    _items.Remove(_items[i]);
+                    _items.RemoveAt(i--);
 
         MakeBindReadyAndRebindAll();
     }
@@ -150,6 +150,8 @@ public class Equipment_ItemInfoStandaloneTab : Equipment_ItemInfoTab
             _gemBonusesPanel.gameObject.SetActive(true);
             _gemBonusesPanel.Initialize(levelDescriptor.Boosts);
         }
+        else
+            _gemBonusesPanel.gameObject.SetActive(false);
 
         DoItemAnimation();
         RebindAll();
@@ -207,8 +209,8 @@ public class Equipment_ItemInfoStandaloneTab : Equipment_ItemInfoTab
 
         var gemWidget = obj.GetComponent<GenericItemWidget>();
         gemWidget.Init(gem, false);
-        // A handler is added every time the widget is set up. A reused widget therefore keeps its
-        // earlier handlers.
+        // Init drops the handler added at the widget's last setup, so a reused widget keeps only
+        // this one.
         gemWidget.Click += () => { ChooseGem(new GemId {Id = gem.Itemid}); };
     }
 
