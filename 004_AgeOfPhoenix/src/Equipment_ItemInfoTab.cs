@@ -134,10 +134,12 @@ public class Equipment_ItemInfoTab : ATab
     {
         // In info mode the item is taken as passed. Otherwise it is refetched by UID, so the
         // current state is shown.
-        _item = this.IsInfo ? item : Game.State.Equipment.GetEx(item.UID);
+        var currentItem = this.IsInfo ? item : Game.State.Equipment.GetEx(item.UID);
 
         // The item is no longer in the equipment state, so the page keeps its previous contents.
-        if (_item == null) return;
+        if (currentItem == null) return;
+
+        _item = currentItem;
 
         _itemId = new ItemId(_item.EquipmentDescriptorWithLevelCroppedId);
 
@@ -201,6 +203,12 @@ public class Equipment_ItemInfoTab : ATab
         {
             Game.Rpc.EquipItem(_item.UID).Then(responce =>
             {
+                if (!responce.Result)
+                {
+                    Game.UI.Manager.ShowError(responce.ErrorMessageId);
+                    return;
+                }
+
                 // After a successful equip, tab 1 of the hero house window is opened.
                 Game.UI.GetTab(WindowId.HeroHouseWide, 1).Open();
             }, null, null);

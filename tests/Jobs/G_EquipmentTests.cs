@@ -178,6 +178,23 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void G6_EquipAnItemTheServerRefuses()
+        {
+            using (var client = new JobClient(With((server, state) =>
+            {
+                Sword(server, state);
+                server.Answers.Set("EquipItem", BoolAck.False(ErrorMessageId.HeroLevelTooLow));
+            })))
+            {
+                // Equipment_ItemWidget.OpenEquipmentInfo, its equip button
+                Game.UI.GetTab<Equipment_ItemInfoTab>(WindowId.EquipmentItemInfoWide).Open(new EquipmentItemUid { Uid = 1 });
+                client.Tab<Equipment_ItemInfoTab>().Equip();
+
+                Assert.Equal("ErrorMessages/HeroLevelTooLow", JobClient.Bound(client.Popup<OkContent>(), "InfoText"));
+            }
+        }
+
+        [Fact]
         public void G7_DismantleAnItem()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
