@@ -238,8 +238,9 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
             StartOffset = startOffset,
             Limit = limit
         };
-        // The response is added to whichever league is active when it arrives, so a fast filter
-        // switch can put it in the wrong cache.
+        // The response is added to the cache of the league it was requested for, even if the
+        // filter has changed since.
+        var cache = currentInfo;
         Game.Rpc.GetLadderParticipants(request).Then(delegate (LadderRankingInfo info)
         {
             if (info.MyLadderInfo != null)
@@ -252,11 +253,15 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
             {
                 lst.Add(item);
             });
-            currentInfo.CacheList.AddRange(lst);
-            currentInfo.CurrentPage++;
+            cache.CacheList.AddRange(lst);
+            cache.CurrentPage++;
             // A full page suggests more may exist, so a loader is appended; a shorter page ends
             // the list.
-            AddLoaderIfNeeded(info.Participants.Count == ItemsPerPage);
+            cache.CacheList.RemoveAll(o => o.GetType() == typeof(PageLoader.PageLoaderData));
+            if (info.Participants.Count == ItemsPerPage)
+            {
+                cache.CacheList.Add(new PageLoader.PageLoaderData());
+            }
             RefreshInfiniteScroll();
         });
     }
