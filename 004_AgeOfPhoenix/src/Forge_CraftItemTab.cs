@@ -424,7 +424,12 @@ public class Forge_CraftItemTab : AnItemsTab
         Game.State.Inventory.OnListenInventoryChanged(Lifetime, OnInventoryChanged);
         Game.State.Equipment.ListenForChange(Lifetime, OnInventoryChanged);
 
-        _recipeDesc = (CraftRecipeDescriptor) data;
+        ApplyRecipe((CraftRecipeDescriptor) data);
+    }
+
+    private void ApplyRecipe(CraftRecipeDescriptor recipe)
+    {
+        _recipeDesc = recipe;
         _rarityPanelSlotIndex = -1;
         _rarityPanelItem = new ItemId();
         _setDescriptor = null;
@@ -572,9 +577,9 @@ public class Forge_CraftItemTab : AnItemsTab
 
                 widget.Click = () =>
                 {
-                    // Clicking another set piece reactivates this tab with that piece's recipe,
+                    // Clicking another set piece loads that piece's recipe into this tab,
                     // without closing it.
-                    ActivateCore(Game.Data.GetCraftRecipeDescriptor(descriptor.CroppedId));
+                    ApplyRecipe(Game.Data.GetCraftRecipeDescriptor(descriptor.CroppedId));
                 };
             });
     }
