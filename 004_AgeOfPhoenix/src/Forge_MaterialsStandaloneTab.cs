@@ -42,7 +42,7 @@ public class Forge_MaterialsStandaloneTab : Forge_MaterialsTab {
         }
 
         var rect = obj.GetComponent<RectTransform>();
-        rect.sizeDelta = new Vector2(rect.anchoredPosition.x, rect.anchoredPosition.y);
+        rect.sizeDelta = _equipmentPrefab.GetComponent<RectTransform>().sizeDelta;
         var item = obj.GetComponent<Forge_EquipmentItem>();
         // _data is non-empty here, because the scroll is only rebuilt when IsEquipmentAvailable is
         // true.
