@@ -73,6 +73,10 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
     [Bindable]
     private string Material1Text {
         get {
+            if (_selectedItem == null) {
+                return string.Empty;
+            }
+
             return string.Format("x4 {0}\n({1})", _selectedItem.GetLocalizedName(),
                 _selectedItem.Rarity.GetLocalizedNameColored());
         }
@@ -110,6 +114,10 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
     [Bindable]
     private string ResultMaterialText {
         get {
+            if (_selectedItem == null) {
+                return string.Empty;
+            }
+
             return string.Format("x1 {0}\n({1})", _selectedItem.GetLocalizedName(),
                 LocalizationExt.GetLocalizedNameColored((ItemRarityKind)(int)(_selectedItem.Number + 1)));
         }
@@ -322,9 +330,9 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
         }
         else if (!visibleIndexList.Contains(prevIndex) || visibleIndexList.Max() == prevIndex) {
             if (visibleIndexList.Max() != prevIndex) {
-                // Mathf.Max of prevIndex and a smaller value always gives prevIndex, so the list
-                // jumps to the selected item itself.
-                var prevListItemIndex = Mathf.Max(prevIndex, prevIndex - (int)Math.Round(visibleIndexList.Count / 2f));
+                // The list jumps about half a screen before the selected item, clamped at the
+                // first row, so the smooth scroll below moves onto it.
+                var prevListItemIndex = Mathf.Max(0, prevIndex - (int)Math.Round(visibleIndexList.Count / 2f));
                 _infiniteScroll.GoToListItem(prevListItemIndex);
             }
 
