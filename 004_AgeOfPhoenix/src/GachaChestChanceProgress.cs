@@ -204,10 +204,10 @@ public class GachaChestChanceProgress : MonoBehaviour
 			return;
 		}
 
-		// Click sounds are spread over the sweep: with 10 samples, _soundRate is time/10 and a
+		// Click sounds are spread over the sweep: with 10 samples, _soundRate is 1/10 and a
 		// beep fires each time elapsed percentage passes the next step.
 		_currentSoundStep = 1;
-		_soundRate = time / _soundSamplesCount;
+		_soundRate = 1f / _soundSamplesCount;
 
 		_arrow.localPosition = Vector2.zero;
 
