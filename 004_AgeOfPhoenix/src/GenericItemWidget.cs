@@ -297,7 +297,11 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 
 			MelteLio.StrategyX.Common.Api.ShopItemDescriptor shopItemDescriptor;
 			if (!Game.Data.TryGetShopItemById(_itemId.Str, out shopItemDescriptor))
+			{
+				_buyVisible = false;
+				MakeBindReadyAndRebindAll();
 				return;
+			}
 
 			_goldPrice = shopItemDescriptor.GoldPrice;
 			_buyVisible = true;
@@ -364,6 +368,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 			// Slot items are display only: no buy or apply.
 			_canApply = false;
 			_buyVisible = false;
+			RebindAll();
 		}
 		catch (Exception ex)
 		{
@@ -378,6 +383,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 			Init(new ItemId(item.EquipmentDescriptorWithLevelCroppedId));
 			// Counts every owned equipment piece with the same descriptor-with-level id.
 			_haveCount = Game.State.Equipment.GetAllItems().Where(i => i.EquipmentDescriptorWithLevelCroppedId == item.EquipmentDescriptorWithLevelCroppedId).ToList().Count.ToString();
+			RebindAll();
 		}
 		catch (Exception ex)
 		{
@@ -404,6 +410,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 			_buyVisible = true;
 			_isRecommended = false;
 			_goldPrice = shopItem.GoldPrice;
+			RebindAll();
 
 			if (Click != null)
 				Click -= Click.GetInvocationList().Last() as Action;
@@ -432,6 +439,7 @@ public class GenericItemWidget : APropertyBindableBehaviour, IPointerClickHandle
 			_canApply = itemCount != 0;
 			_buyVisible = true;
 			_goldPrice = shopItem.GoldPrice;
+			RebindAll();
 		}
 		catch (Exception ex)
 		{
