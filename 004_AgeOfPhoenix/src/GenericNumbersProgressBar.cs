@@ -41,7 +41,7 @@ public class GenericNumbersProgressBar : MonoBehaviour
         _slider.maxValue = _finishNumber - _startNumber;
         // The slider counts from zero. For example, start 1, finish 5 and current 3 give a max of
         // 4 and a value of 2.
-        _slider.value = _currentNumber - 1;
+        _slider.value = _currentNumber - _startNumber;
         ClearNumbersContainer();
         FillNumbers();
     }
