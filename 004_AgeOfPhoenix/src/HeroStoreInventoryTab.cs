@@ -110,7 +110,10 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 			_toggleGroup.SwitchToDelayed(0);
 			// FindIndex returns -1 when the first chest id is not in the list.
 			int index = _data.FindIndex((ShopItemDescriptor item) => item.Id == MaterialChestIds[0]);
-			_infiniteScroll.RefreshContent(index);
+			if (index >= 0)
+			{
+				_infiniteScroll.RefreshContent(index);
+			}
 			_needScrollToMaterialsChest = false;
 		}
 	}
@@ -122,8 +125,8 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 
 	private void OnInventoryChanged(InventoryItems inventoryItems)
 	{
-		// Pure resource changes do not rebuild the list, and an empty list is never rebuilt here.
-		if (inventoryItems.Items.Any((InventoryItem item) => !item.IsResource()) && _data.Count != 0)
+		// Pure resource changes do not rebuild the list.
+		if (inventoryItems.Items.Any((InventoryItem item) => !item.IsResource()))
 		{
 			FillItemsList();
 		}
