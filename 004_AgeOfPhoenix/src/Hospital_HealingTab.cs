@@ -282,9 +282,8 @@ public class Hospital_HealingTab : AnItemsTab
 
     void OnContentItemInited(Hospital_HealingTabItem item, Troop troop)
     {
-        // Matching is by unit kind only, so two tiers of the same kind would both pick the first
-        // healing entry found.
-        var healingTroop = _healingArmy.Find(ht => ht.CombatUnitType.Kind == troop.CombatUnitType.Kind);
+        // Matching is by unit kind and tier, so each row picks the healing entry of its own tier.
+        var healingTroop = _healingArmy.Find(ht => ht.CombatUnitType.Kind == troop.CombatUnitType.Kind && ht.CombatUnitType.GetTier() == troop.CombatUnitType.GetTier());
         item.Initialize(troop, (ulong)(healingTroop == null ? 0 : healingTroop.Amount));
 
         item.OnCountChange += OnCounterChange;
@@ -329,12 +328,8 @@ public class Hospital_HealingTab : AnItemsTab
 
     void ShowResourcesRequirement(List<InventoryItem> inventoryList)
     {
-        // An empty price list zeroes all four costs; kinds missing from a non-empty list keep
-        // their earlier value.
-        if (inventoryList.Count == 0)
-        {
-            ResetCost();
-        }
+        // All four costs are zeroed first, so kinds missing from the price list show no cost.
+        ResetCost();
 
         foreach (var item in inventoryList)
         {
