@@ -65,9 +65,8 @@ public class Hospital_HealingTabItem : APropertyBindableBehaviour
         {
             long count = 0;
             long.TryParse(value, out count);
-            // Unparsable text becomes 0. Typed values are clamped to the right limit, and negative
-            // numbers wrap when cast to ulong.
-            SetSliderSelected((ulong)Mathf.Min(count, RightLimitValue));
+            // Unparsable text becomes 0. Typed values are clamped between zero and the right limit.
+            SetSliderSelected((ulong)Mathf.Clamp(count, 0f, RightLimitValue));
         }
     }
 
