@@ -62,6 +62,7 @@ public class Hospital_HealingTabNew: AnItemsTab
         // Each army change rebuilds every queue item, and the listener ends with Lifetime.
         State.UserArmy.ListenArmyChange(Lifetime, a => {
             Init();
+            MakeBindReadyAndRebindAll();
         });
 
         MakeBindReadyAndRebindAll();
