@@ -113,6 +113,8 @@ public class Hospital_ResurrectionTab : AnItemsTab
         // countTotal is rebuilt by OnItemInited as each widget is filled, so it must be zeroed
         // before FillItems.
         countTotal = 0;
+        countSelected = 0;
+        costInGold = 0;
 
         deadArmy = State.UserArmy.DeadArmy;
         // Sorted by unit kind, then tier, so the list order stays stable when the army changes.

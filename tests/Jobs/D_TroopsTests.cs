@@ -166,6 +166,16 @@ namespace Tests.Jobs
                 var troop = Assert.Single(client.Request<MultipleTroopsRequest>("ResurrectDeadUnits").Troops);
                 Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
                 Assert.Equal(10UL, troop.Amount);
+
+                // A slider moved, then the army changes: the rows are built anew, with nothing selected
+                var slider = new GameObject().AddComponent<UnityEngine.UI.Slider>();
+                slider.maxValue = 10;
+                slider.value = 4;
+                row.OnCountSliderChangeValue(slider);
+                Assert.Equal("4/10", JobClient.Bound(tab, "SelectedAndTotalLabel"));
+                client.Server.Notify("CityArmyChanged", Answers.Plain<CityArmyChangedNotification>());
+                client.RunUntil(() => tab.GetComponentInChildren<Hospital_ResurrectionTabItem>() != row, "the rows built anew");
+                Assert.Equal("0/10", JobClient.Bound(tab, "SelectedAndTotalLabel"));
                 Assert.Empty(client.Errors);
             }
         }
