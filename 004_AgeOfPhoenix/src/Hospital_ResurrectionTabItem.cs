@@ -91,12 +91,11 @@ public class Hospital_ResurrectionTabItem : APropertyBindableBehaviour
         }
         set
         {
-            // Unparsable input becomes 0; negative input clamps through Min but turns into a large
-            // ulong in the cast.
+            // Unparsable or negative input becomes 0; larger input clamps to the available amount.
             long result = 0;
             long.TryParse(value, out result);
-            // Float conversion loses precision above about 16 million.
-            SelectedToResurrect = (ulong)Mathf.Min((float)result, AmountToResurrect);
+            // The comparison stays in whole numbers so large counts keep their exact value.
+            SelectedToResurrect = result <= 0 ? 0UL : Math.Min((ulong)result, AmountToResurrect);
             // Setting the count by text changes neither the total cost nor OnCountChange; only the
             // slider path recomputes those.
             RaisePropertyChanged("SelectedSlider");
