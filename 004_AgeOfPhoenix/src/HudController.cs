@@ -55,6 +55,12 @@ public class HudController : APropertyBindableBehaviour
         AgeOfPhoenix.Client.Assets.System.Core.Game.Manager.ListenStateChanged(Lifetime, OnGameGameStateChanged);
     }
 
+    void OnDestroy()
+    {
+        if (LifetimeDefinition != null)
+            LifetimeDefinition.Terminate();
+    }
+
     void OnGameGameStateChanged()
     {
         _hud.SwitchState(AgeOfPhoenix.Client.Assets.System.Core.Game.Manager.CurrentState);
