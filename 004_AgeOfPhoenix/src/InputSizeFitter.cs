@@ -34,6 +34,6 @@ public class InputSizeFitter : MonoBehaviour
     public void OnInputTextChanged(string text)
     {
         generator.Populate(text, inputText.GetGenerationSettings(rect.rect.size));
-        target.preferredHeight = generator.lineCount * inputText.fontSize /inputText.lineSpacing + 40f;
+        target.preferredHeight = generator.lineCount * inputText.fontSize * inputText.lineSpacing + 40f;
     }
 }
