@@ -47,6 +47,8 @@ public class KingdomsMapManager : AClientManager
     public void MoveToDifferentKingdom(KingdomInfoCropped kingdom)
     {
         var reasonList = GetCantMigrateReasonList(kingdom);
+        if (reasonList.Count > 0)
+            return;
 
         var msg = new KingdId() {Id = kingdom.KingdomId};
 

@@ -582,7 +582,13 @@ namespace Tests.Jobs
             kingdom.KingdomId = 2;
             var kingdoms = Answers.Plain<KingdomsList>();
             kingdoms.List.Add(kingdom);
-            using (var client = new JobClient(server => server.Answers.Set("GetKingdomsList", kingdoms)))
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetKingdomsList", kingdoms);
+                // Nothing blocks the move (KingdomMigrationUtils): the kingdom has room and the player a teleport card
+                server.Answers.Gd.Consts.Find(c => c.Key == "MaxKingdomPopulationForMigration").Value = "1";
+                JobClient.WithFullState(state => state.Inventory.Items.Add(new InventoryItem(ItemKind.CardMoveToDifferentKingdom.ToString(), 1)))(server);
+            }))
             {
                 // KingdomsListButtonController.OpenKingdomsList
                 Game.UI.GetTab(WindowId.KingdomsList).Open();
