@@ -53,8 +53,13 @@ public class KingdomsMapTilePrefab : MonoBehaviour
 
         if (_info.IsEmpty)
         {
-            foreach (var kingdom in _kingdoms)
+            for (var i = 0; i < _kingdoms.Length; i++)
             {
+                var mat = _material.GetVector("_C" + i);
+                mat.w = 0;
+                _material.SetVector("_C" + i, mat);
+
+                var kingdom = _kingdoms[i];
                 if (kingdom == null)
                     continue;
 
