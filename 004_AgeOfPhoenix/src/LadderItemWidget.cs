@@ -58,7 +58,7 @@ public class LadderItemWidget : APropertyBindableBehaviour
     {
         get
         {
-            return _contr.AllianceShortInfo.AllianceBanner;
+            return _contr.AllianceShortInfo == null ? null : _contr.AllianceShortInfo.AllianceBanner;
         }
     }
     [Bindable]
