@@ -109,6 +109,8 @@ namespace Map.Actions
             _isSuccess = true;
 
             ProcessNodes();
+
+            _onSuccess.Fire(this);
         }
 
         protected void Fail()
@@ -117,6 +119,8 @@ namespace Map.Actions
             _completed = false;
 
             ProcessNodes();
+
+            _onFail.Fire(this);
         }
 
         protected void Terminate()
@@ -149,16 +153,22 @@ namespace Map.Actions
 
         private void ProcessNodes()
         {
-            // Runs pending children from the start of the list. It stops at the first child
-            // already processed, at a child that succeeded but still has unfinished children, or
-            // at a failure. A later child event calls this method again to continue.
-            if (!_completed)
+            // Runs pending children from the start of the list. It skips children already
+            // complete, and stops at a processed child that is unfinished, at a child that succeeded
+            // but still has unfinished children, or at a failure. A later child event calls this
+            // method again to continue.
+            if (_completed)
             {
                 foreach (var node in EnumerablePool.Enumerator(_nodes))
                 {
                     if (node._processed)
                     {
-                        break;
+                        if (!node.IsComplete)
+                        {
+                            break;
+                        }
+
+                        continue;
                     }
 
                     // Marked before Process runs, so a re-entrant call through the success
