@@ -137,8 +137,8 @@ namespace Map.Converters
             // The shift moves positions into positive space before the clamp at 0 below. It is
             // subtracted again at the end, with half of it on y because y is derived from x/2.
             int shift = 10000;
-            world.x += shift;
-            world.z -= shift;
+            world.x += shift * _scale / 2.0;
+            world.z -= shift * _scale / 2.0;
 
             double x = world.x / _scale;
             double y = -world.z / _scale;
