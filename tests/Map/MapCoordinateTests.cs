@@ -1,3 +1,4 @@
+using Map;
 using Map.Converters;
 using Map.Utils;
 using Map.View;
@@ -41,6 +42,19 @@ namespace Tests.Map
             Assert.Equal(KingdomSize.Height, bottomRight.Bottom);
             Assert.True(bottomRight.Contains(new MapPoint(511, 1023)));
             Assert.False(bottomRight.Contains(new MapPoint(512, 1023)));
+        }
+
+        [Fact]
+        public void DetailedRayCellsLieInsideTheMapItemTheyBelongTo()
+        {
+            var converter = new MapRayConverter();
+            var item = new Point(2, 3);
+
+            // The first detailed cell of an item starts at the item's corner.
+            Assert.Equal(converter.ToWorld(item), converter.ToWorldFromDetalizedPoint(new Point(20, 30)));
+            var inside = converter.ToWorld(item) + new Vector3(55f, 0f, -55f);
+            Assert.Equal(item, converter.ToMap(inside));
+            Assert.Equal(item, converter.FromDetalizedPoint(converter.ToDetalizedPoint(inside)));
         }
 
         /// <summary>

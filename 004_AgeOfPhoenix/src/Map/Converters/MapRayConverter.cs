@@ -79,7 +79,7 @@ namespace Map.Converters
 
         public Point ToDetalizedPoint(Vector3 position)
         {
-            return ToMap(position, ViewWidth, ViewHeight, MapXCellSize / ItemSections, MapYCellSize / ItemSections);
+            return ToMap(position, ViewWidth, ViewHeight, MapXCellSize, MapYCellSize);
         }
 
         public Point FromDetalizedPoint(Point detalizedPoint)
@@ -90,7 +90,7 @@ namespace Map.Converters
 
         public Vector3 ToWorldFromDetalizedPoint(Point detalizedPoint)
         {
-            return ToWorld(detalizedPoint, ViewWidth, ViewHeight, MapXCellSize / ItemSections, MapYCellSize / ItemSections);
+            return ToWorld(detalizedPoint, ViewWidth, ViewHeight, MapXCellSize, MapYCellSize);
         }
 
         public Point ToMap(Vector3 position)
