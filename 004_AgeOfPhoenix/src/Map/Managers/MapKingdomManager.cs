@@ -111,6 +111,10 @@ namespace Map.Managers
                 {
                     task.Resolve(result);
                 }
+            },
+            exception =>
+            {
+                task.Resolve(BoolAck.False(ErrorMessageId.CannotTeleportCity));
             });
             return task;
         }
