@@ -194,11 +194,11 @@ namespace Map.Managers
                             // sending.
                             _requestMarches.ResetRequest();
                             _manager.UpdateMarches(info.Marches);
+                            _requestMarches.Remove(mapArea);
                             if (_requestMarches.AreaToSubscribe != null)
                             {
                                 RequestToSubscribeKingdomMarchArea(_requestMarches.AreaToSubscribe);
                             }
-                            _requestMarches.Remove(mapArea);
                         }, exception =>
                         {
                             _requestMarches.Remove(mapArea);
@@ -244,11 +244,11 @@ namespace Map.Managers
                                 {
                                     _requestArea.ResetRequest();
                                     _manager.UpdateArea(area, data);
+                                    _requestArea.Remove(mapArea);
                                     if (_requestArea.AreaToSubscribe != null)
                                     {
                                         RequestToSubscribeKingdomArea(_requestArea.AreaToSubscribe);
                                     }
-                                    _requestArea.Remove(mapArea);
                                 });
                         }, exception =>
                         {
@@ -272,7 +272,7 @@ namespace Map.Managers
                 }, _manager.Context.GameProvider.Dispatcher);
             }
             // Concurrent requests for the same cell share one task; the entry is removed when it
-            // succeeds so the next call fetches fresh data.
+            // completes so the next call fetches fresh data.
             if (!_requestsCellInfo.TryGetValue(cell, out var request))
             {
                 request =_rpc.GetKingdomCellInfo(location)
@@ -282,6 +282,7 @@ namespace Map.Managers
                         _manager.UpdateCell(new MapPoint(location.X, location.Y), info);
                     }, exception =>
                     {
+                        _requestsCellInfo.Remove(cell);
                         _logger.LogError(GetType().Name, exception.Message);
                     });
                 _requestsCellInfo.Add(cell, request);
@@ -308,6 +309,9 @@ namespace Map.Managers
                     {
                         _requestsCellObject.Remove(cell);
                         _manager.UpdateCell((MapPoint) location, info, false);
+                    }, exception =>
+                    {
+                        _requestsCellObject.Remove(cell);
                     });
                 _requestsCellObject[cell] = request;
             }
