@@ -227,7 +227,7 @@ namespace Map.Managers
                     MarchId = march.MarchId,
                     MarchKind = march.MarchKind,
                     MarchAllianceId = _context.UserData.UserAllianceId,
-                    TimerInfo = new SharedTimerInfo(march.TimerInfo.StartTime, march.TimerInfo.FinishTime, march.TimerInfo.BoostSeconds),
+                    TimerInfo = march.TimerInfo != null ? new SharedTimerInfo(march.TimerInfo.StartTime, march.TimerInfo.FinishTime, march.TimerInfo.BoostSeconds) : null,
                 };
                 return res;
             }
