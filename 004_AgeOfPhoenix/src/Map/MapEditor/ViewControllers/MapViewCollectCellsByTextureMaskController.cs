@@ -161,8 +161,8 @@ namespace Map.MapEditor.ViewControllers
                     else
                     {
                         // Every sample of this cell passed, so its share is 1; the check keeps it
-                        // for any positive threshold.
-                        if (equalsPercent > 0)
+                        // for any threshold up to 1.
+                        if (1f >= equalsPercent)
                             result.Add(point);
                     }
                 }
