@@ -255,10 +255,9 @@ namespace Map.MapEditor.ViewControllers
                             }
                             else if (cells.Count > 1)
                             {
-                                // Lazy Select: the query is evaluated when undo enumerates it, not
-                                // at capture time. If it ran after the removal, Get would find
-                                // nothing.
-                                var lastCells = cells.Select(s => _decorController.Get(s.RootPosition));
+                                // The query is evaluated here, at capture time, so undo gets the
+                                // cells as they were before the removal.
+                                var lastCells = cells.Select(s => _decorController.Get(s.RootPosition)).ToArray();
                                 _history.Execute(() =>
                                     {
                                         foreach (var cell in cells)
