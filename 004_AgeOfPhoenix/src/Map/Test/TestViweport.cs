@@ -29,6 +29,8 @@ namespace Map.Test
         private GameObject _root;
         private readonly bool _drawPoints;
 
+        private Material _lineMaterial;
+
         public TestViweport(MapConverter converter, Color color, bool drawPoints)
         {
             _converter = converter;
@@ -105,12 +107,16 @@ namespace Map.Test
         }
 
         /// <summary>
-        /// A new Material is made on every call, so each Set builds four more materials.
+        /// One Material is made on the first call and shared by all four lines.
         /// </summary>
         private void DrawLine(LineRenderer renderer, Vector3 start, Vector3 end, Color color)
         {
             renderer.transform.position = start;
-            renderer.material = new Material(Shader.Find("Particles/Alpha Blended Premultiply"));
+            if (_lineMaterial == null)
+            {
+                _lineMaterial = new Material(Shader.Find("Particles/Alpha Blended Premultiply"));
+            }
+            renderer.sharedMaterial = _lineMaterial;
             renderer.SetColors(color, color);
             // The width is 0.1 world units at both ends.
             renderer.SetWidth(0.1f, 0.1f);
@@ -125,6 +131,11 @@ namespace Map.Test
         {
             Object.Destroy(_root);
             _root = null;
+            if (_lineMaterial != null)
+            {
+                Object.Destroy(_lineMaterial);
+                _lineMaterial = null;
+            }
             _converter = null;
         }
     }
