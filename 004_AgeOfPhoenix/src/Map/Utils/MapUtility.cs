@@ -105,9 +105,9 @@ namespace Map.Utils
                                 cellObject.ToPrefabName());
             }
 
-            // The fallback uses the raw numeric ObjectType as the folder name, while the file name
-            // uses the enum name.
-            return string.Format("Assets/Kingdom/MapObjects/{0}/{1}", cellObject.ObjectType,
+            // The fallback uses the enum name of ObjectType as the folder name, as the file name
+            // does.
+            return string.Format("Assets/Kingdom/MapObjects/{0}/{1}", type,
                 cellObject.ToPrefabName());
         }
 
