@@ -224,6 +224,12 @@ namespace Map.Utils
         public override bool Equals(object obj)
         {
             if (ReferenceEquals(null, obj)) return false;
+            if (obj is MapWorldViewport)
+            {
+                var o = (MapWorldViewport)obj;
+                return Math.Abs(X - o.X) < float.Epsilon && Math.Abs(Y - o.Y) < float.Epsilon &&
+                    Math.Abs(Width - o.Width) < float.Epsilon && Math.Abs(Height - o.Height) < float.Epsilon;
+            }
             return obj is MapViewport && Equals((MapViewport)obj);
         }
 
