@@ -52,7 +52,7 @@ namespace Map.View.Cells
 				count = UnityEngine.Random.Range(1, count);
 
 				// Without a view camera no rays are made, and the container taken from the pool is
-				// not returned.
+				// returned to it.
 				if(context.View && context.View.Camera)
 				{
 					var rays = ListPool<RayCameraDepend>.Pop();
@@ -77,6 +77,10 @@ namespace Map.View.Cells
 						}
 						ListPool.Push(rays);
 					});
+				}
+				else
+				{
+					Factory.Push(container);
 				}
 			});
 			// The prefab retain taken below is released when this cell's lifetime ends.
