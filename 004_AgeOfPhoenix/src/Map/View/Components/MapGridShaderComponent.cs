@@ -40,6 +40,7 @@ namespace Map.View.Components
                 {
                     // FadeInTime is how long a full 0-to-1 change takes; with MaxAlpha 0.5 and 1
                     // second the fade lasts 0.5 seconds.
+                    _renderer.enabled = true;
                     Value += Time.deltaTime / FadeInTime;
                 }
                 else
