@@ -93,7 +93,7 @@ namespace Map.View.Components
 			if (CanWalk)
 			{
 				// Spawn point is at most 1 unit from home regardless of the radius settings.
-				var vector2 = (_initPosition + MapConverter.PolarRad(UnityEngine.Random.Range(0.0f, 1.0f), 2 * Mathf.PI).ToVector3());
+				var vector2 = (_initPosition + MapConverter.PolarRad(UnityEngine.Random.Range(0.0f, 1.0f), UnityEngine.Random.Range(0.0f, 2 * Mathf.PI)).ToVector3());
 				RootTransform.localPosition = vector2;
 				GenerateNext();
 				StartWalk();
