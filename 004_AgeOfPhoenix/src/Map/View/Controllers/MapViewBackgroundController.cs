@@ -128,9 +128,9 @@ namespace Map.View.Controllers
             var topRight = _converter.ToMap(viewport.TopRight);
             var bottomLeft = _converter.ToMap(viewport.BottomLeft);
             // The region reaches one cell before the top-left corner and two past the right edge.
-            // The height term simplifies to 3 whatever the viewport's vertical span is. Each cell
+            // The height likewise spans from one row above the top edge to two past the bottom. Each cell
             // in the region is still filtered by InViewport.
-            _helpRegion.SetTo(topLeft.x - 1, topLeft.y - 1, topRight.x + 2 - (topLeft.x - 1), bottomLeft.y + 2 - (bottomLeft.y - 1));
+            _helpRegion.SetTo(topLeft.x - 1, topLeft.y - 1, topRight.x + 2 - (topLeft.x - 1), bottomLeft.y + 2 - (topLeft.y - 1));
 
             // The loops use <=, so width + 1 columns and height + 1 rows are visited.
             for (int i = 0; i <= _helpRegion.width; i++)
