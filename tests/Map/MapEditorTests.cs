@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Host;
+using Map;
 using Map.MapEditor;
 using Tests.Rpc;
 using UnityEngine;
@@ -50,6 +51,31 @@ namespace Tests.Map
             finally
             {
                 Application.logMessageReceived -= log;
+                EngineLoop.EndRun();
+            }
+        }
+
+        [Fact]
+        public void PlacingADecorOnTheSamePrefabReplacesTheWholeOldDecor()
+        {
+            EngineLoop.EndRun();
+            try
+            {
+                var editor = MapEditorScene.Build();
+                Assert.True(EngineFrames.RunUntil(() => MapEditorScene.Loaded(editor)));
+                var decor = MapEditorScene.Decor(editor);
+                var root = new Point(10, 10);
+
+                decor.Add(root, "Decor/Rock", 0f, new[] { new Point(0, 1) });
+                decor.Add(root, "Decor/Rock", 90f, null);
+
+                // The one-cell rock replaces the two-cell one, whose lower cell goes with it.
+                Assert.Null(decor.Get(10, 11));
+                var cell = Assert.Single(decor.ToArray());
+                Assert.Equal(90f, cell.Rotation);
+            }
+            finally
+            {
                 EngineLoop.EndRun();
             }
         }

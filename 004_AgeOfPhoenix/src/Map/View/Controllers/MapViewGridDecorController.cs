@@ -244,6 +244,7 @@ namespace Map.View.Controllers
                         Remove(position);
                         return;
                     }
+                    Remove(position);
                 }
 
                 result = new DecorCell()
