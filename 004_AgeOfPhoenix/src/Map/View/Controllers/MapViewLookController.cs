@@ -90,7 +90,7 @@ namespace Map.View.Controllers
             // The subtraction stays correct when Environment.TickCount wraps past Int32.MaxValue,
             // because the wrap in the difference cancels out. The first check passes because
             // _lastMove starts at 0.
-            var diffTickCount = tickCount - _lastMove;
+            var diffTickCount = unchecked((UInt32)(tickCount - _lastMove));
 
             if (diffTickCount > _moveRequestDelay)
             {
