@@ -54,6 +54,8 @@ namespace Map.View.Controllers
             {
                 SubscirbeOnContextLoaded(_lifetime.Lifetime, LoadControllersHandler);
             }
+
+            LoadControllersHandler();
         }
 
         private void LoadControllersHandler()
