@@ -122,15 +122,25 @@ namespace Map.View.Controllers
                     animator.Play(animationName);
                     var coroutine = GameContextProvider.CoroutineProvider.StartCoroutine(WaitAndRemove(definition));
 
-                    // Cleanup is tied to the cell lifetime, so the VFX, animator and coroutine are
-                    // released even if the cell goes away before the 2 seconds pass.
-                    cell.Lifetime.AddAction(() =>
+                    // Cleanup is tied to both the effect definition and the cell lifetime, so the VFX,
+                    // animator and coroutine are released after the 2 seconds, or earlier if the cell
+                    // goes away first.
+                    var released = false;
+                    System.Action release = () =>
                     {
+                        if (released)
+                        {
+                            return;
+                        }
+
+                        released = true;
                         result.Release(vfx);
                         ViewContext.TransformProvider.AddToPool(vfx);
                         Object.DestroyImmediate(animator);
                         GameContextProvider.CoroutineProvider.StopCoroutine(coroutine);
-                    });
+                    };
+                    cell.Lifetime.AddAction(() => release());
+                    definition.Lifetime.AddAction(() => release());
                 });
             });
         }
