@@ -41,9 +41,9 @@ namespace Map.View.GUI
             _levelTransform.gameObject.SetActive(data.ObjectLevel > 0);
             
             var isAlliance = data.ContextAllianceInfoCropped != null;
-            // The alliance tag appears only when alliance info is present. Otherwise the banner
-            // keeps whatever it showed before.
+            // The alliance tag and banner appear only when alliance info is present.
             _allianceName.gameObject.SetActive(isAlliance);
+            _allianceBanner.gameObject.SetActive(isAlliance);
 
             if (isAlliance)
             {

@@ -72,10 +72,11 @@ namespace Map.View.GUI
             
             _level.text = data.ObjectLevel.ToString();
             
-            // Both the alliance id and the alliance info must be present; otherwise the tag is
-            // hidden and the banner is left unchanged.
+            // Both the alliance id and the alliance info must be present; otherwise the tag and
+            // the banner are hidden.
             var isAlliance = data.CityAllianceId != null && data.ContextAllianceInfoCropped != null;
             _allianceName.gameObject.SetActive(isAlliance);
+            _allianceBanner.gameObject.SetActive(isAlliance);
 
             if (isAlliance)
             {
