@@ -37,6 +37,7 @@ namespace Map.View
             }
             else
             {
+                StopCoroutine();
                 SetContentInternal(context, mapCell);
             }
           
