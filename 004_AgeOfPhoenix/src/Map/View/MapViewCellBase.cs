@@ -138,6 +138,7 @@ namespace Map.View
             _view = null;
             _viewPrefab = null;
             _prefabName = null;
+            ViewReleased = false;
         }
 
         private void OnViewResult(AsyncPrefab result)
