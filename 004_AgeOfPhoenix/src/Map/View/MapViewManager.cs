@@ -36,7 +36,7 @@ namespace Map.View
 		private readonly Signal<Vector3> _onZoom;
 		private readonly Signal<Vector3> _onClick;
 
-		private int _kingdomId;
+		private int _kingdomId = -1;
 		private ResourceManager _resourceManager;
 
 		public MapViewManager(MapManager mapManager, MapContext context)
