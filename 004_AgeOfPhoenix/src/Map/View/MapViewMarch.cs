@@ -46,8 +46,8 @@ namespace Map.View
 		/// </summary>
 		public override void ReleaseView()
 		{
-			_isFightState = false;
-			UpdateComponent();
+			if (View != null)
+				_prefab.StopFight();
 
 			base.ReleaseView();
 		}
