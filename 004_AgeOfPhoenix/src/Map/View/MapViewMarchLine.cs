@@ -191,7 +191,7 @@ namespace Map.View
 
 						foreach (var v in _arrows)
 						{
-							v.localPosition = Vector2.Lerp(from.SetY(-from.y), to.SetY(-to.y), 0.5f).ToVector3ToXZ();
+							v.localPosition = Vector2.Lerp(from, to, 0.5f).ToVector3ToXZ();
 						}
 					}
 				}
