@@ -4,6 +4,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using GameServer;
 using MelteLio.StrategyX.Common.Api;
 using Xunit;
 
@@ -16,6 +17,23 @@ namespace Tests.Jobs
         {
             client.Hud<TownTopUIPanel>().OnHeroButtonClick();
             return client.Tab<Hero_DollTab>();
+        }
+
+        private static void TwoHeroLevels(Server server)
+        {
+            server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
+            server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2 });
+        }
+
+        /// <summary>
+        /// The hero reaches level 2, which shows the level-up window.
+        /// </summary>
+        private static LevelUpWindow LevelUp(JobClient client)
+        {
+            client.Server.Notify("HeroLevelChanged", new HeroLevelInfo { NewLevel = 2 });
+            var window = Game.UI.GetTopWindow<LevelUpWindow>(WindowId.LevelUp);
+            client.RunUntil(() => window.gameObject.activeInHierarchy, "the level-up window");
+            return window;
         }
 
         /// <summary>
@@ -158,15 +176,9 @@ namespace Tests.Jobs
         [Fact]
         public void F7_CelebrateTheHerosLevelUp()
         {
-            using (var client = new JobClient(server =>
+            using (var client = new JobClient(TwoHeroLevels))
             {
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2 });
-            }))
-            {
-                client.Server.Notify("HeroLevelChanged", new HeroLevelInfo { NewLevel = 2 });
-                var window = Game.UI.GetTopWindow<LevelUpWindow>(WindowId.LevelUp);
-                client.RunUntil(() => window.gameObject.activeInHierarchy, "the level-up window");
+                var window = LevelUp(client);
                 window.CloseSelf();
 
                 client.RunUntil(() => !window.gameObject.activeInHierarchy, "the level-up window closed");
@@ -177,15 +189,9 @@ namespace Tests.Jobs
         [Fact]
         public void F7_CloseTheLevelUpWindowWithADoubleTap()
         {
-            using (var client = new JobClient(server =>
+            using (var client = new JobClient(TwoHeroLevels))
             {
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2 });
-            }))
-            {
-                client.Server.Notify("HeroLevelChanged", new HeroLevelInfo { NewLevel = 2 });
-                var window = Game.UI.GetTopWindow<LevelUpWindow>(WindowId.LevelUp);
-                client.RunUntil(() => window.gameObject.activeInHierarchy, "the level-up window");
+                var window = LevelUp(client);
                 // The close button tapped twice before the hide animation ends
                 window.CloseSelf();
                 window.CloseSelf();

@@ -101,6 +101,16 @@ namespace Tests.Jobs
         }
 
         /// <summary>
+        /// The rank popup, opened from the member menu of the first member row.
+        /// </summary>
+        private static AllianceChangeMemberRankContent RankPopup(JobClient client)
+        {
+            MemberRow(client).OpenUserMenuPopup();
+            client.Popup<UserMenuContent>().ChangeRankClick();
+            return client.Popup<AllianceChangeMemberRankContent>();
+        }
+
+        /// <summary>
         /// The alliance screen as BottomPanel.OpenAlliance opens it, then the tab of its header.
         /// </summary>
         private static T OpenAllianceTab<T>(JobClient client) where T : ATab
@@ -336,9 +346,7 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
             {
-                MemberRow(client).OpenUserMenuPopup();
-                client.Popup<UserMenuContent>().ChangeRankClick();
-                var popup = client.Popup<AllianceChangeMemberRankContent>();
+                var popup = RankPopup(client);
                 // The rank rows run from the highest below the chief's own: General (the member's), Ensign, Warrior and
                 // Rookie, the last.
                 var toggles = popup.transform.FindChild("_itemsContainer").GetComponentsInChildren<Toggle>();
@@ -358,9 +366,7 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
             {
-                MemberRow(client).OpenUserMenuPopup();
-                client.Popup<UserMenuContent>().ChangeRankClick();
-                var popup = client.Popup<AllianceChangeMemberRankContent>();
+                var popup = RankPopup(client);
                 // Apply with the member's own rank still checked: the dialog closes and the rank stays.
                 popup.ChangeRank();
 
