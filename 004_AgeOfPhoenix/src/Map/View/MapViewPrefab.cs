@@ -391,7 +391,9 @@ namespace Map.View
             if (Math.Abs(currentZoom - _lastCameraZoom) > 0.0001f)
             {
                 _lastCameraZoom = currentZoom;
-                // Fires with _lastCameraTransform, which nothing in this class ever assigns.
+                _cacheValid = false;
+                // Fires with _lastCameraTransform, the camera map position at this zoom.
+                _lastCameraTransform = new Vector3(currentCameraPosition.x, 0, currentCameraPosition.y);
                 _onZoom.Fire(_lastCameraTransform);
             }
             
@@ -423,10 +425,10 @@ namespace Map.View
                     _lastCameraPosition.x, 0, _lastCameraPosition.y
                 ));
                 
+                _isMoving = false;
                 _onStopMove.Fire(new Vector3(
                     _lastCameraPosition.x, 0, _lastCameraPosition.y
                 ));
-                _isMoving = false;
             }
 
             // The grid fades back out only once motion has stopped and neither a drag nor a pinch
@@ -502,7 +504,7 @@ namespace Map.View
             }
         }
 
-        public bool IsMoving { get; private set; }
+        public bool IsMoving { get { return _isMoving; } private set { _isMoving = value; } }
         
         public float MinZoom
         {
