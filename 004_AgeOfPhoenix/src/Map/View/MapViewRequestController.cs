@@ -34,9 +34,10 @@ namespace Map.View
 
         private void ForceRequestArea()
         {
-            // Clearing the subscribed area first makes the area check below fail, so a new
-            // subscription is always sent unless the viewport is unchanged.
+            // Clearing the subscribed area and the last viewport first makes the checks below
+            // fail, so a new subscription is always sent.
             ViewContext.ViewKingdomManager.Grid.UnsubscribeArea();
+            _lastViewport = WorldViewport.Empty;
             RequestArea();
         }
 
@@ -50,8 +51,8 @@ namespace Map.View
             if (Context.Tutorial.BlockTutorialRequest)
                 return;
 
-            // The same viewport asked twice in a row causes no second request. Dispose resets the
-            // last viewport, and so does nothing else.
+            // The same viewport asked twice in a row causes no second request. Dispose and a
+            // forced request reset the last viewport.
             if (_lastViewport.Equals(worldViewport))
                 return;
 
