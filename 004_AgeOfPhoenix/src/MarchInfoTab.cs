@@ -57,6 +57,11 @@ public class MarchInfoTab : ATab
             Timers.AddTimer(marchInfo.TimerInfo);
         }
 
+        if (_marchInfo == null || !marchInfo.MarchId.Equals(_marchInfo.MarchId))
+        {
+            return;
+        }
+
         switch ((MarchState)marchInfo.MarchState)
         {
             // Rebind state
