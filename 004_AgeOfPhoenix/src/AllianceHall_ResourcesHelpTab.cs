@@ -406,7 +406,10 @@ public class AllianceHall_ResourcesHelpTabItem : APropertyBindableBehaviour
         _inventoryItem = Game.State.AllianceHallManager.GetAllianceHallResource(_hallId, _resource);
         _itemId = new ItemId(_inventoryItem.Itemid);
         _maxValue = (ulong)Mathf.Min(_inventoryItem.Count, _maxToSend);
+        var lowered = _selected > _maxValue;
+        if (lowered) _selected = _maxValue;
         RebindAll();
+        if (lowered && _onChangeValue != null) _onChangeValue(this);
     }
 
 	public void Refresh()

@@ -134,10 +134,13 @@ public class Market_ResourcesHelpTabItem : APropertyBindableBehaviour {
     public void RefreshMaxResourses() {
         _inventoryItem = Game.State.Inventory.GetEx(_resource.ToItemId());
         _itemId = new ItemId(_inventoryItem.Itemid);
-        // Owned counts can fall below the current selection; this updates only the maximum and
-        // leaves _selected as it is.
+        // Owned counts can fall below the current selection; this updates the maximum and
+        // lowers _selected to it when needed, and the owner then recomputes its total.
         _maxValue = (ulong)Mathf.Min(_inventoryItem.Count, _maxToSend);
+        var lowered = _selected > _maxValue;
+        if (lowered) _selected = _maxValue;
         RebindAll();
+        if (lowered && _onChangeValue != null) _onChangeValue(this);
     }
 
     public void Refresh() {
