@@ -102,6 +102,18 @@ public class MaskInvert : Image {
     SetMaterialDirty();
   }
 
+  protected override void OnDestroy() {
+    base.OnDestroy();
+    if (_maskMaterial != null) {
+      if (Application.isPlaying) {
+        Destroy(_maskMaterial);
+      } else {
+        DestroyImmediate(_maskMaterial);
+      }
+      _maskMaterial = null;
+    }
+  }
+
   protected void SetParams(Texture texture, Color color, Vector4 vector) {
     MaskMaterial.SetTexture(ShaderParams.Mask, texture);
     MaskMaterial.SetColor(ShaderParams.Color, color);
@@ -111,6 +123,6 @@ public class MaskInvert : Image {
   public override bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera){
     // A raycast is blocked everywhere except inside the hole. When either component is inactive,
     // every raycast is let through.
-    return !isActiveAndEnabled || !_maskRectTransform.isActiveAndEnabled || !RectTransformUtility.RectangleContainsScreenPoint(_maskRectTransform.RectTransform, sp, eventCamera);
+    return !isActiveAndEnabled || _maskRectTransform == null || !_maskRectTransform.isActiveAndEnabled || !RectTransformUtility.RectangleContainsScreenPoint(_maskRectTransform.RectTransform, sp, eventCamera);
   }
 }
