@@ -219,8 +219,9 @@ namespace MelteLio.GarvoBex.Client.Assets.System.Scripts.Components.GUI
             }
 
             _scrollRectTransform.gameObject.SetActive(true);
-            _viewportTransform.gameObject.SetActive(true);
-            _buttonHide.gameObject.SetActive(true);
+            _viewportTransform.gameObject.SetActive(IsRestored);
+            _buttonHide.gameObject.SetActive(IsRestored);
+            _summaryPrefab.gameObject.SetActive(!IsRestored);
 
             // While collapsed, only the summary text and soonest timer are updated; the height
             // stays at one row.
