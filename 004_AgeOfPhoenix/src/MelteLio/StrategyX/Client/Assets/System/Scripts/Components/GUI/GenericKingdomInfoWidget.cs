@@ -27,22 +27,21 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
         }
 
         /// <summary>
-        /// These reads of TopAlliance have no null check. They hold only while ShowTopAlliance is
-        /// true.
+        /// These reads of TopAlliance return a default value when ShowTopAlliance is false.
         /// </summary>
         [Bindable]
         private AllianceBanner TopAllianceBanner
         {
             get
             {
-                return _kingdomInfo.TopAlliance.AllianceBanner;
+                return _kingdomInfo.TopAlliance != null ? _kingdomInfo.TopAlliance.AllianceBanner : default(AllianceBanner);
             }
         }
 
         [Bindable]
         private string TopAllianceName
         {
-            get { return _kingdomInfo.TopAlliance.GetNameWithTag(); }
+            get { return _kingdomInfo.TopAlliance != null ? _kingdomInfo.TopAlliance.GetNameWithTag() : string.Empty; }
         }
 
         [Bindable]
