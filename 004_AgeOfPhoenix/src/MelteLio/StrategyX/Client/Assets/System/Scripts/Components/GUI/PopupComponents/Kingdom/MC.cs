@@ -92,6 +92,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
             
             // Attack state comes from the server; until the reply arrives canAttack keeps its last
             // value and the warning shows on first open.
+            if (_cellObj != null)
             Game.Rpc.GetTileDescriptor(new TileInfo()
             {
                 Location = _location,
