@@ -46,7 +46,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
         public Binding.Collection Loot {
             get
             {
-                var lootContainer = Game.Data.GetLootContainer(_char.ShowLootId);
+                var lootContainer = _cellObj == null ? null : Game.Data.GetLootContainer(_char.ShowLootId);
                 if (_cellObj == null || lootContainer == null)
                     return Binding.Collection.Default;
 
