@@ -268,10 +268,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
 
         public void SetupAnswers(GameObject gObj, object data, bool isNew)
         {
-            if (!isNew)
-                return;
             var element = data as SurveyQuestionAnswerEntry;
             var widget = gObj.GetComponent<SurveyItem>();
+            if (!isNew)
+            {
+                widget.Clear();
+                widget.IsOn = false;
+            }
             widget.Init(element, () =>
                 {
                     SelectAnswer(widget);
