@@ -72,11 +72,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
 
         public void Clear()
         {
-            // Clear resets the row for reuse but keeps _onInput, so the old input handler still
-            // fires until Init replaces it.
+            // Clear resets the row for reuse and drops both handlers until Init sets them again.
             this._comment=string.Empty;
             this._data = null;
             _onClick = null;
+            _onInput = null;
             if (this._input != null)
             {
                 _input.text = string.Empty;
