@@ -453,8 +453,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             {
                 if (r.Result)
                 {
-                    // On success this toggles the detail view, closing it if it was open.
-                    OpenDetailedView();
+                    // On success this closes the detail view if it was open.
+                    CloseDetailedView();
                 }
                 else
                 {
@@ -551,14 +551,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 }
                 return SatelliteStatus.Captured;
             }
-            // These siege checks read SiegeData directly; the first branch ruled out the owned
-            // case with no siege, so an unowned outpost with no siege goes on to read SiegeData as
-            // null.
+            // The first branch ruled out the owned case with no siege, so the owned check reads
+            // SiegeData directly; an unowned outpost with no siege falls through to the fallback.
             if (satelliteData.Owner.IsPlayer() && !satelliteData.SiegeData.StartedBy.UserId.IsPlayer())
             {
                 return SatelliteStatus.Defending;
             }
-            if (!satelliteData.Owner.IsPlayer() && satelliteData.SiegeData.StartedBy.UserId.IsPlayer())
+            if (!satelliteData.Owner.IsPlayer() && satelliteData.SiegeData != null && satelliteData.SiegeData.StartedBy.UserId.IsPlayer())
             {
                 return SatelliteStatus.Capturing;
             }
