@@ -67,7 +67,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 			Game.State.AllianceHallManager.SubscribeOnAHCaptured(Lifetime, OnAhCaptured);
 			Game.State.AllianceHallManager.SubscribeOnAHReinforcementsChanged(Lifetime,
-				(id, list) => { UpdateReinforcements(); });
+				(id, list) =>
+				{
+					if (object.Equals(_info.Info.HallId, id))
+					{
+						UpdateReinforcements();
+					}
+				});
 
 			// A null list means nothing is cached yet, so a fetch is requested and the
 			// reinforcements-changed subscription above fills the list when it arrives; it must be
