@@ -166,6 +166,13 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
+
+        /// <summary>
+        /// Frees the texture's memory on the graphics card; there is none here.
+        /// </summary>
+        public void Release()
+        {
+        }
     }
 
     /// <summary>

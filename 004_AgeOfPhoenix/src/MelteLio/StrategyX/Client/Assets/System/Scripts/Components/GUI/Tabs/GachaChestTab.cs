@@ -32,6 +32,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         [SerializeField]
         private RawImage _rawImage;
 
+        private RenderTexture _renderTexture;
+
         [SerializeField]
         private GachaChestChanceProgress _rarityBar;
 
@@ -152,6 +154,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             }
 
             // Generate render texture
+            ReleaseRenderTexture();
             var rt = new RenderTexture(
                 (int)_rawImage.rectTransform.rect.width,
                 (int)_rawImage.rectTransform.rect.height,
@@ -160,6 +163,15 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
             );
             _chestController.Camera.targetTexture = rt;
             _rawImage.texture = rt;
+            _renderTexture = rt;
+        }
+
+        private void ReleaseRenderTexture()
+        {
+            if (_renderTexture == null) return;
+            _renderTexture.Release();
+            Destroy(_renderTexture);
+            _renderTexture = null;
         }
 
         private void RefreshTopActiveChest()
@@ -371,6 +383,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
                 Destroy(_chestController.gameObject);
 
             _chestController = null;
+            ReleaseRenderTexture();
         }
     }
 }
