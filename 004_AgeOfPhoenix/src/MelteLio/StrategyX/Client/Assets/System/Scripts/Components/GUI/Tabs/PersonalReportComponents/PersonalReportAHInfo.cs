@@ -73,6 +73,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs.Pe
 			}
 			else
 			{
+				_allianceBanner.gameObject.SetActive(true);
 				_allianceBanner.Banner = info.AllianceBanner;
 				_textAllianceName.text = info.GetNameWithTag();
 			}
