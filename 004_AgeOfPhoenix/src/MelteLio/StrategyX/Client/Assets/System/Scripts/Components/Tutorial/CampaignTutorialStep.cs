@@ -171,7 +171,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
         /// <summary>
         /// Returns the buildings the act and its Active quests still require. Those already present
-        /// at exactly the required level are removed.
+        /// at the required level or higher are removed.
         /// </summary>
         protected List<BuildingWithLevel> GetTargetsBuildBuildings()
         {
@@ -195,9 +195,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             for (var i = buildings.Count - 1; i >= 0; i--)
             {
                 var build = buildings[i];
-                // Only an exact level match counts; a building at a higher level does not remove
-                // the target.
-                var present = Game.State.City.GetAllStateBuildingsByType(build.BuildingType).Where(b => b.Level == build.Level).ToList();
+                // A building at the required level or higher removes the target.
+                var present = Game.State.City.GetAllStateBuildingsByType(build.BuildingType).Where(b => b.Level >= build.Level).ToList();
                 if (present.Count > 0)
                 {
                     buildings.RemoveAt(i);
