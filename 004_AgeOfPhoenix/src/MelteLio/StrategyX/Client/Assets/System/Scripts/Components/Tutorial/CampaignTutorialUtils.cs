@@ -65,7 +65,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
                 }
             }
 
-            // CurrentChapter is read here before the null check below, so it must be set.
+            // CurrentChapter may be unset, e.g. before the first chapter or after all are claimed.
+            if (state.CurrentChapter != null)
             foreach (var act in state.CurrentChapter.ClaimedActs)
             {
                 buildings.AddRange(act.Descriptor.BuildingPlaces);
@@ -78,6 +79,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             if (state.CurrentChapter != null && state.CurrentChapter.CurrentAct != null)
             {
                 buildings.AddRange(state.CurrentChapter.CurrentAct.Descriptor.BuildingPlaces);
+                foreach (var quest in state.CurrentChapter.CurrentAct.ActiveQuests)
+                {
+                    buildings.AddRange(quest.Descriptor.BuildingPlaces);
+                }
               
             }
 
