@@ -30,7 +30,25 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         /// nothing.
         /// </summary>
         GenericItemListWidget targetItem;
+        Forge_MaterialsTab targetTab;
+        readonly List<GenericItemListWidget> clickedItems = new List<GenericItemListWidget>();
         public bool SuccessFinished;
+
+        private void OnTargetItemClick()
+        {
+            if (targetItem == null) return;
+            utils.TryFindButton(targetTab.transform, TutorialAnchorKind.ButtonForgeFuse, ArrowDirection.ToUp);
+        }
+
+        private void RemoveClickHandlers()
+        {
+            foreach (var i in clickedItems)
+            {
+                i.Click -= OnTargetItemClick;
+                i.Click -= Finish;
+            }
+            clickedItems.Clear();
+        }
 
         public MiniTutorialForgeFuse(Lifetime lifetime)
             : base(lifetime)
@@ -110,6 +128,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
             // List widgets can appear late, so the search is retried until a fusable material is
             // found.
+            RemoveClickHandlers();
             WaitForTrueThenAction(() => FindItemForFuse(tab) != null);
             popup.ShowSmallLocale("TutorialText_FuseItems2", PopupPosition.Upper);
         }
@@ -125,28 +144,26 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             materialsTab.GetComponentsInChildren(itemsList);
             foreach (var item in itemsList)
             {
-                // Matched by item id only; a widget with no inventory entry gives null, and .Count
-                // would then throw.
+                // Matched by item id only; a widget with no inventory entry gives null and is
+                // skipped.
                 var materials = Game.State.Inventory.GetMaterials().Find(i => i.Itemid == item.GetTutorialValue().ToString());
                 // Fewer than 4 can't be fused, the same threshold as CanStart.
-                if (materials.Count < 4u)
+                if (materials == null || materials.Count < 4u)
                     continue;
 
                 // Rarity is taken as 1-based, so rarity 1 points at index 0.
                 var trans = item.GetRarityTransformByIndex((int)materials.Rarity - 1);
                 utils.SetArrowToTarget(trans, null, false, ArrowDirection.ToUp);
-                // Handlers are added with +=, so each successful search adds another one to the
-                // widget.
-                item.Click += () =>
-                {
-                    if (targetItem == null) return;
-                    utils.TryFindButton(materialsTab.transform, TutorialAnchorKind.ButtonForgeFuse, ArrowDirection.ToUp);
-                };
+                // Handlers are recorded so they can be removed when the tab reopens or the
+                // walkthrough finishes.
+                targetTab = materialsTab;
+                item.Click += OnTargetItemClick;
+                clickedItems.Add(item);
                 targetItem = item;
                 break;
             }
             if (targetItem != null)
-                itemsList.ForEach(i => { if (i != targetItem) i.Click += Finish; });
+                itemsList.ForEach(i => { if (i != targetItem) { i.Click += Finish; clickedItems.Add(i); } });
             return targetItem;
         }
 
@@ -158,6 +175,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             Game.TutorialManager.SetMiniTutorialDone(MiniTutorialKind.ForgeFuse);
             // Cleared so click handlers still attached to the target do nothing after finishing.
             targetItem = null;
+            RemoveClickHandlers();
             arrow.Hide();
             popup.Hide();
             base.Finish();
