@@ -84,9 +84,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
         private void ProcessGeneralInfoTab(GeneralInfoTab tab) {
             // Второй click по категории - закрываем туториал
             if (_generalInfoTab != null) {
-                // Finish does not return, so the rest of the method still runs on this second
+                // Finish does not return, so the method returns right after it on this second
                 // visit.
                 Finish();
+                return;
             }
             _generalInfoTab = tab;            
 
