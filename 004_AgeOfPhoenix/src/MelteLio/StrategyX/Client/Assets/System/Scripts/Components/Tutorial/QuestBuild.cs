@@ -170,9 +170,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
             var list = new List<BuildTabItem>();
             tab.ItemsContainer.GetComponentsInChildren<BuildTabItem>(true, list);
-            // Items are matched by casting both values to int; if no item matches, buildTabItem is
-            // null and the next line throws.
+            // Items are matched by casting both values to int; if no item matches, no arrow is
+            // shown.
             var buildTabItem = list.Find(b => (int)b.GetTutorialValue() == (int)_building.BuildingType);
+            if (buildTabItem == null)
+            {
+                return;
+            }
             arrow.Show(buildTabItem.transform, tab.ItemsContainer.parent, ArrowDirection.ToUp);
         }
 
