@@ -160,8 +160,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             var list = new List<ITutorialValueObject>();
             tab.ItemsContainer.GetComponentsInChildren<ITutorialValueObject>(true, list);
             // The tutorial value is cast to string here; an item of another type would throw. If
-            // nothing matches, the null cast below throws.
+            // nothing matches, the step ends.
             var combatUnitItem = list.Find((b)=> (string)b.GetTutorialValue() == _unitId);
+            if (combatUnitItem == null)
+            {
+                Finish();
+                return;
+            }
             arrow.Show(((TroopItem)combatUnitItem).transform, tab.ItemsContainer.parent, ArrowDirection.ToUp);
         }
 
