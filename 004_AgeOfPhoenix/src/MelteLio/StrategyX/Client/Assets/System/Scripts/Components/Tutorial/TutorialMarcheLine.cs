@@ -32,6 +32,17 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         /// </summary>
         public void UpdateLine()
         {
+            for (int c = transform.childCount - 1; c >= 0; c--)
+            {
+                Transform child = transform.GetChild(c);
+                if (child.name != _arrowPrefab.name + "(Clone)")
+                    continue;
+                if (Application.isPlaying)
+                    Destroy(child.gameObject);
+                else
+                    DestroyImmediate(child.gameObject);
+            }
+
             float dist = Vector2.Distance(_from.position, _to.position);
 
             // For example, a distance of 1.0 gives 3 arrows at 0, 1/3 and 2/3 of the way. _to
@@ -45,7 +56,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 
             for (int i = 0; i < count; i++)
             {
-                // Each call adds more arrows and does not remove the old ones.
+                // Arrows from earlier calls were removed above.
                 var newArrow = Instantiate(_arrowPrefab, transform) as Transform;
 
                 newArrow.position = Vector3.Lerp(_from.position, _to.position, (float)i / (float)count);
