@@ -53,12 +53,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
 
         public void Hide(Action callback = null) {
             // This check does not return; with nothing visible the callback runs here, and when
-            // both popups are visible it runs once for each.
+            // both popups are visible it runs once, from the big popup.
             if (!PopupIsVisible) {
                 callback?.Invoke();
             }
             if (big.IsVisible) {
                 big.Hide(callback);
+                callback = null;
             }
             if (small.IsVisible) {
                 small.Hide(callback);
