@@ -80,6 +80,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
 			}
 			AgeOfPhoenix.Client.Assets.System.Core.Game.CoroutineProvider.StartCoroutine(LoadManifest(manifestPath, (b, bytes) => 
 			{
+				if (!b)
+				{
+					Debug.LogError("GameResourcesPathLoader => InitForDev  manifest load failed = " + manifestPath);
+					return;
+				}
 				var container = BundleManifestSerializer.Deserialize(bytes);
 				_result = new BundleResourceProvider(container, (resource) =>
 					{
@@ -96,8 +101,14 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
 			var www = new WWW(url);
 			yield return www;
 
-			callback(string.IsNullOrEmpty(www.error), www.bytes);
-			www.Dispose();
+			try
+			{
+				callback(string.IsNullOrEmpty(www.error), www.bytes);
+			}
+			finally
+			{
+				www.Dispose();
+			}
 		}
 
         private string GetBundlesSubUrl()
