@@ -33,9 +33,17 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
                 {
                     foreach (var resource in _result.Resources)
                     {
-                        var path = (TexturePath)Get(resource.Name);
+                        TexturePath path;
+                        lock (_lock)
+                        {
+                            if (!_map.TryGetValue(resource.Name, out path))
+                            {
+                                path = new TexturePath(_lifetime, resource.Name);
+                                _map[resource.Name] = path;
+                            }
+                        }
                         var myResource = resource;
-                        dispatcher.Dispatch(() => { path.Resolve(myResource); });
+                        dispatcher.Dispatch(() => { if (!path.IsReady) path.Resolve(myResource); });
                     }
                 }, dispatcher).Then((task) =>
                 {
@@ -45,7 +53,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
             });
         }
 
-        public bool HasPath(string spriteName) { return _map.ContainsKey(spriteName); }
+        public bool HasPath(string spriteName) { lock (_lock) { return _map.ContainsKey(spriteName); } }
 
         public IResourcePath Get(string spriteName)
         {
@@ -57,6 +65,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
                 {
                     path = new TexturePath(_lifetime, spriteName);
                     _map[spriteName] = path;
+                }
+                if (path.IsReady)
+                {
+                    return path;
                 }
                 if (_result != null)
                 {
