@@ -17,7 +17,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
 
         public void DecompressAndDeserializeFile(string path)
         {
-            var fileStream = File.Open(path, FileMode.Open);
+            var fileStream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read);
             var memoryStream = new MemoryStream();
 
             using (var inStream = new GZipStream(fileStream, CompressionMode.Decompress))
@@ -36,9 +36,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
 
         public void DeserializeFile(string path)
         {
-        	var fileStream = File.Open(path, FileMode.Open);
-
-            DeserializeXML(fileStream);
+            using (var fileStream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                DeserializeXML(fileStream);
+            }
         }
 
         public void DecompressAndDeserializeBytes(byte[] bytes_input)
