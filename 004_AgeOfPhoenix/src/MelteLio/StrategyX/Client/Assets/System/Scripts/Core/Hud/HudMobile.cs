@@ -26,6 +26,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Hud
         {
             BottomHud.gameObject.SetActive(false);
             TopCityHud.gameObject.SetActive(false);
+            TopKingdomHud.gameObject.SetActive(false);
             if (TopKingdomsMapHud != null)
             {
                 TopKingdomsMapHud.gameObject.SetActive(false);
