@@ -53,11 +53,14 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 			var added = false;
 			var pCaptured = false;
 			var pLosted = false;
-			// A satellite not yet in the list counts as added, whatever its owner.
+			// A satellite not yet in the list counts as added only when the player owns it or
+			// started its siege.
 			var satellite = GetsSatelliteById(notif.SatelliteId);
 			var siHad = satellite == null;
 			if (siHad)
 			{
+				if (!Map.Utils.MapUtility.IsPlayer(notif.Owner) && (notif.SiegeData == null || !Map.Utils.MapUtility.IsPlayer(notif.SiegeData.StartedBy.UserId)))
+					return;
 				_userSatellites.Add(notif);
 				added = true;
 			}
