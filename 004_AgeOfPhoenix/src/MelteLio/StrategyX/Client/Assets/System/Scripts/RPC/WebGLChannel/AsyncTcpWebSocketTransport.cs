@@ -189,8 +189,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.RPC.WebGLChannel
         {
             var buffer = new BufferQueue();
 
-            // Alternates between reading a 4-byte size and reading that many body bytes. At most
-            // one step happens per frame, even when more complete messages are already buffered.
+            // Alternates between reading a 4-byte size and reading that many body bytes. Every
+            // complete message already buffered is handled within the same frame.
             int requiredBytes = 4;
             var isReadingSize = true;
             
@@ -205,38 +205,42 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.RPC.WebGLChannel
                     yield break;
                 }
 
-                if (data != null)
+                while (data != null)
                 {
                     buffer.Enqueue(data);
+                    data = _socket.Recv();
                 }
 
-                if (isReadingSize)
+                while (buffer.Length >= requiredBytes)
                 {
-                    if (buffer.Length >= requiredBytes)
+                    if (isReadingSize)
                     {
-                        requiredBytes = buffer.DequeueInt32();
-                        // Sizes below 0 or above 0x200000 bytes stop the receive loop and fire an
-                        // error.
-                        if (requiredBytes < 0 || requiredBytes > 0x200000)
+                        if (buffer.Length >= requiredBytes)
                         {
-                            string errorMessage = "Invalid incoming packetSize: " + requiredBytes;
-                            FireError(errorMessage);
-                            yield break;
+                            requiredBytes = buffer.DequeueInt32();
+                            // Sizes below 0 or above 0x200000 bytes stop the receive loop and fire an
+                            // error.
+                            if (requiredBytes < 0 || requiredBytes > 0x200000)
+                            {
+                                string errorMessage = "Invalid incoming packetSize: " + requiredBytes;
+                                FireError(errorMessage);
+                                yield break;
+                            }
+                            isReadingSize = false;
                         }
-                        isReadingSize = false;
                     }
-                }
-                else
-                {
-                    if (buffer.Length >= requiredBytes)
+                    else
                     {
-                        var bytes = buffer.DequeueBytes(requiredBytes);
-                        var message =
-                            OurSerializer.Deserialize<RpcFrame>(new MemoryStream(bytes));
-                        _onFrameReceived.Fire(message);
+                        if (buffer.Length >= requiredBytes)
+                        {
+                            var bytes = buffer.DequeueBytes(requiredBytes);
+                            var message =
+                                OurSerializer.Deserialize<RpcFrame>(new MemoryStream(bytes));
+                            _onFrameReceived.Fire(message);
 
-                        isReadingSize = true;
-                        requiredBytes = 4;
+                            isReadingSize = true;
+                            requiredBytes = 4;
+                        }
                     }
                 }
             }
