@@ -146,6 +146,7 @@ namespace MelteLio.StrategyX.Client.Imported_Systems.Console
 		{
 			// The static event would otherwise keep calling this object after it is destroyed.
 			Application.logMessageReceived -= LogHandler;
+			Debug.logger.logHandler = _defaultLogHandler;
 			if (_writer != null)
 			{
 				_writer.Close();
@@ -188,7 +189,7 @@ namespace MelteLio.StrategyX.Client.Imported_Systems.Console
 			// Once full, the new entry lands on the oldest slot, so the start is moved forward.
 			if (i == _start && _count == len)
 			{
-				_start = _start + 1 % len;
+				_start = (_start + 1) % len;
 			}
 
 			_entires[i].Type = type;
