@@ -32,7 +32,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             // The history is requested here, and the cached History is shown straight away. Later
             // updates arrive through the listener below.
             Game.State.AllianceShop.GetHistory();
-            _data.Clear();
+            _data = new List<AllianceShopEvent>();
             _data = Game.State.AllianceShop.History;
             FillItemsList(_data);
             Game.State.AllianceShop.ListenOnShopHistoryChanged(Lifetime, FillItemsList);
@@ -47,9 +47,8 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
 
         private void FillItemsList(List<AllianceShopEvent> events)
         {
-            _data = events;
-            // The list is reversed in place, and it is the same list object the shop state holds.
-            // Calling this twice on one list restores the original order.
+            _data = new List<AllianceShopEvent>(events);
+            // A copy of the list the shop state holds is reversed, so the shared list keeps its order.
             _data.Reverse();
 
             // After the tab has been closed the content is rebuilt fully. While it stays open,
