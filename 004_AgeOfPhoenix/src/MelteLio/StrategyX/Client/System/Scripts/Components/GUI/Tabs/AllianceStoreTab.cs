@@ -114,8 +114,9 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             if (_needScrollToMaterialsChest)
             {
                 _toggleGroup.SwitchToDelayed(0);
-                // _data still holds the previous list at this point. If no material chest is
-                // found, index is -1.
+                // _data is loaded first so the index comes from the current list. If no material
+                // chest is found, index is -1.
+                _data = _shopKind.GetItems();
                 int index = _data.FindIndex(item => item.ItemId == MaterialChestIds[0]);
                 _infiniteScroll.RefreshContent(index);
                 _needScrollToMaterialsChest = false;
@@ -180,8 +181,8 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             ItemId id = new ItemId(shopItem.ItemId);
             widget.Init(shopItem, _shopKind, id.CanApplyFromShop());
             widget.BuyVisible = true;
-            // Only ResourcesVoucher items can be expanded. Because += is used on reused rows,
-            // click handlers can pile up.
+            // Only ResourcesVoucher items can be expanded. Init has removed the handler a reused
+            // row was given before, so each row keeps one.
             if (id.Kind == MelteLio.StrategyX.Common.Api.ItemKind.ResourcesVoucher)
                 widget.Click += () => WidgetOnClick(shopItem);
             widget.MakeBindReadyAndRebindAll();
