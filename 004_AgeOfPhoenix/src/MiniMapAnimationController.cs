@@ -22,6 +22,7 @@ public class MiniMapAnimationController: MonoBehaviour
 
     public void OnClose()
     {
+        _canvasGroup.DOKill();
         _canvasGroup.alpha = 0;
     }
 }
