@@ -25,6 +25,7 @@ public class MiniMapSortingItem : APropertyBindableBehaviour
     
     private Action<bool, MiniMapSortingType> onChangedCallback;
     private bool _isEnabled;
+    private Material _materialInstance;
     public MiniMapSortingType SortingType { get; set; }
 
     [Bindable]
@@ -36,11 +37,28 @@ public class MiniMapSortingItem : APropertyBindableBehaviour
     {
         SortingType = sortingType;
         onChangedCallback = callback;
-        IsEnabled = true;
         // Each item gets its own material copy so that the fade tween does not change other items
         // sharing the material.
-        _icon.material = new Material(_icon.material);
+        var previousMaterial = _materialInstance;
+        _materialInstance = new Material(_icon.material);
+        _icon.material = _materialInstance;
+        if (previousMaterial != null)
+        {
+            previousMaterial.DOKill();
+            Destroy(previousMaterial);
+        }
+        IsEnabled = true;
         MakeBindReadyAndRebindAll();
+    }
+
+    private void OnDestroy()
+    {
+        if (_materialInstance != null)
+        {
+            _materialInstance.DOKill();
+            Destroy(_materialInstance);
+            _materialInstance = null;
+        }
     }
 
     public void OnClick()
