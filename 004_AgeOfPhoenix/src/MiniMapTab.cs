@@ -513,6 +513,7 @@ public class MiniMapTab : AnItemsTab
         _sortingItemsParent.DOAnchorPosY(_isSortingButtonsOpened ? _iniSortingGroupY : _iniSortingGroupY - 20f, 0f);
 
         _sortingGroupCanvas.alpha = 0;
+        _sortingGroupCanvas.interactable = _isSortingButtonsOpened;
         _sortingButtonArrow.DORotate(Vector3.forward*-90f, 0);
     }
 
