@@ -45,6 +45,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
 
         // OnSelectClick ignores clicks while this is false.
         _inited = false;
+        _userId = default(UserId);
         
         base.Show(data);
 
@@ -81,6 +82,7 @@ public partial class OnslaughtBeginContent : AgeOfPhoenix.Client.Assets.System.S
         // owner.
         Game.State.MapManager.Context.CurrentKingdom.Info.Request(LifetimeDefinition.Lifetime, _targetData.Location, (cellInfo) =>
         {
+            _userId = default(UserId);
             if (cellInfo != null)
             {
                 UserInfoCropped info = cellInfo.CityOwnerInfo ?? cellInfo.MarchOwnerInfo;
