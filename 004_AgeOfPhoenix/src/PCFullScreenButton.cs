@@ -38,7 +38,13 @@ public class PCFullScreenButton : MonoBehaviour
         _screenListener = ScreenUtil.SubscribeOnChange(UpdateState);
         if (_tutorialArrow != null)
         {
-            Game.TutorialManager.ListernOnTutorialStart(Game.Lifetime, CheckTutorialArrowState);
+            Game.TutorialManager.ListernOnTutorialStart(Game.Lifetime, () =>
+            {
+                if (this != null)
+                {
+                    CheckTutorialArrowState();
+                }
+            });
         }
     }
 
