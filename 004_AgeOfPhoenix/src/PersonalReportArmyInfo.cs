@@ -31,7 +31,7 @@ public class PersonalReportArmyInfo : MonoBehaviour
 			// match the army order.
 			if (troop.CombatUnitType.Kind == CombatUnitKind.FooTraps)
 			{
-				if (i < loss.Troops.Count)
+				if (loss != null && i < loss.Troops.Count)
 				{
 					var buff = loss.Troops[i];
 					cType = buff.CombatUnitType;
