@@ -74,8 +74,8 @@ public class PersonalReportHeroInfo : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Walks up from the start level while the next level's total XP is below the XP after the
-	/// battle.
+	/// Walks up from the start level while the next level's total XP is at or below the XP after
+	/// the battle.
 	/// </summary>
 	private uint GetCurrentHeroLevel()
 	{
@@ -89,9 +89,8 @@ public class PersonalReportHeroInfo : MonoBehaviour
 		uint startLevel = _report.GetHeroStartLevel();
 		ulong totalXp = _report.GetTotalHeroXp() + (ulong)_report.GetHeroXpDelta();	
 
-		// Equal XP does not advance, so exactly reaching a level's threshold keeps the lower
-		// level.
-		while ((ulong)Data.GetHeroDescriptorByLevel(startLevel + 1).TotalXP < totalXp)
+		// Equal XP advances, so exactly reaching a level's threshold moves to that level.
+		while ((ulong)Data.GetHeroDescriptorByLevel(startLevel + 1).TotalXP <= totalXp)
 		{
 			startLevel++;
 		}

@@ -189,14 +189,14 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
         /// <summary>
         /// The hero's level before the battle, from the experience it had then; reaching a level's
-        /// threshold exactly keeps the lower level.
+        /// threshold exactly moves to that level.
         /// </summary>
         public static uint GetHeroStartLevel(this ReportWrapper report, bool initiator = true)
         {
             var xp = report.GetTotalHeroXp(initiator);
             uint level = 1;
             HeroLevelDescriptor next;
-            while ((next = Game.Data.TryGetHeroDescriptorByLevel(level + 1)) != null && (ulong) next.TotalXP < xp)
+            while ((next = Game.Data.TryGetHeroDescriptorByLevel(level + 1)) != null && (ulong) next.TotalXP <= xp)
             {
                 level++;
             }
