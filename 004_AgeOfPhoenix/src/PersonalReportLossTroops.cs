@@ -61,9 +61,9 @@ public class PersonalReportLossTroops : MonoBehaviour
 			$"<color={(countTotal == "?" ? _colorDefault.ToRGBHex() : _colorNormal.ToRGBHex())}>" +
 			$"{countTotal}</color>";
 
-		// Example: 30 lost with 70 left gives 30 / 100 = 0.3; zero lost and zero left divides by
-		// zero.
-		_sliderLoss.value = showTotal ? (float)lossTotal / (total + lossTotal) : 0f;
+		// Example: 30 lost with 70 left gives 30 / 100 = 0.3; zero lost and zero left gives an
+		// empty bar.
+		_sliderLoss.value = showTotal && total + lossTotal > 0 ? (float)lossTotal / (total + lossTotal) : 0f;
 		
 
 		for (int i = 0; i < army.Troops.Count; i++)
