@@ -39,7 +39,8 @@ public class HelpContent : PopupContent
 
     private string MyEscapeURL(string url)
     {
-        return Uri.EscapeUriString(url);
+        // EscapeUriString leaves &, ? and # as they are, and they would cut the mailto query short.
+        return Uri.EscapeUriString(url).Replace("&", "%26").Replace("?", "%3F").Replace("#", "%23");
     }
 
     public void MailToWithFailReason(int errorCode)

@@ -84,9 +84,9 @@ public class PrivacyTab : ATab
 
     private string MyEscapeURL(string url)
     {
-        // EscapeUriString leaves characters such as & and ? unescaped, so text containing them can
-        // cut the mailto query short.
-        return System.Uri.EscapeUriString(url);
+        // EscapeUriString leaves &, ? and # as they are, so they are escaped too; text containing
+        // them then stays within its mailto query field.
+        return System.Uri.EscapeUriString(url).Replace("&", "%26").Replace("?", "%3F").Replace("#", "%23");
     }
     
 }
