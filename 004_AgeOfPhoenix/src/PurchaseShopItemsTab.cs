@@ -357,7 +357,8 @@ public class PurchaseShopItemsTab : AnItemsTab
 		{
 			// The lambda reads _activateData when it runs rather than when it is subscribed, and
 			// the subscription is tied to Lifetime.
-			Game.State.Boosters.SubscribeMarkerChanged(Lifetime, (data) => RefillItems((BoostKind)_activateData));
+			if (updateTimerIniTime)
+				Game.State.Boosters.SubscribeMarkerChanged(Lifetime, (data) => RefillItems((BoostKind)_activateData));
 			RefillItems((BoostKind)_activateData);
 		}
 		else if (_activateData is MarchId)
@@ -495,16 +496,16 @@ public class PurchaseShopItemsTab : AnItemsTab
             Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.CityGwBuilding ||
             Game.Timers.GetTimerInfo(timerId).TimerKind == TimerKind.MineGwBuilding);
 
-        SortForBoostTimer(ref list, timerId, updateIniTime, !usingVipBoost);
-		int recommendedItemIndex = GetRecommendedItemIndex(list, timerId, !usingVipBoost);
+        SortForBoostTimer(ref list, timerId, updateIniTime, usingVipBoost);
+		int recommendedItemIndex = GetRecommendedItemIndex(list, timerId, usingVipBoost);
 
 		RefillItems(list, SetupTimeItem);
 		// Widgets are matched by position to list indexes, so they must come back in the same
 		// order that RefillItems spawned them.
 		var widgets = GetComponentsInChildren<GenericItemWidget>();
         widgets.ForEach(w => w.SetRecommended(false));
-		// The last widget is never marked, because the bound is Length - 1.
-		if (recommendedItemIndex >= 0 && recommendedItemIndex < widgets.Length - 1 && widgets[recommendedItemIndex] != null)
+		// Only an index inside the widget array is marked.
+		if (recommendedItemIndex >= 0 && recommendedItemIndex < widgets.Length && widgets[recommendedItemIndex] != null)
 			widgets[recommendedItemIndex].SetRecommended(true);
 	}
 
@@ -572,9 +573,8 @@ public class PurchaseShopItemsTab : AnItemsTab
 
         var secondsLeft = timer.SecondsToFinish(Game.TimeSource.Now);
 
-        // The cap uses _iniTimerSecondsToFinish, not secondsLeft. If the timer has moved on since
-        // the initial time was captured, the subtraction can go below zero and wrap.
-        secondsLeft -= (ulong)Mathf.Min((float)currentMarchSpeedBonus, _iniTimerSecondsToFinish - 1);
+        // The cap uses secondsLeft, so the subtraction stays at or above zero and does not wrap.
+        secondsLeft -= (ulong)Mathf.Min((float)currentMarchSpeedBonus, secondsLeft > 0 ? secondsLeft - 1 : 0);
 
         // Throws on an empty list, because [Count - 1] becomes [-1].
         var maxItem = list.OrderBy(o => o.GoldPrice).ToList()[list.Count - 1];
@@ -682,7 +682,13 @@ public class PurchaseShopItemsTab : AnItemsTab
 		widget.ApplyAction = (itemId) => 
 										{
 											Game.Rpc.BoostTimer(new BoostRequest { TimerId = _timerWidget.TimerId, InventoryId = itemId.Str })
-													   .Then((ack) => TrackBoostTimer(_timerWidget.TimerId,itemId));
+													   .Then((ack) =>
+													   {
+														   if (!ack.Result)
+															   Game.UI.Manager.ShowError(ack.ErrorMessageId);
+														   else
+															   TrackBoostTimer(_timerWidget.TimerId,itemId);
+													   });
 										};
     }
 
@@ -963,9 +969,8 @@ public class PurchaseShopItemsTab : AnItemsTab
 		// ignored.
 		if (list.Items.All(item => item.IsResource())) 
 			return;
-		// Unlike GetShopItems, the ';' is appended to the filter, so IsItemForShop compares it
-		// against the delimiter as well. This never matches an entry, and the loop below never
-		// calls RefillItems.
+		// Unlike GetShopItems, the ';' is appended to the filter; IsItemForShop takes it as the end
+		// of the entry, so a change of one of this shop's items refills the list.
 		var filter = (int)_shopKind + ";";
 		foreach (var shopItem in Game.Data.GetAllShopItems().Where(i=> IsItemForShop(i, filter)))
 			foreach (var item in list.Items)
@@ -1098,9 +1103,10 @@ public class PurchaseShopItemsTab : AnItemsTab
 	}
 
     /// <summary>
-    /// Returns true only when one ';'-terminated entry of si.Shop equals filter exactly; a trailing
-    /// entry with no ';' is never matched. Example: Shop "3;7_2;" matches filter "7_2" but not "7"
-    /// or "3_1". An empty filter matches only an empty entry such as ";".
+    /// Returns true only when one ';'-terminated entry of si.Shop equals filter exactly (a ';' ending
+    /// the filter ends it too); a trailing entry with no ';' is never matched. Example: Shop
+    /// "3;7_2;" matches filter "7_2" or "7_2;" but not "7" or "3_1". An empty filter matches only
+    /// an empty entry such as ";".
     /// </summary>
     public static bool IsItemForShop(ShopItemDescriptor si, string filter)
     {
@@ -1114,7 +1120,7 @@ public class PurchaseShopItemsTab : AnItemsTab
             var c = shopString[i];
             if (c == ';')
             {
-                if (match) return true;
+                if (match && (f == filter.Length || filter[f] == ';')) return true;
                 f = -1;
                 match = true;
             }
