@@ -17,8 +17,8 @@ public class PushNotificationsManager : MonoBehaviour
     #region PublicUsage
 
     /// <summary>
-    /// Creating the object runs Awake and Start but not Init; Init runs on a later call to this
-    /// getter.
+    /// Creating the object runs Init before Start; a later call to this getter runs Init if it has
+    /// not run yet.
     /// </summary>
     public static PushNotificationsManager GetInstance
     {
@@ -35,6 +35,7 @@ public class PushNotificationsManager : MonoBehaviour
             _instance = new GameObject("PushNotificationsManager", typeof(PushNotificationsManager))
                 .GetComponent<PushNotificationsManager>();
             DontDestroyOnLoad(_instance.gameObject);
+            _instance.Init();
             return _instance;
         }
     }
