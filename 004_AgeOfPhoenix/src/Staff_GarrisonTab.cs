@@ -78,10 +78,13 @@ public class Staff_GarrisonTab : AnItemsTab
         {
             Game.Rpc.GetArmyStateInMarch(m.MarchId).Then(_ =>
             {
-                // This reply arrives later and adds to the shared total even if the list was
-                // refreshed since, and nothing checks the reply's result before reading the army.
-                _totalTroopsInGarrisonsCount += _.ArmyState.Count;
+                // This reply arrives later; a failed one holds no army. It counts only while its row
+                // still shows this march, as a refresh since may have removed the row or reused it
+                // for another march (a row reused for this march added 0 while waiting).
+                if (_.ArmyState == null || itemWidget == null || !m.MarchId.Equals(itemWidget.March.MarchId))
+                    return;
                 itemWidget.UnitsQuantity = _.ArmyState.Count;
+                _totalTroopsInGarrisonsCount += _.ArmyState.Count;
 
                 RaisePropertyChanged(nameof(TotalTroopsInGarrisonsCount));
             });
