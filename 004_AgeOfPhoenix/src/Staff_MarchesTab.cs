@@ -85,14 +85,17 @@ public class Staff_MarchesTab : AnItemsTab
         _marches = Game.State.MapManager.Context.UserMarches.GetList().Where(info => info.MarchState == (int)MarchState.Preparing
         || info.MarchState == (int)MarchState.InProcess).ToList();
         // The total is reset and then rebuilt one server reply at a time, so it grows as replies
-        // come in; two refreshes close together can both add to it.
+        // come in; replies from an earlier refresh are ignored.
         _totalTroopsCount = 0;
+        var requestVersion = ++_troopsRequestVersion;
         foreach (var march in _marches)
         {
             Game.Rpc.GetArmyStateInMarch(march.MarchId).Then(_ =>
             {
-                // A reply with no result is skipped, so that march adds nothing to the total.
-                if (_.Result == null) return;
+                if (requestVersion != _troopsRequestVersion) return;
+                // A reply with no result or no army (a failed one) is skipped, so that march adds
+                // nothing to the total.
+                if (_.Result == null || _.ArmyState == null) return;
                 _totalTroopsCount += _.ArmyState.Count;
                 RaisePropertyChanged(nameof(TotalTroopsCount));
             });
@@ -123,6 +126,7 @@ public class Staff_MarchesTab : AnItemsTab
 
     private System.Collections.Generic.List<MarchInfo> _marches;
     private ulong _totalTroopsCount;
+    private int _troopsRequestVersion;
 
     #endregion
 }
