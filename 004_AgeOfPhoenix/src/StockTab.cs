@@ -182,13 +182,8 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
                 var genericItemWidget = obj.GetComponent<GenericItemWidget>();
                 
                 genericItemWidget.Init(_dataEquipment[index]);
-                // Each reuse of a widget adds one more handler to Click, and nothing here removes
-                // the earlier ones. The handler reads the list at click time, so it opens whatever
-                // item is then at that index.
-                genericItemWidget.Click += delegate()
-                {
-                    ((Equipment_ItemInfoTab)UI.GetTab(WindowId.EquipmentItemInfoWide)).Open(_dataEquipment[index].UID);
-                };
+                // Each widget gets one Click handler, which opens the item last bound to that widget.
+                BindClick(genericItemWidget, _dataEquipment[index]);
                 // Equipment and set tiles are forced to a height of 320 while keeping their width.
                 // Material tiles keep the prefab size.
                 obj.GetComponent<RectTransform>().sizeDelta = new Vector2(obj.GetComponent<RectTransform>().sizeDelta.x, 320);
@@ -200,6 +195,10 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
                     obj = Instantiate(_itemPrefab.gameObject);
                 }
                 obj.GetComponent<GenericItemWidget>().Init(_dataMaterials[index], false);
+                // This Init removes the widget's Click handler, so an equipment tile made from it
+                // again needs a new one.
+                _clickItems.Remove(obj.GetComponent<GenericItemWidget>());
+                _clickHooked.Remove(obj.GetComponent<GenericItemWidget>());
                 break;
             case StockTabType.Sets:
                 if (obj == null)
@@ -209,10 +208,7 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
                 var giw = obj.GetComponent<GenericItemWidget>();
 
                 giw.Init(_dataSetEquipment[index]);
-                giw.Click += delegate ()
-                {
-                    ((Equipment_ItemInfoTab)UI.GetTab(WindowId.EquipmentItemInfoWide)).Open(_dataSetEquipment[index].UID);
-                };
+                BindClick(giw, _dataSetEquipment[index]);
                 obj.GetComponent<RectTransform>().sizeDelta = new Vector2(obj.GetComponent<RectTransform>().sizeDelta.x, 320);
                 break;
 
@@ -221,6 +217,23 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
         }
 
         return obj;
+    }
+
+    private readonly HashSet<GenericItemWidget> _clickHooked = new HashSet<GenericItemWidget>();
+    private readonly Dictionary<GenericItemWidget, EquipmentItem> _clickItems = new Dictionary<GenericItemWidget, EquipmentItem>();
+
+    private void BindClick(GenericItemWidget widget, EquipmentItem item)
+    {
+        _clickItems[widget] = item;
+        if (!_clickHooked.Add(widget)) return;
+        widget.Click += delegate()
+        {
+            EquipmentItem bound;
+            if (_clickItems.TryGetValue(widget, out bound))
+            {
+                ((Equipment_ItemInfoTab)UI.GetTab(WindowId.EquipmentItemInfoWide)).Open(bound.UID);
+            }
+        };
     }
 
     public int GetItemCount()
