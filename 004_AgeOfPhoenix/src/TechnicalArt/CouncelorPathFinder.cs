@@ -40,7 +40,7 @@ namespace TechnicalArt
             {
                 // The target is picked at random and may be Current itself, which gives a one-node
                 // path.
-                PathNode temp = _allPoints[(int)(Random.value * _allPoints.Length)];
+                PathNode temp = _allPoints[Random.Range(0, _allPoints.Length)];
                 
                 MoveTo(temp);
 
@@ -74,6 +74,7 @@ namespace TechnicalArt
                     dt -= distance;
 
                     Current = _path.Dequeue();
+                    transform.position = Current.transform.position;
                     next = Current;
 
                     if (_path.Count != 0)
