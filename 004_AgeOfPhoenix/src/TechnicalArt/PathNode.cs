@@ -34,7 +34,7 @@ namespace TechnicalArt
             {
                 // Takes one of all recorded routes at random, not the shortest. The chain runs
                 // from fromNode up to this node.
-                for (WPWeight w = weights[(int)(Random.value * weights.Count)]; w != null; w = w.Parent)
+                for (WPWeight w = weights[Random.Range(0, weights.Count)]; w != null; w = w.Parent)
                 {
                     list.Add(w.Node);
                 }
