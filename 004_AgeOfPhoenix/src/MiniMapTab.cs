@@ -233,7 +233,7 @@ public class MiniMapTab : AnItemsTab
         // narrows where the map does; e.g. radius 40 at width 256 gives 20 units. The zone is
         // twice as wide as it is tall.
         var radius = Game.State.BoostsBag.GetWatchRadius()*
-                     bounds.GetTrapezeWidthAtGivenHeight(Game.State.MapManager.Context.User.Location.Y)/512f;
+                     bounds.GetTrapezeWidthAtGivenHeight(bounds.KingdomLocationToLocalPos(Game.State.MapManager.Context.User.Location).y)/512f;
         var watchZoneSize = new Vector2(radius*2f, radius);
 
         _watchTowerZone.rectTransform.sizeDelta = watchZoneSize;

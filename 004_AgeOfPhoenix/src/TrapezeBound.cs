@@ -54,9 +54,9 @@ public class TrapezeBound : MonoBehaviour
     public KingdomLocation LocalPosToKingdomLocation(Vector2 point)
     {
         float coordY1 = 1 - (point.y - BottomLeft.y) / (TopLeft.y - BottomLeft.y);
-        float sideLenght = Mathf.Lerp(BottomSideLenght, TopSideLength, coordY1);
+        float sideLenght = Mathf.Lerp(BottomSideLenght, TopSideLength, 1 - coordY1);
         
-        float minX = Mathf.Lerp(BottomLeft.x, TopLeft.x, coordY1);
+        float minX = Mathf.Lerp(BottomLeft.x, TopLeft.x, 1 - coordY1);
         float coordX1 = (point.x - minX) / sideLenght;
         
         Vector2 vec = new Vector2(coordX1, coordY1);
@@ -70,7 +70,7 @@ public class TrapezeBound : MonoBehaviour
     /// </summary>
     public float GetTrapezeWidthAtGivenHeight(float height)
     {
-        float relativAeqWidth = 1 - (height - BottomLeft.y) / (TopLeft.y - BottomLeft.y);
+        float relativAeqWidth = (height - BottomLeft.y) / (TopLeft.y - BottomLeft.y);
         return Mathf.Lerp(BottomSideLenght, TopSideLength, relativAeqWidth);
     }
 
@@ -81,8 +81,8 @@ public class TrapezeBound : MonoBehaviour
 
     private void CalculateSquareBounds()
     {
-        // A new Bounds starts at the origin, so the origin is always included in the result.
-        _squareBounds = new Bounds();
+        // The bounds start at a corner, so only the corners are included in the result.
+        _squareBounds = new Bounds(TopLeft, Vector3.zero);
         _squareBounds.Encapsulate(TopLeft);
         _squareBounds.Encapsulate(TopRight);
         _squareBounds.Encapsulate(BottomLeft);
