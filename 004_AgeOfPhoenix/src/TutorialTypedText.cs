@@ -37,8 +37,9 @@ public class TutorialTypedText : MonoBehaviour
             this.totalCount = this.typedText.Length;
             this.currentPosition = 0;
 
-            // Starts typing without stopping an earlier run; the string form lets
+            // Stops any earlier run, then starts typing; the string form lets
             // SkipTextAnimation stop it by name.
+            this.StopCoroutine("TypeText");
             this.StartCoroutine("TypeText");
         }
     }
