@@ -165,7 +165,7 @@ public class UIRoot : MonoBehaviour, ConnectionManager.IWatcher
     }
 
     [SerializeField] private GameObject _fpsCounterPrefab;
-    private GameObject _fpsCounter;
+    private static GameObject _fpsCounter;
 
     /// <summary>
     /// Special buildings each have their own window; resource and embassy buildings use the plain
