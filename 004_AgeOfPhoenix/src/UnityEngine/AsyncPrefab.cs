@@ -215,6 +215,10 @@ namespace UnityEngine
                         {
                             LoadBundle();
                         }
+                        else
+                        {
+                            Unload();
+                        }
                     });
                 }
             }
