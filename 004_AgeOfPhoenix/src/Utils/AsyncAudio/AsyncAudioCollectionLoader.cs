@@ -209,6 +209,7 @@ namespace Utils.AsyncAudio
                         // Runs on StopLoad or when the owning lifetime ends, and returns this
                         // loader's hold on the bundle.
                         _audioClips.Clear();
+                        _loaded = false;
                         if (_clipCollection != null)
                         {
                             _clipCollection = null;
