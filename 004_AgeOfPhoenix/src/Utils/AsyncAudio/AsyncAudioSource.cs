@@ -102,6 +102,11 @@ namespace Utils.AsyncAudio
 			Release();
 		}
 
+		private void OnApplicationQuit()
+		{
+			_isApplicationQuited = true;
+		}
+
 		private void OnDestroy()
 		{
 			// Skipped during application quit so the clip is not released while objects are being
@@ -274,8 +279,10 @@ namespace Utils.AsyncAudio
 		private void FadeIn()
 		{
 			_audioSource.loop = _settings.Loop;
+			_audioSource.volume = 0f;
 			_audioSource.Play();
 			StartCoroutine(FadeInAsync());
+			Invoke(nameof(DestroyByTimer), _audioSource.clip.length);
 		}
 
 		private void FadeOut()
