@@ -89,9 +89,17 @@ namespace Utils.AsyncAudio
 					{
 						foreach (var uriResource in _result.Resources)
 						{
-							AudioClipPath path = (AudioClipPath) Get(uriResource.Name);
+							AudioClipPath path;
+							lock (_lock)
+							{
+								if (!_map.TryGetValue(uriResource.Name, out path))
+								{
+									path = new AudioClipPath(_lifetime, uriResource.Name);
+									_map[uriResource.Name] = path;
+								}
+							}
 							UriResource resourceResult = uriResource;
-							dispatcher.Dispatch(() => path.Resolve(resourceResult));
+							dispatcher.Dispatch(() => { if (!path.IsReady) path.Resolve(resourceResult); });
 						}
 					}, dispatcher)
 					.Then(task =>
@@ -104,15 +112,17 @@ namespace Utils.AsyncAudio
 
 		public bool HasPath(string clipName)
 		{
-			return _map.ContainsKey(clipName);
+			lock (_lock)
+			{
+				return _map.ContainsKey(clipName);
+			}
 		}
 
 		public IResourcePath Get(string clipName)
 		{
 			AudioClipPath path;
 
-			// The background task and callers both go through Get, so the map is guarded by the
-			// lock.
+			// The background task and callers both add to the map, so it is guarded by the lock.
 			lock (_lock)
 			{
 				if (!_map.TryGetValue(clipName, out path))
@@ -120,8 +130,11 @@ namespace Utils.AsyncAudio
 					path = new AudioClipPath(_lifetime, clipName);
 					_map[clipName] = path;
 				}
-				// After the list has loaded, every call resolves the path again and fires its
-				// ready signal again.
+				// A path resolves once; after the list has loaded, a new name is resolved here.
+				if (path.IsReady)
+				{
+					return path;
+				}
 				if (_result != null)
 				{
 					UriResource uriResource;
