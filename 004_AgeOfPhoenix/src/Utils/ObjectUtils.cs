@@ -46,11 +46,11 @@ namespace Utils
 
 				if (isStr)
 				{
-					// Only strings are quoted, and embedded quotes are not escaped.
+					// Only strings are quoted; embedded quotes and backslashes are escaped.
 					jsonStr += "\"";
 				}
 
-				jsonStr += Convert.ToString(obj);
+				jsonStr += isStr ? ((string)obj).Replace("\\", "\\\\").Replace("\"", "\\\"") : Convert.ToString(obj);
 
 				if (isStr)
 				{
@@ -81,8 +81,8 @@ namespace Utils
 
 				int index = 0;
 
-				// Each pair is wrapped in its own braces, e.g. a dictionary {1:"a"} comes out as
-				// {{1:"a"}}.
+				// Keys are written as their string text, e.g. a dictionary {1:"a"} comes out as
+				// {"1":"a"}.
 				foreach (var key in keys)
 				{
 					if (index != 0)
@@ -92,11 +92,9 @@ namespace Utils
 
 					index += 1;
 
-					jsonStr += "{";
-					jsonStr += InspectAsJson(key, includePrivate);
+					jsonStr += InspectAsJson(Convert.ToString(key), includePrivate);
 					jsonStr += ":";
 					jsonStr += InspectAsJson(dict[key], includePrivate);
-					jsonStr += "}";
 				}
 
 				jsonStr += "}";
@@ -160,9 +158,8 @@ namespace Utils
 
 				PropertyInfo[] properties = type.GetProperties(flags2);
 
-				// The comma counter restarts here, so no comma separates the last field from the
-				// first property, e.g. {"a":1"B":2}.
-				index = 0;
+				// The comma counter carries on from the fields, so a comma separates the last field
+				// from the first property, e.g. {"a":1,"B":2}.
 
 				foreach (PropertyInfo property in properties)
 				{
