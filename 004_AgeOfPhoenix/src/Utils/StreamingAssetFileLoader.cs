@@ -64,6 +64,15 @@ namespace Utils
         {      
             yield return _www;
 
+            if (_disposed) yield break;
+
+            if (!string.IsNullOrEmpty(_www.error))
+            {
+                // A failed download leaves the task unresolved, like a missing local file.
+                Debug.LogError(_www.error);
+                yield break;
+            }
+
             _bytes = _www.bytes;
 
             _task.Resolve(_bytes);
