@@ -139,9 +139,9 @@ public class VipStatus_Tab : AnItemsTab
 
         _vipPoints = Game.State.VipStatusManager.VipPoints;
         _pointsNextLevel = Game.Data.GetVipDescriptorByLevel((uint)_nextVipLevel).Points;
-        // Unsigned subtraction: if points already exceed the threshold this wraps to a very large
-        // number instead of going negative.
-        _pointsForNextLevel = _pointsNextLevel - _vipPoints;
+        // Unsigned values: if points already meet or exceed the threshold the requirement is zero
+        // rather than going negative.
+        _pointsForNextLevel = _pointsNextLevel > _vipPoints ? _pointsNextLevel - _vipPoints : 0;
         FillVipLevels();
         ClearContainer(_itemsContainer);
         FillItems();
