@@ -360,6 +360,7 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 		_selectedTypeIndex = selectedItem;
 		_selectedLevelIndex = 0;
 		ClearPageCounter();
+		RequestNextItems();
 		RebindItems();
 		_infiniteScroll.RebuildContent();
 	}
@@ -400,9 +401,12 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 		{
 			return;
 		}
+		_items.Clear();
 		_selectedLevelIndex = selectedItem;
 		ClearPageCounter();
+		RequestNextItems();
 		RebindItems();
+		_infiniteScroll.RebuildContent();
 	}
 
 	public void SetupItem(GameObject gObj, object data, bool isNew)
@@ -472,12 +476,13 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 		}
 		var item = obj.GetComponent<WatchtowerItem>();
 		item.Init(ItemsList[index]);
+		var itemData = ItemsList[index];
 		item.OnItemDestroy += delegate
 		{
-			// The captured index is the position at build time; removal shifts later items without
-			// updating their captured indices.
-			var i = index;
-			_items.RemoveAt(i);
+			// The item's current position is looked up at removal time, since earlier removals
+			// shift later items.
+			var i = ItemsList.IndexOf(itemData);
+			_items.Remove(itemData);
 			if (_infiniteScroll.GetVisibleIndexList().Contains(i)) {
 			    _infiniteScroll.MarkForRefresh = true;
 			}
