@@ -86,6 +86,7 @@ public class Workshop_CacheTab : AnItemsTab
                         if (new ItemId(_tabData.InsertionTargetItem.InsertedGems[i].GemId.Id).CroppedId == gems[j].CroppedId)
                         {
                             gems.Remove(gems[j]);
+                            j--;
                         }
                     }
                 }
