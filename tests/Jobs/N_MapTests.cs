@@ -262,6 +262,19 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void N1_LoadTheAreaAgainWhenTheServerInvalidatesTheMap()
+        {
+            using (var client = new JobClient())
+            {
+                OpenMap(client);
+                var asked = client.Requests<KingdomArea>("GetKingdomObjects").Length;
+                client.Server.Notify("KingdomMapInvalidated", new MelteLio.StrategyX.Common.Api.Void());
+
+                client.RunUntil(() => client.Requests<KingdomArea>("GetKingdomObjects").Length > asked, "the visible area requested again");
+            }
+        }
+
+        [Fact]
         public void N1_DrawTheTerritoryOfMyAlliancesHall()
         {
             // The hall's territory in the game data: columns 20 to 23, rows 20 to 22.
