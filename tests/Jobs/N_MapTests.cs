@@ -699,6 +699,52 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void N18_AJointAttackOnACellLeftEmptyAimsAtNoUser()
+        {
+            // A resource cell of level 15, first with another user's (2) march on it, then left
+            var resource = Cell(KingdomCellObjectType.ResourceGenerator);
+            resource.GeneratorKind = 1;
+            resource.ObjectLevel = 15;
+            var occupied = Answers.Plain<KingdomCellInfo>();
+            occupied.MarchOwnerInfo = Answers.Plain<UserInfoCropped>();
+            occupied.MarchOwnerInfo.UserId = new UserId { Id = 2 };
+            using (var client = new JobClient(WithArmy(server =>
+            {
+                WithObject(12, 11, resource)(server);
+                server.Answers.Set("GetKingdomCellInfo", occupied);
+                C_CityTests.Descriptor(server, BuildingType.ShrineOfWar, BuildingSlotKind.UniqueSlot);
+                server.Answers.Gd.AllianceRoles.Add(new AllianceRolePermissions { MemberRole = (int) AllianceMemberRole.ChiefRole,
+                    AllowedAction = { (int) AllianceManagementActionType.InitiateJointAttackAction } });
+            }, state =>
+            {
+                Chief(state);
+                J_AllianceTests.Chief(state);
+                state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(6, BuildingType.ShrineOfWar, 1) } };
+            })))
+            {
+                OpenMap(client, 12, 11);
+                for (var attack = 1; attack <= 2; attack++)
+                {
+                    if (attack == 2)
+                    {
+                        client.Server.Answers.Set("GetKingdomCellInfo", Answers.Plain<KingdomCellInfo>());
+                    }
+                    Tap(12, 11);
+                    client.Shown<CaptureAction>(client.Popup<MapObjectPopupContent>()).Onslaught();
+                    client.Popup<OnslaughtBeginContent>().OnSelectClick();
+                    var tab = ArmyChooser(client);
+                    tab.ChooseAll();
+                    tab.Attack();
+                    client.RunUntil(() => client.Requests<JointAttackRequest>("InitiateJointAttack").Length == attack, "joint attack " + attack);
+                }
+
+                var requests = client.Requests<JointAttackRequest>("InitiateJointAttack");
+                Assert.Equal(2L, requests[0].TargetId.UserId.Id);
+                Assert.Null(requests[1].TargetId.UserId);
+            }
+        }
+
+        [Fact]
         public void N24_SpendArmyOnACampaignNpc()
         {
             var campaign = O_QuestsTests.Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started);
