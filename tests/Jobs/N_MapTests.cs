@@ -498,6 +498,33 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void N11_AMarchsInfoStaysWhenAnotherMarchReturns()
+        {
+            using (var client = new JobClient(WithMarch(ItemKind.CardMarchSpeed)))
+            {
+                Marches(client).OpenDetailInfo();
+                client.Tab<MarchInfoTab>();
+                // Another march of the user's sets out and comes back
+                var other = Answers.Plain<MarchInfo>();
+                other.MarchId = MarchId.GetNewUserMarchId(new UserId { Id = 1 });
+                other.MarchState = (int) MarchState.InProcess;
+                client.Server.Notify("MarchStatusChanged", other);
+                client.RunUntil(() => Game.State.MapManager.Context.UserMarches.GetMarchInfo(other.MarchId) != null, "the other march");
+                other.MarchState = (int) MarchState.Returned;
+                client.Server.Notify("MarchStatusChanged", other);
+                client.RunUntil(() => Game.State.MapManager.Context.UserMarches.GetMarchInfo(other.MarchId) == null, "the other march back");
+
+                Assert.IsType<MarchInfoTab>(Game.UI.Manager.GetCurrentTab());
+                // The march shown comes back: its window closes
+                var march = Answers.Plain<MarchInfo>();
+                march.MarchId = UserMarch;
+                march.MarchState = (int) MarchState.Returned;
+                client.Server.Notify("MarchStatusChanged", march);
+                client.RunUntil(() => !(Game.UI.Manager.GetCurrentTab() is MarchInfoTab), "the march's window closed");
+            }
+        }
+
+        [Fact]
         public void N4_AttackACityFromTheWatchtower()
         {
             using (var client = new JobClient(WithArmy(WithTownNearby, Watchtower)))
