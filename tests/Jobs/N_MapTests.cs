@@ -454,6 +454,33 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void N2_BackToTheCitadelsPopupOnceTheCitadelIsGone()
+        {
+            using (var client = new JobClient(WithObject(12, 11, Cell(KingdomCellObjectType.NpcCitadel))))
+            {
+                OpenMap(client, 12, 11);
+                Tap(12, 11);
+                // Joint attack without an alliance: the popup saying why, over the citadel's
+                client.Popup<NpcCitadelContent>().JointAttack();
+                client.Popup<CantOnslaughtContent>();
+                // Meanwhile the citadel falls
+                var kingdom = Game.State.MapManager.Context.CurrentKingdom;
+                var empty = Cell(KingdomCellObjectType.EmptyKingdomCell).ToRpcCell(1, null);
+                client.Server.Notify("KingdomCellChanged", new KingomCellWithLocation { KingdomId = (int) kingdom.KingdomId, Location = new KingdomLocation(12, 11), Object = empty });
+                client.RunUntil(() => kingdom.Grid.Get(12, 11) == null, "the citadel gone");
+
+                var errors = client.Errors.Count;
+
+                // The popup's close button
+                Game.UI.Manager.Back();
+                client.Popup<NpcCitadelContent>();
+                client.Step(5);
+
+                Assert.Empty(client.Errors.Skip(errors));
+            }
+        }
+
+        [Fact]
         public void N9_RecallAMarch()
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardRecallMarch)))
