@@ -149,5 +149,32 @@ namespace Tests.Jobs
                 client.RunUntil(() => TutorialArrow.GetInstance().IsVisible, "the arrow at a plot for the farm");
             }
         }
+
+        [Fact]
+        public void P4_FollowTheArrowToTheQuestsBuildingOnceTheCampaignIsOver()
+        {
+            var quests = Answers.Plain<AllSuggestedQuests>();
+            quests.Recommended = SuggestedQuestId.GenerateId("SuggestedQuest1");
+            quests.SuggestedQuestIds.Add(quests.Recommended);
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.LootContainers.Add(new LootContainerDescriptor { Id = "Loot1" });
+                server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest1", LootContainerId = "Loot1",
+                    TriggerAction = QuestTrigger.BuildTrigger, TriggerBuilding = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } });
+                server.Answers.Set("GetAllSuggestedQuests", quests);
+                C_CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+                // Every chapter claimed: no current chapter
+                var campaign = Answers.Plain<CampaignState>();
+                campaign.CurrentChapter = null;
+                server.Answers.Set("GetCampaignState", campaign);
+            }))
+            {
+                Assert.True(Game.State.CampaignManager.IsCompleted);
+                // MenuTab.ShowQuests, then the recommended quest's button
+                client.Open<QuestsTab>(WindowId.Quests, 1).StartRecomendedQuest();
+
+                client.RunUntil(() => TutorialArrow.GetInstance().IsVisible, "the arrow at a plot for the farm");
+            }
+        }
     }
 }
