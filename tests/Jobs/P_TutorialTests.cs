@@ -129,6 +129,35 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void P3_LeaveTheWorkshopMiniTutorialByGoingBackToTheInfoTwice()
+        {
+            using (var client = new JobClient(server =>
+            {
+                C_CityTests.Descriptor(server, BuildingType.Workshop, BuildingSlotKind.UniqueSlot);
+                C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Workshop, 1) }, state => G_EquipmentTests.Sword(server, state));
+            }))
+            {
+                client.Hud<BottomPanel>().OpenMenu();
+                client.Tab<MenuTab>().ShowWorkShop();
+                client.Tab<GeneralInfoTab>();
+                var inlay = client.SelectTab<Workshop_InlayTab>();
+                client.RunUntil(() => inlay.GetCategoryButton(EquipmentKind.Weapon).GetComponent<TutorialAnchor>() != null, "the anchor on the weapons' button");
+                // Back to the info tab, where the tutorial points at the inlay tab again
+                client.SelectTab<GeneralInfoTab>();
+                var popup = TutorialSmallPopup.GetInstance();
+                client.RunUntil(() => popup.IsVisible && popup.GetComponentInChildren<Text>(true).text == ScriptLocalization.Get("TutorialText_WorkshopCraft1"),
+                    "the mini tutorial's popup on the info");
+                client.SelectTab<Workshop_InlayTab>();
+
+                // The info tab a second time ends the mini tutorial: its arrow and popup go
+                client.SelectTab<GeneralInfoTab>();
+                client.Step(60);
+                Assert.False(TutorialArrow.GetInstance().IsVisible);
+                Assert.False(popup.IsVisible);
+            }
+        }
+
+        [Fact]
         public void P4_FollowTheArrowToTheQuestsBuilding()
         {
             var quests = Answers.Plain<AllSuggestedQuests>();
