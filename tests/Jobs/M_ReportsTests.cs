@@ -4,6 +4,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using GameServer;
 using MelteLio.StrategyX.Common.Api;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests.Jobs
@@ -35,6 +36,40 @@ namespace Tests.Jobs
 
                 Assert.Equal(5UL, client.Request<ReportId>("MarkReportAsRead").Id);
                 Assert.Same(Game.State.ReportsManager.PersonalReportsCache[0], info.ActiveReport);
+            }
+        }
+
+        [Fact]
+        public void M2_ReadAMonsterReportWhoseFightRaisedTheHeroExactlyToTheNextLevel()
+        {
+            using (var client = new JobClient(server =>
+            {
+                // Level 2 from 100 XP, level 3 200 XP further; the hero had 50 XP and gained 50, so it reached level 2.
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2, XP = 100, TotalXP = 100 });
+                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 3, XP = 200, TotalXP = 300 });
+                server.Answers.Gd.MonsterDescriptors.Add(new MonsterDescriptor { MonsterKindId = 1, MonsterKind = "Wolf", Level = 1, Health = 100, HitEnergy = 10 });
+                var reports = Reports(5);
+                var report = reports.Reports[0].Report;
+                report.ReportKind = (int) ReportKind.MonsterReportKind;
+                report.MonsterBattleReport = Answers.Plain<MonsterBattleReport>();
+                report.MonsterBattleReport.MonsterKindId = 1;
+                report.MonsterBattleReport.MonsterLevel = 1;
+                report.MonsterBattleReport.PlayerInfo = Answers.Plain<ReportInfoContainer>();
+                var player = report.MonsterBattleReport.PlayerInfo.UserReportInfo = Answers.Plain<UserReportInfo>();
+                player.HeroInfo = Answers.Plain<HeroInfo>();
+                player.HeroInfo.Level = 2;
+                player.HeroExperienceBefore = 50;
+                player.GainedHeroExperience = 50;
+                server.Answers.Set("GetReports", reports);
+            }))
+            {
+                var info = OpenReport(client);
+
+                // The level-up view: a full bar and the XP held before the fight, not the XP within level 2
+                var hero = info.transform.FindChild("_content").GetComponentInChildren<PersonalReportHeroInfo>();
+                Assert.Equal("50<color=#59C400FF>(+50)</color>", hero.transform.FindChild("_textExperience").GetComponent<Text>().text);
+                Assert.Equal(1f, hero.transform.FindChild("_sliderExperience").GetComponent<Slider>().value);
             }
         }
 
