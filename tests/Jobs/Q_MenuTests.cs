@@ -3,6 +3,8 @@ using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Core.GameLogic;
 using AgeOfPhoenix.Client.Assets.System.Core.Settings;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using I2.Loc;
 using MelteLio.StrategyX.Common.Api;
@@ -156,6 +158,20 @@ namespace Tests.Jobs
                 Menu(client);
 
                 Assert.False(client.Hud<BottomPanel>().gameObject.activeInHierarchy);
+            }
+        }
+
+        [Fact]
+        public void Q8_OpenTheMenuOnTheWorldMap()
+        {
+            using (var client = new JobClient())
+            {
+                client.Hud<BottomPanel>().SwitchState();
+                client.RunUntil(() => Game.Manager.CurrentState == GameState.Kingdom, "the world map");
+                Menu(client);
+
+                // The kingdom's top panel (the map navigation) hides with the rest of the HUD
+                Assert.False(client.Hud<NavigationUI>().gameObject.activeInHierarchy);
             }
         }
     }
