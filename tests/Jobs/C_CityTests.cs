@@ -195,6 +195,26 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void C8_SpeedUpATimerTheServerRefuses()
+        {
+            var card = "CardTimeBoost_300";
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = card, Shop = (int) ShopKind.TimeBoosts + ";", IsEnabled = true, GoldPrice = 10 });
+                UpgradingFarm(server, state => state.Inventory.Items.Add(new InventoryItem(card, 1)));
+                server.Answers.Set("BoostTimer", BoolAck.False(ErrorMessageId.CannotApplyItem));
+            }))
+            {
+                // The farm's upgrade timer's speed-up button, then the card's apply
+                Game.UI.GetBuildingTab(BuildingType.Farm).Open(new CityCellId(26));
+                client.Tab<GeneralInfoTab>().GetComponentInChildren<TimerWidget>().Boost();
+                client.Shown<GenericItemWidget>(client.Tab<PurchaseShopItemsTab>()).Apply();
+
+                Assert.Equal("ErrorMessages/CannotApplyItem", JobClient.Bound(client.Popup<OkContent>(), "InfoText"));
+            }
+        }
+
+        [Fact]
         public void C9_FinishATimerFree()
         {
             using (var client = new JobClient(server => UpgradingFarm(server)))
