@@ -163,6 +163,31 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void G5_SwitchTheForgeStockFilters()
+        {
+            using (var client = new JobClient(With((server, state) => Sword(server, state))))
+            {
+                // The stock tab's equipment filter twice over, then its materials filter; each material tile tapped
+                var tab = client.Open<Forge_StockTab>(WindowId.Forge, 3);
+                tab.EnableInventory();
+                tab.EnableSets();
+                tab.EnableInventory();
+                tab.EnableMaterials();
+                foreach (var tile in tab.GetComponentsInChildren<GenericItemWidget>())
+                {
+                    tile.OnWidgetButtonClick();
+                }
+                client.Step(30);
+                Assert.IsType<Forge_StockTab>(Game.UI.Manager.GetCurrentTab());
+
+                // The equipment filter again, and the sword's tile opens its page
+                tab.EnableInventory();
+                client.Shown<GenericItemWidget>(tab).OnWidgetButtonClick();
+                Assert.Equal(1, client.Shown<Equipment_ItemWidget>(client.Tab<Equipment_ItemInfoTab>()).Item.UID.Uid);
+            }
+        }
+
+        [Fact]
         public void G6_EquipAnItem()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
