@@ -26,6 +26,16 @@ namespace Tests.Jobs
         }
 
         /// <summary>
+        /// Level 2 from 100 XP, level 3 200 XP further.
+        /// </summary>
+        internal static void ThreeHeroLevels(Server server)
+        {
+            server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
+            server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2, XP = 100, TotalXP = 100 });
+            server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 3, XP = 200, TotalXP = 300 });
+        }
+
+        /// <summary>
         /// The hero reaches level 2, which shows the level-up window.
         /// </summary>
         private static LevelUpWindow LevelUp(JobClient client)
@@ -53,10 +63,8 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(server =>
             {
-                // Level 2 from 100 XP, level 3 200 XP further; the hero of level 2 has 150 XP.
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2, XP = 100, TotalXP = 100 });
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 3, XP = 200, TotalXP = 300 });
+                // The hero of level 2 has 150 XP.
+                ThreeHeroLevels(server);
                 JobClient.WithFullState(state =>
                 {
                     state.Hero.NameInfo.Name = "Aldric";

@@ -44,10 +44,8 @@ namespace Tests.Jobs
         {
             using (var client = new JobClient(server =>
             {
-                // Level 2 from 100 XP, level 3 200 XP further; the hero had 50 XP and gained 50, so it reached level 2.
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 1 });
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 2, XP = 100, TotalXP = 100 });
-                server.Answers.Gd.HeroDescriptor.Add(new HeroLevelDescriptor { Level = 3, XP = 200, TotalXP = 300 });
+                // The hero had 50 XP and gained 50, so it reached level 2 (from 100 XP).
+                F_HeroTests.ThreeHeroLevels(server);
                 server.Answers.Gd.MonsterDescriptors.Add(new MonsterDescriptor { MonsterKindId = 1, MonsterKind = "Wolf", Level = 1, Health = 100, HitEnergy = 10 });
                 var reports = Reports(5);
                 var report = reports.Reports[0].Report;

@@ -713,25 +713,34 @@ namespace Tests.Jobs
             }
         }
 
-        [Fact]
-        public void N18_StartAJointAttack()
+        /// <summary>
+        /// An alliance's chief with a shrine of war and an army, and a resource cell of level 15 (which counts as an
+        /// alliance's) at 12, 11.
+        /// </summary>
+        private static Action<Server> JointAttackTarget(Action<Server> more = null)
         {
-            // A resource cell of level 15, which counts as an alliance's
             var resource = Cell(KingdomCellObjectType.ResourceGenerator);
             resource.GeneratorKind = 1;
             resource.ObjectLevel = 15;
-            using (var client = new JobClient(WithArmy(server =>
+            return WithArmy(server =>
             {
                 WithObject(12, 11, resource)(server);
                 C_CityTests.Descriptor(server, BuildingType.ShrineOfWar, BuildingSlotKind.UniqueSlot);
                 server.Answers.Gd.AllianceRoles.Add(new AllianceRolePermissions { MemberRole = (int) AllianceMemberRole.ChiefRole,
                     AllowedAction = { (int) AllianceManagementActionType.InitiateJointAttackAction } });
+                more?.Invoke(server);
             }, state =>
             {
                 Chief(state);
                 J_AllianceTests.Chief(state);
                 state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(6, BuildingType.ShrineOfWar, 1) } };
-            })))
+            });
+        }
+
+        [Fact]
+        public void N18_StartAJointAttack()
+        {
+            using (var client = new JobClient(JointAttackTarget()))
             {
                 OpenMap(client, 12, 11);
                 Tap(12, 11);
@@ -755,26 +764,11 @@ namespace Tests.Jobs
         [Fact]
         public void N18_AJointAttackOnACellLeftEmptyAimsAtNoUser()
         {
-            // A resource cell of level 15, first with another user's (2) march on it, then left
-            var resource = Cell(KingdomCellObjectType.ResourceGenerator);
-            resource.GeneratorKind = 1;
-            resource.ObjectLevel = 15;
+            // The cell first with another user's (2) march on it, then left
             var occupied = Answers.Plain<KingdomCellInfo>();
             occupied.MarchOwnerInfo = Answers.Plain<UserInfoCropped>();
             occupied.MarchOwnerInfo.UserId = new UserId { Id = 2 };
-            using (var client = new JobClient(WithArmy(server =>
-            {
-                WithObject(12, 11, resource)(server);
-                server.Answers.Set("GetKingdomCellInfo", occupied);
-                C_CityTests.Descriptor(server, BuildingType.ShrineOfWar, BuildingSlotKind.UniqueSlot);
-                server.Answers.Gd.AllianceRoles.Add(new AllianceRolePermissions { MemberRole = (int) AllianceMemberRole.ChiefRole,
-                    AllowedAction = { (int) AllianceManagementActionType.InitiateJointAttackAction } });
-            }, state =>
-            {
-                Chief(state);
-                J_AllianceTests.Chief(state);
-                state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(6, BuildingType.ShrineOfWar, 1) } };
-            })))
+            using (var client = new JobClient(JointAttackTarget(server => server.Answers.Set("GetKingdomCellInfo", occupied))))
             {
                 OpenMap(client, 12, 11);
                 for (var attack = 1; attack <= 2; attack++)

@@ -95,18 +95,27 @@ namespace Tests.Jobs
             }
         }
 
-        [Fact]
-        public void P3_FollowTheWorkshopMiniTutorialToTheItem()
+        /// <summary>
+        /// A city with a workshop and a sword, the workshop's window open at its info tab.
+        /// </summary>
+        private static JobClient WorkshopWithASword()
         {
-            using (var client = new JobClient(server =>
+            var client = new JobClient(server =>
             {
                 C_CityTests.Descriptor(server, BuildingType.Workshop, BuildingSlotKind.UniqueSlot);
                 C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Workshop, 1) }, state => G_EquipmentTests.Sword(server, state));
-            }))
+            });
+            client.Hud<BottomPanel>().OpenMenu();
+            client.Tab<MenuTab>().ShowWorkShop();
+            client.Tab<GeneralInfoTab>();
+            return client;
+        }
+
+        [Fact]
+        public void P3_FollowTheWorkshopMiniTutorialToTheItem()
+        {
+            using (var client = WorkshopWithASword())
             {
-                client.Hud<BottomPanel>().OpenMenu();
-                client.Tab<MenuTab>().ShowWorkShop();
-                client.Tab<GeneralInfoTab>();
                 // The workshop's inlay tab, where the tutorial's arrow points
                 var inlay = client.SelectTab<Workshop_InlayTab>();
                 var weapons = inlay.GetCategoryButton(EquipmentKind.Weapon);
@@ -131,15 +140,8 @@ namespace Tests.Jobs
         [Fact]
         public void P3_LeaveTheWorkshopMiniTutorialByGoingBackToTheInfoTwice()
         {
-            using (var client = new JobClient(server =>
+            using (var client = WorkshopWithASword())
             {
-                C_CityTests.Descriptor(server, BuildingType.Workshop, BuildingSlotKind.UniqueSlot);
-                C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Workshop, 1) }, state => G_EquipmentTests.Sword(server, state));
-            }))
-            {
-                client.Hud<BottomPanel>().OpenMenu();
-                client.Tab<MenuTab>().ShowWorkShop();
-                client.Tab<GeneralInfoTab>();
                 var inlay = client.SelectTab<Workshop_InlayTab>();
                 client.RunUntil(() => inlay.GetCategoryButton(EquipmentKind.Weapon).GetComponent<TutorialAnchor>() != null, "the anchor on the weapons' button");
                 // Back to the info tab, where the tutorial points at the inlay tab again
@@ -157,20 +159,25 @@ namespace Tests.Jobs
             }
         }
 
-        [Fact]
-        public void P4_FollowTheArrowToTheQuestsBuilding()
+        /// <summary>
+        /// The recommended suggested quest, to build a farm.
+        /// </summary>
+        private static void QuestToBuildAFarm(Server server)
         {
             var quests = Answers.Plain<AllSuggestedQuests>();
             quests.Recommended = SuggestedQuestId.GenerateId("SuggestedQuest1");
             quests.SuggestedQuestIds.Add(quests.Recommended);
-            using (var client = new JobClient(server =>
-            {
-                server.Answers.Gd.LootContainers.Add(new LootContainerDescriptor { Id = "Loot1" });
-                server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest1", LootContainerId = "Loot1",
-                    TriggerAction = QuestTrigger.BuildTrigger, TriggerBuilding = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } });
-                server.Answers.Set("GetAllSuggestedQuests", quests);
-                C_CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
-            }))
+            server.Answers.Gd.LootContainers.Add(new LootContainerDescriptor { Id = "Loot1" });
+            server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest1", LootContainerId = "Loot1",
+                TriggerAction = QuestTrigger.BuildTrigger, TriggerBuilding = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } });
+            server.Answers.Set("GetAllSuggestedQuests", quests);
+            C_CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+        }
+
+        [Fact]
+        public void P4_FollowTheArrowToTheQuestsBuilding()
+        {
+            using (var client = new JobClient(QuestToBuildAFarm))
             {
                 // MenuTab.ShowQuests, then the recommended quest's button
                 client.Open<QuestsTab>(WindowId.Quests, 1).StartRecomendedQuest();
@@ -182,16 +189,9 @@ namespace Tests.Jobs
         [Fact]
         public void P4_FollowTheArrowToTheQuestsBuildingOnceTheCampaignIsOver()
         {
-            var quests = Answers.Plain<AllSuggestedQuests>();
-            quests.Recommended = SuggestedQuestId.GenerateId("SuggestedQuest1");
-            quests.SuggestedQuestIds.Add(quests.Recommended);
             using (var client = new JobClient(server =>
             {
-                server.Answers.Gd.LootContainers.Add(new LootContainerDescriptor { Id = "Loot1" });
-                server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest1", LootContainerId = "Loot1",
-                    TriggerAction = QuestTrigger.BuildTrigger, TriggerBuilding = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } });
-                server.Answers.Set("GetAllSuggestedQuests", quests);
-                C_CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+                QuestToBuildAFarm(server);
                 // Every chapter claimed: no current chapter
                 var campaign = Answers.Plain<CampaignState>();
                 campaign.CurrentChapter = null;
