@@ -198,7 +198,6 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
                 // This Init removes the widget's Click handler, so an equipment tile made from it
                 // again needs a new one.
                 _clickItems.Remove(obj.GetComponent<GenericItemWidget>());
-                _clickHooked.Remove(obj.GetComponent<GenericItemWidget>());
                 break;
             case StockTabType.Sets:
                 if (obj == null)
@@ -219,13 +218,13 @@ public class Forge_StockTab : AnItemsTab, IContentFiller
         return obj;
     }
 
-    private readonly HashSet<GenericItemWidget> _clickHooked = new HashSet<GenericItemWidget>();
     private readonly Dictionary<GenericItemWidget, EquipmentItem> _clickItems = new Dictionary<GenericItemWidget, EquipmentItem>();
 
     private void BindClick(GenericItemWidget widget, EquipmentItem item)
     {
+        var hooked = _clickItems.ContainsKey(widget);
         _clickItems[widget] = item;
-        if (!_clickHooked.Add(widget)) return;
+        if (hooked) return;
         widget.Click += delegate()
         {
             EquipmentItem bound;

@@ -173,15 +173,21 @@ namespace Tests.Jobs
             }
         }
 
+        private const string TimeCard = "CardTimeBoost_300";
+
+        /// <summary>
+        /// The farm upgrading, and one time boost card in the inventory.
+        /// </summary>
+        private static void UpgradingFarmAndATimeCard(Server server)
+        {
+            server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = TimeCard, Shop = (int) ShopKind.TimeBoosts + ";", IsEnabled = true, GoldPrice = 10 });
+            UpgradingFarm(server, state => state.Inventory.Items.Add(new InventoryItem(TimeCard, 1)));
+        }
+
         [Fact]
         public void C8_SpeedUpATimerWithAnItem()
         {
-            var card = "CardTimeBoost_300";
-            using (var client = new JobClient(server =>
-            {
-                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = card, Shop = (int) ShopKind.TimeBoosts + ";", IsEnabled = true, GoldPrice = 10 });
-                UpgradingFarm(server, state => state.Inventory.Items.Add(new InventoryItem(card, 1)));
-            }))
+            using (var client = new JobClient(UpgradingFarmAndATimeCard))
             {
                 // CityBuilding.OnClick, then the upgrade timer's speed-up button
                 Game.UI.GetBuildingTab(BuildingType.Farm).Open(new CityCellId(26));
@@ -190,18 +196,16 @@ namespace Tests.Jobs
 
                 var request = client.Request<BoostRequest>("BoostTimer");
                 Assert.Equal("t1", request.TimerId.Id);
-                Assert.Equal(card, request.InventoryId);
+                Assert.Equal(TimeCard, request.InventoryId);
             }
         }
 
         [Fact]
         public void C8_SpeedUpATimerTheServerRefuses()
         {
-            var card = "CardTimeBoost_300";
             using (var client = new JobClient(server =>
             {
-                server.Answers.Gd.ShopItemsDescriptors.Add(new ShopItemDescriptor { Id = card, Shop = (int) ShopKind.TimeBoosts + ";", IsEnabled = true, GoldPrice = 10 });
-                UpgradingFarm(server, state => state.Inventory.Items.Add(new InventoryItem(card, 1)));
+                UpgradingFarmAndATimeCard(server);
                 server.Answers.Set("BoostTimer", BoolAck.False(ErrorMessageId.CannotApplyItem));
             }))
             {
