@@ -159,10 +159,10 @@ namespace MelteLio.StrategyX.Common.Api
     /// Default 0 is not written because of DefaultValue, so a reader cannot tell 0 from an absent
     /// kingdom.
     /// </summary>
-    private int _KingdomId = (int)0;
+    private int _KingdomId = 0;
     
     [XmlElement(@"KingdomId", Order = 7)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     [ProtoMember(7, IsRequired = false, Name=@"KingdomId", DataFormat = DataFormat.TwosComplement)]
     public int KingdomId
     {
@@ -365,7 +365,7 @@ namespace MelteLio.StrategyX.Common.Api
     /// Zero is the default and is not written, so readers must treat 0 as "no unban time" and not
     /// as a real moment.
     /// </summary>
-    private long _UnbanTime = (long)0;
+    private long _UnbanTime = 0;
     
     [XmlElement(@"UnbanTime", Order = 2)]
     [DefaultValue((long)0)]

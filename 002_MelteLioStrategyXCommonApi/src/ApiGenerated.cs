@@ -24,7 +24,7 @@ namespace MelteLio.StrategyX.Common.Api
             var boost = this.Boosts.FirstOrDefault(x => x.Kind == boostKind);
             // The null-conditional is needed because FirstOrDefault returns null for a reference
             // type when nothing matches.
-            return boost?.Value ?? (ulong)0;
+            return boost?.Value ?? 0;
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace MelteLio.StrategyX.Common.Api
     /// The only optional scalar here. A value equal to the DefaultValue of 0 is left off the wire,
     /// and reading then gives back 0.
     /// </summary>
-    private long _GoldPackGold = (long)0;
+    private long _GoldPackGold = 0;
     [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"GoldPackGold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue((long)0)]
     [global::System.Xml.Serialization.XmlElement("GoldPackGold", Order = 11)]

@@ -38,7 +38,7 @@ public class ChatMessageInfo : global::ProtoBuf.IExtensible {
   /// Zero is both the field default and the DefaultValue, so a sender's zero is left off the wire
   /// and reads back as zero.
   /// </summary>
-  private long _FromUser = (long)0;
+  private long _FromUser = 0;
   [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"FromUser", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
   [global::System.ComponentModel.DefaultValue((long)0)]
   [global::System.Xml.Serialization.XmlElement("FromUser", Order = 3)]
@@ -74,7 +74,7 @@ public class ChatMessageInfo : global::ProtoBuf.IExtensible {
     set { _Comment = value; }
   }
   
-  private int _KingdomId = (int)0;
+  private int _KingdomId = 0;
   [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"KingdomId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
   [global::System.ComponentModel.DefaultValue(default(int))]
   [global::System.Xml.Serialization.XmlElement("KingdomId", Order = 6)]

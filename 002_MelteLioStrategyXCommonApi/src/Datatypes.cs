@@ -416,7 +416,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// differs from the default.
         /// </summary>
         [ProtoMember(8, IsRequired = false, Name = @"TriggerBuilding", DataFormat = DataFormat.Default)]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         [XmlElement("TriggerBuilding", Order = 8)]
         public BuildingWithLevel TriggerBuilding
         {
@@ -434,7 +434,7 @@ namespace MelteLio.StrategyX.Common.Api
         }
 
         [ProtoMember(10, IsRequired = false, Name = @"TriggerTech", DataFormat = DataFormat.Default)]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         [XmlElement("TriggerTech", Order = 10)]
         public ResearchWithLevel TriggerTech
         {

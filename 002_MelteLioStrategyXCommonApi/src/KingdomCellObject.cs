@@ -76,7 +76,7 @@ namespace MelteLio.StrategyX.Common.Api
     private int _GeneratorKind = 0;
     private ulong _MonsterHealth = 0;
     private string _CityName = "";
-    private bool _ShouldShowCityShield = (bool) false;
+    private bool _ShouldShowCityShield = false;
     private UserId _CityOwnerId = null;
     private LastAttackData _LastAttackData = null;
     private AllianceId _CityAllianceId = null;
@@ -86,10 +86,10 @@ namespace MelteLio.StrategyX.Common.Api
     private AllianceId _AllianceHallConqueror = null;
     private int _AllianceHallBonusKind = 0;
     private AllianceInfoCropped _ContextAllianceInfoCropped = null;
-    private bool _IsMyNpc = (bool) false;
+    private bool _IsMyNpc = false;
     private CompressedRuinsData _RuinsData = null;
     private CompressedSatelliteData _SatelliteData = null;
-    private bool _IsNpc = (bool) false;
+    private bool _IsNpc = false;
     private IExtension extensionObject;
 
     [ProtoMember(1, IsRequired = true, Name = @"ObjectType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -500,7 +500,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// A value of 0 is the default, and protobuf-net omits a default value from the wire, so a
         /// missing field reads back as 0.
         /// </summary>
-        private long _ServerMaintenanceEndTicksUtc = (long) 0;
+        private long _ServerMaintenanceEndTicksUtc = 0;
 
         [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"ServerMaintenanceEndTicksUtc", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValue(default(long))]
@@ -519,7 +519,7 @@ namespace MelteLio.StrategyX.Common.Api
             set { _ServerVersion = value; }
         }
 
-        private bool _SuggestUpdateClient = (bool) default(bool);
+        private bool _SuggestUpdateClient = default(bool);
 
         [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"SuggestUpdateClient", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(bool))]
@@ -752,7 +752,7 @@ namespace MelteLio.StrategyX.Common.Api
             set { _RegistrationResult = value; }
         }
 
-        private long _ServerMaintenanceEndTicksUtc = (long) 0;
+        private long _ServerMaintenanceEndTicksUtc = 0;
 
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"ServerMaintenanceEndTicksUtc", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValue(default(long))]

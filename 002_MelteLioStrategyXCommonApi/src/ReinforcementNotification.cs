@@ -43,7 +43,7 @@ namespace MelteLio.StrategyX.Common.Api
       /// must handle a null Data.
       /// </summary>
       [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"Data", DataFormat = global::ProtoBuf.DataFormat.Default)]
-      [DefaultValue((string) null)]
+      [DefaultValue(null)]
       [XmlElement("Data", Order = 3)]
       public ReinforcementEntry Data
       {

@@ -518,14 +518,14 @@ namespace MelteLio.StrategyX.Common.Api
         /// so a message from a sender that predates tag 10 reads back as 0 rather than failing the
         /// required-field check.
         /// </summary>
-        private long _GoldLastClaimedAt = (long)0L;
+        private long _GoldLastClaimedAt = 0L;
         /// <summary>
         /// With IsRequired false and a DefaultValue of 0, protobuf-net leaves the field out when it
         /// equals 0. The field initializer must stay at 0 so that an absent tag and an explicit 0
         /// read back the same.
         /// </summary>
         [ProtoMember(10, IsRequired = false, Name=@"GoldLastClaimedAt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((long)0L)]
+        [DefaultValue(0L)]
         [XmlElement(@"GoldLastClaimedAt", Order = 10)]
         public long GoldLastClaimedAt
         {

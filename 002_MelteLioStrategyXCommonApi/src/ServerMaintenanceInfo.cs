@@ -17,7 +17,7 @@ namespace MelteLio.StrategyX.Common.Api
     /// The default is 0 and the field is optional, so 0 is never written, and a missing field reads
     /// back as 0.
     /// </summary>
-    private long _ServerMaintenanceEndTicksUtc = (long)0;
+    private long _ServerMaintenanceEndTicksUtc = 0;
     [XmlElement(ElementName = "ServerMaintenanceEndTicksUtc", Order = 4)]
     [global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name = @"ServerMaintenanceEndTicksUtc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue((long)0)]

@@ -36,7 +36,7 @@ namespace MelteLio.StrategyX.Common.Api
     /// A value of 0 is never written and reads back as 0. This is tag 3 here, but tag 4 in
     /// ServerMaintenanceInfo.
     /// </summary>
-    private long _ServerMaintenanceEndTicksUtc = (long)0;
+    private long _ServerMaintenanceEndTicksUtc = 0;
     [XmlElement(ElementName = "ServerMaintenanceEndTicksUtc", Order = 3)]
     [global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name = @"ServerMaintenanceEndTicksUtc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue((long)0)]

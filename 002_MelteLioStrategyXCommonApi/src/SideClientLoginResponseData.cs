@@ -35,9 +35,9 @@ namespace MelteLio.StrategyX.Common.Api
         /// Optional with default false. Protobuf-net omits it when false, so old readers see false
         /// unless it is set.
         /// </summary>
-        private bool _AlreadyRegistered = (bool)false;
+        private bool _AlreadyRegistered = false;
         [ProtoMember(3, IsRequired = false, Name = @"AlreadyRegistered", DataFormat = DataFormat.Default)]
-        [System.ComponentModel.DefaultValue((bool)false)]
+        [System.ComponentModel.DefaultValue(false)]
         [System.Xml.Serialization.XmlElement("AlreadyRegistered", Order = 3)]
         public bool AlreadyRegistered
         {

@@ -139,19 +139,19 @@ namespace MelteLio.StrategyX.Common.Api
                BoostKind.OverallSpeedPercent
                );
 
-            this._Value = ((double)modifiedSpeed ) / SpeedCharToDistancePerTickModifier / 10000000;
+            this._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / 10000000;
         }
 
         public TimeSpan TimeRequired(KingdomLocation location1, KingdomLocation location2)
         {
             // Convert.ToInt64 rounds to the nearest tick and throws OverflowException for infinite
             // or NaN results, as when Value is zero.
-            return new TimeSpan((long)System.Convert.ToInt64(location1.DistanceTo(location2) / this._Value));
+            return new TimeSpan(System.Convert.ToInt64(location1.DistanceTo(location2) / this._Value));
         }
 
         public TimeSpan TimeRequired(Double distance)
         {
-            return new TimeSpan((long)System.Convert.ToInt64(distance / this._Value));
+            return new TimeSpan(System.Convert.ToInt64(distance / this._Value));
         }
 
         /// <summary>

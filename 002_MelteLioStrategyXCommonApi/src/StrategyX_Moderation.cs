@@ -24,7 +24,7 @@ public class UserChatRoleTimed : global::ProtoBuf.IExtensible {
   /// Zero is the default and is omitted from the wire, so a reader cannot tell a sent zero from an
   /// absent field.
   /// </summary>
-  private long _RevertTime = (long)0;
+  private long _RevertTime = 0;
   [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"RevertTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
   [global::System.ComponentModel.DefaultValue((long)0)]
   [global::System.Xml.Serialization.XmlElement("RevertTime", Order = 2)]
@@ -126,7 +126,7 @@ public class BlameListItem : global::ProtoBuf.IExtensible {
   /// Optional here with default zero, while UserChatStatus marks the same name required; they are
   /// independent fields in separate contracts.
   /// </summary>
-  private long _RevertTime = (long)0;
+  private long _RevertTime = 0;
   [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"RevertTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
   [global::System.ComponentModel.DefaultValue((long)0)]
   [global::System.Xml.Serialization.XmlElement("RevertTime", Order = 9)]
@@ -208,7 +208,7 @@ public class ChatModerationStatistics : global::ProtoBuf.IExtensible {
   /// <summary>
   /// Omitted when zero, so an absent field and a zero count read the same.
   /// </summary>
-  private int _UsersToResolveCount = (int)0;
+  private int _UsersToResolveCount = 0;
   [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"UsersToResolveCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
   [global::System.ComponentModel.DefaultValue(default(int))]
   [global::System.Xml.Serialization.XmlElement("UsersToResolveCount", Order = 1)]

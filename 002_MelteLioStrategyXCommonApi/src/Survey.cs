@@ -19,7 +19,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// The default is 0, and the binary form leaves out a value equal to its default. A survey
         /// whose id is 0 therefore arrives with the field absent.
         /// </summary>
-        private uint _Id = (uint)0;
+        private uint _Id = 0;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0L)]
         [XmlElement(ElementName = "Id", Order = 1)]

@@ -18,7 +18,7 @@ namespace MelteLio.StrategyX.Common.Api
     /// <summary>
     /// A 0 value is omitted from the binary form, just as in Survey.
     /// </summary>
-    private uint _Id = (uint)0;
+    private uint _Id = 0;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0L)]
     [XmlElement(ElementName = "Id", Order = 1)]

@@ -14,7 +14,7 @@ namespace MelteLio.StrategyX.Common.Api
   [XmlType(TypeName = "SurveyQuestion")]
   public class SurveyQuestion : global::ProtoBuf.IExtensible
   {
-    private uint _Id = (uint)0;
+    private uint _Id = 0;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0L)]
     [XmlElement(ElementName = "Id", Order = 1)]

@@ -139,7 +139,7 @@ namespace MelteLio.StrategyX.Common.Api
                 return 100;
 
             // Example: 100 s overall with 25 s left gives (1 - 0.25) * 100 = 75.
-            return (long) ((1 - (double) boostSecondsToFinish / overallTime) * 100);
+            return (long) ((1 - boostSecondsToFinish / overallTime) * 100);
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace MelteLio.StrategyX.Common.Api
             if (overallTime == 0)
                 return 1;
 
-            return 1 - (double) totalSeconds / overallTime;
+            return 1 - totalSeconds / overallTime;
         }
 
         /// <summary>

@@ -157,7 +157,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
         var combatUnitDescriptor = gameDataStorage.GetDescriptorForCombatUnit(troop.CombatUnitType);
 
         // Load is capacity times amount summed in ulong, e.g. 100 units of capacity 5 give 500.
-        troopLoad += (ulong)combatUnitDescriptor.Capacity*troop.Amount;
+        troopLoad += combatUnitDescriptor.Capacity*troop.Amount;
         miningSpeed = Math.Min(miningSpeed, combatUnitDescriptor.MiningSpeed);
         goldMiningSpeed = Math.Min(goldMiningSpeed, combatUnitDescriptor.GoldMiningSpeed);
       }
@@ -171,7 +171,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
       foreach (var troop in army.Troops)
       {
         var combatUnitDescriptor = gameDataStorage.GetDescriptorForCombatUnit(troop.CombatUnitType);
-        troopLoad += (ulong)combatUnitDescriptor.Capacity*troop.Amount;
+        troopLoad += combatUnitDescriptor.Capacity*troop.Amount;
       }
       // Integer division: load is turned into food units and the remainder is dropped.
       return troopLoad/GDConsts.FoodWeight;

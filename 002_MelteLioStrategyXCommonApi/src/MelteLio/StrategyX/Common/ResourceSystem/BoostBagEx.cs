@@ -68,7 +68,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
             // This is a straight subtraction. With 100 and a 250 boost, the result is 100 - 25 =
             // 75. The sum is done in float, so large values lose precision before the cast back to
             // ulong.
-            var result = (float)value - (float)value * boostPercent / (float)BoostpercentMultiplier;
+            var result = value - (float)value * boostPercent / BoostpercentMultiplier;
             return result > 0 ? (ulong)result : 0;
         }
 

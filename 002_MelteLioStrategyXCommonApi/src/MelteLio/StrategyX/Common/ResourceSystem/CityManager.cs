@@ -121,13 +121,13 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
 
         public bool CheckCellIsBuilding(CityCellId cellId)
         {
-            var building = Cells[(int) cellId.Id];
+            var building = Cells[cellId.Id];
             return building != null && building.State == BuildingCellState.Upgrading;
         }
 
         public CityCell GetCell(CityCellId cellId)
         {
-            return Cells[(int) cellId.Id];
+            return Cells[cellId.Id];
         }
 
         public bool CheckQueueIsEmpty()
