@@ -803,8 +803,7 @@ namespace MelteLio.StrategyX.Common.Api
                 var hash = _X.GetHashCode();
                 // unchecked lets the multiply wrap on overflow instead of throwing. For (1, 2) the
                 // hash is (1 * 127) ^ 2 = 125.
-                hash = (hash*127) ^ _Y;
-                return hash;
+                return (hash*127) ^ _Y;
             }
         }
         #endregion

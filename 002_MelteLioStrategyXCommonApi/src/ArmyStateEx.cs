@@ -46,12 +46,10 @@ namespace MelteLio.StrategyX.Common.Api
 			}
 			
 
-			var res = new ArmyState
+			return new ArmyState
 			{
 				Troops = resDict.Select(x => new Troop(x.Key, x.Value)).ToList()
 			};
-
-			return res;
 		}
 
 		/// <summary>
@@ -367,13 +365,11 @@ namespace MelteLio.StrategyX.Common.Api
             this ArmyState state,
             GD.IGameDataStorage gd)
         {
-            var upkeep = state.Troops.Aggregate(
+            return state.Troops.Aggregate(
                 0UL, 
                 (res, troop) => 
                     res += gd.GetDescriptorForCombatUnit(troop.CombatUnitType).Upkeep * troop.Amount
             );
-
-            return upkeep;
         }
 	}
 }

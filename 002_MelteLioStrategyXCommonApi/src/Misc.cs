@@ -603,12 +603,11 @@ namespace MelteLio.StrategyX.Common.Api
             // SecondPart. BitConverter reads them in machine byte order, so the two longs match
             // across peers only if all share the same endianness.
             var guidParts = guid.ToByteArray();
-            var result = new ProtoGuid
+            return new ProtoGuid
                              {
                                  _FirstPart = BitConverter.ToInt64(guidParts, 0),
                                  _SecondPart = BitConverter.ToInt64(guidParts, 8)
                              };
-            return result;
         }
 
         public Guid ToGuid()

@@ -22,12 +22,11 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public InventoryItem ToInventoryItem()
         {
-            var result = new InventoryItem
+            return new InventoryItem
             {
                 Count = _Amount,
                 Itemid = _ResourceType.ToItemId()
             };
-            return result;
         }
 
         [ProtoMember(1, IsRequired = true, Name = @"ResourceType", DataFormat = DataFormat.TwosComplement)]

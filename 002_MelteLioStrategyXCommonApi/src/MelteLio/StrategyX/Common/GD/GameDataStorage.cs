@@ -211,9 +211,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializePushNotificationCategories (IExternalDataLoader loader)
 		{
-			List<PushNotificationCategoryData> categories = loader.LoadPushCategories();
-            
-			foreach (var item in categories) {
+			foreach (var item in loader.LoadPushCategories()) {
 				_pushesNotificationCategories [item.PushNotificationKind] = item;
 			}
 		}
@@ -249,8 +247,7 @@ namespace MelteLio.StrategyX.Common.GD
 		}
 		void InitializeDailyBonusDescriptors(IExternalDataLoader loader)
 		{
-			var descriptorsList = loader.LoadDailyBonusDescriptors();
-			foreach (var descriptor in descriptorsList)
+			foreach (var descriptor in loader.LoadDailyBonusDescriptors())
 			{
 		    	_dailyBonusDescriptors[descriptor.Id] = descriptor;
 			}
@@ -296,8 +293,7 @@ namespace MelteLio.StrategyX.Common.GD
 		
         void InitializeAllianceRoles (IExternalDataLoader loader)
 		{
-			List<AllianceRolePermissions> allianceRoles = loader.LoadAllianceRoles ();
-			foreach (var role in allianceRoles) 
+			foreach (var role in loader.LoadAllianceRoles ()) 
 			{
 				AllianceMemberRole memberRole;
 				// Unparseable roles or actions are logged and skipped rather than stopping the
@@ -334,8 +330,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeBoostMap(IExternalDataLoader loader)
 		{
-			List<BoostKind> boostKinds = loader.LoadHeroReliableBoosts ();
-			foreach (var boostKind in boostKinds) 
+			foreach (var boostKind in loader.LoadHeroReliableBoosts ()) 
 			{
 				if (!_boostsThatDependsOnHeroPresence.Contains (boostKind))
 					_boostsThatDependsOnHeroPresence.Add (boostKind);
@@ -344,8 +339,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeMaterialDescriptors(IExternalDataLoader loader)
 		{
-		    var materialDescriptors = loader.LoadMaterialDescriptors();
-            foreach (var model in materialDescriptors)
+            foreach (var model in loader.LoadMaterialDescriptors())
             {
                 _materialDescriptors[model.CroppedId] = model;
             }
@@ -353,9 +347,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeCraftRecipeDescriptors(IExternalDataLoader loader)
 		{
-			var craftRecipes = loader.LoadCraftRecipeDescriptors ();
-
-			foreach (var craftRecipe in craftRecipes)
+			foreach (var craftRecipe in loader.LoadCraftRecipeDescriptors ())
 			{
 			    // Recipes whose ingredient ids are all null or empty are skipped, so
 			    // GetCraftRecipeDescriptor returns null for them.
@@ -368,9 +360,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeEquipmentDescriptors(IExternalDataLoader loader)
 		{
-			var equipmentItems = loader.LoadEquipmentDescriptors ();
-
-			foreach (var equipment in equipmentItems)
+			foreach (var equipment in loader.LoadEquipmentDescriptors ())
 			{
 			    // Entries with Tier 0 are skipped entirely, and their levels are not indexed
 			    // either, so lookups by their ids throw.
@@ -386,9 +376,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeEquipmentSetsDescriptors(IExternalDataLoader loader)
 		{
-			var equipSetsDescriptors = loader.LoadEquipmentSetsDescriptors ();
-
-			foreach (var descriptor in equipSetsDescriptors)
+			foreach (var descriptor in loader.LoadEquipmentSetsDescriptors ())
 			{
 				_setsDescriptors [descriptor.CroppedId] = descriptor;
 
@@ -399,18 +387,14 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeHeroTalentDescriptor(IExternalDataLoader loader)
 		{
-			var heroTalent = loader.LoadHeroTalentsDescriptors ();
-
-			foreach (var d in heroTalent) {
+			foreach (var d in loader.LoadHeroTalentsDescriptors ()) {
 				_heroTalentDescriptors [d.TalentId] = d;
 			}
 		}
 
 		void InitializeGemsDescriptors(IExternalDataLoader loader)
 		{
-			var gemsDescriptors = loader.LoadGemsDescriptors ();
-
-			foreach (var gemsDescriptor in gemsDescriptors)
+			foreach (var gemsDescriptor in loader.LoadGemsDescriptors ())
 			{
 				_gemsDescriptors [gemsDescriptor.CroppedId] = gemsDescriptor;
 			
@@ -484,8 +468,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		private void LoadAllCombatUnitTypes(IExternalDataLoader loader)
 		{
-			var combatUnitDescriptors = loader.LoadCombatUnitRequirements();
-			foreach (var combatUnitDescriptor in combatUnitDescriptors)
+			foreach (var combatUnitDescriptor in loader.LoadCombatUnitRequirements())
 			{
 				_allCombatUnitTypes.Add(combatUnitDescriptor.UnitType);
 			}
@@ -493,8 +476,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		private void LoadAllResearchTypes(IExternalDataLoader loader)
 		{
-			var researchDescriptors = loader.LoadResearchRequirements();
-			foreach (var researchDescriptor in researchDescriptors)
+			foreach (var researchDescriptor in loader.LoadResearchRequirements())
 			{
 				// Add throws on a duplicate research id.
 				_allResearches.Add(researchDescriptor.ResearchId, researchDescriptor);
@@ -529,9 +511,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeYieldPlaces(IExternalDataLoader loader)
 		{
-			var descriptors = loader.LoadYieldPlaceDescriptors ();
-
-			foreach (var yieldPlace in descriptors) {
+			foreach (var yieldPlace in loader.LoadYieldPlaceDescriptors ()) {
 				// Yield places are grouped by the item kind parsed from the resource id.
 				var ik = new ItemId (yieldPlace.Resource).Kind;
 				if (!_yieldPlaceDescriptors.ContainsKey (ik))
@@ -542,9 +522,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeHelpEntries(IExternalDataLoader loader)
 		{
-			var helpEntries = loader.LoadHelpEnties ();
-			
-			foreach (var helpEntry in helpEntries) {
+			foreach (var helpEntry in loader.LoadHelpEnties ()) {
 				_helpEntries.Add (helpEntry);
 			}
 		}
@@ -555,8 +533,7 @@ namespace MelteLio.StrategyX.Common.GD
             if (chars == null)
                 return;
 
-            var ordered = chars.OrderBy(x => x.SpinNumber);
-			foreach (var descriptor in ordered) {
+			foreach (var descriptor in chars.OrderBy(x => x.SpinNumber)) {
 				// Each spin's probabilities are reordered by RarityLevel, and spins are added in
 				// SpinNumber order, so list position follows spin number.
 				descriptor.ProbabilityList = descriptor.ProbabilityList.OrderBy(x => x.RarityLevel).ToList();
@@ -591,16 +568,14 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeAllinceBonusKindDescriptors(IExternalDataLoader loader)
 		{
-			List<AllianceHallKindDescriptor> ahDescriptors = loader.LoadAHDescriptors ();
-			foreach (var boostKind in ahDescriptors) {
+			foreach (var boostKind in loader.LoadAHDescriptors ()) {
 				_ahDescriptors [boostKind.Id] = boostKind;
 			}
 		}
 		
 		void InitializeBuildingsRequirements(IExternalDataLoader loader)
 		{
-			var buildingsDescriptors = loader.LoadLevelRequirements();
-			foreach (var building in buildingsDescriptors)
+			foreach (var building in loader.LoadLevelRequirements())
 			{
 				_buildingDescriptorRaw[building.BuildingType] = building;
 				var levelIndex = 1;
@@ -626,8 +601,7 @@ namespace MelteLio.StrategyX.Common.GD
 		}
 		private void InitializeResearchRequirements(IExternalDataLoader loader)
 		{
-			var researchDescriptors = loader.LoadResearchRequirements();
-			foreach (var researchDescriptor in researchDescriptors)
+			foreach (var researchDescriptor in loader.LoadResearchRequirements())
 			{
 				var levelIndex = 1;
 				foreach (var reqDescriptor in researchDescriptor.Levels)
@@ -646,8 +620,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		private void InitializeCombatUnitRequirements(IExternalDataLoader loader)
 		{
-			var combatUnitDescriptors = loader.LoadCombatUnitRequirements();
-			foreach (var combatUnitDescriptor in combatUnitDescriptors)
+			foreach (var combatUnitDescriptor in loader.LoadCombatUnitRequirements())
 			{
 				_combatUnitDescriptorsRaw[combatUnitDescriptor.UnitType] = combatUnitDescriptor;
 				_allCombatUnitTypesByStr[combatUnitDescriptor.UnitType.Name] = combatUnitDescriptor.UnitType;
@@ -682,8 +655,7 @@ namespace MelteLio.StrategyX.Common.GD
 		public YieldPlaceDescriptor GetYieldPlaceDescriptor(ItemKind itemKind, int tier)
 		{
 			var descriptors = GetYieldPlaceDescriptors (itemKind);
-			var descriptor = descriptors.FirstOrDefault (x => x.Tier == tier);
-			return descriptor;
+			return descriptors.FirstOrDefault (x => x.Tier == tier);
 		}
 		public PushNotificationCategoryData GetPushNotificationCategory (PushNotificationKind kind)
 		{
@@ -701,8 +673,7 @@ namespace MelteLio.StrategyX.Common.GD
 
 		public List<SatelliteEventDescriptor> GetAllSatelliteEventDescriptors()
         {
-		    var list = _satelliteEventDescriptors.Values.ToList();
-            return list;
+		    return _satelliteEventDescriptors.Values.ToList();
 		}
 
         public SatelliteEventDescriptor GetSatelliteEventDescriptor(int descriptorId)

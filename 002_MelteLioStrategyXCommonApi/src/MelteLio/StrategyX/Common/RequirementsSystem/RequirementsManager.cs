@@ -209,8 +209,7 @@ namespace MelteLio.StrategyX.Common.RequirementsSystem
                 {
                     // For example, resource 100, amount 3 and 60% gives 180. Multiplying before
                     // dividing keeps small amounts from truncating to zero.
-                    var boostValue = (resource * units.Amount * сostActionPercents) / 100;
-                    return boostValue;
+                    return (resource * units.Amount * сostActionPercents) / 100;
                 });
                 if (units.CombatUnitType.Kind == CombatUnitKind.Beasts)
                 {
@@ -235,8 +234,7 @@ namespace MelteLio.StrategyX.Common.RequirementsSystem
             additionalCheck?.Invoke(collector);
 
             collector.FinalizeInventoryRequirements(currentTicks);
-            var result = new ValidationResult(collector.TimeInSecs, collector.AllRequirements, collector.FailedRequirements, collector.ResourcePrice, collector.GoldPrice, collector.CanBuildForGold);
-            return result;
+            return new ValidationResult(collector.TimeInSecs, collector.AllRequirements, collector.FailedRequirements, collector.ResourcePrice, collector.GoldPrice, collector.CanBuildForGold);
         }
 
         public ValidationResult ValidateTalentRequirements(string talentId, LocalTicks currentTicks)

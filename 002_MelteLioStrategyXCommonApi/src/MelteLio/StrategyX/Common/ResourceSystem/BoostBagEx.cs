@@ -305,9 +305,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
             ulong total = gd.GetDescriptorForCombatUnit(unitType).Health;
 
             // Health has only the general unit boost and no per-kind boost.
-            total = IncreaseByPercent(boostsBag, total, BoostKind.UnitsHealthPercent);
-
-            return total;
+            return IncreaseByPercent(boostsBag, total, BoostKind.UnitsHealthPercent);
         }
 
         public static ulong GetMinimalAmountOfTroopsToStartJointAttackImmediately(this ISimpleBoostsBag boostsBag)
@@ -351,7 +349,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
                 }
             }
 
-            var result = new SimpleBoostsList()
+            return new SimpleBoostsList()
             {
                 Boosts = boostValueByBoostKind.Select(
                     x => new SimpleBoostValue
@@ -360,8 +358,6 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
                         Value = x.Value
                     }).ToList()
             };
-
-            return result;
         }
 
         public static ExtendedBoostList MergeBoostsLists(params ExtendedBoostList[] boostLists)
@@ -384,7 +380,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
                 }
             }
 
-            var result = new ExtendedBoostList()
+            return new ExtendedBoostList()
             {
                 Boosts = boostValueByBoostKind.Select(
                     x => new BoostValueWithProvider
@@ -393,8 +389,6 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
                         Value = x.Value
                     }).ToList()
             };
-
-            return result;
         }
 
         public static SimpleBoostsList MergeBoostsLists(params SimpleBoostValue[] boostLists)
@@ -412,7 +406,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
             }
 
 
-            var result = new SimpleBoostsList()
+            return new SimpleBoostsList()
             {
                 Boosts = boostValueByBoostKind.Select(
                     x => new SimpleBoostValue
@@ -421,8 +415,6 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
                         Value = x.Value
                     }).ToList()
             };
-
-            return result;
         }
 
         public static ExtendedBoostList GetCityAppliableToAllBoosts(this ExtendedBoostList me)

@@ -233,9 +233,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
         public Dictionary<BuildingType, ulong> GetCapacitiesOfCities(IGameDataStorage gd)
         {
             Dictionary<BuildingType, ulong> resCapacities = new Dictionary<BuildingType, ulong>();
-            var cityBuildings = GetAllBuildings();
-
-            foreach (var bas in cityBuildings)
+            foreach (var bas in GetAllBuildings())
             {
                 var bt = bas.Building.BuildingType;
                 var level = bas.Building.Level;
