@@ -10,7 +10,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
     /// </summary>
     public static bool TryGetItemFromCard(ItemId cardId, [CanBeNull]out InventoryItem resultingItem)
     {
-      var itemId = default(ItemId);
+      ItemId itemId;
       switch (cardId.Kind)
       {
         case ItemKind.CardFood:
