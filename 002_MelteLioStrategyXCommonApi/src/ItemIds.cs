@@ -31,11 +31,11 @@ namespace MelteLio.StrategyX.Common.Api
         {
             if (id == null) throw new ArgumentException("ItemId can not be null");
 
-            var id2 = id;
-            if (char.IsLower(id2[0])) id2 = char.ToUpper(id2[0]) + id2.Substring(1);
+            var capitalizedId = id;
+            if (char.IsLower(capitalizedId[0])) capitalizedId = char.ToUpper(capitalizedId[0]) + capitalizedId.Substring(1);
 
             // Interning makes equal ids share one string instance.
-            Str = string.Intern(id2);
+            Str = string.Intern(capitalizedId);
         }
 
         public string Str { get; }

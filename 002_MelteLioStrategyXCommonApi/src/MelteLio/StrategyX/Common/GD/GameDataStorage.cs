@@ -568,8 +568,8 @@ namespace MelteLio.StrategyX.Common.GD
 
 		void InitializeAllinceBonusKindDescriptors(IExternalDataLoader loader)
 		{
-			foreach (var boostKind in loader.LoadAHDescriptors ()) {
-				_ahDescriptors [boostKind.Id] = boostKind;
+			foreach (var ahDescriptor in loader.LoadAHDescriptors ()) {
+				_ahDescriptors [ahDescriptor.Id] = ahDescriptor;
 			}
 		}
 		
@@ -629,10 +629,10 @@ namespace MelteLio.StrategyX.Common.GD
 
 		private void InitializeLootContainerDescriptors(IExternalDataLoader loader)
 		{
-			var combatUnitDescriptors = loader.LoadLootContainers();
+			var lootContainers = loader.LoadLootContainers();
 			_lootContainers = new Dictionary<string, LootContainerDescriptor> ();
-			foreach (var combatUnitDescriptor in combatUnitDescriptors) {
-				_lootContainers[combatUnitDescriptor.Id] = combatUnitDescriptor;
+			foreach (var lootContainer in lootContainers) {
+				_lootContainers[lootContainer.Id] = lootContainer;
 			}
 		}
 

@@ -182,32 +182,32 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
 
         public static ExtendedBoostList GetBoostsForReport(this ExtendedBoostList boostsBag, ReportKind reportKind, bool includeEmpty = false)
         {
-            GDConsts.BoostUsageMap flag;
+            GDConsts.BoostUsageMap reportUsage;
 
             switch (reportKind)
             {
                 case ReportKind.FieldReportKind:
-                    flag = GDConsts.BoostUsageMap.IncludedInFieldBattleReport;
+                    reportUsage = GDConsts.BoostUsageMap.IncludedInFieldBattleReport;
                     break;
                 case ReportKind.MonsterReportKind:
-                    flag = GDConsts.BoostUsageMap.IncludedInMonsterReport;
+                    reportUsage = GDConsts.BoostUsageMap.IncludedInMonsterReport;
                     break;
                 case ReportKind.SiegeReportKind:
-                    flag = GDConsts.BoostUsageMap.IncludedInSiegeBattleReport;
+                    reportUsage = GDConsts.BoostUsageMap.IncludedInSiegeBattleReport;
                     break;
                 case ReportKind.EspionageReportKind:
-                    flag = GDConsts.BoostUsageMap.IncludedInEspionageReport;
+                    reportUsage = GDConsts.BoostUsageMap.IncludedInEspionageReport;
                     break;
                 default:
-                    // With None as the flag, the test (x.Value & flag) != 0 never succeeds, so an
+                    // With None as the flag, the test (x.Value & reportUsage) != 0 never succeeds, so an
                     // unknown report kind produces an empty list.
-                    flag = GDConsts.BoostUsageMap.None;
+                    reportUsage = GDConsts.BoostUsageMap.None;
                     break;
             }
 
             List<BoostValueWithProvider> boosts = new List<BoostValueWithProvider>();
 
-            foreach (var boostKind in GDConsts.BoostsMap.Where(x => (x.Value & flag) != 0))
+            foreach (var boostKind in GDConsts.BoostsMap.Where(x => (x.Value & reportUsage) != 0))
             {
                 var _boosts = boostsBag.Boosts.Where(x => x.BoostWithProvider.BoostKind == boostKind.Key);
                 // The query is turned into an array so that Length and First can be read without

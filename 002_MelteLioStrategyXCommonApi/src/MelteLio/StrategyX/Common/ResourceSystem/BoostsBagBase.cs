@@ -107,8 +107,8 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
     /// </summary>
     protected BoostValueWithProvider RemoveInternal(BoostWithProvider pid)
     {
-      bool temp;
-      return AddInternal(pid, 0, out temp);
+      bool wasChanged;
+      return AddInternal(pid, 0, out wasChanged);
     }
 
     public ulong GetCurrentValue(BoostKind boostKind)

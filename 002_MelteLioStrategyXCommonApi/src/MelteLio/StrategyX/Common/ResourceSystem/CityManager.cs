@@ -233,10 +233,10 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
         public Dictionary<BuildingType, ulong> GetCapacitiesOfCities(IGameDataStorage gd)
         {
             Dictionary<BuildingType, ulong> resCapacities = new Dictionary<BuildingType, ulong>();
-            foreach (var bas in GetAllBuildings())
+            foreach (var cityCell in GetAllBuildings())
             {
-                var bt = bas.Building.BuildingType;
-                var level = bas.Building.Level;
+                var bt = cityCell.Building.BuildingType;
+                var level = cityCell.Building.Level;
                 // Level 0 buildings add no capacity, and their type gets no entry in the result.
                 if (level == 0)
                     continue; // we are concerting only buildings that built
