@@ -29,10 +29,10 @@ namespace MelteLio.StrategyX.Common.Api
             _Width = width;
             _Height = height;
             
-            if (_X + _Width - 1 >= 512)
-                _Width = 512 - _X;
-            if (_Y + _Height - 1 >= 1024)
-                _Height = 1024 - _Y;
+            if (_X + _Width - 1 >= GD.GDConsts.KingdomMapWidth)
+                _Width = GD.GDConsts.KingdomMapWidth - _X;
+            if (_Y + _Height - 1 >= GD.GDConsts.KingdomMapHeight)
+                _Height = GD.GDConsts.KingdomMapHeight - _Y;
         }
 
         [ProtoMember(1, IsRequired = true, Name = @"X", DataFormat = DataFormat.TwosComplement)]

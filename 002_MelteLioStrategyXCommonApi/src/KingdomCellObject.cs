@@ -30,7 +30,7 @@ namespace MelteLio.StrategyX.Common.Api
         return null;
       // This writes level 1 into the source cell itself, not just the copy. The change persists
       // after the call.
-      if (self.ObjectType == 9)
+      if (self.ObjectType == (int)KingdomCellObjectType.NpcCitadel)
         self.ObjectLevel = 1; // make up level
       return new KingdomCellObjectRpc
       {

@@ -29,7 +29,7 @@ namespace MelteLio.StrategyX.Common.Api
     public BoolAck(bool result, ErrorMessageId errorMessageId = ErrorMessageId.Empty)
     {
       Result = result;
-      System.Diagnostics.Debug.Assert(errorMessageId == 0 || !result, "Result should be false if message id is set");
+      System.Diagnostics.Debug.Assert(errorMessageId == ErrorMessageId.Empty || !result, "Result should be false if message id is set");
       ErrorMessageId = errorMessageId;
     }
 

@@ -34,7 +34,7 @@ namespace MelteLio.StrategyX.Common.Api
 
             // For example a boosted speed of 8000 gives 8000 / 800 / 10000000 = 0.000001 distance
             // per tick, which is 10 per second.
-            container._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / 10000000;
+            container._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / TimeSpan.TicksPerSecond;
 
             return container;
         }
@@ -56,7 +56,7 @@ namespace MelteLio.StrategyX.Common.Api
                BoostKind.OverallSpeedPercent
                );
 
-            container._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / 10000000;
+            container._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / TimeSpan.TicksPerSecond;
 
             return container;
         }
@@ -68,7 +68,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             var container = new SpeedContainer();
 
-            container._Value = gd.GetGameConsts().AllianceHallTradeConvoySpeed / SpeedCharToDistancePerTickModifier / 10000000;
+            container._Value = gd.GetGameConsts().AllianceHallTradeConvoySpeed / SpeedCharToDistancePerTickModifier / TimeSpan.TicksPerSecond;
                              
             return container;
         }
@@ -139,7 +139,7 @@ namespace MelteLio.StrategyX.Common.Api
                BoostKind.OverallSpeedPercent
                );
 
-            this._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / 10000000;
+            this._Value = modifiedSpeed / SpeedCharToDistancePerTickModifier / TimeSpan.TicksPerSecond;
         }
 
         public TimeSpan TimeRequired(KingdomLocation location1, KingdomLocation location2)

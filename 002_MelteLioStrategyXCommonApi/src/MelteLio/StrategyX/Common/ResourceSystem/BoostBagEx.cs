@@ -323,7 +323,7 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
         public static double GetHeroEnergyRegenerationPerMinute(this ISimpleBoostsBag boostsBag, IGameDataStorage gd)
         {
             // When the configured base is 0, a base of 3 per minute is used instead.
-            double ret = gd.GetGameConsts().HeroEnergyRegenerationPerMinuteBase != 0 ? gd.GetGameConsts().HeroEnergyRegenerationPerMinuteBase : 3;
+            double ret = gd.GetGameConsts().HeroEnergyRegenerationPerMinuteBase != 0 ? gd.GetGameConsts().HeroEnergyRegenerationPerMinuteBase : GDConsts.HeroEnergyRegenerationPerMinuteBase;
             return IncreaseByPercent(boostsBag, ret, BoostKind.HeroEnergyRegenerationPercent);
         }
 

@@ -13,13 +13,13 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
     {
         private static readonly int[] OneElementZeroArray = new int[1];
 
-        protected CityCell[] Cells { get; } = new CityCell[52];
+        protected CityCell[] Cells { get; } = new CityCell[CityDescriptor.CellsCount];
 
         public CityManager()
         {
             // Every cell starts out non-null and empty, so the queries below can read cell.State
             // without a null check.
-            for (int i = 0; i < 52; i++)
+            for (int i = 0; i < CityDescriptor.CellsCount; i++)
             {
                 Cells[i] = new CityCell{State = BuildingCellState.EmptyCell};
             }
@@ -186,11 +186,11 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
 
             BuildingSlotKind slotKind = data.GetSlotKind(building);
             // InsideCitadel buildings need ids 0 to 25 and OusideCitadel buildings need 26 to 51.
-            if (slotKind == BuildingSlotKind.InsideCitadel && cellId.Id >= 26)
+            if (slotKind == BuildingSlotKind.InsideCitadel && cellId.Id >= CityDescriptor.InsideCells)
             {
                 return ErrorMessageId.InvalidCellId;
             }
-            if (slotKind == BuildingSlotKind.OusideCitadel && cellId.Id < 26)
+            if (slotKind == BuildingSlotKind.OusideCitadel && cellId.Id < CityDescriptor.InsideCells)
             {
                 return ErrorMessageId.InvalidCellId;
             }
