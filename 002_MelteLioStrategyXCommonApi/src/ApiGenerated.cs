@@ -60,7 +60,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public BoostProviderId(BuildingType buildingType, int cellId)
         {
-            _ProviderKind = 4;
+            _ProviderKind = (int)Api.ProviderKind.BuildingProvider;
             _BuildingTypeWithCellId = new BuildingTypeWithCellId
             {
                 BuildingType = buildingType,
@@ -74,7 +74,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public BoostProviderId(ResearchWithLevel researchWithLevel)
         {
-            _ProviderKind = 2;
+            _ProviderKind = (int)Api.ProviderKind.ResearchProvider;
             _ResearchId = new ResearchId(researchWithLevel.ResearchId);
         }
 
@@ -84,7 +84,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public BoostProviderId(HeroTalentWithLevel talentWithLevel)
         {
-            _ProviderKind = 3;
+            _ProviderKind = (int)Api.ProviderKind.HeroTalentProvider;
             _TalentId = talentWithLevel.TalentId;
         }
 
@@ -93,7 +93,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public BoostProviderId(EquipmentItemUid equipmentItemUid)
         {
-            _ProviderKind = 6;
+            _ProviderKind = (int)Api.ProviderKind.HeroEquipmentProvider;
             _EquipmentItemUID = equipmentItemUid;
         }
 
@@ -103,7 +103,7 @@ namespace MelteLio.StrategyX.Common.Api
         public BoostProviderId(AllianceHallId hallId)
         {
             _HallId = hallId;
-            _ProviderKind = 13;
+            _ProviderKind = (int)Api.ProviderKind.AllianceHallProvider;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace MelteLio.StrategyX.Common.Api
         public BoostProviderId(SatelliteId satelliteId)
         {
             _SatelliteId = satelliteId;
-            _ProviderKind = 14;
+            _ProviderKind = (int)Api.ProviderKind.SatelliteProvider;
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 8
+                _ProviderKind = (int)Api.ProviderKind.VipProvider
             };
         }
 
@@ -133,7 +133,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 5,
+                _ProviderKind = (int)Api.ProviderKind.KingdomEventProvider,
                 _KingdomBoostId = kingdomEventBoostId
             };
         }
@@ -145,7 +145,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 10
+                _ProviderKind = (int)Api.ProviderKind.ArmyProvider
             };
         }
 
@@ -156,7 +156,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 9
+                _ProviderKind = (int)Api.ProviderKind.OverallCityProvider
             };
         }
 
@@ -167,7 +167,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 7
+                _ProviderKind = (int)Api.ProviderKind.BoostCardProvider
             };
         }
 
@@ -178,7 +178,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 11
+                _ProviderKind = (int)Api.ProviderKind.DefaultProvider
             };
         }
 
@@ -190,7 +190,7 @@ namespace MelteLio.StrategyX.Common.Api
         {
             return new BoostProviderId
             {
-                _ProviderKind = 12
+                _ProviderKind = (int)Api.ProviderKind.SetProvider
             };
         }
 
@@ -490,7 +490,7 @@ namespace MelteLio.StrategyX.Common.Api
         /// </summary>
         public BoostTypeByProvider GetBoostProviderType()
         {
-            return ProviderId.ProviderKind == 3 || ProviderId.ProviderKind == 6 || ProviderId.ProviderKind == 12 ? BoostTypeByProvider.HeroAddon : BoostTypeByProvider.UsualBoost;
+            return ProviderId.ProviderKind == (int)ProviderKind.HeroTalentProvider || ProviderId.ProviderKind == (int)ProviderKind.HeroEquipmentProvider || ProviderId.ProviderKind == (int)ProviderKind.SetProvider ? BoostTypeByProvider.HeroAddon : BoostTypeByProvider.UsualBoost;
         }
 
         protected bool Equals(BoostWithProvider other)

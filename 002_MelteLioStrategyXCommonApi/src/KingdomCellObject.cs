@@ -16,7 +16,7 @@ namespace MelteLio.StrategyX.Common.Api
     public static bool IsValidResourceDeposit(this IEssentialKingdomCellObject self)
     {
       return self.ObjectLevel > 0 &&
-             self.GeneratorKind != 0;
+             self.GeneratorKind != (int)KingdomCellGeneratorType.EmptyGenerator;
     }
 
     /// <summary>

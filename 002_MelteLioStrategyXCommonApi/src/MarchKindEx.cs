@@ -12,9 +12,8 @@ namespace MelteLio.StrategyX.Common.Api
 
     public static bool IsAgressiveMarch(int marchKind)
     {
-      // Values 1 and 5 are compared as raw numbers. Only JoinAttackMarch is named.
-      return marchKind == 1 ||
-             marchKind == 5 ||
+      return marchKind == (int) MarchKind.ArmyMarch ||
+             marchKind == (int) MarchKind.SpyMarch ||
              marchKind == (int) MarchKind.JoinAttackMarch;
     }
   }
