@@ -157,9 +157,9 @@ namespace MelteLio.StrategyX.Common.GD
             if (list == null)
                 return;
 
-            foreach (var i in list)
+            foreach (var satelliteDescriptor in list)
             {
-                _satelliteDescriptors[i.Level] = i;
+                _satelliteDescriptors[satelliteDescriptor.Level] = satelliteDescriptor;
             }
         }
 

@@ -29,9 +29,9 @@ namespace MelteLio.StrategyX.Common.ResourceSystem
       var result = new Dictionary<ItemRarityKind, double>();
       var totalWeight = ingredients.Sum(x => _rarityWeightMap[x]);
 
-      foreach (var i in ingredients.GroupBy(x=>x))
+      foreach (var rarityGroup in ingredients.GroupBy(x=>x))
       {
-        result.Add(i.Key, 1.0 * i.Count() * _rarityWeightMap[i.Key] / totalWeight);
+        result.Add(rarityGroup.Key, 1.0 * rarityGroup.Count() * _rarityWeightMap[rarityGroup.Key] / totalWeight);
       }
 
       return result;
