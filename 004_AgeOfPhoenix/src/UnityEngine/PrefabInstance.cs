@@ -12,7 +12,7 @@ namespace UnityEngine
         /// </summary>
         public PrefabInstance(GameObject prefab, Transform transform)
         {
-            _instance = Object.Instantiate(prefab, transform, false) as GameObject;
+            _instance = Object.Instantiate(prefab, transform, false);
         }
 
         public GameObject Instance { get { return _instance; } }

@@ -44,7 +44,7 @@ namespace Utils
 
             if (instance == null)
             {
-                instance = (GameObject)Object.Instantiate(Prefab, parent, false);
+                instance = Object.Instantiate(Prefab, parent, false);
             }
             else if (instance.transform.parent != parent)
             {
