@@ -102,10 +102,9 @@ namespace AsyncBundles
 
             // Filled below after registration; the UriBundle keeps this same list instance.
             var node = new List<UriBundle>(); //[UrbBundles]
-            var uriBundle = new UriBundle(res.Bundle, res.Hash, uriFormat(res), node);
             // Registered before recursing so a cycle back to this bundle links to this same
             // object.
-            result[bundleName] = uriBundle;
+            result[bundleName] = new UriBundle(res.Bundle, res.Hash, uriFormat(res), node);
 
             if (res.Dependencies == null)
                 return;

@@ -156,12 +156,10 @@ namespace Utils
 					jsonStr += InspectAsJson(field.GetValue(obj), includePrivate);
 				}
 
-				PropertyInfo[] properties = type.GetProperties(flags2);
-
 				// The comma counter carries on from the fields, so a comma separates the last field
 				// from the first property, e.g. {"a":1,"B":2}.
 
-				foreach (PropertyInfo property in properties)
+				foreach (PropertyInfo property in type.GetProperties(flags2))
 				{
 					if (index != 0)
 					{
@@ -273,9 +271,7 @@ namespace Utils
 					jsonStr += "\n";
 				}
 
-				PropertyInfo[] properties = type.GetProperties(flags2);
-
-				foreach (PropertyInfo property in properties)
+				foreach (PropertyInfo property in type.GetProperties(flags2))
 				{
 					jsonStr += Inspect(property.GetValue(obj, null), space+"   ", Convert.ToString(property.Name), includePrivate);
 					jsonStr += "\n";
