@@ -125,19 +125,19 @@ namespace Utils
 			{
 				// Fields and properties are both read, so a property that wraps a field appears
 				// twice. Private members are included by default.
-				BindingFlags  flags = BindingFlags.Public | BindingFlags.Instance |
+				BindingFlags  fieldFlags = BindingFlags.Public | BindingFlags.Instance |
 					BindingFlags.GetField;
 
-				BindingFlags  flags2 = BindingFlags.Public | BindingFlags.GetProperty |
+				BindingFlags  propertyFlags = BindingFlags.Public | BindingFlags.GetProperty |
 					BindingFlags.Instance;
 
 				if (includePrivate)
 				{
-					flags |= BindingFlags.NonPublic;
-					flags2 |= BindingFlags.NonPublic;
+					fieldFlags |= BindingFlags.NonPublic;
+					propertyFlags |= BindingFlags.NonPublic;
 				}
 
-				FieldInfo[] fields = type.GetFields(flags);
+				FieldInfo[] fields = type.GetFields(fieldFlags);
 
 				jsonStr += "{";
 				int index = 0;
@@ -159,7 +159,7 @@ namespace Utils
 				// The comma counter carries on from the fields, so a comma separates the last field
 				// from the first property, e.g. {"a":1,"B":2}.
 
-				foreach (PropertyInfo property in type.GetProperties(flags2))
+				foreach (PropertyInfo property in type.GetProperties(propertyFlags))
 				{
 					if (index != 0)
 					{
@@ -250,19 +250,19 @@ namespace Utils
 			}
 			else
 			{
-				BindingFlags  flags = BindingFlags.Public | BindingFlags.Instance |
+				BindingFlags  fieldFlags = BindingFlags.Public | BindingFlags.Instance |
 					BindingFlags.GetField;
 
-				BindingFlags  flags2 = BindingFlags.Public | BindingFlags.GetProperty |
+				BindingFlags  propertyFlags = BindingFlags.Public | BindingFlags.GetProperty |
 					BindingFlags.Instance;
 
 				if (includePrivate)
 				{
-					flags |= BindingFlags.NonPublic;
-					flags2 |= BindingFlags.NonPublic;
+					fieldFlags |= BindingFlags.NonPublic;
+					propertyFlags |= BindingFlags.NonPublic;
 				}
 
-				FieldInfo[] fields = type.GetFields(flags);
+				FieldInfo[] fields = type.GetFields(fieldFlags);
 
 				jsonStr += "\n";
 				foreach (FieldInfo field in fields)
@@ -271,7 +271,7 @@ namespace Utils
 					jsonStr += "\n";
 				}
 
-				foreach (PropertyInfo property in type.GetProperties(flags2))
+				foreach (PropertyInfo property in type.GetProperties(propertyFlags))
 				{
 					jsonStr += Inspect(property.GetValue(obj, null), space+"   ", Convert.ToString(property.Name), includePrivate);
 					jsonStr += "\n";

@@ -20,9 +20,9 @@ namespace Utils.AsyncAudio
 			private readonly string _clipName;
 			private readonly Signal<IResourcePath> _onReady;
 
-			public AudioClipPath(Lifetime lifetime, string imageName)
+			public AudioClipPath(Lifetime lifetime, string clipName)
 			{
-				_clipName = imageName;
+				_clipName = clipName;
 				_onReady = new Signal<IResourcePath>(lifetime);
 			}
 

@@ -32,10 +32,10 @@ namespace Utils.Prefs
 
             for (int i = 0, n = propertiesInfo.Length; i < n; i++)
             {
-                PropertyInfo item = propertiesInfo[i];
+                PropertyInfo property = propertiesInfo[i];
 
                 var attr =
-                (PlayerPrefsValueAttribute)item.GetCustomAttributes(typeof(PlayerPrefsValueAttribute), false).FirstOrDefault();
+                (PlayerPrefsValueAttribute)property.GetCustomAttributes(typeof(PlayerPrefsValueAttribute), false).FirstOrDefault();
 
                 if (attr == null) continue;
 
@@ -45,20 +45,20 @@ namespace Utils.Prefs
 
                 // The default is unboxed to the exact property type, so a float property needs a
                 // float default (0f, not 0), and a value-type property needs a non-null default.
-                if (item.PropertyType == typeof (float))
+                if (property.PropertyType == typeof (float))
                     loadedValue = PlayerPrefs.GetFloat(key, (float) attr.DefaultValue);
                 else
-                if (item.PropertyType == typeof (string))
+                if (property.PropertyType == typeof (string))
                     loadedValue = PlayerPrefs.GetString(key, (string)attr.DefaultValue);
                 else
-                if (item.PropertyType == typeof (int))
+                if (property.PropertyType == typeof (int))
                     loadedValue = PlayerPrefs.GetInt(key, (int) attr.DefaultValue);
                 else
-                if (item.PropertyType == typeof(bool))
+                if (property.PropertyType == typeof(bool))
                     loadedValue = PlayerPrefsGetBool(key, (bool)attr.DefaultValue);
                     
                 // The stored value or the default is written back for every tagged property.
-                item.SetValue(target, loadedValue, null);
+                property.SetValue(target, loadedValue, null);
             }
         }
 
@@ -72,23 +72,23 @@ namespace Utils.Prefs
 
             for (int i = 0, n = propertiesInfo.Length; i < n; i++)
             {
-                PropertyInfo item = propertiesInfo[i];
+                PropertyInfo property = propertiesInfo[i];
 
                 var attr =
-                    (PlayerPrefsValueAttribute)item.GetCustomAttributes(typeof(PlayerPrefsValueAttribute), false).FirstOrDefault();
+                    (PlayerPrefsValueAttribute)property.GetCustomAttributes(typeof(PlayerPrefsValueAttribute), false).FirstOrDefault();
 
                 if (attr == null) continue;
 
                 var key = GetKey(target, attr.Key);
 
-                if (item.PropertyType == typeof(float))
-                    PlayerPrefs.SetFloat(key, (float)item.GetValue(target, null));
-                else if (item.PropertyType == typeof(string))
-                    PlayerPrefs.SetString(key, (string)item.GetValue(target, null));
-                else if (item.PropertyType == typeof(int))
-                    PlayerPrefs.SetInt(key, (int)item.GetValue(target, null));
-                else if (item.PropertyType == typeof(bool))
-                    PlayerPrefs.SetInt(key, (bool) item.GetValue(target, null) ? 1 : 0);
+                if (property.PropertyType == typeof(float))
+                    PlayerPrefs.SetFloat(key, (float)property.GetValue(target, null));
+                else if (property.PropertyType == typeof(string))
+                    PlayerPrefs.SetString(key, (string)property.GetValue(target, null));
+                else if (property.PropertyType == typeof(int))
+                    PlayerPrefs.SetInt(key, (int)property.GetValue(target, null));
+                else if (property.PropertyType == typeof(bool))
+                    PlayerPrefs.SetInt(key, (bool) property.GetValue(target, null) ? 1 : 0);
             }
             // One flush after all values are set, so a partial save is not forced to disk halfway
             // through.
