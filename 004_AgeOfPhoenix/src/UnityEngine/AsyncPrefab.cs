@@ -229,7 +229,7 @@ namespace UnityEngine
             if (_loadDefinition != null)
             {
                 _asyncBundle = null;
-                LifetimeDefinition ldef = _loadDefinition;
+                LifetimeDefinition loadDefinition = _loadDefinition;
                 if (Prefab != null)
                 {
                     if (this.UnloadInstances)
@@ -240,7 +240,7 @@ namespace UnityEngine
                     _onUnload.Fire(this);
                 } 
                 _loadDefinition = null;
-                ldef.Terminate();
+                loadDefinition.Terminate();
             }
         }
 

@@ -159,9 +159,9 @@ namespace UnityEngine
         {
             if (_loadDefinition != null) 
             {
-                LifetimeDefinition ldefinition = _loadDefinition;
+                LifetimeDefinition loadDefinition = _loadDefinition;
                 _loadDefinition = null;
-                ldefinition.Terminate();
+                loadDefinition.Terminate();
             }
         }
 
@@ -176,9 +176,9 @@ namespace UnityEngine
         {
             if (_unloadDefinition != null) 
             {
-                LifetimeDefinition ldefinition = _unloadDefinition;
+                LifetimeDefinition unloadDefinition = _unloadDefinition;
                 _unloadDefinition = null;
-                ldefinition.Terminate();
+                unloadDefinition.Terminate();
             }
         }
     }
