@@ -35,21 +35,21 @@ namespace BundleManifests.Serializations.Versions
                     // The table follows the records, so jump to it first, then return to the first
                     // record.
                     int mapPos = reader.ReadInt32();
-                    long length = reader.BaseStream.Position;
+                    long recordsPosition = reader.BaseStream.Position;
                     reader.BaseStream.Position = mapPos;
                     string[] strings = null;
-                    short length2 = reader.ReadInt16();
-                    if (length2 != 0)
+                    short stringCount = reader.ReadInt16();
+                    if (stringCount != 0)
                     {
-                        strings = new string[length2];
-                        for (int i = 0; i < length2; i++)
+                        strings = new string[stringCount];
+                        for (int i = 0; i < stringCount; i++)
                         {
                             // Decodes straight from the array, which matches the stream because it
                             // wraps the same bytes from offset zero.
                             strings[i] = ReadString(reader, bytes);
                         }
                     }
-                    reader.BaseStream.Position = length;
+                    reader.BaseStream.Position = recordsPosition;
 
                     //read resources
                     for (int i = 0; i < count; i++)
@@ -78,9 +78,9 @@ namespace BundleManifests.Serializations.Versions
 
                         if (reader.ReadByte() != 0) //null check
                         {
-                            var count2 = reader.ReadInt32();
-                            resource.Dependencies = new string[count2];
-                            for (int j = 0; j < count2; j++)
+                            var dependencyCount = reader.ReadInt32();
+                            resource.Dependencies = new string[dependencyCount];
+                            for (int j = 0; j < dependencyCount; j++)
                             {
                                 // A null dependency entry stays null in the array.
                                 if (reader.ReadByte() != 0)
