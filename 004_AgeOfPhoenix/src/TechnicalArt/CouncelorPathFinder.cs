@@ -40,9 +40,9 @@ namespace TechnicalArt
             {
                 // The target is picked at random and may be Current itself, which gives a one-node
                 // path.
-                PathNode temp = _allPoints[Random.Range(0, _allPoints.Length)];
+                PathNode target = _allPoints[Random.Range(0, _allPoints.Length)];
                 
-                MoveTo(temp);
+                MoveTo(target);
 
                 // The path starts at Current, so this dequeue leaves only the nodes still ahead.
                 Current = _path.Dequeue();
