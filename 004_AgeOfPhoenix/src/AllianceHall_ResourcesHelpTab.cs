@@ -141,7 +141,7 @@ public partial class AllianceHall_ResourcesHelpTab : AnItemsTab
 				// Spreads the remaining excess over the sliders not yet trimmed. Example: excess
 				// 90 over 3 others gives 30 each. A slider holding only 10 gives up 10, and the
 				// rest is split over the next ones. The float conversion can round large values.
-				ulong releasedCount = (ulong)((float)(_selectedCount - _canSendCount) / Mathf.Clamp(itemsToRelease - releasedItems, 0, ulong.MaxValue));
+				ulong releasedCount = (ulong)((_selectedCount - _canSendCount) / Mathf.Clamp(itemsToRelease - releasedItems, 0, ulong.MaxValue));
 
 				if (item == sender || item.SelectedValue <= 0)
 				{

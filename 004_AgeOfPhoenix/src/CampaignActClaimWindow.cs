@@ -80,7 +80,7 @@ public class CampaignActClaimWindow : TopWindow
         var textSlot = _armatureComponent.transform.FindChild("Slots").FindChild("text");
         // The slot's own mesh is hidden and replaced with a UI Text instance.
         textSlot.GetComponent<MeshRenderer>().enabled = false;
-        var text = Instantiate(_textPrefab, textSlot) as UnityEngine.UI.Text;
+        var text = Instantiate(_textPrefab, textSlot);
         text.transform.localPosition = Vector3.zero;
         text.transform.localScale = Vector3.one * 0.01f;
         text.enabled = true;
@@ -96,7 +96,7 @@ public class CampaignActClaimWindow : TopWindow
 
         foreach (var item in _rewardList)
         {
-            var reward = Instantiate(_rewardPrefab, _rewardsPanel, false) as GenericItemWidget;
+            var reward = Instantiate(_rewardPrefab, _rewardsPanel, false);
             reward.Init(item, false);
             reward.gameObject.SetActive(true);
         }

@@ -219,7 +219,7 @@ public class CampaignActItem : APropertyBindableBehaviour
                 continue;
             }
             
-            var questView = Instantiate(_questPrefab, _questsPanel, false) as CampaignQuestItem;
+            var questView = Instantiate(_questPrefab, _questsPanel, false);
             questView.Init(quest);
             questView.gameObject.SetActive(true);
         }
@@ -248,7 +248,7 @@ public class CampaignActItem : APropertyBindableBehaviour
             // The id is captured per item so each click handler opens the hint for its own reward.
             var elapsedItemId = new ItemId(item.Itemid);
 
-            var itemView = Instantiate(_rewardPrefab, _rewardsPanel, false) as GenericItemWidget;
+            var itemView = Instantiate(_rewardPrefab, _rewardsPanel, false);
             itemView.Init(item, false);
             itemView.Click += () =>
             {

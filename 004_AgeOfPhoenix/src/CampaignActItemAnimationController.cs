@@ -258,7 +258,7 @@ public class CampaignActItemAnimationController : MonoBehaviour
             return;
         }
 
-        float progress = (float)_entry.CurrentPoints / (float)(_entry.Goal);
+        float progress = (float)_entry.CurrentPoints / _entry.Goal;
         float duration = 0.8f;
         float delay = useAnimDelay ? 0.3f : 0;
 

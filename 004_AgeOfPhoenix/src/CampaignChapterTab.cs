@@ -35,7 +35,7 @@ public class CampaignChapterTab : AnItemsTab
         {
             if (chapters[i] == null) continue;
 
-            var chapterItem = Instantiate(_chapterPrefab, _itemsContainer) as CampaignChapterItem;
+            var chapterItem = Instantiate(_chapterPrefab, _itemsContainer);
             chapterItem.gameObject.SetActive(true);
             // The index passed is the position in the combined list, counting skipped null
             // entries.

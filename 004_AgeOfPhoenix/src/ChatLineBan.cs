@@ -17,7 +17,7 @@ public class ChatLineBan : APropertyBindableBehaviour
     get
     {
       // The banned name is always coloured with the others' colour.
-      return string.Format(ScriptLocalization.ChatModerationUserBannedNotif, (object) this._bannedUserName.GetColoredText(Game.UI.ChatNameOthers));
+      return string.Format(ScriptLocalization.ChatModerationUserBannedNotif, this._bannedUserName.GetColoredText(Game.UI.ChatNameOthers));
     }
   }
 

@@ -291,7 +291,7 @@ public class Chat_Message : APropertyBindableBehaviour
       this._translated = true;
       // The source language is auto-detected and the target comes from ChatUtils. The result
       // arrives later through the callback.
-      I2.Loc.GoogleTranslation.Translate(this._message.GetMessageText(), "auto", ChatUtils.GetTranslationLanguage(), (System.Action<string>) (res =>
+      I2.Loc.GoogleTranslation.Translate(this._message.GetMessageText(), "auto", ChatUtils.GetTranslationLanguage(), res =>
       {
         if (!this._translated)
           return;
@@ -303,7 +303,7 @@ public class Chat_Message : APropertyBindableBehaviour
           this._container.TranslatedText = res;
         }
         this.RefreshMessage();
-      }));
+      });
     }
     else
     {

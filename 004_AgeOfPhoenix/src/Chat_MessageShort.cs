@@ -57,7 +57,7 @@ public class Chat_MessageShort : APropertyBindableBehaviour
     // rich-text markup.
     string userName = this._message.UserName.Replace("\0", string.Empty);
     string text = this._message.Text.Replace("\0", string.Empty);
-    return str + string.Format("<color={0}>{1}</color> {2}", this.GetNameColor(), (object) userName, (object) text);
+    return str + string.Format("<color={0}>{1}</color> {2}", this.GetNameColor(), userName, text);
   }
 
   private string GetNameColor()

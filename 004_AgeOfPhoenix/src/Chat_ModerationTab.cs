@@ -50,9 +50,9 @@ public class Chat_ModerationTab : AnItemsTab
       if (!res.Result.Result)
         return;
       // The same count fills both format slots of the localized template.
-      this._blamesCount = string.Format(ScriptLocalization.ChatModerationHubCriminalRating, (object) res.UsersToResolveCount, (object) res.UsersToResolveCount);
+      this._blamesCount = string.Format(ScriptLocalization.ChatModerationHubCriminalRating, res.UsersToResolveCount, res.UsersToResolveCount);
       this.RaisePropertyChanged("BlamesCount");
-    }, (Action<Exception>) null, (Action<float>) null);
+    }, null, null);
   }
 
   public void GetUserForBan()
@@ -67,13 +67,13 @@ public class Chat_ModerationTab : AnItemsTab
       if (res.Result.Result)
       {
         // On success, the whole response is passed to the report detail popup.
-        Game.UI.OpenPopup(PopupId.ChatUserReportDetailPopup, (object) res);
+        Game.UI.OpenPopup(PopupId.ChatUserReportDetailPopup, res);
       }
       else
       {
         ErrorMessageId errorMessageId = res.Result.ErrorMessageId;
         Game.UI.Manager.ShowError(errorMessageId);
       }
-    }, (Action<Exception>) null, (Action<float>) null);
+    }, null, null);
   }
 }

@@ -462,7 +462,7 @@ public class Citadel_StatInfoTab : AnItemsTab
         AddItemValue("ConvoysReseivedStat", _myStatistics.TradeConvoyStats.TotalReceived.ToCommaString());
         // The convoy ratio is sent over received, with received clamped to at least 1. For
         // example, 5 sent and 0 received shows 5, and 4 sent with 8 received shows 0.5.
-        var convoyCountRatio = (float)_myStatistics.TradeConvoyStats.TotalSent / Mathf.Max(1, _myStatistics.TradeConvoyStats.TotalReceived);
+        var convoyCountRatio = _myStatistics.TradeConvoyStats.TotalSent / Mathf.Max(1, _myStatistics.TradeConvoyStats.TotalReceived);
         convoyCountRatio = float.IsNaN(convoyCountRatio) ? 0 : convoyCountRatio;
         AddItemValue("ConvoysCountRatioStat", string.Format("{0:0.##}", convoyCountRatio));
         var totalSipped = _myStatistics.TradeConvoyStats.List.Sum(r => r.Sent);
@@ -471,7 +471,7 @@ public class Citadel_StatInfoTab : AnItemsTab
         AddItemValue("ConvoysResourcesReseivedStat", totalReceived.ToCommaString());
         // The same variable is reused for the resource-amount ratio, so the convoy-count ratio
         // must be shown before this line overwrites it.
-        convoyCountRatio = (float)totalSipped / Mathf.Max(1, totalReceived);
+        convoyCountRatio = totalSipped / Mathf.Max(1, totalReceived);
         convoyCountRatio = float.IsNaN(convoyCountRatio) ? 0 : convoyCountRatio;
         AddItemValue("ConvoysResourcesRatioStat", string.Format("{0:0.##}", convoyCountRatio));
 

@@ -180,17 +180,17 @@ public class Events_TaskInfoTab : AnItemsTab
 		// first threshold with zero points gives 0/0, which is NaN.
 		if (curPoints <= rewards[0].ReachPoints)
 		{
-			var percentOfProgress = (float)curPoints / (float)rewards[0].ReachPoints;
+			var percentOfProgress = (float)curPoints / rewards[0].ReachPoints;
 			return percentOfProgress * CHECKPOINT_EXPAND;
 		}
 		else if(curPoints <= rewards[1].ReachPoints)
 		{
-			var percentOfProgress = (float) (curPoints - rewards[0].ReachPoints) / (float) (rewards[1].ReachPoints - rewards[0].ReachPoints);
+			var percentOfProgress = (float) (curPoints - rewards[0].ReachPoints) / (rewards[1].ReachPoints - rewards[0].ReachPoints);
 			return CHECKPOINT_EXPAND + percentOfProgress * CHECKPOINT_EXPAND;
 		}
 		else if (curPoints <= rewards[2].ReachPoints)
 		{
-			var percentOfProgress = (float) (curPoints - rewards[1].ReachPoints) / (float) (rewards[2].ReachPoints - rewards[1].ReachPoints);
+			var percentOfProgress = (float) (curPoints - rewards[1].ReachPoints) / (rewards[2].ReachPoints - rewards[1].ReachPoints);
 			return CHECKPOINT_EXPAND * 2 + percentOfProgress * CHECKPOINT_EXPAND;
 		}
 		else

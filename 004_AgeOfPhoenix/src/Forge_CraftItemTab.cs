@@ -535,7 +535,7 @@ public class Forge_CraftItemTab : AnItemsTab
             bool isPercent = _equipmentDescriptor.Levels[0].ProvidedBoosts[i].Kind.ToString().EndsWith("Percent");
             for (var j = 0; j < 6; j++)
             {
-                float value = (float) _equipmentDescriptor.Levels[j].ProvidedBoosts[i].Value;
+                float value = _equipmentDescriptor.Levels[j].ProvidedBoosts[i].Value;
                 bonus.SetValue("Val" + (j + 1),
                     isPercent ? $"{value/10}%" : $"+{value}");
             }
@@ -560,7 +560,7 @@ public class Forge_CraftItemTab : AnItemsTab
                 bool isPercent = item.Kind.ToString().EndsWith("Percent");
                 for (var j = 0; j < 6; j++)
                 {
-                    float value = (float) _setDescriptor.Levels[j].ProvidedBoosts[boostsCount].Value;
+                    float value = _setDescriptor.Levels[j].ProvidedBoosts[boostsCount].Value;
                     widget.SetValue("Val" + (j + 1),
                         isPercent ? $"+{value/10}%" : $"{value}");
                 }

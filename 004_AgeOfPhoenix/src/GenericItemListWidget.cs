@@ -73,7 +73,7 @@ public class GenericItemListWidget : Binding.APropertyBindableBehaviour, ITutori
 			var id = _itemId.GetWithRarity((ItemRarityKind)_choosenRarity);
 			return new InventoryItem
 			{
-				Count = (uint)_availableIngredients.Get((ItemRarityKind)_choosenRarity),
+				Count = _availableIngredients.Get((ItemRarityKind)_choosenRarity),
 				Itemid = id.Str
 			};
 		}
