@@ -316,7 +316,7 @@ public class AllianceHall_ResourcesHelpTabItem : APropertyBindableBehaviour
 		}
 		set
 		{
-			long val = 0;
+			long val;
 			// Strips group separators before parsing, so "1,500" becomes 1500. Text that does not
 			// parse becomes zero, and the value is clamped to the maximum.
 			value = value.Replace(".", String.Empty).Replace(",", String.Empty);

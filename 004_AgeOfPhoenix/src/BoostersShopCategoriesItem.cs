@@ -258,8 +258,7 @@ public class BoostersShopCategoriesItem : APropertyBindableBehaviour
 
     private void ClearContainer()
     {
-        var items = _itemsContainer.GetComponentsInChildren<GenericItemWidget>().ToList();
-        foreach (var item in items)
+        foreach (var item in _itemsContainer.GetComponentsInChildren<GenericItemWidget>().ToList())
         {
             // Immediate destroy keeps old items out of the container's size and child lists during
             // the same frame.

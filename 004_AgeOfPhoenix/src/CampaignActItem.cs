@@ -208,9 +208,7 @@ public class CampaignActItem : APropertyBindableBehaviour
             Destroy(((Transform)taskQuest).gameObject);
         }
 
-        var quests = GetSortedQuests(_entry.ActiveQuests, needResortQuests);
-
-        foreach(var quest in quests)
+        foreach(var quest in GetSortedQuests(_entry.ActiveQuests, needResortQuests))
         {
             // Claimed quests stay in the sorted list, which keeps the positions stable, but they
             // get no view.

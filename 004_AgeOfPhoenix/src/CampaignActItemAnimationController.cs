@@ -66,8 +66,7 @@ public class CampaignActItemAnimationController : MonoBehaviour
         {
             Timeline.AddAction(OnImageLoaded, 1f);
             //Init Shader
-            Material mt1 = UnityEngine.Object.Instantiate(_progressBar.material); // To create local inastece with same properties (avoid material asset to be overrided)
-            _progressBar.material = mt1;
+            _progressBar.material = UnityEngine.Object.Instantiate(_progressBar.material); // To create local inastece with same properties (avoid material asset to be overrided)
             _progressBar.material.SetFloat("slider", 0);
             _progressBar.material.SetFloat("edgeMult", 0);
         }
@@ -222,8 +221,7 @@ public class CampaignActItemAnimationController : MonoBehaviour
         var newObj = UnityEngine.Object.Instantiate(item.gameObject, item.transform.parent).GetComponent<Text>();
 
         // Binders are removed so the copy keeps the delta text and is not rewritten by bindings.
-        var components = newObj.GetComponents<Binding.ABinder>();
-        foreach (var comp in components)
+        foreach (var comp in newObj.GetComponents<Binding.ABinder>())
         {
             UnityEngine.Object.Destroy(comp);
         }

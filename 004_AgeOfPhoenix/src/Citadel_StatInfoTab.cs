@@ -261,8 +261,7 @@ public class Citadel_StatInfoTab : AnItemsTab
                 // never adds a row of its own.
                 case ProviderKind.SetProvider:
 
-                    var sets = Game.State.Inventory.GetEquippedSets();
-                    foreach (var set in sets)
+                    foreach (var set in Game.State.Inventory.GetEquippedSets())
                     {
                         // Only Levels[0] is checked, so the row shows the first-level boost value
                         // whatever level the set has reached.
@@ -329,9 +328,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     private ulong GetBuildingResourceCapacityByType(BuildingType buildingType)
     {
         ulong capacity = 0;
-        var buildings = Game.State.City.GetConstructedBuildingsByType(buildingType);
-
-        foreach (var building in buildings)
+        foreach (var building in Game.State.City.GetConstructedBuildingsByType(buildingType))
         {
             var bal = Game.Data.GetDescriptorForBuilding(buildingType, building.Level);
 
@@ -344,9 +341,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     private ulong GetStoreHouseCapacity()
     {
         ulong capacity = 0;
-        var buildings = Game.State.City.GetConstructedBuildingsByType(BuildingType.StoreHouse);
-
-        foreach (var building in buildings)
+        foreach (var building in Game.State.City.GetConstructedBuildingsByType(BuildingType.StoreHouse))
         {
             var bal = Game.Data.GetDescriptorForBuilding(BuildingType.StoreHouse, building.Level);
             var str = bal.Boosts.Find(b => b.Kind == BoostKind.ResourcesProtectionValue);
@@ -681,8 +676,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     private ulong GetBuildingsInfluence()
     {
         var count = 0ul;
-        var buildings = Game.State.City.GetAllBuildings();
-        foreach (var building in buildings)
+        foreach (var building in Game.State.City.GetAllBuildings())
         {
             var desc = Game.Data.GetDescriptorForBuilding(building.Building.BuildingType);
             var level = building.Building.Level;
@@ -712,8 +706,7 @@ public class Citadel_StatInfoTab : AnItemsTab
     private ulong GetKnowledgeInfluence()
     {
         var count = 0ul;
-        var researches = Game.State.ResearchLab.GetAllResearches();
-        foreach (var research in researches)
+        foreach (var research in Game.State.ResearchLab.GetAllResearches())
         {
             var desc = Game.Data.GetDescriptorForResearch(research.Research.ResearchId);
             // A research that is not ResearchNormal counts only up to the level below its current one,

@@ -151,9 +151,7 @@ public class DailyQuests_Tab : AnItemsTab
 
     private void FillQuests() 
     {
-        var dailyQuestsTuple = Game.State.DailyQuests.GetLastChanges(_questsKind);
-
-        _lastChanges = dailyQuestsTuple;
+        _lastChanges = Game.State.DailyQuests.GetLastChanges(_questsKind);
 
         _questsList = Game.State.DailyQuests.GetDailyQuests(_questsKind);
 

@@ -469,8 +469,7 @@ public class Forge_CraftItemTab : AnItemsTab
 
     protected void ActivateTweens()
     {
-        var tweensScale = _tweenScaleObjects.ToList();
-        foreach (var tweensScale1 in tweensScale)
+        foreach (var tweensScale1 in _tweenScaleObjects.ToList())
             TweenScale.Begin(tweensScale1, 0.7f, Vector3.one*0.75f, Vector3.one, 0f, _tweenCurve);
 
         var alphaObjects = _tweenAlphaObjects.ToList();

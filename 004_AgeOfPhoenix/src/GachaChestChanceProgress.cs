@@ -151,8 +151,7 @@ public class GachaChestChanceProgress : MonoBehaviour
 		float distanceInPixel = target.InverseTransformPoint(rarity.transform.position).x;
 
 		// Выбираем рандомное значение в пределах одного объекта Rarity, используя рассчитанную длинну объекта и выбранный объект
-		float valueRandom = Random.Range(distanceInPixel - tempRarity, distanceInPixel + tempRarity);
-		return valueRandom;
+		return Random.Range(distanceInPixel - tempRarity, distanceInPixel + tempRarity);
 	}
 
 	/// <summary>
