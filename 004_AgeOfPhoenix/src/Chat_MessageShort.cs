@@ -52,12 +52,12 @@ public class Chat_MessageShort : APropertyBindableBehaviour
 
   protected string GetMessageText()
   {
-    string str = string.Empty + this.GetVipIcon() + this.GetRankIcon();
+    string icons = string.Empty + this.GetVipIcon() + this.GetRankIcon();
     // Null characters are removed from both name and text before they are inserted into the
     // rich-text markup.
     string userName = this._message.UserName.Replace("\0", string.Empty);
     string text = this._message.Text.Replace("\0", string.Empty);
-    return str + string.Format("<color={0}>{1}</color> {2}", this.GetNameColor(), userName, text);
+    return icons + string.Format("<color={0}>{1}</color> {2}", this.GetNameColor(), userName, text);
   }
 
   private string GetNameColor()

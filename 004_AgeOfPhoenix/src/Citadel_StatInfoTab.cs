@@ -344,12 +344,12 @@ public class Citadel_StatInfoTab : AnItemsTab
         foreach (var building in Game.State.City.GetConstructedBuildingsByType(BuildingType.StoreHouse))
         {
             var bal = Game.Data.GetDescriptorForBuilding(BuildingType.StoreHouse, building.Level);
-            var str = bal.Boosts.Find(b => b.Kind == BoostKind.ResourcesProtectionValue);
+            var protectionBoost = bal.Boosts.Find(b => b.Kind == BoostKind.ResourcesProtectionValue);
 
             // Storehouse levels without a capacity boost add nothing instead of failing.
-            if (str != null)
+            if (protectionBoost != null)
             {
-                capacity += str.Value;
+                capacity += protectionBoost.Value;
             }
         }
 

@@ -50,14 +50,14 @@ public class CityButtonsManager : AClientManager
     {
         if (_registeredButtons.ContainsKey(button.Kind))
         {
-            var val = _registeredButtons[button.Kind];
-            val.Add(button);
-            _registeredButtons[button.Kind] = val;
+            var buttons = _registeredButtons[button.Kind];
+            buttons.Add(button);
+            _registeredButtons[button.Kind] = buttons;
         }
         else
         {
-            var val = new List<CityButton>{button};
-            _registeredButtons.Add(button.Kind, val);    
+            var buttons = new List<CityButton>{button};
+            _registeredButtons.Add(button.Kind, buttons);    
         }
 
         // A button registered after the state was set gets the stored state at once; without a

@@ -127,9 +127,9 @@ public class CityChangeNameContent : PopupContent
             return;
         }
 
-        var req2 = new ChangeNameRequest {Name = NameInput};
+        var request = new ChangeNameRequest {Name = NameInput};
 
-        Rpc.ChangeCityName(req2).Then(ans =>
+        Rpc.ChangeCityName(request).Then(ans =>
         {
             if (ans.Result)
             {

@@ -56,10 +56,10 @@ public class ClientChatController : APropertyBindableBehaviour
         foreach (var chatMessage in Game.State.ChatManager.LastActiveChatMessages)
         {
             // Each refresh destroys and recreates every item; nothing is pooled.
-            var ms = Object.Instantiate(_itemPrefab);
-            ms.transform.SetParent(_itemsContainer, false);
-            ms.gameObject.SetActive(true);
-            ms.Init(chatMessage, IsAlliance);
+            var messageItem = Object.Instantiate(_itemPrefab);
+            messageItem.transform.SetParent(_itemsContainer, false);
+            messageItem.gameObject.SetActive(true);
+            messageItem.Init(chatMessage, IsAlliance);
         }
 
         // The channel icon is refreshed after each rebuild because the active channel may have

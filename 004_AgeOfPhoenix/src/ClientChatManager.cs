@@ -167,22 +167,22 @@ public class ClientChatManager : AClientManager
 	{
 		get
 		{
-			List<ClientChatMessageEntry> list = new List<ClientChatMessageEntry>();
+			List<ClientChatMessageEntry> lastMessages = new List<ClientChatMessageEntry>();
 			// Ban notices and moderator-removed messages are never part of the preview. Only the
 			// last two remaining messages are returned, so five valid messages give the fourth and
 			// fifth.
-			List<ClientChatMessageEntry> list2 = ActiveChatMessages.Where((ClientChatMessageEntry item) => !item.IsBanMessage && !item.IsRemovedByModerator).ToList();
-			if (list2.Count > 1)
+			List<ClientChatMessageEntry> visibleMessages = ActiveChatMessages.Where((ClientChatMessageEntry item) => !item.IsBanMessage && !item.IsRemovedByModerator).ToList();
+			if (visibleMessages.Count > 1)
 			{
-				list.AddRange(list2.GetRange(list2.Count - 2, 2));
+				lastMessages.AddRange(visibleMessages.GetRange(visibleMessages.Count - 2, 2));
 			}
 			else
 			{
 				// With zero or one message the filtered list is returned as it is, so the caller
 				// gets an empty list rather than null.
-				list = list2;
+				lastMessages = visibleMessages;
 			}
-			return list;
+			return lastMessages;
 		}
 	}
 
@@ -213,7 +213,7 @@ public class ClientChatManager : AClientManager
 
 	private List<ClientChatMessageEntry> ConvertToClientList(IEnumerable<ChatMessageEntry> input)
 	{
-		List<ClientChatMessageEntry> list = new List<ClientChatMessageEntry>();
+		List<ClientChatMessageEntry> clientMessages = new List<ClientChatMessageEntry>();
 		foreach (ChatMessageEntry item in input)
 		{
 			ClientChatMessageEntry clientChatMessageEntry = new ClientChatMessageEntry(item);
@@ -222,10 +222,10 @@ public class ClientChatManager : AClientManager
 			clientChatMessageEntry.CheckForModeration(Game.State.ModerationManager.BannedUserList);
 			if (!clientChatMessageEntry.IsRemovedByModerator)
 			{
-				list.Add(clientChatMessageEntry);
+				clientMessages.Add(clientChatMessageEntry);
 			}
 		}
-		return list;
+		return clientMessages;
 	}
 
 	/// <summary>
@@ -277,13 +277,13 @@ public class ClientChatManager : AClientManager
 			BeforeTicks = lastMessageTime
 		}).Then(delegate(ChatMessageList mes)
 		{
-			List<ClientChatMessageEntry> list = ConvertToClientList(from item in mes.Messages
+			List<ClientChatMessageEntry> olderMessages = ConvertToClientList(from item in mes.Messages
 				where item.UserId != null && item.UserName != null
 				select item);
 			// Pages fetched with BeforeTicks are older, so they go in front to keep the list
 			// oldest first. Only the new page is sent to history listeners, not the whole list.
-			_languageChatMessages.InsertRange(0, list);
-			_languageChatHistoryListeners.Fire(list);
+			_languageChatMessages.InsertRange(0, olderMessages);
+			_languageChatHistoryListeners.Fire(olderMessages);
 		});
 	}
 
@@ -310,11 +310,11 @@ public class ClientChatManager : AClientManager
 			BeforeTicks = lastMessageTime
 		}).Then(delegate(ChatMessageList mes)
 		{
-			List<ClientChatMessageEntry> list = ConvertToClientList(from item in mes.Messages
+			List<ClientChatMessageEntry> olderMessages = ConvertToClientList(from item in mes.Messages
 				where item.UserId != null && item.UserName != null
 				select item);
-			_kingdomChatMessages.InsertRange(0, list);
-			_kingdomChatHistoryListeners.Fire(list);
+			_kingdomChatMessages.InsertRange(0, olderMessages);
+			_kingdomChatHistoryListeners.Fire(olderMessages);
 		});
 	}
 
@@ -337,19 +337,19 @@ public class ClientChatManager : AClientManager
 			UtcTicks = lastMessageTime
 		}).Then(delegate(ChatMessageList mes)
 		{
-			List<ClientChatMessageEntry> list = ConvertToClientList(from item in mes.Messages
+			List<ClientChatMessageEntry> olderMessages = ConvertToClientList(from item in mes.Messages
 				where item.UserId != null && item.UserName != null
 				select item);
-			_allianceChatMessages.InsertRange(0, list);
-			_allianceChatHistoryListeners.Fire(list);
+			_allianceChatMessages.InsertRange(0, olderMessages);
+			_allianceChatHistoryListeners.Fire(olderMessages);
 		});
 	}
 
 	public void ListenActiveChat(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action action)
 	{
 		// The subscription lasts only while both this manager and the caller's lifetime are alive.
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_activeChatListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_activeChatListeners.Subscribe(intersection, action);
 	}
 
 	private void NotifyActiveChatChanged(ActiveChat changedChat)
@@ -380,38 +380,38 @@ public class ClientChatManager : AClientManager
 
 	public void ListenLanguageChatChange(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action<ClientChatMessageEntry> action)
 	{
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_languageChatListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_languageChatListeners.Subscribe(intersection, action);
 	}
 
 	public void ListenKingdomChatChange(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action<ClientChatMessageEntry> action)
 	{
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_kingdomChatListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_kingdomChatListeners.Subscribe(intersection, action);
 	}
 
 	public void ListenAllianceChatChange(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action<ClientChatMessageEntry> action)
 	{
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_allianceChatListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_allianceChatListeners.Subscribe(intersection, action);
 	}
 
 	public void ListenLanguageChatHistoryChange(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action<List<ClientChatMessageEntry>> action)
 	{
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_languageChatHistoryListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_languageChatHistoryListeners.Subscribe(intersection, action);
 	}
 
 	public void ListenKingdomChatHistoryChange(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action<List<ClientChatMessageEntry>> action)
 	{
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_kingdomChatHistoryListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_kingdomChatHistoryListeners.Subscribe(intersection, action);
 	}
 
 	public void ListenAllianceChatHistoryChange(global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime, Action<List<ClientChatMessageEntry>> action)
 	{
-		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime lifetime2 = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
-		_allianceChatHistoryListeners.Subscribe(lifetime2, action);
+		global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetime intersection = global::MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.CreateIntersection(dao, lifetime).Lifetime;
+		_allianceChatHistoryListeners.Subscribe(intersection, action);
 	}
 
 	public void KingdomChatChangedNotification(ChatMessageEntry message)
@@ -494,17 +494,17 @@ public class ClientChatManager : AClientManager
 
 	public void SwitchActiveChat()
 	{
-		ActiveChat[] array = (ActiveChat[])Enum.GetValues(typeof(ActiveChat));
-		int num = Array.IndexOf(array, CurrentActiveChat) + 1;
+		ActiveChat[] chats = (ActiveChat[])Enum.GetValues(typeof(ActiveChat));
+		int nextIndex = Array.IndexOf(chats, CurrentActiveChat) + 1;
 		int i;
 		// Steps forward from the current chat, wrapping from the last to the first value, and
 		// skips alliance chat when the player has no alliance. Example with three chats: from
 		// AllianceChat the index becomes 3, which wraps to 0 (LanguageChat). Kingdom and language
 		// chat can always be activated, so the loop always ends.
-		for (i = ((num < array.Length) ? num : 0); !CanActivateChat(array[i]); i = ((i + 1 >= array.Length) ? 0 : (i + 1)))
+		for (i = ((nextIndex < chats.Length) ? nextIndex : 0); !CanActivateChat(chats[i]); i = ((i + 1 >= chats.Length) ? 0 : (i + 1)))
 		{
 		}
-		CurrentActiveChat = array[i];
+		CurrentActiveChat = chats[i];
 		// The setter already notifies when the chat really changes. This call fires again, so
 		// listeners also hear about it when the search lands back on the same chat.
 		NotifyActiveChatChanged(CurrentActiveChat);

@@ -275,21 +275,21 @@ public class ClientCounselorManager : AClientManager {
 
         foreach (EquipmentKind equipmentKind in Enum.GetValues(typeof(EquipmentKind)))
         {
-            var list = Game.Data.GetAllCraftRecipes()
+            var recipes = Game.Data.GetAllCraftRecipes()
                 .Where(e => InFilter(e.EquipmentDescriptorCroppedId, equipmentKind))
                 .ToList();
 
-            foreach (var costRecipe in list)
+            foreach (var costRecipe in recipes)
             {
-                var c = 0;
+                var presentIngredients = 0;
                 foreach (var mat in costRecipe.CroppedIngredientIds)
                 {
                     // Each ingredient only has to exist in the inventory; the quantity is not
                     // checked.
-                    c += Game.State.Inventory.AllItems().Any(item => item.CroppedId.Equals(mat)) ? 1 : 0;
+                    presentIngredients += Game.State.Inventory.AllItems().Any(item => item.CroppedId.Equals(mat)) ? 1 : 0;
                 }
                 // Returns true on the first recipe where every ingredient is present.
-                if (c == costRecipe.CroppedIngredientIds.Count)
+                if (presentIngredients == costRecipe.CroppedIngredientIds.Count)
                 {
                     return true;
                 }

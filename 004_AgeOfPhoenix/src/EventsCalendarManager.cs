@@ -139,11 +139,11 @@ public class EventsCalendarManager : AClientManager
 	{
 		// The subscription lives only while both this manager's lifetime and the caller's lifetime
 		// are alive; ending either one ends it.
-		Lifetime eternal = Lifetimes.CreateIntersection(new Lifetime[] {
+		Lifetime intersection = Lifetimes.CreateIntersection(new Lifetime[] {
 			this.dao,
 			lifetime
 		}).Lifetime;
-		this._calendarListeners.Add (eternal, action);
+		this._calendarListeners.Add (intersection, action);
 	}
 
 	public void OnEventsCalendarChanged (CalendarStateUpdatedNotification notif)

@@ -469,15 +469,15 @@ public class Forge_CraftItemTab : AnItemsTab
 
     protected void ActivateTweens()
     {
-        foreach (var tweensScale1 in _tweenScaleObjects.ToList())
-            TweenScale.Begin(tweensScale1, 0.7f, Vector3.one*0.75f, Vector3.one, 0f, _tweenCurve);
+        foreach (var scaleObject in _tweenScaleObjects.ToList())
+            TweenScale.Begin(scaleObject, 0.7f, Vector3.one*0.75f, Vector3.one, 0f, _tweenCurve);
 
         var alphaObjects = _tweenAlphaObjects.ToList();
-        foreach (var alphaObjects1 in alphaObjects)
-            if (_selectedSlotItems[alphaObjects.IndexOf(alphaObjects1)]!=null)
-                TweenAlpha.Begin(alphaObjects1.gameObject, 0.5f, 0.0f, 1.0f, false);
+        foreach (var alphaImage in alphaObjects)
+            if (_selectedSlotItems[alphaObjects.IndexOf(alphaImage)]!=null)
+                TweenAlpha.Begin(alphaImage.gameObject, 0.5f, 0.0f, 1.0f, false);
             else
-                TweenAlpha.Stop(alphaObjects1.gameObject);
+                TweenAlpha.Stop(alphaImage.gameObject);
     }
 
     /// <summary>

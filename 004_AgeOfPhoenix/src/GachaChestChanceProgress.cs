@@ -145,13 +145,13 @@ public class GachaChestChanceProgress : MonoBehaviour
 	private float CalculateRandomX(Transform target, LayoutElement rarity)
 	{
 		// Массив будет подобен заднему плану GachaChestChanceProgress. Поэтому значение рассчета его ректа вставляем в формулу
-		float tempRarity = rarity.GetComponent<RectTransform>().rect.width * 0.4f;
+		float maxOffset = rarity.GetComponent<RectTransform>().rect.width * 0.4f;
 
 		// Рассчитываем отрезок от расположения центра стрелочки до объекта Rarity
 		float distanceInPixel = target.InverseTransformPoint(rarity.transform.position).x;
 
 		// Выбираем рандомное значение в пределах одного объекта Rarity, используя рассчитанную длинну объекта и выбранный объект
-		return Random.Range(distanceInPixel - tempRarity, distanceInPixel + tempRarity);
+		return Random.Range(distanceInPixel - maxOffset, distanceInPixel + maxOffset);
 	}
 
 	/// <summary>

@@ -106,10 +106,10 @@ public class GemInfoContent : PopupContent
         // The descriptor is looked up by the cropped id, but the level is matched by the full item
         // id. If no level matches, the list is left empty.
         GemDescriptor desc = Game.Data.GetGemDescriptor(_data.Gem.CroppedId);
-        GemLevelDescriptor obj = desc.Levels.Find(g => g.GemId == _data.Gem.Itemid);
-        if (obj != null)
+        GemLevelDescriptor gemLevel = desc.Levels.Find(g => g.GemId == _data.Gem.Itemid);
+        if (gemLevel != null)
         {
-            foreach (SimpleBoostValue boost in obj.Boosts)
+            foreach (SimpleBoostValue boost in gemLevel.Boosts)
             {
                 BoostItemWidget item = Instantiate(_itemPrefab);
                 item.transform.SetParent(_itemsContainer, false);
