@@ -87,7 +87,7 @@ public class ChangeNameAndUserPicTab : ATab
     {
         get
         {
-            return 1000u.ToString();
+            return MelteLio.StrategyX.Common.GD.GDConsts.FacebookLoginRewardInGold.ToString();
         }
     }
     [Binding.Bindable]

@@ -77,6 +77,6 @@ public class Chat_MessageShort : APropertyBindableBehaviour
   {
     // Shown only in alliance chat for rank 3 or higher. The offset subtracts 2, so rank 3 gives
     // 56353.
-    return this._isAlliance && (int) this._message.MemberRank >= 3 ? "\ud83c" + string.Empty + (char) (56352 + (int) this._message.MemberRank - 2) + "  " : string.Empty;
+    return this._isAlliance && this._message.MemberRank >= AllianceMemberRank.Rookie ? "\ud83c" + string.Empty + (char) (56352 + (int) this._message.MemberRank - 2) + "  " : string.Empty;
   }
 }

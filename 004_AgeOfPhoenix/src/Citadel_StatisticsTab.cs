@@ -70,7 +70,7 @@ public class Citadel_StatisticsTab : AnItemsTab
 		AddCategory("Military_Stat");
 		// Values 5 to 10 form the military category, and 15 to 17 in FillMisc form the misc
 		// category. Values 11 to 14 are added by name in FillBonuses.
-		for (int i = 5; i <= 10; i++)
+		for (int i = (int)CitadelStatisticsType.Attack; i <= (int)CitadelStatisticsType.Misc; i++)
 		{
 			AddItem((CitadelStatisticsType) i);
 		}
@@ -88,7 +88,7 @@ public class Citadel_StatisticsTab : AnItemsTab
 	void FillMisc()
 	{
 		AddCategory("Misc_Stat");
-		for (int i = 15; i <= 17; i++)
+		for (int i = (int)CitadelStatisticsType.Influence; i <= (int)CitadelStatisticsType.Resources; i++)
 		{
 			AddItem((CitadelStatisticsType) i);
 		}

@@ -94,7 +94,7 @@ public class ClientChatManager : AClientManager
 		// Restores the chat saved by the CurrentActiveChat setter. The default 1 is KingdomChat,
 		// and it depends on the enum order, so reordering ActiveChat changes both this default and
 		// what saved values mean.
-		_activeChat = (ActiveChat)PlayerPrefs.GetInt("ACIVE_CHAT_KEY", 1);
+		_activeChat = (ActiveChat)PlayerPrefs.GetInt("ACIVE_CHAT_KEY", (int)ActiveChat.KingdomChat);
 		_needClearCache = new Dictionary<ActiveChat, bool>
 		{
 			{

@@ -398,7 +398,7 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
         }
 
         // Rarity values above 6 sort by localized name instead of by counts.
-        if (rarity > 6) {
+        if (rarity > (int)ItemRarityKind.Legendary) {
             _materials = _materials.OrderByDescending(g => g.GetLocalizedName()).ToList();
         }
         else {

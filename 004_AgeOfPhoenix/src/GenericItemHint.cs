@@ -33,7 +33,7 @@ public class GenericItemHint : MonoBehaviour
 
 		// Rarity is added only for a non-default value no higher than 6; other values show the
 		// name alone.
-		if (itemRarity != default(ItemRarityKind) && (int)itemRarity <= 6)
+		if (itemRarity != default(ItemRarityKind) && itemRarity <= ItemRarityKind.Legendary)
 		{
 			this._textHint.text += "\n" + itemRarity.GetRarityColoredText(string.Format("({0})", itemRarity.GetLocalizedName()));
 		}
