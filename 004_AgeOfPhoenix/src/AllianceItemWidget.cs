@@ -37,9 +37,9 @@ public class AllianceItemWidget : GenericItemWidget
 
         // A shop descriptor is preferred. Items without one fall back to a plain ItemId, so the
         // base widget still has something to show.
-        ShopItemDescriptor d = item.ToShopItemDescriptor();
-        if (d != null)
-            base.Init(d, isNegative);
+        ShopItemDescriptor descriptor = item.ToShopItemDescriptor();
+        if (descriptor != null)
+            base.Init(descriptor, isNegative);
         else
             base.Init(new ItemId(item.ItemId), isNegative);
 

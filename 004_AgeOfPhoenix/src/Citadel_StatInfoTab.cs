@@ -221,14 +221,14 @@ public class Citadel_StatInfoTab : AnItemsTab
 
         AddCategory("Bonuses_Stat");
 
-        foreach (var b in bonuses)
+        foreach (var bonus in bonuses)
         {
             var text = string.Empty;
             // Boost values are stored in tenths of a percent, so a stored 150 shows as "+15%".
             // Dividing by 10f keeps the fraction, so 155 shows as "+15.5%".
-            var value = string.Format("+{0}%", b.Value / 10f);
+            var value = string.Format("+{0}%", bonus.Value / 10f);
 
-            switch ((ProviderKind)b.BoostWithProvider.ProviderId.ProviderKind)
+            switch ((ProviderKind)bonus.BoostWithProvider.ProviderId.ProviderKind)
             {
                 case ProviderKind.VipProvider:
 
@@ -238,19 +238,19 @@ public class Citadel_StatInfoTab : AnItemsTab
 
                 case ProviderKind.ResearchProvider:
 
-                    var research = Game.Data.GetDescriptorForResearch(b.BoostWithProvider.ProviderId.ResearchId.Id);
+                    var research = Game.Data.GetDescriptorForResearch(bonus.BoostWithProvider.ProviderId.ResearchId.Id);
                     text = string.Format(ScriptLocalization.ResearchBonus_Stat, research.GetLocalizedName());
                     break;
 
                 case ProviderKind.HeroTalentProvider:
 
-                    var talent = Game.Data.GetDescriptorForTalent(b.BoostWithProvider.ProviderId.TalentId);
+                    var talent = Game.Data.GetDescriptorForTalent(bonus.BoostWithProvider.ProviderId.TalentId);
                     text = string.Format(ScriptLocalization.TalentBonus_Stat, talent.GetLocalizedName());
                     break;
 
                 case ProviderKind.HeroEquipmentProvider:
 
-                    var equipment = Game.State.Equipment.GetEx(b.BoostWithProvider.ProviderId.EquipmentItemUID);
+                    var equipment = Game.State.Equipment.GetEx(bonus.BoostWithProvider.ProviderId.EquipmentItemUID);
                     var itemEquipment = new ItemId(equipment.CroppedId());
                     text = string.Format(ScriptLocalization.EquipmentBonus_Stat, itemEquipment.GetLocalizedName());
                     break;
@@ -280,7 +280,7 @@ public class Citadel_StatInfoTab : AnItemsTab
                     continue;
 
                 case ProviderKind.BoostCardProvider:
-                    text = string.Format(ScriptLocalization.BoostBonus_Stat, b.BoostWithProvider.BoostKind.GetLocalizedName());
+                    text = string.Format(ScriptLocalization.BoostBonus_Stat, bonus.BoostWithProvider.BoostKind.GetLocalizedName());
                     break;
 
                 case ProviderKind.SatelliteProvider:
@@ -288,7 +288,7 @@ public class Citadel_StatInfoTab : AnItemsTab
                     // The localized satellite string has its last five characters cut off, so
                     // every "SatelliteBonus_<kind>" translation must be at least five characters
                     // long, or Substring throws.
-                    var satteliteBoostKind = ScriptLocalization.Get("SatelliteBonus_" + b.BoostWithProvider.BoostKind);
+                    var satteliteBoostKind = ScriptLocalization.Get("SatelliteBonus_" + bonus.BoostWithProvider.BoostKind);
                     text = satteliteBoostKind.Substring(0, satteliteBoostKind.Length - 5);
                     break;
             }

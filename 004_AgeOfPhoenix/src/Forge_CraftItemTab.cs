@@ -639,14 +639,14 @@ public class Forge_CraftItemTab : AnItemsTab
                     // same rule when picking the item UID.
                     if (item.IsEquipped)
                         continue;
-                    var desc = new ItemId(item.EquipmentDescriptorWithLevelCroppedId);
+                    var equipmentId = new ItemId(item.EquipmentDescriptorWithLevelCroppedId);
 
                     // Compared against the full needed id string, so an equipment ingredient only
                     // matches items whose cropped id equals it.
-                    if (desc.CroppedId != needItemId.Str)
+                    if (equipmentId.CroppedId != needItemId.Str)
                         continue;
 
-                    found.Add(desc.Rarity, 1);
+                    found.Add(equipmentId.Rarity, 1);
                 }
             }
             else

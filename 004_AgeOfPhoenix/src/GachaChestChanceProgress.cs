@@ -210,8 +210,8 @@ public class GachaChestChanceProgress : MonoBehaviour
 
 		_arrow.localPosition = Vector2.zero;
 
-		RectTransform temp = _arrow.parent.GetComponent<RectTransform>();
-		float maxWidthPanel = temp.rect.width *0.5f;
+		RectTransform arrowParent = _arrow.parent.GetComponent<RectTransform>();
+		float maxWidthPanel = arrowParent.rect.width *0.5f;
 		List<Vector3> Path = new List<Vector3>();
 
 		Path.Add(new Vector2(-maxWidthPanel, 0));
