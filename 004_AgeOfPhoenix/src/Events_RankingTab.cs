@@ -248,12 +248,12 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
                 _myLadderInfo = info.MyLadderInfo;
             }
             RebindAll();
-            var lst = new List<object>();
+            var participants = new List<object>();
             info.Participants.ForEach(delegate (LadderParticipantInfo item)
             {
-                lst.Add(item);
+                participants.Add(item);
             });
-            cache.CacheList.AddRange(lst);
+            cache.CacheList.AddRange(participants);
             cache.CurrentPage++;
             // A full page suggests more may exist, so a loader is appended; a shorter page ends
             // the list.

@@ -687,10 +687,10 @@ public class Forge_CraftItemTab : AnItemsTab
             // PopBest removes the chosen copy from the pool so a repeated ingredient cannot count
             // the same copy twice; a result of 0 means nothing is available and the slot stays
             // empty.
-            var pop = _availableIngredients[needItem].PopBest();
+            var bestRarity = _availableIngredients[needItem].PopBest();
 
-            if (pop != 0)
-                _selectedSlotItems[i] = needItem + "_" + pop;
+            if (bestRarity != 0)
+                _selectedSlotItems[i] = needItem + "_" + bestRarity;
         }
 
     }

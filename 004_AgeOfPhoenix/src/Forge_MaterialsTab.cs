@@ -361,9 +361,9 @@ public class Forge_MaterialsTab : ATab, IContentFiller {
         if (_materials != null && _materials.Count > 0) {
             initialized = false;
 
-            var list = Game.State.Inventory.GetMaterials().Distinct(new InventoryItemComparer()).Where(i =>
+            var newMaterials = Game.State.Inventory.GetMaterials().Distinct(new InventoryItemComparer()).Where(i =>
                 !_materials.Any(mat => mat.CroppedId == i.CroppedId)).ToList();
-            _materials.AddRange(list);
+            _materials.AddRange(newMaterials);
         }
         else {
             _materials = Game.State.Inventory.GetMaterials().Distinct(new InventoryItemComparer()).ToList();
