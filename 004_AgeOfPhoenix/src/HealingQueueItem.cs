@@ -51,7 +51,7 @@ public class HealingQueueItem : APropertyBindableBehaviour
 		var toRedraw = _data.InProgress.Troops;
 		foreach (var unit in toRedraw)
 		{
-			var unitItem = Instantiate(_troopItem, _troopsContainer, false) as TroopItem;
+			var unitItem = Instantiate(_troopItem, _troopsContainer, false);
 			unitItem.Initialize(unit, true);
 			unitItem.gameObject.SetActive(true);
 		}

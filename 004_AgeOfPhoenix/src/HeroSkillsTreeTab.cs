@@ -76,7 +76,7 @@ public class HeroSkillsTreeTab : TreeComponent<HeroSkillsTreeCard>
         {
             // Connections are created as siblings in the items container, not children of the
             // card, and are positioned from the card's placement.
-            var connection = (GameObject) Instantiate(connectionType, _itemsContainer, false);
+            var connection = Instantiate(connectionType, _itemsContainer, false);
             connection.transform.localPosition = GetConnectionShiftPosition(heroSkillsTreeCard.transform, (TreeConnectionType) heroTalentDescriptor.InConnectionType);
             heroSkillsTreeCard.ChainConnectionObject(connection.GetComponent<TreeConnectionView>());
         }

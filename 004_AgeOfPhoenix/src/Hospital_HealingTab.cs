@@ -60,7 +60,7 @@ public class Hospital_HealingTab : AnItemsTab
     float WoundedTotalProgress
     {
         // A capacity of zero gives Infinity or NaN here, since the division is done in float.
-        get { return (float)_woundedTotal/HospitalCapacity; }
+        get { return _woundedTotal/HospitalCapacity; }
     }
 
     [Bindable]
@@ -284,7 +284,7 @@ public class Hospital_HealingTab : AnItemsTab
     {
         // Matching is by unit kind and tier, so each row picks the healing entry of its own tier.
         var healingTroop = _healingArmy.Find(ht => ht.CombatUnitType.Kind == troop.CombatUnitType.Kind && ht.CombatUnitType.GetTier() == troop.CombatUnitType.GetTier());
-        item.Initialize(troop, (ulong)(healingTroop == null ? 0 : healingTroop.Amount));
+        item.Initialize(troop, healingTroop == null ? 0 : healingTroop.Amount);
 
         item.OnCountChange += OnCounterChange;
     }

@@ -77,7 +77,7 @@ public class Hospital_HealingTabNew: AnItemsTab
 
     private void SpawnQueueItem(AutoHealArmyData data)
     {
-        HealingQueueItem item = Instantiate(_prefab, _itemsContainer) as HealingQueueItem;
+        HealingQueueItem item = Instantiate(_prefab, _itemsContainer);
         // The prefab may be stored inactive, so each copy is activated before Init.
         item.gameObject.SetActive(true);
         item.Init(data);

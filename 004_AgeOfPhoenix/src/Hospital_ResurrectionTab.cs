@@ -71,7 +71,7 @@ public class Hospital_ResurrectionTab : AnItemsTab
     {
         get
         {
-            return (float)countSelected / (float)countTotal;
+            return (float)countSelected / countTotal;
         }
     }
 

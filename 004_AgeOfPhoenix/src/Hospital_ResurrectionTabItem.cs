@@ -107,7 +107,7 @@ public class Hospital_ResurrectionTabItem : APropertyBindableBehaviour
     {
         get
         {
-            return (float)SelectedToResurrect;
+            return SelectedToResurrect;
         }
     }
 
@@ -116,7 +116,7 @@ public class Hospital_ResurrectionTabItem : APropertyBindableBehaviour
     {
         get
         {
-            return (float)AmountToResurrect;
+            return AmountToResurrect;
         }
     }
 

@@ -163,7 +163,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
         if(data is Data) {
             _data = (Data) data;
             const float extraNoise = 1.22f;
-            var maxValue = _data.NeededAmound + (float) (ulong) ((long) _data.NeededAmound* _rate) * extraNoise / 100;
+            var maxValue = _data.NeededAmound + (ulong) ((long) _data.NeededAmound* _rate) * extraNoise / 100;
             _canSendCount = (ulong) Mathf.Clamp(_canSendCount, 0, maxValue);
         }
 
@@ -192,7 +192,7 @@ public partial class Market_ResourcesHelpTab : AnItemsTab {
                 // Spreads the remaining excess evenly over the items not yet reduced, e.g. an
                 // excess of 300 over 3 items takes 100 from each, and each take is limited to what
                 // that item holds.
-                var unit = (ulong) (((float) newSum)/Mathf.Clamp(itemsCount - chanked, 0.0f, UInt64.MaxValue));
+                var unit = (ulong) (newSum/Mathf.Clamp(itemsCount - chanked, 0.0f, UInt64.MaxValue));
                 if(item != sender && item.SelectedValue > 0) {
                     var lastSum = (ulong) Mathf.Clamp(unit, 0, item.SelectedValue);
                     _selectedCount -= lastSum;

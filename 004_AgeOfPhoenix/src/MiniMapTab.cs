@@ -252,7 +252,7 @@ public class MiniMapTab : AnItemsTab
         foreach (var type in (MiniMapSortingItem.MiniMapSortingType[]) Enum.GetValues(
             typeof(MiniMapSortingItem.MiniMapSortingType)))
         {
-            var item = Instantiate(_sortingPrefab, _sortingItemsParent) as MiniMapSortingItem;
+            var item = Instantiate(_sortingPrefab, _sortingItemsParent);
             item.Init(type, OnSortingChaged);
             item.gameObject.SetActive(true);
         }

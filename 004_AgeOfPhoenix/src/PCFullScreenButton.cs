@@ -118,7 +118,7 @@ public class PCFullScreenButton : MonoBehaviour
         }
         // Cleared before creating the arrow so later checks can't create a second one.
         _canShowTutorialArrow = false;
-        var obj = Instantiate(_tutorialArrow.gameObject, _imageButton.transform) as GameObject;
+        var obj = Instantiate(_tutorialArrow.gameObject, _imageButton.transform);
         var component = obj.GetComponent<TutorialFullScreenArow>();
         // The large negative z places the arrow in front of the button.
         component.transform.localPosition = new Vector3( 0, 0, -1000);

@@ -51,7 +51,7 @@ public class PersonalReportReinfocementInfo : MonoBehaviour
         {
             // The _troopItem template may be left inactive in the scene, so each clone is switched
             // on after being created.
-            PersonalReportTroopItem item = (PersonalReportTroopItem) Instantiate(_troopItem, _troopsContent, false);
+            PersonalReportTroopItem item = Instantiate(_troopItem, _troopsContent, false);
             item.gameObject.SetActive(true);
             item.InitReinforcement(troop.CombatUnitType, troop.Amount);
         }

@@ -129,7 +129,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 		get
 		{
 			// The result is infinity or NaN if the HeroEnergyMaxValue boost value is 0.
-			return (float)Game.State.Inventory.Energy.Count / (float)Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue);
+			return (float)Game.State.Inventory.Energy.Count / Game.State.BoostsBag.GetCurrentValue(BoostKind.HeroEnergyMaxValue);
 		}
 	}
     
@@ -178,7 +178,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 	{
 		get
 		{
-            return (float)Game.State.VipStatusManager.VipPoints / (float)Game.Data.GetVipDescriptorByLevel(Math.Min(Game.Data.GetMaxVipLevel(), Game.State.VipStatusManager.GetState().VipLevel + 1)).Points;
+            return (float)Game.State.VipStatusManager.VipPoints / Game.Data.GetVipDescriptorByLevel(Math.Min(Game.Data.GetMaxVipLevel(), Game.State.VipStatusManager.GetState().VipLevel + 1)).Points;
 		}
 	}
 
@@ -530,7 +530,7 @@ public class PurchaseShopItemsTab : AnItemsTab
             // ulong never reaches zero or wraps. Example: 100 s left with a bonus of 300 gives 100
             // - 99 = 1. With 0 s left, _iniTimerSecondsToFinish - 1 wraps to ulong.MaxValue and
             // the full bonus is subtracted.
-            _iniTimerSecondsToFinish -= (ulong)Mathf.Min((float)currentMarchSpeedBonus, _iniTimerSecondsToFinish - 1);
+            _iniTimerSecondsToFinish -= (ulong)Mathf.Min(currentMarchSpeedBonus, _iniTimerSecondsToFinish - 1);
         }
 
 		list = list.OrderByDescending(o => o.GoldPrice).ToList();
@@ -574,7 +574,7 @@ public class PurchaseShopItemsTab : AnItemsTab
         var secondsLeft = timer.SecondsToFinish(Game.TimeSource.Now);
 
         // The cap uses secondsLeft, so the subtraction stays at or above zero and does not wrap.
-        secondsLeft -= (ulong)Mathf.Min((float)currentMarchSpeedBonus, secondsLeft > 0 ? secondsLeft - 1 : 0);
+        secondsLeft -= (ulong)Mathf.Min(currentMarchSpeedBonus, secondsLeft > 0 ? secondsLeft - 1 : 0);
 
         // Throws on an empty list, because [Count - 1] becomes [-1].
         var maxItem = list.OrderBy(o => o.GoldPrice).ToList()[list.Count - 1];
@@ -989,7 +989,7 @@ public class PurchaseShopItemsTab : AnItemsTab
 
 	void CloseShopOnMarchFinished(MarchInfo marchInfo)
 	{
-        var receivedMarchId = (MarchId)(_activateData as MarchId);
+        var receivedMarchId = _activateData as MarchId;
         if (!marchInfo.MarchId.Equals(receivedMarchId))
         {
             return;

@@ -34,7 +34,7 @@ public class PushNotificationsAndroid : IPushNotifications
     {
         // Passes the number of TimerKind values, so the plugin can clear one notification slot per
         // timer kind.
-        notifManager.CallStatic("removeLocalNotifications", (int)System.Enum.GetValues(typeof(TimerKind)).Length);
+        notifManager.CallStatic("removeLocalNotifications", System.Enum.GetValues(typeof(TimerKind)).Length);
     }
 
     public void CreateLocalNotification(string title, string message, long seconds, int kind)

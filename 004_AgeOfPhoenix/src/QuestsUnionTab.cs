@@ -25,7 +25,7 @@ public class QuestsUnionTab : AnItemsTab
 
 	TabType _currentState;
 	
-	[Binding.Bindable(ReturnType = typeof(TabType))] System.Enum State { get { return (System.Enum)_currentState; } }
+	[Binding.Bindable(ReturnType = typeof(TabType))] System.Enum State { get { return _currentState; } }
 
 	bool _isActive;
 
@@ -69,13 +69,13 @@ public class QuestsUnionTab : AnItemsTab
 		var count = (uint)	Game.State.DailyQuests.TotalCountQuests;
 		// While this tab is open its badges report zero so the player is not told about quests
 		// already on screen.
-		return (uint)(_isActive ? 0 : count);
+		return _isActive ? 0 : count;
 	}
 
 	public override uint GetCompletedNotificationsCount()
 	{
 		var count = (uint)	Game.State.DailyQuests.TotalCountCompletedQuests;
-		return (uint)(_isActive ? 0 : count);
+		return _isActive ? 0 : count;
 	}
 
 	public override void Open(object activeTab = null)

@@ -42,7 +42,7 @@ public class TutorialCityController : MonoBehaviour
         {
             // Loads the "TutorialCityController" prefab; it must exist in a Resources folder.
             var tutObj = (GameObject)Resources.Load("TutorialCityController");
-            var go = (GameObject)Instantiate(tutObj);
+            var go = Instantiate(tutObj);
 
             // Parents without keeping world position, then resets position and scale so the
             // controller lines up with CityRoot.

@@ -51,7 +51,7 @@ public class UpgradeBoostsPanel : BoostsPanel
         // The separator is optional; without a prefab the rows sit next to each other.
         if (_layoutSeparator == null) return;
 
-        var separator = (GameObject)Instantiate(_layoutSeparator, _itemsContainer);
+        var separator = Instantiate(_layoutSeparator, _itemsContainer);
         // Reset to unit scale after being parented under the container.
         separator.transform.localScale = Vector3.one;
     }

@@ -37,7 +37,7 @@ public class UpgradingInProcessContent : PopupContent
     [UsedImplicitly, Bindable(ReturnType = typeof(ProcessState))]
     private Enum CurrentState
     {
-        get { return (Enum) _processState; }
+        get { return _processState; }
     }
 
     /// <summary>

@@ -37,7 +37,7 @@ public class VipStatus_BonusesTabLevelItem : APropertyBindableBehaviour
             // a later set sees VIP active again.
             if (Game.State.VipStatusManager.VipStatusIsActive)
             {
-                this.VipStatusIsActive = value.Level == (long)Game.State.VipStatusManager.GetState().VipLevel;
+                this.VipStatusIsActive = value.Level == Game.State.VipStatusManager.GetState().VipLevel;
             }
 
             MakeBindReadyAndRebindAll();
