@@ -48,8 +48,7 @@ public class HealingQueueItem : APropertyBindableBehaviour
 	{
 		// Clears before filling so repeated Init calls do not duplicate troop rows.
 		_troopsContainer.ClearChilds();
-		var toRedraw = _data.InProgress.Troops;
-		foreach (var unit in toRedraw)
+		foreach (var unit in _data.InProgress.Troops)
 		{
 			var unitItem = Instantiate(_troopItem, _troopsContainer, false);
 			unitItem.Initialize(unit, true);

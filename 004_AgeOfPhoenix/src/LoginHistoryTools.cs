@@ -51,8 +51,7 @@ public class LoginHistoryTools
         if(PlayerPrefs.HasKey(HISTORY_KEY))
         {
             string dataStr = PlayerPrefs.GetString(HISTORY_KEY);
-            string[] strs = dataStr.Split('\n');
-            foreach(var str in strs)
+            foreach(var str in dataStr.Split('\n'))
             {
                 string[] words = str.Split(';');
                 // Lines without exactly four fields are skipped, including the empty one after the

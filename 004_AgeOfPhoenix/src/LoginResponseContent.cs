@@ -37,13 +37,11 @@ public class LoginResponseContent : APropertyBindableBehaviour
     {
         get
         {
-            var message = string.Empty;
             // The update suggestion uses the enum name as its localisation key; every other case
             // uses the server error message.
-            message = _responseContent == ResponseContentType.NewClientVersionAvailable 
+            return _responseContent == ResponseContentType.NewClientVersionAvailable 
                 ? ScriptLocalization.Get(_responseContent.ToString()) 
                 : _response.LoginResult.ErrorMessageId.ToLocalizedString();
-            return message;
         }
     }
 

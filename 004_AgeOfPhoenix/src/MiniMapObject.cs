@@ -60,8 +60,7 @@ public class MiniMapObject : APropertyBindableBehaviour
             }
             else
             {
-                var sprite = IconPreloader.LoadExternalSprite(GetSpriteName());
-                return sprite;
+                return IconPreloader.LoadExternalSprite(GetSpriteName());
             }
         }
     }

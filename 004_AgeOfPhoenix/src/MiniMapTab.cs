@@ -234,9 +234,8 @@ public class MiniMapTab : AnItemsTab
         // twice as wide as it is tall.
         var radius = Game.State.BoostsBag.GetWatchRadius()*
                      bounds.GetTrapezeWidthAtGivenHeight(bounds.KingdomLocationToLocalPos(Game.State.MapManager.Context.User.Location).y)/512f;
-        var watchZoneSize = new Vector2(radius*2f, radius);
 
-        _watchTowerZone.rectTransform.sizeDelta = watchZoneSize;
+        _watchTowerZone.rectTransform.sizeDelta = new Vector2(radius*2f, radius);
         _watchTowerZone.rectTransform.anchoredPosition =
             miniMapItem.GetComponent<RectTransform>().anchoredPosition;
         // The start scale and centred pivot must be set before the content is offset, so the

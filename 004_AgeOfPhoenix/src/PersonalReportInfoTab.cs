@@ -847,8 +847,7 @@ public class PersonalReportInfoTab : ATab
 
     private PersonalReportHorizontalBlock FillHorizontalPanel()
     {
-        var panel = _horizontalBlock.InstantiatePrefab(_content);
-        return panel;
+        return _horizontalBlock.InstantiatePrefab(_content);
     }
     private PersonalReportHorizontalBlock FillHorizontalPanelWithTitle(string title)
     {

@@ -13,11 +13,10 @@ internal static class ScrollDataEx
     /// </summary>
     public static ScrollData ToScrollData(this InfiniteScroll.ScrollPosition self)
     {
-        var scroll = new ScrollData()
+        return new ScrollData()
         {
             scrolToIndex = self.scrolToIndex,
             contentOffset = self.contentOffset
         };
-        return scroll;
     }
 }

@@ -122,10 +122,9 @@ using MelteLio.StrategyX.Common.Api;
         private bool InitTimer(TimerId timerId)
         {
             var timer = Game.Timers.GetTimerInfo(timerId);
-            var timerKind = Game.Timers.GetTimerInfo(timerId).TimerKind;
             // These kinds never get a widget on this panel; returning true drops them from the
             // queue for good.
-            switch (timerKind)
+            switch (Game.Timers.GetTimerInfo(timerId).TimerKind)
             {
                 case TimerKind.Production:
                 case TimerKind.HealTimer:

@@ -60,8 +60,7 @@ public class TrapezeBound : MonoBehaviour
         float coordX1 = (point.x - minX) / sideLenght;
         
         Vector2 vec = new Vector2(coordX1, coordY1);
-        KingdomLocation kingdomLocation = vec.UnitVectorToKingdomLocation();
-        return kingdomLocation;
+        return vec.UnitVectorToKingdomLocation();
     }
     
     /// <summary>

@@ -171,8 +171,7 @@ public class Watchtower_NavigatorTab: ATab, IContentFiller
 
 	private void OnMarchUpdated(MarchInfo data)
 	{
-        var visibleItems = _infiniteScroll.transform.GetComponentsInChildren<WatchtowerItem>();
-		foreach (var item in visibleItems)
+		foreach (var item in _infiniteScroll.transform.GetComponentsInChildren<WatchtowerItem>())
 		{
 			item.OnMarchUpdated(data);
 		}

@@ -117,9 +117,7 @@ public class Workshop_InlayStandaloneTab : Workshop_InlayTab
         }
         else
         {
-            var types = Enum.GetValues(typeof(EquipmentKind));
-
-            foreach (var type in types)
+            foreach (var type in Enum.GetValues(typeof(EquipmentKind)))
             {
                 var list = Game.State.Inventory.GetEquipmentItems((EquipmentKind) (int) type);
                 if (list.Count == 0)
