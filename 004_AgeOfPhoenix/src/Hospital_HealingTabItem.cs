@@ -63,7 +63,7 @@ public class Hospital_HealingTabItem : APropertyBindableBehaviour
         get { return SelectedToHeal.ToCommaString(); }
         set
         {
-            long count = 0;
+            long count;
             long.TryParse(value, out count);
             // Unparsable text becomes 0. Typed values are clamped between zero and the right limit.
             SetSliderSelected((ulong)Mathf.Clamp(count, 0f, RightLimitValue));

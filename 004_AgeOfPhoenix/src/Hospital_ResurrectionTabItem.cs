@@ -92,7 +92,7 @@ public class Hospital_ResurrectionTabItem : APropertyBindableBehaviour
         set
         {
             // Unparsable or negative input becomes 0; larger input clamps to the available amount.
-            long result = 0;
+            long result;
             long.TryParse(value, out result);
             // The comparison stays in whole numbers so large counts keep their exact value.
             SelectedToResurrect = result <= 0 ? 0UL : Math.Min((ulong)result, AmountToResurrect);

@@ -115,10 +115,6 @@ public class KingdomLocationWidget : MonoBehaviour, IPointerClickHandler
             eventData.pressEventCamera, out localPoint);
         UnityEngine.Canvas thisCanvas = this.GetComponentInParent<UnityEngine.Canvas>();
 
-        UnityEngine.Vector2 position = RectTransformUtility.PixelAdjustPoint(eventData.position,
-            this.text.rectTransform,
-            thisCanvas);
-
         // The local point is multiplied by the canvas scale to match the generator's pixel
         // vertices; a click between characters returns -1 and opens nothing.
         if (this.GetIndexOfClick(localPoint * thisCanvas.scaleFactor) >= 0)

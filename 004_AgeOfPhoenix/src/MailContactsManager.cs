@@ -261,7 +261,7 @@ public class MailContactsManager : AClientManager
         // A conversation is keyed by the other party. If the local player sent the message, the
         // key is the recipient; otherwise it is the sender.
         var secondUserId = MapUtility.IsPlayer(notification.FromUserId) ? notification.ToUserId : notification.FromUserId;
-        if (!_privateMessages.TryGetValue(secondUserId, out var chat))
+        if (!_privateMessages.TryGetValue(secondUserId, out _))
         {
             _privateMessages.Add(secondUserId,
                 CreateNewMailList(secondUserId,

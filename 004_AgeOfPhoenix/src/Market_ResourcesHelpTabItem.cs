@@ -61,7 +61,7 @@ public class Market_ResourcesHelpTabItem : APropertyBindableBehaviour {
         // Removes both separators so "1,234" and "1.234" both parse as 1234; text that does not
         // parse becomes 0, then the value is clamped to 0..max.
         set {
-            long res = 0;
+            long res;
             value = value.Replace(".", String.Empty).Replace(",",String.Empty);
             long.TryParse(value, out res);
             Selected = Mathf.Clamp(res, 0, _maxValue);

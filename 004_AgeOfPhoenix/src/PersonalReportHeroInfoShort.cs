@@ -59,10 +59,6 @@ public class PersonalReportHeroInfoShort : MonoBehaviour
 		_textLevel.text = heroInfo.Level.ToString();
 		_sliderExperience.value = heroInfo.GetXpProgress(exp);
 
-		ulong currentXpPesentage = heroInfo.GetXpOnLevel(exp);
-
-		var _descriptor = Data.TryGetHeroDescriptorByLevel(heroInfo.Level);
-
 		// exp is total XP; the text shows XP within the current level plus the given delta.
 		_textExperience.text = $"{heroInfo.GetXpOnLevel(exp).ToCommaString()}<color=#59C400FF>(+{delta.ToCommaString()})</color>";
 	}

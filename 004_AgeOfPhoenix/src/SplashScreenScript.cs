@@ -31,8 +31,6 @@ public class SplashScreenScript : MonoBehaviour
 
         dir *= Time.deltaTime;
 
-        Vector3 pos = dir * Speed;
-
         if (Camera != null)
         {
             Vector3 oldPos = Camera.transform.position;

@@ -96,7 +96,7 @@ public class TutorialCityController : MonoBehaviour
 
     public Transform GetPlaceById(int id)
     {
-        PlaceComponent res = null;
+        PlaceComponent res;
         if (_places.TryGetValue(id, out res))
             return res.transform;
 

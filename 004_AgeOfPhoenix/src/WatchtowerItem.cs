@@ -81,7 +81,7 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
     /// </summary>
     private void SetMarchState(MarchInfo data)
     {
-        var isCanceled = false;
+        bool isCanceled;
         if(data != null)
         {
             if ((data.MarchKind == (int)MarchKind.Recall || data.MarchKind == (int)MarchKind.ArmyMarch || data.MarchKind == (int)MarchKind.GenerationReinforcement) && (data.MarchState == (int)MarchState.MovingBackward || data.MarchState == (int)MarchState.Passing || data.MarchState == (int)MarchState.ReturningToLeave))
