@@ -168,10 +168,10 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 		// is still listed.
 		if (_selectedItem != null)
 		{
-			int num = _data.FindIndex((ShopItemDescriptor item) => item.Id == _selectedItem.Id);
-			if (num >= 0)
+			int selectedIndex = _data.FindIndex((ShopItemDescriptor item) => item.Id == _selectedItem.Id);
+			if (selectedIndex >= 0)
 			{
-				_data.Insert(num + 1, null);
+				_data.Insert(selectedIndex + 1, null);
 			}
 		}
 		if (resetListPosition)
@@ -187,10 +187,10 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 
 	private void SetupInventoryItem(GenericItemWidget widget, ShopItemDescriptor shopItem)
 	{
-		ItemId item = new ItemId(shopItem.Id);
-		widget.Init(shopItem, item.CanApplyFromShop());
+		ItemId itemId = new ItemId(shopItem.Id);
+		widget.Init(shopItem, itemId.CanApplyFromShop());
 		widget.BuyVisible = shopItem.IsEnabled;
-		if (item.Kind == ItemKind.Loot)
+		if (itemId.Kind == ItemKind.Loot)
 		{
 			widget.Click += delegate
 			{
@@ -213,10 +213,10 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 			{
 				// The placeholder sits right after the old selection, so it is removed at index +
 				// 1.
-				int num = _data.FindIndex((ShopItemDescriptor i) => i.Id == _selectedItem.Id);
-				if (num >= 0)
+				int selectedIndex = _data.FindIndex((ShopItemDescriptor i) => i.Id == _selectedItem.Id);
+				if (selectedIndex >= 0)
 				{
-					_data.RemoveAt(num + 1);
+					_data.RemoveAt(selectedIndex + 1);
 				}
 				else
 				{
@@ -225,11 +225,11 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 					_selectedItem = null;
 				}
 			}
-			int num2 = _data.FindIndex((ShopItemDescriptor i) => i.Id == item.Id) + 1;
+			int placeholderIndex = _data.FindIndex((ShopItemDescriptor i) => i.Id == item.Id) + 1;
 			// Inserts only when no placeholder already follows, which avoids two adjacent panels.
-			if (num2 >= _data.Count || _data[num2] != null)
+			if (placeholderIndex >= _data.Count || _data[placeholderIndex] != null)
 			{
-				_data.Insert(num2, null);
+				_data.Insert(placeholderIndex, null);
 			}
 			_selectedItem = item;
 		}
@@ -245,9 +245,9 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 	private void SetupLootContainer(WidgetContentPanel widget, ShopItemDescriptor shopItem)
 	{
 		widget.Init(Game.Data.GetLootContainer(shopItem.Id));
-		RectTransform component = widget.GetComponent<RectTransform>();
+		RectTransform panelRect = widget.GetComponent<RectTransform>();
 		// Height grows 110 per slot plus 100, so 3 slots give 430.
-		component.sizeDelta = new Vector2(component.sizeDelta.x, Game.Data.GetLootContainer(shopItem.Id).Slots.Count * 110 + 100);
+		panelRect.sizeDelta = new Vector2(panelRect.sizeDelta.x, Game.Data.GetLootContainer(shopItem.Id).Slots.Count * 110 + 100);
 	}
 
 	/// <summary>

@@ -31,36 +31,36 @@ public class Hero_BonusesTab : AnItemsTab
 	protected override void ActivateCore(object data)
 	{
 		ClearContainer(_itemsContainer);
-		IEnumerable<HeroTalentWithLevel> source = Game.State.HeroSkills.GetAllHeroTalents().Where(delegate(HeroTalentWithLevel talent)
+		IEnumerable<HeroTalentWithLevel> learnedTalents = Game.State.HeroSkills.GetAllHeroTalents().Where(delegate(HeroTalentWithLevel talent)
 		{
 			int level = talent.Level;
 			return level > 0;
 		});
 		// Descriptor values are per mille per level, so the header appears only when some talent
 		// yields a positive bonus.
-		if (source.Any((HeroTalentWithLevel item) => (float)Game.Data.GetDescriptorForTalent(item.TalentId).Boosts[0].Value * item.Level / 1000f > 0f))
+		if (learnedTalents.Any((HeroTalentWithLevel talent) => (float)Game.Data.GetDescriptorForTalent(talent.TalentId).Boosts[0].Value * talent.Level / 1000f > 0f))
 		{
 			AddCategory("BonusesFromTalents");
 			// Once the header is shown, every talent above level 0 is listed, including those
 			// worth zero.
-			foreach (HeroTalentWithLevel item in source)
+			foreach (HeroTalentWithLevel talent in learnedTalents)
 			{
-				HeroTalentDescriptor descriptorForTalent = Game.Data.GetDescriptorForTalent(item.TalentId);
-				AddLocalizedItemValue(I2.Loc.ScriptLocalization.Get(item.TalentId + "_Name"), GetSimpleBoostValue(descriptorForTalent, item.Level));
+				HeroTalentDescriptor descriptorForTalent = Game.Data.GetDescriptorForTalent(talent.TalentId);
+				AddLocalizedItemValue(I2.Loc.ScriptLocalization.Get(talent.TalentId + "_Name"), GetSimpleBoostValue(descriptorForTalent, talent.Level));
 			}
 		}
 		List<EquipmentItem> equippedItems = Game.State.Inventory.GetEquippedItems();
 		if (equippedItems.Any())
 		{
 			AddCategory("EquipmentBonuses");
-			List<SimpleBoostValue> list = new List<SimpleBoostValue>();
-			foreach (EquipmentItem item2 in equippedItems)
+			List<SimpleBoostValue> equipmentBoosts = new List<SimpleBoostValue>();
+			foreach (EquipmentItem equippedItem in equippedItems)
 			{
-				list.AddRange(item2.GetAllProvidedBoosts(Game.Data).Boosts);
+				equipmentBoosts.AddRange(equippedItem.GetAllProvidedBoosts(Game.Data).Boosts);
 			}
 			// Equipment boosts of the same kind are merged into one row; each value is summed as
 			// an int.
-			FillBoosts(from boost in list
+			FillBoosts(from boost in equipmentBoosts
 				group boost by boost.Kind into kindGroup
 				select new SimpleBoostValue
 				{
@@ -72,32 +72,32 @@ public class Hero_BonusesTab : AnItemsTab
 		if (equippedSets.Any())
 		{
 			AddCategory("BonusesFromSets");
-			foreach (SetDescriptor item3 in equippedSets)
+			foreach (SetDescriptor equippedSet in equippedSets)
 			{
-				string title = string.Format(I2.Loc.ScriptLocalization.Get("SetStat_Bonus"), I2.Loc.ScriptLocalization.Get(item3.CroppedId + "_Name"));
+				string title = string.Format(I2.Loc.ScriptLocalization.Get("SetStat_Bonus"), I2.Loc.ScriptLocalization.Get(equippedSet.CroppedId + "_Name"));
 				title = $"<color=#F1E2B4FF>{title}</color>";
 				AddLocalizedItemValue(title, string.Empty);
 				// Only the first level's boosts of a set are listed.
-				FillBoosts(item3.Levels[0].ProvidedBoosts);
+				FillBoosts(equippedSet.Levels[0].ProvidedBoosts);
 			}
 		}
 		// Keeps only the boosts that come from a satellite and are of a faction combat kind.
-		List<BoostValueWithProvider> list3 = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot(true).Boosts.FindAll((BoostValueWithProvider b) => b.BoostWithProvider.ProviderId.SatelliteId != null && IsHeroBunus(b.BoostWithProvider.BoostKind));
-		if (list3.Any())
+		List<BoostValueWithProvider> satelliteBoosts = Game.State.BoostsBag.GetExtendedCurrentBoostSnapshot(true).Boosts.FindAll((BoostValueWithProvider b) => b.BoostWithProvider.ProviderId.SatelliteId != null && IsHeroBunus(b.BoostWithProvider.BoostKind));
+		if (satelliteBoosts.Any())
 		{
 			AddCategory("Military");
-			foreach (BoostValueWithProvider item4 in list3)
+			foreach (BoostValueWithProvider satelliteBoost in satelliteBoosts)
 			{
-				string text = I2.Loc.ScriptLocalization.Get("SatelliteBonus_" + item4.BoostWithProvider.BoostKind);
+				string satelliteBonusText = I2.Loc.ScriptLocalization.Get("SatelliteBonus_" + satelliteBoost.BoostWithProvider.BoostKind);
 				// Drops the last five characters of the localized text to get the bare bonus name.
-				string bonusName = text.Substring(0, text.Length - 5);
+				string bonusName = satelliteBonusText.Substring(0, satelliteBonusText.Length - 5);
 				// Integer division, so 125 shows as "12%".
-				AddLocalizedItemValue(bonusName, item4.Value / 10 + "%");
+				AddLocalizedItemValue(bonusName, satelliteBoost.Value / 10 + "%");
 			}
 		}
 		// Reflects whether any talents, items or sets exist, even when no rows were added for
 		// them.
-		HasBonuses = (source.Any() || equippedItems.Any() || equippedSets.Any() || list3.Any());
+		HasBonuses = (learnedTalents.Any() || equippedItems.Any() || equippedSets.Any() || satelliteBoosts.Any());
 		MakeBindReadyAndRebindAll();
 	}
 
