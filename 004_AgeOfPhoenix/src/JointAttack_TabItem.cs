@@ -207,22 +207,22 @@ public class JointAttack_TabItem : APropertyBindableBehaviour
 
     
 
-    private void AddHeroLine(AsyncSprite sprite, string value1, string value2)
+    private void AddHeroLine(AsyncSprite sprite, string nameText, string countText)
     {
         var line = Instantiate(_heroPrefab, _itemsContainer, false);
         line.SetValue("Icon", sprite);
-        line.SetValue("Name", value1);
-        line.SetValue("Count", value2);
+        line.SetValue("Name", nameText);
+        line.SetValue("Count", countText);
         line.gameObject.SetActive(true);
         line.MakeBindReadyAndRebindAll();
     }
 
-    private void AddArmyLine(AsyncSprite sprite, string value1, string value2)
+    private void AddArmyLine(AsyncSprite sprite, string nameText, string countText)
     {
         var line = Instantiate(_armyPrefab, _itemsContainer, false);
         line.SetValue("Icon", sprite);
-        line.SetValue("Name", value1);
-        line.SetValue("Count", value2);
+        line.SetValue("Name", nameText);
+        line.SetValue("Count", countText);
         line.gameObject.SetActive(true);
         line.MakeBindReadyAndRebindAll();
     }

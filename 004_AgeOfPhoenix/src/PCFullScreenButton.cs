@@ -118,11 +118,11 @@ public class PCFullScreenButton : MonoBehaviour
         }
         // Cleared before creating the arrow so later checks can't create a second one.
         _canShowTutorialArrow = false;
-        var obj = Instantiate(_tutorialArrow.gameObject, _imageButton.transform);
-        var component = obj.GetComponent<TutorialFullScreenArow>();
+        var arrowObject = Instantiate(_tutorialArrow.gameObject, _imageButton.transform);
+        var arrow = arrowObject.GetComponent<TutorialFullScreenArow>();
         // The large negative z places the arrow in front of the button.
-        component.transform.localPosition = new Vector3( 0, 0, -1000);
-        component.transform.localScale = Vector3.one;
-        component.Init(OnButtonClick);
+        arrow.transform.localPosition = new Vector3( 0, 0, -1000);
+        arrow.transform.localScale = Vector3.one;
+        arrow.Init(OnButtonClick);
     }
 }

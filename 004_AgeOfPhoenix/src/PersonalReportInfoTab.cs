@@ -819,29 +819,29 @@ public class PersonalReportInfoTab : ATab
         infoObj.Init(army, hero);
     }
     
-    private void FillHeroShortPanel(UserReportInfo info1, UserReportInfo info2)
+    private void FillHeroShortPanel(UserReportInfo leftInfo, UserReportInfo rightInfo)
     {
         var panel = FillHorizontalPanelWithTitle(ScriptLocalization.Hero);
 
         // A missing side or hero still gets a placeholder, so both slots always exist and keep
         // their left and right places.
-        if (info1 == null || info1.HeroInfo == null)
+        if (leftInfo == null || leftInfo.HeroInfo == null)
         {
             _heroAbsent.InstantiatePrefab(panel.Container);
         }
         else
         {
             // Vector2.left and Vector2.right tell the short hero panel which side it sits on.
-            _heroInfoShort.InstantiatePrefab(panel.Container).Init(info1.HeroInfo, info1.HeroExperienceBefore, (long)info1.GainedHeroExperience, Vector2.left);
+            _heroInfoShort.InstantiatePrefab(panel.Container).Init(leftInfo.HeroInfo, leftInfo.HeroExperienceBefore, (long)leftInfo.GainedHeroExperience, Vector2.left);
         }
 
-        if (info2 == null || info2.HeroInfo == null)
+        if (rightInfo == null || rightInfo.HeroInfo == null)
         {
             _heroAbsent.InstantiatePrefab(panel.Container);
         }
         else
         {
-            _heroInfoShort.InstantiatePrefab(panel.Container).Init(info2.HeroInfo, info2.HeroExperienceBefore, (long)info2.GainedHeroExperience, Vector2.right);
+            _heroInfoShort.InstantiatePrefab(panel.Container).Init(rightInfo.HeroInfo, rightInfo.HeroExperienceBefore, (long)rightInfo.GainedHeroExperience, Vector2.right);
         }
     }
 

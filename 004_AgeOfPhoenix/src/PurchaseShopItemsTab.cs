@@ -393,19 +393,19 @@ public class PurchaseShopItemsTab : AnItemsTab
 		
 		var requiredSet = new HashSet<ItemKind>();
 		var cardNames = Enum.GetNames(typeof(ItemKind));
-		foreach (var res in requirements)
+		foreach (var requirement in requirements)
 		{
 			// Requirements already met by the inventory are skipped, so only missing items are
 			// offered.
-			if (Game.State.Inventory.Get(res.Itemid) >= res.Count)
+			if (Game.State.Inventory.Get(requirement.Itemid) >= requirement.Count)
 				continue;
 			
 			// A requirement whose ItemKind has a "Card"-prefixed form is mapped to that kind, so
 			// the matching card items are listed instead of the raw kind.
-			if(cardNames.Contains("Card" + res.Itemid))
-				requiredSet.Add((ItemKind)(byte)Enum.Parse(typeof(ItemKind), "Card" + res.Itemid));
+			if(cardNames.Contains("Card" + requirement.Itemid))
+				requiredSet.Add((ItemKind)(byte)Enum.Parse(typeof(ItemKind), "Card" + requirement.Itemid));
 			else
-				requiredSet.Add(res.Kind);
+				requiredSet.Add(requirement.Kind);
 		}
 
 		// When nothing is missing any more, the tab leaves instead of showing an empty list.

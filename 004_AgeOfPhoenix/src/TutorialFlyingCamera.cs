@@ -24,9 +24,9 @@ public class TutorialFlyingCamera : MonoBehaviour {
         _time += Time.deltaTime;
         // Progress runs from 0 toward 1. On the last frame it can go slightly past 1 because _time
         // overshoots.
-        var val = _time / _flyingTime;
+        var progress = _time / _flyingTime;
 
-        transform.position = _flyingWay.GetPointAt(val);
+        transform.position = _flyingWay.GetPointAt(progress);
         transform.LookAt(_target);
     }
 }

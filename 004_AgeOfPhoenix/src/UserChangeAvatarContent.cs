@@ -85,8 +85,8 @@ public class UserChangeAvatarContent : PopupContent
         IsSocialAvatarSelected = false;
         
         avatarsList = new List<AsyncSprite>();
-        foreach (var val in Enum.GetValues(typeof(UserAvatarKind)))
-            avatarsList.Add(IconPreloader.LoadExternalSprite(val.ToString()));
+        foreach (var avatarKind in Enum.GetValues(typeof(UserAvatarKind)))
+            avatarsList.Add(IconPreloader.LoadExternalSprite(avatarKind.ToString()));
         
         // SetupAvatar increments _index per widget to learn each widget's position, so it must
         // start at zero before the refill.
