@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
@@ -136,7 +137,7 @@ public class HeroStoreInventoryTab : ATab, IContentFiller
 	{
 		// An entry in the shop's semicolon list has the form "8_<category>", for example "8_3" for
 		// Boosts.
-		string filter = 8 + "_" + (int)_filter;
+		string filter = (int)ShopKind.ItemStore + "_" + (int)_filter;
 		_data = new List<ShopItemDescriptor>();
 		if (ShowOnlyExistsItems)
 		{

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Common.Api;
@@ -155,7 +156,7 @@ public class ItemStoreTab : ATab, IContentFiller
     private void FillItemsData()
     {
         // Builds the category key passed to IsItemForShop, for example "8_3;" for Boosts.
-        var filter = 8 + "_" + (int)_filter + ";";
+        var filter = (int)ShopKind.ItemStore + "_" + (int)_filter + ";";
         _data = new List<ShopItemDescriptor>();
 
         var shopItems =
@@ -236,7 +237,7 @@ public class ItemStoreTab : ATab, IContentFiller
 
     private void RefillItemsOnInventoryChange(InventoryItems list)
     {
-        var filter = 8 + "_" + (int)_filter + ";";
+        var filter = (int)ShopKind.ItemStore + "_" + (int)_filter + ";";
         foreach (var changedItem in list.Items)
         {
             // Any resource change ends processing of the whole batch, including later items in it.
