@@ -6,6 +6,7 @@ using AgeOfPhoenix.Client.System.Scripts.Components.GUI;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using Binding;
 using MelteLio.StrategyX.Common.Api;
+using MelteLio.StrategyX.Common.ResourceSystem;
 using UnityEngine;
 
 /// <summary>
@@ -38,7 +39,7 @@ public class Hero_BonusesTab : AnItemsTab
 		});
 		// Descriptor values are per mille per level, so the header appears only when some talent
 		// yields a positive bonus.
-		if (learnedTalents.Any((HeroTalentWithLevel talent) => (float)Game.Data.GetDescriptorForTalent(talent.TalentId).Boosts[0].Value * talent.Level / 1000f > 0f))
+		if (learnedTalents.Any((HeroTalentWithLevel talent) => (float)Game.Data.GetDescriptorForTalent(talent.TalentId).Boosts[0].Value * talent.Level / BoostBagEx.BoostpercentMultiplier > 0f))
 		{
 			AddCategory("BonusesFromTalents");
 			// Once the header is shown, every talent above level 0 is listed, including those

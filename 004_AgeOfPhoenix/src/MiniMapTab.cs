@@ -11,6 +11,7 @@ using DG.Tweening;
 using frame8.Logic.Misc.Other.Extensions;
 using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
+using MelteLio.StrategyX.Common.GD;
 using MelteLio.StrategyX.Common.ResourceSystem;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
@@ -233,7 +234,7 @@ public class MiniMapTab : AnItemsTab
         // narrows where the map does; e.g. radius 40 at width 256 gives 20 units. The zone is
         // twice as wide as it is tall.
         var radius = Game.State.BoostsBag.GetWatchRadius()*
-                     bounds.GetTrapezeWidthAtGivenHeight(bounds.KingdomLocationToLocalPos(Game.State.MapManager.Context.User.Location).y)/512f;
+                     bounds.GetTrapezeWidthAtGivenHeight(bounds.KingdomLocationToLocalPos(Game.State.MapManager.Context.User.Location).y)/GDConsts.KingdomMapWidth;
 
         _watchTowerZone.rectTransform.sizeDelta = new Vector2(radius*2f, radius);
         _watchTowerZone.rectTransform.anchoredPosition =
