@@ -11,6 +11,7 @@ using Binding;
 using I2.Loc;
 using Map.Utils;
 using MelteLio.StrategyX.Common.Api;
+using MelteLio.StrategyX.Common.GD;
 using MelteLio.StrategyX.Common.Utils;
 using UnityEngine;
 using UnityEngine.UI;
@@ -302,8 +303,8 @@ public class WatchtowerItemCity : WatchtowerItem
     public override void Attack()
     {
         if (_obj.ObjectType == (int)KingdomCellObjectType.UserCity
-            && _obj.ObjectLevel <= 6
-            && Game.State.City.GetMaxLevelBuildingByType(BuildingType.Citadel).Level > 6)
+            && _obj.ObjectLevel <= GDConsts.NewbieCityLevel
+            && Game.State.City.GetMaxLevelBuildingByType(BuildingType.Citadel).Level > GDConsts.NewbieCityLevel)
         {
             UI.OpenPopup(PopupId.YesNoDialogPopUp, new YesNoContent.Data { Content = ScriptLocalization.AttackNewbiePlayerWarning + "\n\n" + ScriptLocalization.ContinueActionConfirm,
                         Title = ScriptLocalization.warning, YesText = ScriptLocalization.Yes, NoText = ScriptLocalization.No,
