@@ -366,8 +366,8 @@ public class Hospital_HealingTab : AnItemsTab
         // Example: 500 wounded, capacity 300 and 120 selected give a remaining count of 180. If
         // the selected total ever exceeds the minimum, the ulong subtraction wraps to a very large
         // value.
-        ulong _remainCount = (ulong)Mathf.Min(_woundedTotal, HospitalCapacity) - _woundedSelected;
-        _itemsContainer.GetComponentsInChildren<Hospital_HealingTabItem>().ToList().ForEach(u => u.SetSliderRightLimit(_remainCount));
+        ulong remainCount = (ulong)Mathf.Min(_woundedTotal, HospitalCapacity) - _woundedSelected;
+        _itemsContainer.GetComponentsInChildren<Hospital_HealingTabItem>().ToList().ForEach(u => u.SetSliderRightLimit(remainCount));
     }
 
     public void SelectAll()
