@@ -11,7 +11,7 @@ namespace AgeOfPhoenix.Client.System
             try {
                 action(value);
             } catch (Exception e) {
-                UnityEngine.Debug.LogErrorFormat(format, (object) e);
+                UnityEngine.Debug.LogErrorFormat(format, e);
             }
 
         }

@@ -17,7 +17,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
 
         private readonly List<Action<EquipmentInventoryDelta>> _listeners = new List<Action<EquipmentInventoryDelta>>();
 
-        public ClientEquipment(Lifetime lifetime) : base((IGameDataStorage)Game.Data) {
+        public ClientEquipment(Lifetime lifetime) : base(Game.Data) {
             _lifetime = lifetime;
         }
 

@@ -355,7 +355,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 			_startUserInfo = state.UserInfo;
 			// This replaces the global RequirementsManager on every Load, so a second Load rebinds
 			// it to this instance's managers.
-			Game.Internal.RequirementsManager = new RequirementsManager((IInventory)_inventory, _cityManager, _userArmy, _researchLab, (IGameDataStorage)Game.Data, _boostsBag, _heroSkills);
+			Game.Internal.RequirementsManager = new RequirementsManager(_inventory, _cityManager, _userArmy, _researchLab, Game.Data, _boostsBag, _heroSkills);
 			SubscribeServerNotifications();
 			// The user id is stored as its decimal string under the settings key. It stays in
 			// PlayerPrefs after this state's lifetime ends.

@@ -113,7 +113,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         {
             var troop = CityArmy.FirstOrDefault(t => t.CombatUnitType.Equals(unitType)); 
             // A unit type absent from the city yields 0 rather than null.
-            return (ulong)(troop == null ? 0 : troop.Amount);
+            return troop == null ? 0 : troop.Amount;
         }
         
         public ulong GetAmountInCityTotal()
@@ -127,7 +127,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         public ulong GetTotalAmount(CombatUnitType unitType)
         {
             var troop = GetTotalConsumingArmy.Troops.FirstOrDefault(t => t.CombatUnitType.Equals(unitType)); 
-            return (ulong)(troop == null ? 0 : troop.Amount);
+            return troop == null ? 0 : troop.Amount;
         }
         
         /// <summary>

@@ -49,7 +49,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             // Kinds whose name contains "Percent" store tenths of a percent. For example, 125
             // shows as "12.5" and 100 as "10".
             var valueAsString = @this.Value.Kind.ToString().Contains("Percent")
-                ? (((float) @this.Value.Value) / 10f).ToString("#0.#")
+                ? (@this.Value.Value / 10f).ToString("#0.#")
                 : @this.Value.Value.ToString();
             // Placeholder {0} is the duration and {1} is the value.
             return string.Format(localizationString, @this.Seconds.ToTimeString(true), valueAsString);
@@ -59,7 +59,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
         {
             var localizationString = I2.Loc.ScriptLocalization.Get(@this.Value.Kind + "_Desc");
             var valueAsString = @this.Value.Kind.ToString().Contains("Percent")
-                ? (((float)@this.Value.Value)/10f).ToString("#0.#")
+                ? (@this.Value.Value/10f).ToString("#0.#")
                 : @this.Value.Value.ToString();
             return string.Format(localizationString, @this.Seconds.ToTimeString(true), valueAsString);
         }

@@ -182,7 +182,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components
             GameObject loginPopupsPrefab = Resources.Load<GameObject>("UIPrefabs/Connection/LoginPopups");
             if (loginPopupsPrefab != null)
             {
-                GameObject popupsObject = Instantiate(loginPopupsPrefab, _canvas.transform, false) as GameObject;
+                GameObject popupsObject = Instantiate(loginPopupsPrefab, _canvas.transform, false);
                 if (popupsObject != null)
                 {
                     _loginPopups = popupsObject.GetComponent<LoginPopups>();

@@ -68,18 +68,18 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
         /// </summary>
         public static T InstantiatePrefab<T>(this GameObject prefab, Transform parent)
         {
-            var instance = (GameObject)Object.Instantiate(prefab, parent, false);
+            var instance = Object.Instantiate(prefab, parent, false);
             return instance.GetComponent<T>();
         }
 
         public static GameObject InstantiatePrefab(this GameObject prefab, Transform parent)
         {
-            return (GameObject)Object.Instantiate(prefab, parent, false);
+            return Object.Instantiate(prefab, parent, false);
         }
 
         public static T InstantiatePrefab<T>(this T source, Transform parent) where T:Component
         {
-            var instance = (GameObject)Object.Instantiate(source.gameObject, parent, false);
+            var instance = Object.Instantiate(source.gameObject, parent, false);
             return instance.GetComponent<T>();
         }
 

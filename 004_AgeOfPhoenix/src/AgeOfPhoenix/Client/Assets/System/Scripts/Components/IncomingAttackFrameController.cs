@@ -46,7 +46,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components
 			if (_incomingAttackFrame == null && Game.State.MapManager.Context.IncomingAttack.Any())
 			{
 				GameObject prefab = Resources.Load<GameObject>("UIPrefabs/IncomingAttackFrame");
-				_incomingAttackFrame = (GameObject) Instantiate(prefab, Game.UI.Canvas.transform);
+				_incomingAttackFrame = Instantiate(prefab, Game.UI.Canvas.transform);
 				_incomingAttackFrame.transform.localScale = Vector3.one;
 				RectTransform transform = _incomingAttackFrame.GetComponent<RectTransform>();
 				// Zero offsets stretch the frame to fill its anchors on the canvas.

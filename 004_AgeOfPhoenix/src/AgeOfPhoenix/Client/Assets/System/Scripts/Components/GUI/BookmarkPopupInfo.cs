@@ -16,7 +16,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
     public class BookmarkPopupInfo : APropertyBindableBehaviour
     {
         [Bindable]
-        public Enum Type => _marker == null ? KingdomMarkerType.Other : (Enum)_marker.Index;
+        public Enum Type => _marker == null ? KingdomMarkerType.Other : _marker.Index;
 
         [Bindable]
         public bool IsLandmarkExist => _marker != null;

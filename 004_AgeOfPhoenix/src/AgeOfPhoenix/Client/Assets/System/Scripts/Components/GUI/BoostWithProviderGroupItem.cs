@@ -57,7 +57,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // closed.
             _isOpen = false;
             // With no compare list the compare total is passed as 0, not null.
-            Init(boostKind, _boosters.Sum(boost => boost.Value), (ulong?)(_compareBoosters == null ? 0 : _compareBoosters.Sum(boost => boost.Value)));
+            Init(boostKind, _boosters.Sum(boost => boost.Value), _compareBoosters == null ? 0 : _compareBoosters.Sum(boost => boost.Value));
         }
 
         public void Init(ProviderKind providerKind, IEnumerable<BoostValueWithProvider> boosters)

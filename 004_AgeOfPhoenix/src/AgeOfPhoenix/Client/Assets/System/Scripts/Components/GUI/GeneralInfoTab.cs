@@ -529,7 +529,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				{
 					NextLevel = nextLevel,
 					Kind = value.Kind,
-					Value = (ulong)((prevBoost == null) ? 0 : prevBoost.Value),
+					Value = (prevBoost == null) ? 0 : prevBoost.Value,
 					ValueNext = value.Value,
 					ValueMax = (boostValue == null) 
 						? 0ul
@@ -582,7 +582,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			{
 				NextLevel = nextLevel,
 				Building = buildingType,
-				Value = (ulong)((bld == null) ? 0 : bld.ResourceCapacity),
+				Value = (bld == null) ? 0 : bld.ResourceCapacity,
 				ValueNext = bld2.ResourceCapacity,
 				ValueMax = maxLevel.ResourceCapacity,
 				IsDecremental = false //capacity booster never decremental
@@ -616,9 +616,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 				{
 					NextLevel = nextLevel,
 					Kind = simpleBoostValue.Kind,
-					Value = (ulong)((prevBoost == null) ? 0 : prevBoost.Value),
+					Value = (prevBoost == null) ? 0 : prevBoost.Value,
 					ValueNext = (simpleBoostValue.Kind == BoostKind.MonsterAttackLevelValue) ? (ulong)Data.GetMonsterLevelByUnlockResearchId(_researchId.Id) : simpleBoostValue.Value,
-					ValueMax = (boostValue == null) ? 0ul : (ulong)boostValue.Value,
+					ValueMax = (boostValue == null) ? 0ul : boostValue.Value,
 				});
 			}
 

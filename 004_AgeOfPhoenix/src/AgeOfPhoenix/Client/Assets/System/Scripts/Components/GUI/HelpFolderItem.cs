@@ -52,7 +52,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             _childs = new List<HelpItem>();
             foreach (var child in childs)
             {
-                HelpItem item = Instantiate(_itemPrefab, _content) as HelpItem;
+                HelpItem item = Instantiate(_itemPrefab, _content);
                 item.Init(child);
                 // Instantiated copies keep the prefab's active state, so they are switched on here
                 // in case the prefab is stored inactive.

@@ -169,7 +169,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 		private T InstantiatePrefab<T>(GameObject go) 
 		{
-			var myGameObject = (GameObject)Instantiate (go, ItemsContainer, false);
+			var myGameObject = Instantiate (go, ItemsContainer, false);
 			return myGameObject.GetComponent<T>();
 		}
 

@@ -78,7 +78,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		[Bindable]
 		public ulong ArmySurvivedCount {
 			get {
-				return (ulong)(this._armySurvived == null ? 0 : this._armySurvived.Count);
+				return this._armySurvived == null ? 0 : this._armySurvived.Count;
 			}
 		}
 

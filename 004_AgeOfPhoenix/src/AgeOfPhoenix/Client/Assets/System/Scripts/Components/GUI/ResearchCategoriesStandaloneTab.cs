@@ -19,7 +19,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         public bool ActiveResearch(int index)
         {
             // Lets each category button check whether it is the selected one by its enum index.
-            return (int)_researchKind == (int)index;
+            return (int)_researchKind == index;
         }
 
         protected override void ActivateCore(object data)

@@ -45,7 +45,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
 			// The effect is created once and reused across activations.
 			if (_effectObject == null)
-				_effectObject = Instantiate(_effectPrefab) as GameObject;
+				_effectObject = Instantiate(_effectPrefab);
 
 			// Applies the current state now, since the listener only reports later changes.
 			OnResearchChange(Game.State.ResearchLab.ActiveResearch);

@@ -135,7 +135,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             // Researches without an incoming connection type get no prefab and draw no line.
             if (connectionPrefab != null)
             {
-                GameObject connectionObject = (GameObject) Instantiate(connectionPrefab, _itemsContainer);
+                GameObject connectionObject = Instantiate(connectionPrefab, _itemsContainer);
                 connectionObject.transform.localPosition =
                     GetConnectionShiftPosition(researchTreeCard.transform,
                         (TreeConnectionType) researchDescriptor.InConnectionType);

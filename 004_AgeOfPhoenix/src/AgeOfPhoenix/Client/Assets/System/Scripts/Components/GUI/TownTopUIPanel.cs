@@ -1047,7 +1047,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 // A stored tab index from the window storage wins; otherwise tab 1 once the
                 // campaign is completed and tab 0 before. The stored object is cast to int and
                 // must hold a boxed int.
-                Game.UI.GetTab(WindowId.Quests, arg != null ? (int)arg : (int)startActTab).Open(Game.State.CampaignManager.CurrentChapterIndex);
+                Game.UI.GetTab(WindowId.Quests, arg != null ? (int)arg : startActTab).Open(Game.State.CampaignManager.CurrentChapterIndex);
             }
         }
 

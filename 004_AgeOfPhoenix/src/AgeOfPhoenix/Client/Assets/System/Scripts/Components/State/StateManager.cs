@@ -239,7 +239,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.State
         {
             var prefab = _swapSceneScreenRef.GetOrLoad<SwapSceneScreen>();
             // The fade screen is created once on first use and parented to this manager.
-            _swapSceneScreen = (SwapSceneScreen)Instantiate(prefab, this.transform, false);
+            _swapSceneScreen = Instantiate(prefab, this.transform, false);
         }
 
         public void PreloaderFadeIn(Action callback)

@@ -245,7 +245,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.Tutorial
             }
             // Mini tutorials start only from GenericWindow screens, and at most one starts for
             // each window opened.
-            var ui = Game.UI.Manager.GetCurrentController() as UIController;
+            var ui = Game.UI.Manager.GetCurrentController();
             if (ui == null || !(ui is GenericWindow))
             {
                 return;

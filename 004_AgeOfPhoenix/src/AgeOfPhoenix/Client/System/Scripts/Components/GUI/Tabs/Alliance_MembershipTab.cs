@@ -65,27 +65,27 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			// Headers are always added even if no member has that rank, so an empty rank shows a
 			// header with no rows. Ranks appear in the order 7, 6, 5, 4, 3; members of any other rank
 			// are not listed.
-			_data.Add(_data.Count, (object)(AllianceMemberRank)7);
+			_data.Add(_data.Count, (AllianceMemberRank)7);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)7).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (object)(AllianceMemberRank)6);
+			_data.Add(_data.Count, (AllianceMemberRank)6);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)6).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (object)(AllianceMemberRank)5);
+			_data.Add(_data.Count, (AllianceMemberRank)5);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)5).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (object)(AllianceMemberRank)4);
+			_data.Add(_data.Count, (AllianceMemberRank)4);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)4).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (object)(AllianceMemberRank)3);
+			_data.Add(_data.Count, (AllianceMemberRank)3);
 			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)3).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
@@ -99,15 +99,15 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		/// </summary>
 		public GameObject GetListItem(int index, int itemType, GameObject obj)
 		{
-			if ((UnityEngine.Object)obj == (UnityEngine.Object)null)
+			if (obj == null)
 			{
 				if (itemType == 0)
 				{
-					obj = UnityEngine.Object.Instantiate<GameObject>(((Component)MemberPrefab).gameObject);
+					obj = UnityEngine.Object.Instantiate<GameObject>(MemberPrefab.gameObject);
 				}
 				if (itemType == 1)
 				{
-					obj = UnityEngine.Object.Instantiate<GameObject>(((Component)RankPrefab).gameObject);
+					obj = UnityEngine.Object.Instantiate<GameObject>(RankPrefab.gameObject);
 				}
 			}
 			if (itemType == 0)

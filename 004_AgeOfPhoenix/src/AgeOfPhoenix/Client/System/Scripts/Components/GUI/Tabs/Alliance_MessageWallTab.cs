@@ -85,7 +85,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			{
 				RefillItems(MessagePrefab, allianceWallMessagesList.Descriptors, delegate(AllianceWallMessage messageItem, AllianceWallMessageDescriptor msg)
 				{
-					if ((Object)messageItem != (Object)null)
+					if (messageItem != null)
 					{
 						messageItem.Init(msg, OnMessageCheck);
 					}
@@ -106,7 +106,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 		private void OnMessageCheck()
 		{
 			_messageIds = new List<AllianceWallMessageId>();
-			((Component)_itemsContainer).GetComponentsInChildren<AllianceWallMessage>().ToList().ForEach(delegate(AllianceWallMessage i)
+			_itemsContainer.GetComponentsInChildren<AllianceWallMessage>().ToList().ForEach(delegate(AllianceWallMessage i)
 			{
 				if (i.IsSelected)
 				{

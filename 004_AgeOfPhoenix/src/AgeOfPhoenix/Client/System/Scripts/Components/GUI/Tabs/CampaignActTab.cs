@@ -160,7 +160,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
         private void CreateActItem(CampaignActState act)
         {
-            var actItem = Instantiate(_actPrefab, _itemsContainer) as CampaignActItem;
+            var actItem = Instantiate(_actPrefab, _itemsContainer);
             actItem.gameObject.SetActive(true);
             actItem.Init(act,Lifetime);
             _actsItemList.Add(actItem);

@@ -202,7 +202,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 // level 0; otherwise indexing throws.
                 for (int i = 0; i < 6; i++)
                 {
-                    float val = (float)desc.Levels[i].ProvidedBoosts[boost].Value;
+                    float val = desc.Levels[i].ProvidedBoosts[boost].Value;
                     widget.SetValue(string.Format("Val{0}", i + 1)
                             , isPersentage ? string.Format("{0}%", val / 10f) : string.Format("{0}", val));
                 }
@@ -224,7 +224,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 var isPersentage = item.Kind.ToString().EndsWith("Percent");
                 for (int i = 0; i < 6; i++)
                 {
-                    float val = (float)setDescriptor.Levels[i].ProvidedBoosts[boost].Value;
+                    float val = setDescriptor.Levels[i].ProvidedBoosts[boost].Value;
                     widget.SetValue(string.Format("Val{0}", i + 1)
                             , isPersentage ? string.Format("+{0}%", val / 10f) : string.Format("{0}", val));
                 }

@@ -58,18 +58,18 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 switch (o.infoType)
                 {
                     case HelpInfoType.Text:
-                        Text textItem = Instantiate(_textPrefab, _itemsContainer) as Text;
+                        Text textItem = Instantiate(_textPrefab, _itemsContainer);
                         textItem.text = o.value;
                         textItem.gameObject.SetActive(true);
                         break;
                     case HelpInfoType.Header:
-                        Text headerItem = Instantiate(_headerPrefab, _itemsContainer) as Text;
+                        Text headerItem = Instantiate(_headerPrefab, _itemsContainer);
                         headerItem.text = o.value;
                         headerItem.gameObject.SetActive(true);
                         break;
                     // Link items fall through the switch and produce no widget.
                     case HelpInfoType.Image:
-                        Image imageItem = Instantiate(_imagePrefab, _itemsContainer) as Image;
+                        Image imageItem = Instantiate(_imagePrefab, _itemsContainer);
                         imageItem.gameObject.SetActive(true);
                         break;
                 }

@@ -93,7 +93,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         private int PrefabIndex(uint index)
         {
             // Maps a look to the cell holding its pair, for example look 5 to cell 2.
-            return (int) Math.Floor(((float)index / 2f));
+            return (int) Math.Floor(index / 2f);
         }
         
         private void InitCard()

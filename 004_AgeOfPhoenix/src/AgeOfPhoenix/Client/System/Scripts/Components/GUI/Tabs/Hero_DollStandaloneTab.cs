@@ -45,7 +45,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 				child.gameObject.SetActive(false);
 			}
 			ATab tab = Game.UI.GetTab(windowId, tabIndex);
-			if ((UnityEngine.Object)tab == (UnityEngine.Object)null)
+			if (tab == null)
 			{
 				// When no tab exists, the container stays empty and _activeWindow keeps its
 				// previous value.

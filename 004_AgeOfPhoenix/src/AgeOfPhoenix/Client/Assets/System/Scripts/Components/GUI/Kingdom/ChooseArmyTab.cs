@@ -108,7 +108,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             get
             {
-                return (ulong) (_currentArmyState == null ? 0 : _currentArmyState.Troops.Sum(troop => troop.Amount));
+                return _currentArmyState == null ? 0 : _currentArmyState.Troops.Sum(troop => troop.Amount);
             }
         }
 
@@ -117,11 +117,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             get
             {
-                return (ulong) (_currentArmyState == null
+                return _currentArmyState == null
                     ? 0
                     : _currentArmyState.Troops
                         .Where(t => t.CombatUnitType.Kind != CombatUnitKind.Beasts)
-                        .Sum(t => t.Amount));
+                        .Sum(t => t.Amount);
             }
         }
 
@@ -153,11 +153,11 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
             {
                 // Beasts are weighted by their descriptor Size, so this is capacity used rather
                 // than a unit count.
-                return (ulong) (_currentArmyState == null
+                return _currentArmyState == null
                     ? 0
                     : _currentArmyState.Troops
                         .Where(t => t.CombatUnitType.Kind == CombatUnitKind.Beasts)
-                        .Sum(t => t.Amount * Game.Data.GetDescriptorForCombatUnit(t.CombatUnitType).Size));
+                        .Sum(t => t.Amount * Game.Data.GetDescriptorForCombatUnit(t.CombatUnitType).Size);
             }
         }
 

@@ -31,7 +31,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 			base.gameObject.SetActive(value: false);
 			// Child of the game lifetime, so the subscription ends with the game or with this
 			// object's OnDestroy, whichever comes first.
-			_lifetime = MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.Define(Game.Lifetime, (string)null);
+			_lifetime = MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.Define(Game.Lifetime, null);
 			Game.State.MapManager.Context.IncomingAttack.SubscribeOnChanged(_lifetime.Lifetime, delegate
 			{
 				Validate();

@@ -38,7 +38,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 		private void Awake()
 		{
 			this.gameObject.SetActive(false);
-			_lifetime = MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.Define(Game.Lifetime, (string)null);
+			_lifetime = MelteLio.StrategyX.Client.Api.Lifetimes.Lifetimes.Define(Game.Lifetime, null);
 			Game.State.MapManager.Context.UserMarches.SubscribeOnChanged(_lifetime.Lifetime, OnMarchChanged_Rebind);
 			MakeBindReadyAndRebindAll();
 			Validate();

@@ -60,7 +60,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
         /// <summary>
         /// Example: slider 3 at price 250 gives 750.
         /// </summary>
-        private ulong SumPrice => (ulong) _slider.Value * _itemPrice;
+        private ulong SumPrice => _slider.Value * _itemPrice;
 
         protected override void Show(object data)
         {

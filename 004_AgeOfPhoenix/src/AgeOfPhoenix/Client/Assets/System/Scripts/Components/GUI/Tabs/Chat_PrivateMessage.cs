@@ -107,7 +107,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         /// </summary>
         public override void ShowPlayerMenu()
         {
-            Game.UI.OpenPopup(PopupId.UserMenuPopup, (object)this._privateMessage.SenderUserId);
+            Game.UI.OpenPopup(PopupId.UserMenuPopup, this._privateMessage.SenderUserId);
         }
 
         public void OnTextExClick(object sender)
@@ -131,13 +131,13 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             if (translated)
             {
                 PrivateMailEntry requested = this._privateMessage;
-                I2.Loc.GoogleTranslation.Translate(requested.Text, "auto", ChatUtils.GetTranslationLanguage(), (global::System.Action<string>)(res =>
+                I2.Loc.GoogleTranslation.Translate(requested.Text, "auto", ChatUtils.GetTranslationLanguage(), res =>
                 {
                     if (!object.Equals(this._privateMessage, requested))
                         return;
                     this.text = res;
                     this.RaisePropertyChanged("Message");
-                }));
+                });
             }
             else
             {

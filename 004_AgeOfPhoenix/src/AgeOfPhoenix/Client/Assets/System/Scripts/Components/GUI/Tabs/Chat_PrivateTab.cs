@@ -53,7 +53,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
     public void OpenWith(UserId userId)
     {
-      this.OpenWindow((object)userId);
+      this.OpenWindow(userId);
     }
 
     /// <summary>
@@ -67,7 +67,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     public void ShowChat(UserId userId)
     {
       this.gameObject.SetActive(true);
-      this.ActivateCore((object) userId);
+      this.ActivateCore(userId);
     }
 
     /// <summary>
@@ -99,10 +99,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         Game.Rpc.GetUserInfo(this._responder).Then(new Action<UserInfoCropped>(userInfo=> {
           this.InitUserInfo(userInfo);
           this.LoadPrivateMessages();
-        }), (Action<Exception>) null, (Action<float>) null);
+        }), null, null);
       }
       // Tied to the tab lifetime, so the favourite star refreshes while the tab is open.
-      Game.State.MailContactsManager.ListenFavoritesUsersListCahnged(this.Lifetime, (Action) (() => this.RaisePropertyChanged("IsFavorite")));
+      Game.State.MailContactsManager.ListenFavoritesUsersListCahnged(this.Lifetime, () => this.RaisePropertyChanged("IsFavorite"));
     }
 
     /// <summary>
@@ -125,7 +125,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
     {
       // Subscription happens only after the first load, so change events never refresh an empty
       // list.
-      Game.State.MailContactsManager.LoadPrivateMessages(this._responder, (Action<PrivateMailList>) (messages =>
+      Game.State.MailContactsManager.LoadPrivateMessages(this._responder, messages =>
       {
         this._messages = messages;
         this._infiniteScroll.RefreshContent();
@@ -136,7 +136,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         if (this._messages.UnreadMessages <= 0U)
           return;
         Game.State.MailContactsManager.MarkPrivateChatAsRead(this._messages.SecondUserId);
-      }));
+      });
     }
 
     protected override void SubscribeToChatChanged(Lifetime lifetime)
@@ -178,7 +178,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         if (res.Result)
           return;
         Game.UI.Manager.ShowError(res.ErrorMessageId);
-      }), (Action<Exception>) null, (Action<float>) null);
+      }), null, null);
     }
 
     /// <summary>
