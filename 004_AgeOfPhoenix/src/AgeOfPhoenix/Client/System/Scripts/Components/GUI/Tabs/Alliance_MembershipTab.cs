@@ -65,28 +65,28 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 			// Headers are always added even if no member has that rank, so an empty rank shows a
 			// header with no rows. Ranks appear in the order 7, 6, 5, 4, 3; members of any other rank
 			// are not listed.
-			_data.Add(_data.Count, (AllianceMemberRank)7);
-			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)7).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
+			_data.Add(_data.Count, AllianceMemberRank.Chief);
+			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == AllianceMemberRank.Chief).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (AllianceMemberRank)6);
-			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)6).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
+			_data.Add(_data.Count, AllianceMemberRank.General);
+			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == AllianceMemberRank.General).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (AllianceMemberRank)5);
-			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)5).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
+			_data.Add(_data.Count, AllianceMemberRank.Ensign);
+			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == AllianceMemberRank.Ensign).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (AllianceMemberRank)4);
-			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)4).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
+			_data.Add(_data.Count, AllianceMemberRank.Warrior);
+			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == AllianceMemberRank.Warrior).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
-			_data.Add(_data.Count, (AllianceMemberRank)3);
-			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == (AllianceMemberRank)3).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
+			_data.Add(_data.Count, AllianceMemberRank.Rookie);
+			list.MembersOnline.Where((UserInfoOnlineStatus x) => x.MembersInfo.Rank == AllianceMemberRank.Rookie).OrderByDescending((UserInfoOnlineStatus user) => user.MembersInfo.Influence).ForEach(delegate(UserInfoOnlineStatus user)
 			{
 				_data.Add(_data.Count, user);
 			});
