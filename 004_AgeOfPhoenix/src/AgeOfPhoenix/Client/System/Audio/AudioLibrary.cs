@@ -148,8 +148,7 @@ namespace AgeOfPhoenix.Client.System.Audio
                 {
                     transform = {parent = _root.transform}
                 };
-            var asyncAudioSource = go.GetComponent<AsyncAudioSource>();
-            return asyncAudioSource;
+            return go.GetComponent<AsyncAudioSource>();
         }
 
         private AudioSource GetLibraryFreeSource()
@@ -195,8 +194,7 @@ namespace AgeOfPhoenix.Client.System.Audio
         {
             if (Root != null)
             {
-                var allSources = Root.GetComponentsInChildren<AsyncAudioSource>(true);
-                foreach (var source in allSources)
+                foreach (var source in Root.GetComponentsInChildren<AsyncAudioSource>(true))
                 {
                     source.Stop(false);
                 }

@@ -177,11 +177,10 @@ namespace AgeOfPhoenix.Client.System.Audio
 
         public GameObject GetRootForLibrary(AudioLibrary audioLibrary)
         {
-            var rootGO = new GameObject(audioLibrary.name)
+            return new GameObject(audioLibrary.name)
                 {
                     transform = { parent = this.transform }
                 };
-            return rootGO;
         }
         
         public void PlayCityTheme()
@@ -248,8 +247,7 @@ namespace AgeOfPhoenix.Client.System.Audio
             resultClip = resultLib.Clips[0];
             foreach (var lib in _allLibs)
             {
-                var audioInfos = lib.Clips;
-                foreach (var clip in audioInfos)
+                foreach (var clip in lib.Clips)
                 {
                     // Matches on the enum's name, so each clip's Name must spell its AudioId
                     // exactly.

@@ -140,13 +140,12 @@ namespace AgeOfPhoenix.Client.System.Scripts
 		{
 			// Range(int, int) excludes the upper bound, so +1 yields 1..count; with no colours the
 			// code is 1.
-			var result = new AllianceBanner
+			return new AllianceBanner
 			{
 				AllianceLogoSkin = UnityEngine.Random.Range(0, GetBannerLogosCount()) + 1,
 				AllianceShieldSkin = UnityEngine.Random.Range(0, GetBannerShieldsCount()) + 1,
 				AllianceColorCode = UnityEngine.Random.Range(0, GetBannerColorsCount()) + 1
 			};
-			return result;
 		}
 
 		public void OnBannerClick()

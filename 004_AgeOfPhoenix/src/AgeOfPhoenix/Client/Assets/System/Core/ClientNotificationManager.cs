@@ -246,9 +246,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         private void OnDailyQuestStatusChanged(DailyQuestInfo questInfo)
         {
-            DailyQuestState state = questInfo.QuestState;
-
-            switch (state)
+            switch (questInfo.QuestState)
             {
                 case DailyQuestState.QuestCompletedState:
                     Notify(

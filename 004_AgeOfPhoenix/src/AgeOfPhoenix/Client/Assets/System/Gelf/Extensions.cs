@@ -26,16 +26,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Gelf {
         /// 90.0. Subtract ignores Kind, so d should already be UTC.
         /// </summary>
         public static double ToUnixTimestamp(this DateTime d) {
-            var unixTimestamp = d.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
-            return unixTimestamp;
+            return d.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
         }
 
         /// <summary>
         /// Inverse of ToUnixTimestamp; the result has Kind Utc.
         /// </summary>
         public static DateTime FromUnixTimestamp(this double d) {
-            var dtTime = new DateTime(1970, 1, 1, 0, 0, 0,DateTimeKind.Utc).AddSeconds(d);
-            return dtTime;
+            return new DateTime(1970, 1, 1, 0, 0, 0,DateTimeKind.Utc).AddSeconds(d);
         }
     }
 }

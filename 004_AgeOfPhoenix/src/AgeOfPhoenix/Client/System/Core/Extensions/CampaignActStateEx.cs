@@ -16,8 +16,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 		public static string GetTask(this CampaignActState @this)
 		{
 			var task = ScriptLocalization.Get(string.Format("Chapter{0}_Act{1}_Task", @this.ChapterId, @this.ActId.Id));
-			var kind = (CampaignActKindEnum)@this.Descriptor.ActKind;
-			switch (kind)
+			switch ((CampaignActKindEnum)@this.Descriptor.ActKind)
             {
                 case CampaignActKindEnum.A_HaveBuilding:
                 case CampaignActKindEnum.A_DoResearch:
@@ -43,8 +42,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 		public static string GetShortTask(this CampaignActState @this)
 		{
 			var task = ScriptLocalization.Get(string.Format("Chapter{0}_Act{1}_Task_Short", @this.ChapterId, @this.ActId.Id));
-			var kind = (CampaignActKindEnum)@this.Descriptor.ActKind;
-			switch (kind)
+			switch ((CampaignActKindEnum)@this.Descriptor.ActKind)
 			{
 				case CampaignActKindEnum.A_HaveBuilding:
 				case CampaignActKindEnum.A_DoResearch:
@@ -81,8 +79,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
             // falls through to the general list below.
             if(Game.State.CampaignManager.IsTutorialEnabled())
             {
-                var actKind = (CampaignActKindEnum) @this.Descriptor.ActKind;
-                switch (actKind)
+                switch ((CampaignActKindEnum) @this.Descriptor.ActKind)
                 {
                     case CampaignActKindEnum.A_FarmAny:
                     case CampaignActKindEnum.A_KillSpecificMonsters:
@@ -92,8 +89,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
                 }
             }
 
-			var kind = (CampaignActKindEnum)@this.Descriptor.ActKind;
-			switch (kind)
+			switch ((CampaignActKindEnum)@this.Descriptor.ActKind)
 			{
 				case CampaignActKindEnum.A_HaveBuilding:
 				case CampaignActKindEnum.A_FarmAny:

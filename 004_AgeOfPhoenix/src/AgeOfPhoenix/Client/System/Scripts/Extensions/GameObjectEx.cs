@@ -30,18 +30,14 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
                 BindingFlags.FlattenHierarchy;
             if (source is MonoBehaviour)
             {
-                FieldInfo[] fields = type.GetFields(flags);
-
-                foreach (FieldInfo field in fields)
+                foreach (FieldInfo field in type.GetFields(flags))
                 {
                     field.SetValue(tar, field.GetValue(source));
                 }
             }
             else
             {
-                PropertyInfo[] props = type.GetProperties(flags);
-                
-                foreach (PropertyInfo prop in props)
+                foreach (PropertyInfo prop in type.GetProperties(flags))
                 {
                     // Obsolete properties are skipped. Properties that throw on get or set are
                     // ignored one by one, so the rest still copy.
@@ -105,8 +101,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
         {
             Type type = comp.GetType();
             if (type != other.GetType()) return null;
-            PropertyInfo[] pinfos = type.GetProperties();
-            foreach (var pinfo in pinfos)
+            foreach (var pinfo in type.GetProperties())
             {
                 if (pinfo.CanWrite)
                 {
@@ -119,8 +114,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Extensions
                     }
                 }
             }
-            FieldInfo[] finfos = type.GetFields();
-            foreach (var finfo in finfos)
+            foreach (var finfo in type.GetFields())
             {
                 finfo.SetValue(comp, finfo.GetValue(other));
             }

@@ -166,8 +166,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.GameCenter
         /// </summary>
         public UnityTask<Texture2D> GetSocialAvatar(string id)
         {
-            UnityTask<Texture2D> response = new UnityTask<Texture2D>(UnityDispatcher.Instance);
-            return response;
+            return new UnityTask<Texture2D>(UnityDispatcher.Instance);
         }
 
         public UnityTask<LinkedUserResponse> ChecLinkedAccount()

@@ -224,8 +224,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.GooglePlay
 
         public UnityTask<Texture2D> GetSocialAvatar(string id)
         {
-            var task = new UnityTask<Texture2D>(UnityDispatcher.Instance);
-            return task;
+            return new UnityTask<Texture2D>(UnityDispatcher.Instance);
         }
 
         public UnityTask<LinkedUserResponse> ChecLinkedAccount()

@@ -108,8 +108,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
             // The prefab key is the kind string up to its first underscore, in lowercase, plus
             // "_spine".
             string monsterKind = Game.Data.GetMonsterKindStr(cellObj.MonsterKindId).Split('_').FirstOrDefault();
-            var prefab = Game.ResourceProvider.GetPrefab(monsterKind.ToLower() + "_spine");
-            return prefab;
+            return Game.ResourceProvider.GetPrefab(monsterKind.ToLower() + "_spine");
         }
         
         public static AsyncSprite GetBigBackground(this KingdomCellObjectRpc cellObj)

@@ -108,8 +108,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Settings {
         var strLanguage = LocalizationManager.CurrentLanguage;
         // Parsing ignores case and throws if the current language has no matching LanguageKind
         // member.
-        var language = (LanguageKind)Enum.Parse(typeof(LanguageKind), strLanguage, true);
-        return language;
+        return (LanguageKind)Enum.Parse(typeof(LanguageKind), strLanguage, true);
       }
     }
 
@@ -155,9 +154,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Settings {
 			// any other level writes nothing, leaving the attribute default.
 			if (!PlayerPrefs.HasKey(isShadowsOnKey))
 			{
-				var qualityLevel = QualityManager.DeviceLevel;
-
-				switch (qualityLevel)
+				switch (QualityManager.DeviceLevel)
 				{
 					case QualityLevel.Low:
 					case QualityLevel.Medium:

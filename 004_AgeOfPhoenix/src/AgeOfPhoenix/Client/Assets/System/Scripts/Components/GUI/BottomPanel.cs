@@ -175,8 +175,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
         private void UpdateMailsNotifications()
         {
-            var count = GetNewMailsCount();
-            _lastMailsCount = count;
+            _lastMailsCount = GetNewMailsCount();
 
             RaisePropertyChanged("ShowMailNotification");
             RaisePropertyChanged("MailNotificationCount");

@@ -60,8 +60,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             ClearContainer();
             _togglesList.Clear();
             // One entry is shown for every LanguageKind value, in enum order.
-            var types = Enum.GetValues(typeof(LanguageKind));
-            foreach (var t in types)
+            foreach (var t in Enum.GetValues(typeof(LanguageKind)))
             {
                 var value = (int) t;
                 var item = Instantiate(_itemPrefab);

@@ -58,8 +58,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
             // Enum values with no matching language in LocalizationManager are skipped, so the
             // list can be shorter than the enum.
-            var values = Enum.GetValues(typeof(LanguageKind));
-            foreach (var v in values)
+            foreach (var v in Enum.GetValues(typeof(LanguageKind)))
             {
                 if (!LocalizationManager.HasLanguage(v.ToString()))
                 {

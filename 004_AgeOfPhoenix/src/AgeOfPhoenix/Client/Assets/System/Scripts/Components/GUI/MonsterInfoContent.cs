@@ -35,8 +35,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 
                 // Fraction of full health, e.g. 450 of 600 gives 0.75; a descriptor Health of zero
                 // would give infinity or NaN.
-                float unitsPerformance = (float)_cellObj.MonsterHealth / (float)_monsterDescriptor.Health;
-                return unitsPerformance;
+                return (float)_cellObj.MonsterHealth / (float)_monsterDescriptor.Health;
             }
         }
 

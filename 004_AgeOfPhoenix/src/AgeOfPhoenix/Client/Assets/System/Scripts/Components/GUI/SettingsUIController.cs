@@ -232,8 +232,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI {
         private void OnChatLanguageChanged(int newLanguageId)
         {
             // Stored back as the enum name, so OnChatLanguageSelect can parse it again.
-            var newLanguage = ((LanguageKind)newLanguageId).ToString();
-            Game.Settings.ChatTranslationLanguage = newLanguage;
+            Game.Settings.ChatTranslationLanguage = ((LanguageKind)newLanguageId).ToString();
             MakeBindReadyAndRebindAll();
 
             ParentWindow.SetLocalizedTitle(ScriptLocalization.SettingsTab);

@@ -83,8 +83,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         private SocialLinkInfo GetLinkInfo(SocialLinkKind kind)
         {
             // Returns the first entry with this kind id, or null when there is none.
-            var link = _accountsList.Where(info => info.SocialLinkKindId == (int)kind).FirstOrDefault();
-            return link;
+            return _accountsList.Where(info => info.SocialLinkKindId == (int)kind).FirstOrDefault();
         }
 
         protected override void ActivateCore(object data)

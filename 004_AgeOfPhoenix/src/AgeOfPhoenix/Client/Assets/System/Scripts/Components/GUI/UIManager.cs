@@ -391,8 +391,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             var window = GetGenericWindow(windowId);
             var tab = window.GetTab(index);
             var type = tab.GetType();
-            var cTab = tab.GetComponent(type) as ATab;
-            return cTab;
+            return tab.GetComponent(type) as ATab;
         }
 
         public ATab GetTab(WindowId windowId, Type tabType)
@@ -400,8 +399,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             var window = GetGenericWindow(windowId);
             var tab = window.GetTab(tabType);
             var type = tab.GetType();
-            var cTab = tab.GetComponent(type) as ATab;
-            return cTab;
+            return tab.GetComponent(type) as ATab;
         }
         #endregion
 
@@ -1084,8 +1082,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
                 instance.transform.SetParent(parent, false);
             }
 
-            var controller = instance.GetComponent<T>();
-            return controller;
+            return instance.GetComponent<T>();
         }
 
         /// <summary>

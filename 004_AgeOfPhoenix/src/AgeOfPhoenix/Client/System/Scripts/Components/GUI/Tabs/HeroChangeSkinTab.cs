@@ -135,8 +135,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             _selectedIndex = index;
 
-            var items = _infiniteScroll.content.GetComponentsInChildren<SkinClassItem>().ToList();
-            foreach (var component in items)
+            foreach (var component in _infiniteScroll.content.GetComponentsInChildren<SkinClassItem>().ToList())
             {
                 component.UpdateState(index);
             }

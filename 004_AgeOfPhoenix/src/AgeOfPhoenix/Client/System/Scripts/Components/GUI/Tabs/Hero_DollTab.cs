@@ -786,8 +786,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             if (IsSelf)
             {
-                IEnumerable<EquipmentItem> items = State.Inventory.GetEquipmentItems(slot);
-                return items;
+                return State.Inventory.GetEquipmentItems(slot);
             }
 
             // For other players the slot comes from each item's descriptor, found by its cropped

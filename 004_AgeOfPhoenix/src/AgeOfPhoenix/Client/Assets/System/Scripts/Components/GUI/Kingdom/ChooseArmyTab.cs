@@ -879,8 +879,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
             if (dicObj is Dictionary<CombatUnitType, ulong>)
             {
-                var dic = (Dictionary<CombatUnitType, ulong>) dicObj;
-                foreach (var item in dic)
+                foreach (var item in (Dictionary<CombatUnitType, ulong>) dicObj)
                 {
                     TroopSelectItem troopItem;
                     if (_items.TryGetValue(item.Key, out troopItem))

@@ -56,11 +56,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom {
             _location = (KingdomLocation)data;
             _cellObj = ContainsCellData(_location) ? GetCellData(_location) : null;
             _title = GetTitle();
-            var controllerComponents = GetComponentsInChildren<IMapObjectContent>(true);
             
             // Child content is initialised with this popup's lifetime, so its grid subscriptions
             // end when the popup does.
-            foreach (var controllerComponent in controllerComponents) 
+            foreach (var controllerComponent in GetComponentsInChildren<IMapObjectContent>(true)) 
                 controllerComponent.Init(_location, LifetimeDefinition.Lifetime);
 
             // The object type at opening is remembered. A later change to a different type needs a
@@ -135,9 +134,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom {
             {
                 _cellObj = GetCellData(_location);
             }
-            var controllerComponents = GetComponentsInChildren<IMapObjectContent>(true);
 
-            foreach (var controllerComponent in controllerComponents)
+            foreach (var controllerComponent in GetComponentsInChildren<IMapObjectContent>(true))
                 controllerComponent.Init(_location, LifetimeDefinition.Lifetime);
 			
 			RebindAll();

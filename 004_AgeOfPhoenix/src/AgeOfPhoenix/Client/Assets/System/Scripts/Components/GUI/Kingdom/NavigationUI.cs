@@ -133,9 +133,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 					float angle = Mathf.Atan2((float)(-currentVector.z - -userVector.z),
 									(float)(userVector.x - currentVector.x)) * Mathf.Rad2Deg;
 
-					var newPointerQuaternion = Quaternion.Euler(0, 0, angle);
-
-					return newPointerQuaternion;
+					return Quaternion.Euler(0, 0, angle);
 				}
 
 				// With NaN distance there is no direction to point, so the rotation is neutral.

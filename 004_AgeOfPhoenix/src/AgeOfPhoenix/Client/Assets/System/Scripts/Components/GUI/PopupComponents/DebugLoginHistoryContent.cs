@@ -35,8 +35,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.PopupComponen
                 Destroy(obj.gameObject);
             }
 
-            List<LoginHistoryData> listItems = _loginTools.RestoreHistory();
-            foreach(LoginHistoryData item in listItems)
+            foreach(LoginHistoryData item in _loginTools.RestoreHistory())
             {
                 DebugLoginHistoryItem itemWidget = Instantiate(_itemPrefab);
                 itemWidget.transform.SetParent(_itemsContent, false);

@@ -100,9 +100,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 		private void FillItemsDelta()
 		{
-			var delta = GetChatDelta();
-
-			foreach (var message in delta)
+			foreach (var message in GetChatDelta())
 			{
 				var item = SpawnWidget<TItem>(_itemsContainer, GetPrefab(message), true);
 				OnItemFilled(item, message);

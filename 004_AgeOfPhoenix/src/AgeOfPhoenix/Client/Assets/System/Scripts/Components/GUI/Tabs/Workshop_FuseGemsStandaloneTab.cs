@@ -70,8 +70,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         {
             _items.Clear();
             // Kinds follow enum declaration order, and a kind with no items gets no separator.
-            var values = Enum.GetValues(typeof(EquipmentKind));
-            foreach (var value in values)
+            foreach (var value in Enum.GetValues(typeof(EquipmentKind)))
             {
                 _equipmentitems = AgeOfPhoenix.Client.Assets.System.Core.Game.State.Inventory.GetEquipmentItems((EquipmentKind)value);
                 if (_equipmentitems.Count != 0)

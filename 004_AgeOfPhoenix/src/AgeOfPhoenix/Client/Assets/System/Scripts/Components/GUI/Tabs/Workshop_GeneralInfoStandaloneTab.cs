@@ -51,9 +51,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 	    private void UpdateItems()
 	    {
             _items.Clear();
-            var boostTypes = global::System.Enum.GetValues(typeof(BoostType));
             //заполнение итемов в скроллер
-            foreach (BoostType type in boostTypes)
+            foreach (BoostType type in global::System.Enum.GetValues(typeof(BoostType)))
             {
                 //фильтрую по типу буста
                 var typeGemList = new List<GemLevelDescriptor>();
