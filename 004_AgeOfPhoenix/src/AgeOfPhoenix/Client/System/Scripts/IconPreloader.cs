@@ -61,7 +61,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
                 { "21", 12 },
                 { "22", 6 }
             };
-            var index = 0;
+            int index;
             if (dataset.TryGetValue(act.ActId.Id, out index))
             {
                 return index;
@@ -275,9 +275,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
                         type == PathType.Unique ? "Unique" : @this.Kind + "s",
                         !preferSmallIcon ? "Small/" : string.Empty,
                         @this.CroppedId);
-                    result = LoadPreview(path);
-
-                    return result;
+                    return LoadPreview(path);
             }
         }
 
@@ -307,7 +305,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
         /// </summary>
         public static AsyncSprite LoadBackground(this BoostKind @this)
         {
-            var icon = string.Empty;
+            string icon;
             switch (@this)
             {
                 case BoostKind.AllianceHallNews:
@@ -431,7 +429,7 @@ namespace AgeOfPhoenix.Client.System.Scripts
                 case KingdomCellObjectType.Monster:
                     return LoadMonsterIcon(Game.Data.GetMonsterKindStr(monsterKind));
                 case KingdomCellObjectType.ResourceGenerator:
-                    string icon = string.Empty;
+                    string icon;
                     // Levels 1 and 2 share icon 1, level 3 gives 2, and so on. A nonzero
                     // monsterKind selects the invader camp art instead of the generator kind.
                     level = Mathf.Max(1, level - 1);

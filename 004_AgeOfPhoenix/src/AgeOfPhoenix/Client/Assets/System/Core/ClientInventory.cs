@@ -299,8 +299,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
             if (_items.TryGetValue(itemId, out item))
             {
                 bool wasUpdated;
-                item = UpdateItemInternal(item, out wasUpdated);
-                return item;
+                return UpdateItemInternal(item, out wasUpdated);
             }
             // An empty item like this has no delta, so the resource properties above can read
             // Count without a null check.

@@ -291,7 +291,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         {
             if (notif.Action == BuildAction.Builded)
             {
-                var msg = string.Empty;
+                string msg;
                 // Level 1 at end of work means a new building; any higher level is reported as an
                 // upgrade with the level number.
                 if (notif.Building.Building.Level == 1)
@@ -390,7 +390,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
         private void OnMarchChanged(MarchInfo notif)
         {
-            var msg = string.Empty;
+            string msg;
             switch ((MarchState) notif.MarchState)
             {
                 case MarchState.MovingBackward:

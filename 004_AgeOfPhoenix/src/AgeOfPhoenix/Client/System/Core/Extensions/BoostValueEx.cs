@@ -106,7 +106,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 
 		public static AsyncSprite GetBoostSprite(this BoostType @this)
 		{
-			var iconName = "";
+			string iconName;
 			switch (@this)
 			{
 				case BoostType.Military:

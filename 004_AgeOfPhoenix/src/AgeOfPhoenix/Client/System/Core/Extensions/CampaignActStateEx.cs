@@ -145,7 +145,7 @@ namespace AgeOfPhoenix.Client.System.Core.Extensions
 		/// </summary>
 		public static int GetChapterIndex(this CampaignActState @this)
 		{
-			var index = -1;
+			int index;
 			int.TryParse(@this.ChapterId, out index);
 
 			return index - 1;

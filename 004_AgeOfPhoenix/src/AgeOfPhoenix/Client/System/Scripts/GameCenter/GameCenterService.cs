@@ -196,12 +196,12 @@ namespace AgeOfPhoenix.Client.System.Scripts.GameCenter
 
        public void CreateRequest(string str)
         {
-            string publicKeyUrl = string.Empty;
+            string publicKeyUrl;
             ulong ts = 0;
-            string signature = string.Empty;
-            string salt = string.Empty;
-            string playerId = string.Empty;
-            string bundleId = string.Empty;
+            string signature;
+            string salt;
+            string playerId;
+            string bundleId;
 
             // Any parse failure leaves the previous _currentRequest in place rather than storing
             // partial data.
@@ -222,7 +222,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.GameCenter
                 playerId = values["playerID"].ToString().Trim('"');
                 bundleId = values["bundleID"].ToString().Trim('"');
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return;
             }

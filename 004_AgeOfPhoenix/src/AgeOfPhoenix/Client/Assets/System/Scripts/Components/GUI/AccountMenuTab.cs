@@ -23,10 +23,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
         {
             get
             {
-                string descr = String.Empty;
-                descr = String.Format(ScriptLocalization.AccountSyncHint_1, "Google Play");
-                
-                return descr;
+                return String.Format(ScriptLocalization.AccountSyncHint_1, "Google Play");
             }
         }
 

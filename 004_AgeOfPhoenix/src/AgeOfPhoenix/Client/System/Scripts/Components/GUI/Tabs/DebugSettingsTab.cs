@@ -276,7 +276,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
         {
             // The current act id is only handled when it parses as an integer. Otherwise nothing
             // is started.
-            var startId = -1;
+            int startId;
             if (int.TryParse(Assets.System.Core.Game.State.CampaignManager.CurrentAct.ActId.Id, out startId))
             {
                 // The loop runs id+1 times. For example, act 3 gives 9-3=6, so 7 completions are

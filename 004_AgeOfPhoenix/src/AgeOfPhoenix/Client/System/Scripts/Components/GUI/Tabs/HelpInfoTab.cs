@@ -93,8 +93,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 "asdasdas asdas Lasdf ASDF RT QEWrfdkj qjewfk qkjwbf kj qwefk bkqj ekj qkjeqkwje kjqke jkqj kjewk jqkjek jk kqjewj kwe\r\n";
             // Removing "\n" leaves the "\r" characters in place, so paragraph text still carries
             // them and is judged non-empty only through Trim.
-            text = text.Replace("\n", string.Empty);
-            return text;
+            return text.Replace("\n", string.Empty);
         }
 
         /// <summary>
@@ -153,8 +152,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                 items.Add(new HelpInfoItem(HelpInfoType.Text, lastWord, lastIndex));
             }
             // Items are already added in position order, so this sort keeps that order.
-            items = items.OrderBy(m => m.index).ToList();
-            return items;
+            return items.OrderBy(m => m.index).ToList();
         }
 
         /// <summary>

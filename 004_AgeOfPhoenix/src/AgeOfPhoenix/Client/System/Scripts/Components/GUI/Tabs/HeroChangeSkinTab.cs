@@ -224,7 +224,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
             var list = _infiniteScroll.GetVisibleIndexList();
             var min = list.Min();
             var max = list.Max();
-            var touchedItemWidth = 0f;
+            float touchedItemWidth;
     
             // Starts from the middle visible cell. It steps back or forward one cell when that
             // cell's centre has not yet passed the viewport centre in the drag direction.

@@ -240,8 +240,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
         {
             var troops = AgeOfPhoenix.Client.Assets.System.Core.Game.State.UserArmy.CityArmy
                 .Where(troop => _data.Predicate(troop.CombatUnitType)).ToList();
-            troops = troops.OrderBy(t => t.CombatUnitType.Kind).ThenBy(t => t.CombatUnitType.GetTier()).ToList();
-            return troops;
+            return troops.OrderBy(t => t.CombatUnitType.Kind).ThenBy(t => t.CombatUnitType.GetTier()).ToList();
         }
 
         public void Open(KingdomLocation target, MarchKind marchKind, Predicate<CombatUnitType> predicate)
