@@ -40,7 +40,7 @@ namespace AgeOfPhoenix.Client.System.Audio
             _keyToIndex.Clear();
             for (int i = 0; i < _clips.Length; ++i)
             {
-                //fix for old clips (#323)
+                //fix for old clips
                 if (_clips[i].Key == 0 || _clips[i].Key > byte.MaxValue || _keyToIndex.ContainsKey(_clips[i].Key))
                 {
                     // Keys that are 0, above 255, or already taken get a fresh random key in
