@@ -1,6 +1,7 @@
 using Map;
 using Map.Providers;
 using Map.Utils;
+using MelteLio.StrategyX.Common.GD;
 using UnityEngine;
 using Utils;
 using Utils.AsyncImage;
@@ -41,7 +42,7 @@ namespace AgeOfPhoenix.Client.Assets.Map
         /// The map size is rebuilt on every read. It is 512 by 1024 cells, which is 1024 by 2048
         /// world units at a cell size of 2.
         /// </summary>
-        public override MapSize MapSize { get { return new MapSize(512, 1024); } }
+        public override MapSize MapSize { get { return new MapSize(GDConsts.KingdomMapWidth, GDConsts.KingdomMapHeight); } }
         public override global::UnityTools.Threading.IDispatcher Dispatcher { get { return System.Core.Game.Dispatcher; } }
         public override ICoroutineProvider CoroutineProvider { get { return System.Core.Game.CoroutineProvider; } }
         public override Transform MapRoot { get { return System.Core.Game.MapRoot.transform; } }

@@ -1,5 +1,6 @@
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Common.Api;
+using MelteLio.StrategyX.Common.GD;
 using UnityEngine;
 
 namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
@@ -57,7 +58,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
         public static Vector2 To01Vector(this KingdomLocation location)
         {
             // Scales into 0..1 using 512 for X and 1024 for Y, e.g. (256, 512) gives (0.5, 0.5).
-            return new Vector2(location.X / 512f, location.Y / 1024f);
+            return new Vector2(location.X / (float)GDConsts.KingdomMapWidth, location.Y / (float)GDConsts.KingdomMapHeight);
         }
 
         public static KingdomLocation UnitVectorToKingdomLocation(this Vector2 point)
@@ -66,8 +67,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Core.Extensions
             // (1, 1) maps to (512, 1024) exactly.
             point = new Vector2(Mathf.Clamp01(point.x), Mathf.Clamp01(point.y));
             return new KingdomLocation(
-                (int) (point.x * 512f),
-                (int) (point.y * 1024f));
+                (int) (point.x * GDConsts.KingdomMapWidth),
+                (int) (point.y * GDConsts.KingdomMapHeight));
         }
     }
 }
