@@ -48,7 +48,7 @@ namespace AgeOfPhoenix.Client.Assets.Map
         public override Transform MapRoot { get { return System.Core.Game.MapRoot.transform; } }
         public override ILogger Logger { get { return Debug.logger; } }
         public override string MapPrefabPath { get { return "Prefabs/Map"; } }
-        public override float MapCellSize { get { return 2.0f; } }
+        public override float MapCellSize { get { return MapConstants.MapCellSize; } }
         /// <summary>
         /// This value is in milliseconds, so moves wait 1000 ms, or one second.
         /// </summary>
