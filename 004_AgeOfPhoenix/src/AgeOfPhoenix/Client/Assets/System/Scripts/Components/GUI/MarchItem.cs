@@ -95,7 +95,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			{
 				// In state 12 the destination shows the target user's avatar when one is known,
 				// and otherwise the cell icon.
-				if (_march.MarchState == 12 && _march.DestinationInfo != null && _march.DestinationInfo.UserInfo != null)
+				if (_march.MarchState == (int)MarchState.Reinforcing && _march.DestinationInfo != null && _march.DestinationInfo.UserInfo != null)
 				{
 					return IconPreloader.LoadAvatar(_march.DestinationInfo.UserInfo, false);
 				}
@@ -104,14 +104,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		}
 
 		[Bindable]
-		public bool ShowRecallButton => IsUserMarch && _march.MarchState != 2 && _march.MarchKind != 6;
+		public bool ShowRecallButton => IsUserMarch && _march.MarchState != (int)MarchState.MovingBackward && _march.MarchKind != (int)MarchKind.JoinAttackMarch;
 
 		/// <summary>
 		/// The kind check can never be false here, because IsUserMarch is already required; only
 		/// the state checks limit the button.
 		/// </summary>
 		[Bindable]
-		public bool ShowSpeedUpButton => IsUserMarch && (_march.MarchKind != 6 || IsUserMarch) && _march.MarchState != 3 && _march.MarchState != 15;
+		public bool ShowSpeedUpButton => IsUserMarch && (_march.MarchKind != (int)MarchKind.JoinAttackMarch || IsUserMarch) && _march.MarchState != (int)MarchState.Gathering && _march.MarchState != (int)MarchState.SiegingSatelliteCity;
 
 		[Bindable]
 		private bool IsHeroInMarch => Game.State.Hero.InMarch && Game.State.Hero.HeroInfo.InMarch.Id.Equals(_march.MarchId.Id);
@@ -184,10 +184,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 			Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_march.SourceLocation).Then(OnCellObjectSourceLocationRefreshed);
 			Game.State.MapManager.Context.CurrentKingdom.Request.RequestCell(_march.DestinationLocation).Then(OnCellObjectDestinationLocationRefreshed);
 			// Only these states set up a countdown; in state 2 the timer runs inverted.
-			if (_march.MarchState == 1 || _march.MarchState == 2 || _march.MarchState == 3 || _march.MarchState == 15)
+			if (_march.MarchState == (int)MarchState.MovingForward || _march.MarchState == (int)MarchState.MovingBackward || _march.MarchState == (int)MarchState.Gathering || _march.MarchState == (int)MarchState.SiegingSatelliteCity)
 			{
 				_timer.Initialize(_march.TimerInfo.Id);
-				_timer.Inverse = (_march.MarchState == 2);
+				_timer.Inverse = (_march.MarchState == (int)MarchState.MovingBackward);
 			}
 			// The army request runs only when a prefab and a container exist to show the troops
 			// in.
@@ -238,7 +238,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		{
 			// These states are recalled after a confirmation popup; every other state opens the
 			// recall popup, passing the march id.
-			if (_march.MarchState == 3 || _march.MarchState == 12 || _march.MarchState == 15)
+			if (_march.MarchState == (int)MarchState.Gathering || _march.MarchState == (int)MarchState.Reinforcing || _march.MarchState == (int)MarchState.SiegingSatelliteCity)
 			{
 				RecallMarch();
 				return;
