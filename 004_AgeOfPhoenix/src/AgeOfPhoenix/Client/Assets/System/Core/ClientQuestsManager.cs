@@ -140,9 +140,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 			// callback can be removed without breaking the loop.
 			foreach (var listener in _listeners.ToList())
 			{
-				var l1 = listener;
-				if (l1 == null) continue;
-				Catch.Error(() => { l1.Invoke(list); }
+				var capturedListener = listener;
+				if (capturedListener == null) continue;
+				Catch.Error(() => { capturedListener.Invoke(list); }
 					, "Exception while firing event QuestsManager->NotifyQuestCompleted: {0}");
 			}
 		}
@@ -164,9 +164,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 
 			foreach (var listener in _listenersOnRecommendedChanged.ToList())
 			{
-				var l1 = listener;
-				if (l1 == null) continue;
-				Catch.Error(() => { l1.Invoke(_recommendedQuest); }
+				var capturedListener = listener;
+				if (capturedListener == null) continue;
+				Catch.Error(() => { capturedListener.Invoke(_recommendedQuest); }
 					, "Exception while firing event QuestsManager->SetRecommededQuest: {0}");
 			}
 		}
@@ -189,9 +189,9 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
 			_completedQuestsCount = count;
 			foreach (var listener in _listenersOnCompletedCountChanged.ToList())
 			{
-				var l1 = listener;
-				if (l1 == null) continue;
-				Catch.Error(() => { l1.Invoke(_completedQuestsCount); }
+				var capturedListener = listener;
+				if (capturedListener == null) continue;
+				Catch.Error(() => { capturedListener.Invoke(_completedQuestsCount); }
 					, "Exception while firing event QuestsManager->OnSuggestedQuestCompleted: {0}");
 			}
 		}

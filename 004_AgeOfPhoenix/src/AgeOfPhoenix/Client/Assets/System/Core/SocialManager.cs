@@ -242,7 +242,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Core {
                 var result = new UnityTask<bool>(UnityDispatcher.Instance);
                 provider.LogOut().Then(res => {
                     if (res)
-                        kind.LoginService().Then(res1 => { result.Resolve(res1); });
+                        kind.LoginService().Then(loggedIn => { result.Resolve(loggedIn); });
                 });
                 return result;
             }

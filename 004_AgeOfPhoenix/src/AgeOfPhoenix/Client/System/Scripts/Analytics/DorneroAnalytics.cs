@@ -32,24 +32,24 @@ namespace AgeOfPhoenix.Client.System.Scripts.Analytics
 
             var queue = new Queue<string>();
             var deviceId = string.Empty;
-            var url = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=Platform&Value={2}", userId, 1, Uri.EscapeUriString(string.Concat(Application.platform, deviceId)));
-            queue.Enqueue(url);
-            var url2 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DeviceName&Value={2}", userId, 2, Uri.EscapeDataString(SystemInfo.deviceName));
-            queue.Enqueue(url2);
-            var url3 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=Locale&Value={2}", userId, 3, Uri.EscapeUriString(Application.systemLanguage.ToString()));
-            queue.Enqueue(url3);
-            var url4 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=OsVesrion&Value={2}", userId, 4, Uri.EscapeUriString(SystemInfo.operatingSystem));
-            queue.Enqueue(url4);
-            var url5 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=ClientVersion&Value={2}", userId, 5, Uri.EscapeUriString(SettingsHelper.BuildVersion));
-            queue.Enqueue(url5);
-            var url6 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=RamSize&Value={2}", userId, 6, Uri.EscapeUriString(SystemInfo.systemMemorySize.ToString()));
-            queue.Enqueue(url6);
-            var url7 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DimensionX&Value={2}", userId, 7, Uri.EscapeUriString(Screen.width.ToString()));
-            queue.Enqueue(url7);
-            var url8 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DimensionY&Value={2}", userId, 8, Uri.EscapeUriString(Screen.height.ToString()));
-            queue.Enqueue(url8);
-            var url9 = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=GPU&Value={2}", userId, 9, Uri.EscapeUriString(SystemInfo.graphicsDeviceType.ToString()));
-            queue.Enqueue(url9);
+            var platformUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=Platform&Value={2}", userId, 1, Uri.EscapeUriString(string.Concat(Application.platform, deviceId)));
+            queue.Enqueue(platformUrl);
+            var deviceNameUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DeviceName&Value={2}", userId, 2, Uri.EscapeDataString(SystemInfo.deviceName));
+            queue.Enqueue(deviceNameUrl);
+            var localeUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=Locale&Value={2}", userId, 3, Uri.EscapeUriString(Application.systemLanguage.ToString()));
+            queue.Enqueue(localeUrl);
+            var osVersionUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=OsVesrion&Value={2}", userId, 4, Uri.EscapeUriString(SystemInfo.operatingSystem));
+            queue.Enqueue(osVersionUrl);
+            var clientVersionUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=ClientVersion&Value={2}", userId, 5, Uri.EscapeUriString(SettingsHelper.BuildVersion));
+            queue.Enqueue(clientVersionUrl);
+            var ramSizeUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=RamSize&Value={2}", userId, 6, Uri.EscapeUriString(SystemInfo.systemMemorySize.ToString()));
+            queue.Enqueue(ramSizeUrl);
+            var dimensionXUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DimensionX&Value={2}", userId, 7, Uri.EscapeUriString(Screen.width.ToString()));
+            queue.Enqueue(dimensionXUrl);
+            var dimensionYUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=DimensionY&Value={2}", userId, 8, Uri.EscapeUriString(Screen.height.ToString()));
+            queue.Enqueue(dimensionYUrl);
+            var gpuUrl = string.Format(DorneroAnalyticsStrategy.Domain + "userinfo.php?UserId={0}&FilterId={1}&FilterName=GPU&Value={2}", userId, 9, Uri.EscapeUriString(SystemInfo.graphicsDeviceType.ToString()));
+            queue.Enqueue(gpuUrl);
             Game.Run(DoQueueRequest(queue));
         }
 

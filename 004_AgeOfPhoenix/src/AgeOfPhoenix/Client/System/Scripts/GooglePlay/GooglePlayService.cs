@@ -93,7 +93,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.GooglePlay
             Debug.Log("GooglePlay: start login method");
 
             // When already signed in this resolves true at once and no pause cookie is taken.
-            Authenticate().Then(res0 => { task.Resolve(res0); });
+            Authenticate().Then(authenticated => { task.Resolve(authenticated); });
             return task;
         }
 

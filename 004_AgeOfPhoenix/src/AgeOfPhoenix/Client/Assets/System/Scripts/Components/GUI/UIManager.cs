@@ -445,8 +445,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
             var window = GetGenericWindow(windowId);
             foreach (var item in _history)
             {
-                var tmp = item.Controller as GenericWindow;
-                if (tmp != null && tmp.Equals(window))
+                var historyWindow = item.Controller as GenericWindow;
+                if (historyWindow != null && historyWindow.Equals(window))
                 {
                     return item.Data as TabWindowHistoryData;
                 }

@@ -71,16 +71,16 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI
 		public virtual void SetupBoost(GameObject obj, object data, bool isNew)
 		{
 			var boostItem = obj.GetComponent<GenericBindableWidget>();
-			var param = data as SimpleBoostValue;
-			if (param == null)
+			var boost = data as SimpleBoostValue;
+			if (boost == null)
 			{
 				return;
 			}
-			boostItem.SetValue("Name", param.GetLocalizedName());
+			boostItem.SetValue("Name", boost.GetLocalizedName());
 			// Kinds whose name ends in "Percent" are stored in tenths of a percent, so a value of
 			// 125 shows as 12.5%.
-			var isPercentValue = param.Kind.ToString().EndsWith("Percent");
-			var val = (float)param.Value;
+			var isPercentValue = boost.Kind.ToString().EndsWith("Percent");
+			var val = (float)boost.Value;
 			boostItem.SetValue("Value", isPercentValue ? string.Format("{0}%", val / 10.0f) : string.Format("{0}", val));
 		}
 

@@ -132,12 +132,12 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
 
 		public int GetItemType(int index)
 		{
-			object obj = _data[index];
-			if (obj is UserInfoOnlineStatus)
+			object row = _data[index];
+			if (row is UserInfoOnlineStatus)
 			{
 				return 0;
 			}
-			if (obj is AllianceMemberRank)
+			if (row is AllianceMemberRank)
 			{
 				return 1;
 			}
