@@ -60,8 +60,7 @@ namespace Map.Actions
             {
                 // Complete only when this node and every nested node, at any depth, have
                 // completed.
-                var complete = _completed && _nodes.TrueForAll(node => node.IsComplete);
-                return complete;
+                return _completed && _nodes.TrueForAll(node => node.IsComplete);
             }
         }
 

@@ -45,9 +45,7 @@ namespace Map.Converters
             // The region's y is flipped to match r, which uses -z as y.
             viewportRegion.y = -viewportRegion.y;
 
-            var is_intersect = viewportRegion.IsIntersect(r, true);
-
-            return is_intersect;
+            return viewportRegion.IsIntersect(r, true);
         }
     }
 }

@@ -229,9 +229,7 @@ namespace Map.Converters
 
         public static DVector3 PolarRad(double len, double angleRad)
         {
-            DVector3 res = new DVector3 { x = len * Math.Cos(angleRad), z = len * Math.Sin(angleRad) };
-
-            return res;
+            return new DVector3 { x = len * Math.Cos(angleRad), z = len * Math.Sin(angleRad) };
         }
 
         public static double Angle(DVector3 from, DVector3 to)

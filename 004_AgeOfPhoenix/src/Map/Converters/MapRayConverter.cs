@@ -66,15 +66,13 @@ namespace Map.Converters
 
             Vector3 world = ToWorldFromDetalizedPoint(detalizedPoint);
 
-            bool is_intersect = viewport.IsIntersect(new RegionF
+            return viewport.IsIntersect(new RegionF
             {
                 x = world.x,
                 y = -world.z,
                 width = ViewWidth,
                 height = ViewHeight,
             }, false);
-
-            return is_intersect;
         }
 
         public Point ToDetalizedPoint(Vector3 position)

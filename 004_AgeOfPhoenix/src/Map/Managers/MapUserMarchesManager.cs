@@ -220,7 +220,7 @@ namespace Map.Managers
             MarchInfo march = _map.Values.FirstOrDefault(m => m.DestinationLocation.Equals(location));
             if (march != null)
             {
-                var res=new MarchVisualData()
+                return new MarchVisualData()
                 {
                     From = march.SourceLocation, 
                     To = march.DestinationLocation, 
@@ -229,7 +229,6 @@ namespace Map.Managers
                     MarchAllianceId = _context.UserData.UserAllianceId,
                     TimerInfo = march.TimerInfo != null ? new SharedTimerInfo(march.TimerInfo.StartTime, march.TimerInfo.FinishTime, march.TimerInfo.BoostSeconds) : null,
                 };
-                return res;
             }
             return null;
         }

@@ -37,8 +37,7 @@ namespace Map.Managers
         {
             bool stackingMarchOnBasicArea = false;
             
-            var marches = _context.UserMarches.GetList();
-            foreach (var marchInfo in marches)
+            foreach (var marchInfo in _context.UserMarches.GetList())
             {
                 stackingMarchOnBasicArea = stackingMarchOnBasicArea || IsWarMarch(marchInfo);
             }

@@ -167,8 +167,7 @@ namespace Map.Providers
         {
             // Gray is the fallback if the colour matches no case.
             var prefabName = "MarcheLineGray";
-            var color = GetMarchColor(ownerType, kind, moveType);
-            switch (color)
+            switch (GetMarchColor(ownerType, kind, moveType))
             {
                 case MarchColor.Red:
                     prefabName = "MarcheLineRed";
@@ -190,8 +189,7 @@ namespace Map.Providers
         public string GetMarchCenterPrefabPath(MapMarchOwnerType ownerType, MarchKind kind, MarchMoveType moveType)
         {
             var prefabName = "MarchCenterGray";
-            var color = GetMarchColor(ownerType, kind, moveType);
-            switch (color)
+            switch (GetMarchColor(ownerType, kind, moveType))
             {
                 case MarchColor.Red:
                     prefabName = "MarchCenterRed";

@@ -20,8 +20,7 @@ namespace Map.Serializers
 		{
 			// Data without the header falls through to the default reader, so old unversioned
 			// files still load.
-			var version = ReadVerion(bytes);
-			switch (version)
+			switch (ReadVerion(bytes))
 			{
 				case 1:
 					return MapDecorCellV1Serializer.FromBytes(bytes);
@@ -40,8 +39,7 @@ namespace Map.Serializers
 		{
 			if (bytes.Length > 3 && bytes[0] == 'D' && bytes[1] == 'C' && bytes[2] == 'U')
 			{
-				var version = bytes[3];
-				return version;
+				return bytes[3];
 			}
 			return 0;
 		}

@@ -34,8 +34,7 @@ namespace Map.Utils
                     // not the generator.
                     if (!cellObject.IsCamp())
                     {
-                        var generatorType = (KingdomCellGeneratorType) cellObject.GeneratorKind;
-                        switch (generatorType)
+                        switch ((KingdomCellGeneratorType) cellObject.GeneratorKind)
                         {
                             // All three metal kinds share one MetalGenerator prefab per level.
                             case KingdomCellGeneratorType.IronGenerator:
@@ -84,8 +83,7 @@ namespace Map.Utils
                 case KingdomCellObjectType.ResourceGenerator:
                     if (!cellObject.IsCamp())
                     {
-                        var generatorType = (KingdomCellGeneratorType)cellObject.GeneratorKind;
-                        switch (generatorType)
+                        switch ((KingdomCellGeneratorType)cellObject.GeneratorKind)
                         {
                             case KingdomCellGeneratorType.IronGenerator:
                             case KingdomCellGeneratorType.SilverGenerator:

@@ -295,8 +295,7 @@ namespace Map.View
 				if (Loaded)
 				{
 					Vector3 pos = _mediator.Target.CameraCenterView;
-					MapPoint cellPosition = Converter.WorldToMap(pos);
-					return cellPosition;
+					return Converter.WorldToMap(pos);
 				}
 
 				// (-1, -1) marks an unloaded view and lies outside the map.

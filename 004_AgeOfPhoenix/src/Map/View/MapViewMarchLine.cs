@@ -168,8 +168,7 @@ namespace Map.View
 						{
 							// Arrows are spread over start→end by index / count, so the end point
 							// itself gets no arrow.
-							var localPosition = Vector3.Lerp(start.ToVector3ToXZ(), end.ToVector3ToXZ(), (float)index / newCount);
-							arrow.localPosition = localPosition;
+							arrow.localPosition = Vector3.Lerp(start.ToVector3ToXZ(), end.ToVector3ToXZ(), (float)index / newCount);
 							arrow.localRotation = Quaternion.Euler(0, rotateAngle, 0);
 							index++;
 						}

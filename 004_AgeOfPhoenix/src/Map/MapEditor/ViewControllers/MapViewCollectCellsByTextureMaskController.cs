@@ -21,8 +21,7 @@ namespace Map.MapEditor.ViewControllers
         }
         private void CollectHandler(CollectByTextureMaskEvent evt)
         {
-            var result = CollectCells(evt.Converter, evt.UnityWorldWidth, evt.UnityWorldHeight, evt.Texture, evt.Accuracy, evt.Color, evt.Threashold, evt.EqualsType, evt.EqualsPercent, evt.ShowProgress);
-            evt.Result = result;
+            evt.Result = CollectCells(evt.Converter, evt.UnityWorldWidth, evt.UnityWorldHeight, evt.Texture, evt.Accuracy, evt.Color, evt.Threashold, evt.EqualsType, evt.EqualsPercent, evt.ShowProgress);
         }
         #endregion
 

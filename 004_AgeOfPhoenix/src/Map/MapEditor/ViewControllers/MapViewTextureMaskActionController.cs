@@ -207,8 +207,7 @@ namespace Map.MapEditor.ViewControllers
 							decors[x] = new DecorCell() { Prefab = prefabs[i].Path, Offset = prefabs[i].Offsets, Rotation = angles[j], X = points[x].x, Y = points[x].y }; ;
 							decors[x].Name = decors[x].ToString();
 						}
-						var result = decors.ToList();
-						return result;
+						return decors.ToList();
 					}).Then(decors =>
 					{
 						var last = _decorController.ToArray();

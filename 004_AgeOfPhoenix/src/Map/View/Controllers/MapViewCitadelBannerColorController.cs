@@ -54,8 +54,7 @@ namespace Map.View.Controllers
             // colour.
             if (allianceInfo is { AllianceBanner:{} })
             {
-                var color = GetColorById(allianceInfo.AllianceBanner.AllianceColorCode);
-                component.Color = color;
+                component.Color = GetColorById(allianceInfo.AllianceBanner.AllianceColorCode);
                 component.Enable = true;
             }
             else

@@ -58,8 +58,7 @@ namespace Map.View.Controllers
 
                     var pointMapPoint1 = Converter.WorldToMap(point1);
 
-                    var distance = Math.Abs(Point.Distance((Point)(MapPoint)point2, (Point)pointMapPoint1));
-                    return distance;
+                    return Math.Abs(Point.Distance((Point)(MapPoint)point2, (Point)pointMapPoint1));
                 }
                 return Single.NaN;
             }

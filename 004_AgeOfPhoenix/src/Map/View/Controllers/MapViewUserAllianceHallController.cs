@@ -145,8 +145,7 @@ namespace Map.View.Controllers
         /// </summary>
         private string GetPath(int i)
         {
-            var path = i % 2 == 0 ? _outerEdgePath : _innerEdgePath;
-            return path;
+            return i % 2 == 0 ? _outerEdgePath : _innerEdgePath;
         }
 
         /// <summary>
