@@ -149,8 +149,7 @@ namespace Map.Managers
         {
             if (!IsValidMarchKind((MarchKind) data.MarchKind))
                 return;
-            IncomingAttackData packetWrap;
-            if (!_map.TryGetValue(id, out packetWrap))
+            if (!_map.TryGetValue(id, out _))
             {
                 _map.Add(id, data);
                 _onAdd.Fire(id, data);

@@ -312,7 +312,7 @@ namespace Map.Providers
         /// </summary>
         private MarchColor GetMarchColor(MapMarchOwnerType ownerType, MarchKind kind, MarchMoveType moveType)
         {
-            var color = MarchColor.Gray;
+            MarchColor color;
             switch (kind)
             {
                 case MarchKind.ArmyMarch:

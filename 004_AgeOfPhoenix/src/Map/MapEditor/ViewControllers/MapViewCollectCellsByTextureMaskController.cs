@@ -53,8 +53,6 @@ namespace Map.MapEditor.ViewControllers
             float textForIndexStepX = 1/(float)areaWidth;
             float textForIndexStepY = 1/(float)areaHeight;
 
-            int totalAreaLegth = areaWidth * areaHeight;
-
             int index = 0;
             int progressStep = 10000;
 

@@ -46,7 +46,7 @@ namespace Map.View.Controllers
         {
             // An update can both create and remove the effect, so cells whose siege starts after
             // they were added still get one.
-            if (_map.TryGetValue(obj.Point, out var view))
+            if (_map.TryGetValue(obj.Point, out _))
             {
                 if (!NeedEffect(obj))
                     RemovedCellHandler(obj.Point);
@@ -69,7 +69,7 @@ namespace Map.View.Controllers
 
         private void AddCellHandler(MapCell obj)
         {
-            if (NeedEffect(obj) && !_map.TryGetValue(obj.Point, out var view))
+            if (NeedEffect(obj) && !_map.TryGetValue(obj.Point, out _))
             {
                 var instance = _factory.Pop();
                 _map[obj.Point] = instance;

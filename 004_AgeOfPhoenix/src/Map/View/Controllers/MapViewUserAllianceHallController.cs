@@ -221,15 +221,14 @@ namespace Map.View.Controllers
             {
                 var mp = new MapPoint(region.x, i);
                 var pos = Converter.MapToWorld(mp);
-                string path;
-                transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                 transform.localRotation = Quaternion.Euler(0, 135, 0);
                 transform.localPosition = pos;
                 SetMaterial(transform, value.BonusKind);
                 // No connector after the last row, so the edge stops at the territory.
                 if (i + 1 < region.Bottom)
                 {
-                    transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                    transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                     transform.localPosition = (pos).ToVector3() + new Vector3(-1, 0, -1);
                     transform.localRotation = Quaternion.Euler(0, 315, 0);
                     SetMaterial(transform, value.BonusKind);
@@ -265,14 +264,13 @@ namespace Map.View.Controllers
             {
                 var mp = new MapPoint(region.MaxX, i);
                 var pos = Converter.MapToWorld(mp);
-                string path;
-                transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                 transform.localRotation = Quaternion.Euler(0, 315, 0);
                 transform.localPosition = pos;
                 SetMaterial(transform, value.BonusKind);
                 if (i + 1 < region.Bottom)
                 {
-                    transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                    transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                     transform.localPosition = (pos).ToVector3() + new Vector3(1, 0, -1);
                     transform.localRotation = Quaternion.Euler(0, 135, 0);
                     SetMaterial(transform, value.BonusKind);
@@ -312,8 +310,7 @@ namespace Map.View.Controllers
                 }
                 var mp = new MapPoint(i, region.y);
                 var pos = Converter.MapToWorld(mp);
-                string path;
-                transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                 transform.localRotation = Quaternion.Euler(0, 225, 0);
                 transform.localPosition = pos;
                 SetMaterial(transform, value.BonusKind);
@@ -326,7 +323,7 @@ namespace Map.View.Controllers
                     {
                         continue;
                     }
-                    transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                    transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                     transform.localPosition = (pos).ToVector3() + new Vector3(1, 0, 1);
                     // 405 degrees is the same yaw as 45.
                     transform.localRotation = Quaternion.Euler(0, 405, 0);
@@ -365,8 +362,7 @@ namespace Map.View.Controllers
                 }
                 var mp = new MapPoint(i, region.MaxY);
                 var pos = Converter.MapToWorld(mp);
-                string path;
-                transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                 transform.localRotation = Quaternion.Euler(0, 405, 0);
                 transform.localPosition = pos;
                 SetMaterial(transform, value.BonusKind);
@@ -378,7 +374,7 @@ namespace Map.View.Controllers
                     {
                         continue;
                     }
-                    transform = _resources.GetPrefab(path = GetPath(j++)).Instantiate<Transform>(_rootTransform);
+                    transform = _resources.GetPrefab(GetPath(j++)).Instantiate<Transform>(_rootTransform);
                     transform.localPosition = (pos).ToVector3() + new Vector3(1, 0, -1);
                     transform.localRotation = Quaternion.Euler(0, 225, 0);
                     SetMaterial(transform, value.BonusKind);
