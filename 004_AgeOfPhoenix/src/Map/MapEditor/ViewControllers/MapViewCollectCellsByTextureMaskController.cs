@@ -94,7 +94,7 @@ namespace Map.MapEditor.ViewControllers
                         // cell, so each cell keeps its own pass and fail counts.
                         if ((equalsType == TextureMaskEqualsType.All && eqlaus == totalCount)
                          || (equalsType == TextureMaskEqualsType.Any && eqlaus > 0)
-                         || (equalsType == TextureMaskEqualsType.Percent && ((float)eqlaus / (float)totalCount) >= equalsPercent)
+                         || (equalsType == TextureMaskEqualsType.Percent && ((float)eqlaus / totalCount) >= equalsPercent)
                             )
                         {
                             // World z is negated, so the mask's top row maps to z = 0 and rows
@@ -152,7 +152,7 @@ namespace Map.MapEditor.ViewControllers
                     if (notStores.TryGetValue(point, out notStoreCount))
                     {
                         var total = (float)(storeCount + notStoreCount);
-                        if (((float)storeCount / total) >= equalsPercent)
+                        if ((storeCount / total) >= equalsPercent)
                             result.Add(point);
                     }
                     else

@@ -40,7 +40,7 @@ namespace Map.View.Components
             Name = prefab.Id;
             // false keeps the prefab's local transform relative to this parent instead of its
             // world position.
-            Prefab = ((GameObject) Instantiate(prefab.gameObject, transform, false)).GetComponent<MapBackgroundCellPrefab>();
+            Prefab = Instantiate(prefab.gameObject, transform, false).GetComponent<MapBackgroundCellPrefab>();
         }
 
         private void OnDrawGizmos()

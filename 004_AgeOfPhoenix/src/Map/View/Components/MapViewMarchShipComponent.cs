@@ -56,7 +56,7 @@ namespace Map.View.Components
         {
             _target.SetActive(false);
             // Swaps the land model for a ship instance parented to this object.
-            _shipInstance = (GameObject) Instantiate(_ship.Asset, transform, false);
+            _shipInstance = Instantiate(_ship.Asset, transform, false);
         }
 
         private void Hide()

@@ -50,7 +50,7 @@ namespace Map.View.Controllers
             {
                 // The key check prevents Dictionary.Add from throwing when a later update arrives
                 // for a deposit that already has an effect.
-                if (cell.Data.MarchId != null && !_map.ContainsKey((Point)cell.Point))
+                if (cell.Data.MarchId != null && !_map.ContainsKey(cell.Point))
                 {
                     AddHanlder(cell);
                 }
