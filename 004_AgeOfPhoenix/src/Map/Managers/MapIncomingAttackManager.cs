@@ -194,18 +194,18 @@ namespace Map.Managers
             return _context.GameProvider.Rpc.GetIncomingMarches(MelteLio.StrategyX.Common.Api.Void.Instance)
                 .Then((list) =>
                 {
-                    List<MarchId> packetWrappers = ListPool<MarchId>.Pop();
-                    packetWrappers.AddRange(_map.Keys);
+                    List<MarchId> staleIds = ListPool<MarchId>.Pop();
+                    staleIds.AddRange(_map.Keys);
                     foreach (IncomingAttackData data in list.IncomingAttacks)
                     {
-                        packetWrappers.Remove(data.IncomingMarchId);
+                        staleIds.Remove(data.IncomingMarchId);
                         Add(data.IncomingMarchId, data);
                     }
 
-                    foreach (MarchId id in packetWrappers)
+                    foreach (MarchId id in staleIds)
                         Remove(id);
                     // The pooled list goes back only after the removal loop has finished with it.
-                    ListPool.Push(packetWrappers);
+                    ListPool.Push(staleIds);
                 });
         }
 

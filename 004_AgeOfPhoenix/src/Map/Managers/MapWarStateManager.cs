@@ -35,14 +35,14 @@ namespace Map.Managers
         /// </summary>
         public bool HasWarMarches()
         {
-            bool stackingMarchOnBasicArea = false;
+            bool hasWarMarch = false;
             
             foreach (var marchInfo in _context.UserMarches.GetList())
             {
-                stackingMarchOnBasicArea = stackingMarchOnBasicArea || IsWarMarch(marchInfo);
+                hasWarMarch = hasWarMarch || IsWarMarch(marchInfo);
             }
             
-            return stackingMarchOnBasicArea;
+            return hasWarMarch;
         }
 
         /// <summary>

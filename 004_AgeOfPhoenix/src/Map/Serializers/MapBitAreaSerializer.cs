@@ -31,8 +31,8 @@ namespace Map.Serializers
 				int height = br.ReadInt32();
 				// The bit data has no length prefix; everything after the 8-byte header is taken
 				// as bits, so nothing may be appended after it.
-				var bytes2 = br.ReadBytes((int)(stream.Length - stream.Position));
-				return new BitArea(width, height, new BitArray(bytes2));
+				var bitBytes = br.ReadBytes((int)(stream.Length - stream.Position));
+				return new BitArea(width, height, new BitArray(bitBytes));
 			}
 		}
 	}

@@ -93,11 +93,11 @@ namespace Map.View.Components
 			if (CanWalk)
 			{
 				// Spawn point is at most 1 unit from home regardless of the radius settings.
-				var vector2 = (_initPosition + MapConverter.PolarRad(UnityEngine.Random.Range(0.0f, 1.0f), UnityEngine.Random.Range(0.0f, 2 * Mathf.PI)).ToVector3());
-				RootTransform.localPosition = vector2;
+				var spawnPosition = (_initPosition + MapConverter.PolarRad(UnityEngine.Random.Range(0.0f, 1.0f), UnityEngine.Random.Range(0.0f, 2 * Mathf.PI)).ToVector3());
+				RootTransform.localPosition = spawnPosition;
 				GenerateNext();
 				StartWalk();
-				Rotate(vector2, _nextPosition);
+				Rotate(spawnPosition, _nextPosition);
 			}
 			else
 			{

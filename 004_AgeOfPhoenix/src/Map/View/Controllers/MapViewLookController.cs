@@ -53,12 +53,12 @@ namespace Map.View.Controllers
                 // kingdom.
                 if (KingdomManager.IsPlayerKingdom)
                 {
-                    var point1 = View.CameraCenterView;
-                    var point2 = Context.User.Location;
+                    var cameraCenter = View.CameraCenterView;
+                    var userLocation = Context.User.Location;
 
-                    var pointMapPoint1 = Converter.WorldToMap(point1);
+                    var cameraCenterCell = Converter.WorldToMap(cameraCenter);
 
-                    return Math.Abs(Point.Distance((Point)(MapPoint)point2, (Point)pointMapPoint1));
+                    return Math.Abs(Point.Distance((Point)(MapPoint)userLocation, (Point)cameraCenterCell));
                 }
                 return Single.NaN;
             }

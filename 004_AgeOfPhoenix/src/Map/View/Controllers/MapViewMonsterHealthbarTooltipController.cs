@@ -68,11 +68,11 @@ namespace Map.View.Controllers
             Remove(cell);
         }
 
-        private void OnCellAddedHandler(MapCell obj)
+        private void OnCellAddedHandler(MapCell mapCell)
         {
-            if (obj.ObjectType == KingdomCellObjectType.Monster)
+            if (mapCell.ObjectType == KingdomCellObjectType.Monster)
             {
-                Add(obj);
+                Add(mapCell);
             }
         }
 
@@ -88,15 +88,15 @@ namespace Map.View.Controllers
             }
         }
 
-        private void Add(MapCell obj)
+        private void Add(MapCell mapCell)
         {
-            var view = _cellController.Get(obj.Point);
+            var view = _cellController.Get(mapCell.Point);
             // No tooltip is made for a cell without a view, and later updates will not create one.
             if (view != null)
             {
                 var tooltip = Factory.Pop();
-                tooltip.SetContent(view, ViewContext, obj);
-                _map.Add(obj.Point, tooltip);
+                tooltip.SetContent(view, ViewContext, mapCell);
+                _map.Add(mapCell.Point, tooltip);
             }
         }
 

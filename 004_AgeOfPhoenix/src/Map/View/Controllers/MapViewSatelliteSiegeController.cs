@@ -37,22 +37,22 @@ namespace Map.View.Controllers
             _map.Clear();
         }
 
-        private bool NeedEffect(MapCell obj)
+        private bool NeedEffect(MapCell mapCell)
         {
-            return obj.Data.SatelliteData != null && obj.Data.SatelliteData.SiegeData != null;
+            return mapCell.Data.SatelliteData != null && mapCell.Data.SatelliteData.SiegeData != null;
         }
 
-        private void UpdateCellHandler(MapCell obj)
+        private void UpdateCellHandler(MapCell mapCell)
         {
             // An update can both create and remove the effect, so cells whose siege starts after
             // they were added still get one.
-            if (_map.TryGetValue(obj.Point, out _))
+            if (_map.TryGetValue(mapCell.Point, out _))
             {
-                if (!NeedEffect(obj))
-                    RemovedCellHandler(obj.Point);
+                if (!NeedEffect(mapCell))
+                    RemovedCellHandler(mapCell.Point);
             }
-            else if (NeedEffect(obj))
-                AddCellHandler(obj);
+            else if (NeedEffect(mapCell))
+                AddCellHandler(mapCell);
         }
 
         private void RemovedCellHandler(Point position)
@@ -67,14 +67,14 @@ namespace Map.View.Controllers
             }
         }
 
-        private void AddCellHandler(MapCell obj)
+        private void AddCellHandler(MapCell mapCell)
         {
-            if (NeedEffect(obj) && !_map.TryGetValue(obj.Point, out _))
+            if (NeedEffect(mapCell) && !_map.TryGetValue(mapCell.Point, out _))
             {
                 var instance = _factory.Pop();
-                _map[obj.Point] = instance;
+                _map[mapCell.Point] = instance;
                 var prefabPath = ViewContext.EffectsPrefabPathProvider.GetSwordsPrefabPath();
-                instance.Load(ViewContext, prefabPath, obj.Point);
+                instance.Load(ViewContext, prefabPath, mapCell.Point);
             }
         }
 	}

@@ -71,9 +71,9 @@ namespace Map.View.Controllers
             Remove(cell);
         }
 
-        private void OnCellAddedHandler(MapCell obj)
+        private void OnCellAddedHandler(MapCell mapCell)
         {
-            Add(obj);
+            Add(mapCell);
         }
 
         private void Remove(MapPoint cell)
@@ -86,13 +86,13 @@ namespace Map.View.Controllers
             }
         }
 
-        private void Add(MapCell obj)
+        private void Add(MapCell mapCell)
         {
             var tooltip = Factory.Pop();
-            tooltip.SetContent(ViewContext, obj);
+            tooltip.SetContent(ViewContext, mapCell);
 
             // Dictionary.Add throws if a tooltip already exists for this point.
-            _map.Add(obj.Point, tooltip);
+            _map.Add(mapCell.Point, tooltip);
         }
 
         protected override void OnDispose()
