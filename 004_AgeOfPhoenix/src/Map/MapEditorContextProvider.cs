@@ -65,7 +65,7 @@ namespace Map
         public override Lifetime Lifetime => EternalLifetime.Instance;
         public override MapSize MapSize => Get<MapSize>();
         public override string MapPrefabPath { get { return "Prefabs/Map"; } }
-        public override float MapCellSize { get { return 2f; } }
+        public override float MapCellSize { get { return MapConstants.MapCellSize; } }
         public override IDispatcher Dispatcher => Get<UnityDispatcher>();
         public override ICoroutineProvider CoroutineProvider => Get<CoroutineProvider>();
         public override int MoveRequestDelay { get { return 1000; } }
