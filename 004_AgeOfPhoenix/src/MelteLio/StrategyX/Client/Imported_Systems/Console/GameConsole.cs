@@ -413,9 +413,7 @@ namespace MelteLio.StrategyX.Client.Imported_Systems.Console
 
 		private void LateUpdate()
 		{
-			float yPos = _scrollView.transform.localPosition.y;
-
-			_lastYPosition = yPos;
+			_lastYPosition = _scrollView.transform.localPosition.y;
 		}
 
 		void Update()

@@ -113,10 +113,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core
 
         private string GetBundlesSubUrl()
         {
-			var result = string.Empty;
-			result = "android/" + GetTextureSupportedFormat();
-
-			return result;
+			return "android/" + GetTextureSupportedFormat();
         }
         
         private string GetTextureSupportedFormat() 

@@ -40,8 +40,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 Destroy(item.gameObject);
             }
 
-            var tasks = State.CounselorManager.ActiveTasksList;
-            foreach (var task in tasks)
+            foreach (var task in State.CounselorManager.ActiveTasksList)
             {
                 var taskContainer = (GameObject) Instantiate(_itemPrefab.gameObject, _itemsContainer, false);
                 var taskWidget = taskContainer.GetComponent<GenericBindableWidget>();

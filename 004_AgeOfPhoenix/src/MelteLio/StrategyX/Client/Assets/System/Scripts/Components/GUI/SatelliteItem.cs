@@ -474,8 +474,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             // Events whose loot id has no loot container show no reward widgets, although
             // HasReward can still be true.
             if (!HasEvent || !Game.Data.HasLootContainer(GetEventDesc().EventLootId)) return;
-            var slots = Game.Data.GetLootContainer(GetEventDesc().EventLootId).Slots;
-            foreach (var item in slots)
+            foreach (var item in Game.Data.GetLootContainer(GetEventDesc().EventLootId).Slots)
             {
                 var itemWidget = Instantiate(_rewardPrefab, _rewardContainer, false) as GenericItemWidget;
                 itemWidget.Init(item);
@@ -500,8 +499,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             // while HasPrice counts either.
             if (GetEventDesc().EventPriceResources != null && !GetEventDesc().EventPriceResources.IsEmpty())
             {
-                var slots = GetEventDesc().EventPriceResources.Items;
-                foreach (var item in slots)
+                foreach (var item in GetEventDesc().EventPriceResources.Items)
                 {
                     var itemWidget = Instantiate(_pricePrefab, _priceContainer, false) as GenericItemWidget;
                     itemWidget.Init(item, false);
@@ -516,8 +514,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             }
             else if (GetEventDesc().EventPriceArmy != null && !GetEventDesc().EventPriceArmy.IsEmpty())
             {
-                var slots = GetEventDesc().EventPriceArmy.Troops;
-                foreach (var item in slots)
+                foreach (var item in GetEventDesc().EventPriceArmy.Troops)
                 {
                     var itemWidget = Instantiate(_pricePrefab, _priceContainer, false) as GenericItemWidget;
                     // Troops are shown as inventory items, with their unit type as the item id, so

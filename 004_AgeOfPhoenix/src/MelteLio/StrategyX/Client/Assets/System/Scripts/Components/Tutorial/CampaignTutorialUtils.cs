@@ -160,8 +160,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             Ray ray = camera.ScreenPointToRay(eventData.position);
             // RaycastAll returns every collider on the ray, so a target behind other colliders
             // still counts as hit.
-            RaycastHit[] hits = Physics.RaycastAll(ray);
-            foreach (RaycastHit hit in hits)
+            foreach (RaycastHit hit in Physics.RaycastAll(ray))
             {
                 if (hit.collider.gameObject == target)
                 {

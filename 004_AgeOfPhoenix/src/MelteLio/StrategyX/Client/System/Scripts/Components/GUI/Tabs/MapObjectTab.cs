@@ -56,8 +56,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
 
             ParentWindow.SetLocalizedTitle(_title);
 
-            var objectContents = GetComponentsInChildren<IMapObjectContent>(true);
-            foreach (var content in objectContents) content.Init(_location, Lifetime);
+            foreach (var content in GetComponentsInChildren<IMapObjectContent>(true)) content.Init(_location, Lifetime);
 
             // The object type is stored now so that later updates can tell a change of kind from a
             // change of state.
@@ -137,8 +136,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             // If the cell has lost its data, _cellObj keeps its previous value.
             if (ContainsCellData(_location)) _cellObj = GetCellData(_location);
 
-            var objectContents = GetComponentsInChildren<IMapObjectContent>(true);
-            foreach (var content in objectContents) content.Init(_location, Lifetime);
+            foreach (var content in GetComponentsInChildren<IMapObjectContent>(true)) content.Init(_location, Lifetime);
 
             RebindAll();
         }

@@ -102,9 +102,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
         private void OnMarchUpdated(MarchInfo data)
         {
-            var satellites = _satellitesRebelledContainer.GetComponentsInChildren<SatelliteLostedItem>();
-
-            foreach (var item in satellites)
+            foreach (var item in _satellitesRebelledContainer.GetComponentsInChildren<SatelliteLostedItem>())
             {
                 item.OnMarchUpdated(data);
             }

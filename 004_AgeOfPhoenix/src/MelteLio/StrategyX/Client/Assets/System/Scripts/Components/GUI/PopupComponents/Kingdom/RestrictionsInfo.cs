@@ -31,9 +31,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                 Destroy(child.gameObject);
             }
 
-            var restrictions = GetRestrictions();
-
-            foreach (var restriction in restrictions)
+            foreach (var restriction in GetRestrictions())
             {
                 var gObj = Instantiate(_restrictionItem);
                 gObj.transform.SetParent(_restrictionsContainer);

@@ -155,9 +155,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                 var now = Game.TimeSource.Now.Subtract(new LocalTicks(StartTime)).TotalSeconds;
                 // Time left in the current cycle, e.g. duration 600 and 1450 s elapsed gives 600 −
                 // 250 = 350.
-                var elapsed = Duration - now%Duration;
-
-                return elapsed;
+                return Duration - now%Duration;
             }
         }
 

@@ -159,15 +159,13 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
 
                 // Next is enabled only when at least one answer is checked and every checked
                 // answer that allows a comment has non-empty text.
-                var result = answers.Count != 0 && answers.TrueForAll(ans =>
+                return answers.Count != 0 && answers.TrueForAll(ans =>
                 {
                     if (ans.CommentEnable) 
                         return ans.IsOn && !ans.Comment.IsNullOrEmpty();
                     else
                         return ans.IsOn;
                 });
-
-                return result;
             }
         }
 
