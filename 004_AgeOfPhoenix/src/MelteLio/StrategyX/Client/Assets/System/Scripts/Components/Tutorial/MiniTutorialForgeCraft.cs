@@ -138,7 +138,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             }
             else if (utils.IsAnchor(obj, TutorialAnchorKind.ButtonBoostFree))
             {
-                var result2 = utils.TryFindButton(Game.UI.Manager.transform, TutorialAnchorKind.ButtonWndExit, ArrowDirection.ToUp);
+                utils.TryFindButton(Game.UI.Manager.transform, TutorialAnchorKind.ButtonWndExit, ArrowDirection.ToUp);
                 // The exit button is found in the whole UI, not inside the forge tab.
                 _waitForExitButton = true;
             }

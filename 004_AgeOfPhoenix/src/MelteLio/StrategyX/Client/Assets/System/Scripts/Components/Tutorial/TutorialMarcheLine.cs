@@ -52,8 +52,6 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             if (count == 0)
                 return;
 
-            Vector3 dir = (_to.position - _from.position).normalized;
-
             for (int i = 0; i < count; i++)
             {
                 // Arrows from earlier calls were removed above.
