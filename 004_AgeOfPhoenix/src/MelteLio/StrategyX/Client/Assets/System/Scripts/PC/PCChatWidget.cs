@@ -143,7 +143,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.PC
             foreach (var item in State.ChatManager.ActiveChatMessages)
             {
                 var chatItem =
-                    Instantiate(GetItemPrefab(item), _itemsContainer, false) as Chat_Message;
+                    Instantiate(GetItemPrefab(item), _itemsContainer, false);
 
                 // The prefab may be stored inactive, so each copy is enabled before Init and
                 // binding.

@@ -42,7 +42,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
 
             foreach (var task in State.CounselorManager.ActiveTasksList)
             {
-                var taskContainer = (GameObject) Instantiate(_itemPrefab.gameObject, _itemsContainer, false);
+                var taskContainer = Instantiate(_itemPrefab.gameObject, _itemsContainer, false);
                 var taskWidget = taskContainer.GetComponent<GenericBindableWidget>();
                 taskWidget.SetValue("Icon", task.LoadIcon());
                 taskWidget.SetValue("Desc", task.GetLocalizedDesc());

@@ -103,7 +103,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 // _timerDuration, as when neither branch in OnSatelliteChanged sets it, makes the
                 // division non-finite; the clamp is all that stands after it.
                 return
-                    Mathf.Clamp01(1f - (float)TimeLeft / (float)_timerDuration);
+                    Mathf.Clamp01(1f - (float)TimeLeft / _timerDuration);
             }
         }
 
@@ -476,7 +476,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             if (!HasEvent || !Game.Data.HasLootContainer(GetEventDesc().EventLootId)) return;
             foreach (var item in Game.Data.GetLootContainer(GetEventDesc().EventLootId).Slots)
             {
-                var itemWidget = Instantiate(_rewardPrefab, _rewardContainer, false) as GenericItemWidget;
+                var itemWidget = Instantiate(_rewardPrefab, _rewardContainer, false);
                 itemWidget.Init(item);
                 itemWidget.Click += () =>
                 {
@@ -501,7 +501,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             {
                 foreach (var item in GetEventDesc().EventPriceResources.Items)
                 {
-                    var itemWidget = Instantiate(_pricePrefab, _priceContainer, false) as GenericItemWidget;
+                    var itemWidget = Instantiate(_pricePrefab, _priceContainer, false);
                     itemWidget.Init(item, false);
                     itemWidget.Click += () =>
                     {
@@ -516,7 +516,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
             {
                 foreach (var item in GetEventDesc().EventPriceArmy.Troops)
                 {
-                    var itemWidget = Instantiate(_pricePrefab, _priceContainer, false) as GenericItemWidget;
+                    var itemWidget = Instantiate(_pricePrefab, _priceContainer, false);
                     // Troops are shown as inventory items, with their unit type as the item id, so
                     // the same widget can render them; unlike resources, they get no hint on
                     // click.

@@ -203,7 +203,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             if (tab.BuildingType == BuildingType.Forge)
             {
                 //находим кнопку вкладки
-                var goWnd = tab.ParentWindow as GenericWindow;
+                var goWnd = tab.ParentWindow;
                 // The arrow points at the equipment tab's header in the parent window, so the
                 // player switches tabs there.
                 utils.SetArrowToTarget(goWnd.GetTabTransform(typeof(Forge_EquipmentTab)), null, false, ArrowDirection.ToUp);
@@ -229,7 +229,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         void ProcessMaterialsTab(Forge_MaterialsTab tab)
         {
             //Запускаем обучение, когда перешли в раздел Кузница -> Материалы
-            var goWnd = tab.ParentWindow as GenericWindow;
+            var goWnd = tab.ParentWindow;
             utils.SetArrowToTarget(goWnd.GetTabTransform(typeof(Forge_EquipmentTab)), null, false, ArrowDirection.ToUp);
             popup.ShowSmallLocale("TutorialText_ForgeCraft1", PopupPosition.Bottom);
         }

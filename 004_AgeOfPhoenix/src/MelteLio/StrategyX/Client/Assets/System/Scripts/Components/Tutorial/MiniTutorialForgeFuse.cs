@@ -109,7 +109,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
         {
             if (tab.BuildingType == BuildingType.Forge)
             {
-                var goWnd = tab.ParentWindow as GenericWindow;
+                var goWnd = tab.ParentWindow;
                 // PC and other platforms use different materials tab types, so the arrow points at
                 // the one that exists.
                 if (Game.IsPCVersion)

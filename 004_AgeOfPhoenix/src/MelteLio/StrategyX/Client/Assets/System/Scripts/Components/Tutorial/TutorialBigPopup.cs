@@ -32,7 +32,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
 		public static TutorialBigPopup GetInstance() {
 			if (_instance == null) {
 				var prefab = Resources.Load<GameObject>("TutorialBigPopup");
-				var o = (GameObject)Instantiate(prefab, UI.Manager.UIContent);
+				var o = Instantiate(prefab, UI.Manager.UIContent);
                 _instance = o.GetComponent<TutorialBigPopup>();
                 // Overriding sorting on the UI_Spinner layer keeps the popup above the regular UI
                 // canvases.

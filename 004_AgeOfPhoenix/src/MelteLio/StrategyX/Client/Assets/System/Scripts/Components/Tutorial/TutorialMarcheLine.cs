@@ -55,9 +55,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
             for (int i = 0; i < count; i++)
             {
                 // Arrows from earlier calls were removed above.
-                var newArrow = Instantiate(_arrowPrefab, transform) as Transform;
+                var newArrow = Instantiate(_arrowPrefab, transform);
 
-                newArrow.position = Vector3.Lerp(_from.position, _to.position, (float)i / (float)count);
+                newArrow.position = Vector3.Lerp(_from.position, _to.position, (float)i / count);
                 newArrow.LookAt(_from);
             }
         }

@@ -49,7 +49,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial {
         public static TutorialSmallPopup GetInstance() {
             if (_instance == null) {
                 var prefab = Resources.Load<GameObject>("TutorialSmallPopup");
-                var o = (GameObject)Instantiate(prefab, UI.Manager.UIContent);
+                var o = Instantiate(prefab, UI.Manager.UIContent);
                 _instance = o.GetComponent<TutorialSmallPopup>();
                 _instance.canvas.overrideSorting = true;
 				_instance.canvas.sortingLayerName = "UI_Spinner";  

@@ -85,7 +85,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
             var firstItemFound = false;
             foreach (var hour in Data.GetGameConsts().ChatBanDurations_Hours)
             {
-                var item = Instantiate(_itemPrefab, _itemsContainer) as GenericBindableWidget;
+                var item = Instantiate(_itemPrefab, _itemsContainer);
                 var toggle = item.GetComponentInChildren<Toggle>();
 
                 // Only the first configured duration starts selected and becomes the default.

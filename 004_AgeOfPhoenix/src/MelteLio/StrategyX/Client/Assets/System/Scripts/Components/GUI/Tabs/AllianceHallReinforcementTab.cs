@@ -101,7 +101,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 			for (int i = 0; i < _items.Count; i++)
 			{
 				var newEntry =
-					Instantiate(_itemPrefab, _itemsContainer) as AllianceHallReinforcementTabItem;
+					Instantiate(_itemPrefab, _itemsContainer);
 				newEntry.Init(_items[i], i + 1);
 				newEntry.gameObject.SetActive(true);
 			}

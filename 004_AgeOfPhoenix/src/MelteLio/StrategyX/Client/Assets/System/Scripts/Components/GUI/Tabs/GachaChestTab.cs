@@ -263,7 +263,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         private void InstatiateCategory(InventoryItem item, int index)
         {
             var prefab = _rewardItemPrefabNoRarity;
-            var chance = (GenericItemWidget)Instantiate(prefab, _rewardContainers[index], false);
+            var chance = Instantiate(prefab, _rewardContainers[index], false);
             chance.Init(item, false);
             chance.gameObject.SetActive(true);
             chance.MakeBindReadyAndRebindAll();
@@ -302,7 +302,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
             // Instatiate new
             var prefab = Game.State.GachaChestManager.IsOpened ? _rewardItemPrefab : _rewardItemPrefabNoRarity;
-            var reward = (GenericItemWidget)Instantiate(prefab, _rewardContainers[index], false);
+            var reward = Instantiate(prefab, _rewardContainers[index], false);
             reward.Init(item, false);
             reward.Click += delegate
             {

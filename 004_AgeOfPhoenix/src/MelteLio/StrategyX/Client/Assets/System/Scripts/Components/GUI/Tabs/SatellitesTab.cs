@@ -157,7 +157,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 		private void CreateSatelliteItem(RpcSatelliteData satellite)
 		{
-			var item = Instantiate(_satellitePrefab, _satellitesContainer) as SatelliteItem;
+			var item = Instantiate(_satellitePrefab, _satellitesContainer);
 			item.gameObject.SetActive(true);
 			item.Init(satellite, ScrollToItem);
 			_satelliteItemList.Add(item);
@@ -165,7 +165,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 
 		private void CreateSatelliteLostedItem(LostSatelliteLogData satellite)
 		{
-			var item = Instantiate(_satelliteLostedPrefab, _satellitesRebelledContainer) as SatelliteLostedItem;
+			var item = Instantiate(_satelliteLostedPrefab, _satellitesRebelledContainer);
             item.Init(satellite);
             item.gameObject.SetActive(true);
 		}
