@@ -480,8 +480,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                 itemWidget.Init(item);
                 itemWidget.Click += () =>
                 {
-                    var instantiate = Instantiate(_hintPrefab);
-                    instantiate.Show(new ItemId(item.InventoryItemId), itemWidget.transform);
+                    var hint = Instantiate(_hintPrefab);
+                    hint.Show(new ItemId(item.InventoryItemId), itemWidget.transform);
                 };
                 itemWidget.gameObject.SetActive(true);
                 itemWidget.MakeBindReadyAndRebindAll();
@@ -505,8 +505,8 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
                     itemWidget.Init(item, false);
                     itemWidget.Click += () =>
                     {
-                        var instantiate = Instantiate(_hintPrefab);
-                        instantiate.Show(new ItemId(item.Itemid), itemWidget.transform);
+                        var hint = Instantiate(_hintPrefab);
+                        hint.Show(new ItemId(item.Itemid), itemWidget.transform);
                     };
                     itemWidget.gameObject.SetActive(true);
                     itemWidget.MakeBindReadyAndRebindAll();

@@ -52,12 +52,12 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 			var lost = false;
 			var added = false;
 			var pCaptured = false;
-			var pLosted = false;
+			var underAttack = false;
 			// A satellite not yet in the list counts as added only when the player owns it or
 			// started its siege.
 			var satellite = GetsSatelliteById(notif.SatelliteId);
-			var siHad = satellite == null;
-			if (siHad)
+			var isNew = satellite == null;
+			if (isNew)
 			{
 				if (!Map.Utils.MapUtility.IsPlayer(notif.Owner) && (notif.SiegeData == null || !Map.Utils.MapUtility.IsPlayer(notif.SiegeData.StartedBy.UserId)))
 					return;
@@ -81,7 +81,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 							// started by someone else; this drives the under-attack event, not a
 							// loss.
 							if (Map.Utils.MapUtility.IsPlayer(_userSatellites[i].Owner) && notif.SiegeData != null && !Map.Utils.MapUtility.IsPlayer(notif.SiegeData.StartedBy.UserId))
-							  pLosted = true;
+							  underAttack = true;
 						  
 							_userSatellites[i] = notif;
 						}
@@ -98,7 +98,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 
 			// Changed fires only for satellites that were already known and are still owned; added
 			// and lost each fire their own event instead.
-			if (!siHad && !lost)
+			if (!isNew && !lost)
 			{
 				// Listeners are copied first so a handler can subscribe or unsubscribe while the
 				// event is firing; each call is wrapped so one failing handler does not stop the
@@ -107,7 +107,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 					Catch.Error(() => { listener.Invoke(notif); }, "Exception while firing event SatellitesManager -> NotifySatelliteChanged: {0}");
 			}
 
-			if (siHad)
+			if (isNew)
 			{
 				foreach (var listener in _listenersOnSatelliteAdded.ToList())
 					Catch.Error(() => { listener.Invoke(notif); }, "Exception while firing event SatellitesManager -> NotifySatelliteAdded: {0}");
@@ -125,7 +125,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 					Catch.Error(() => { listener.Invoke(notif); }, "Exception while firing event SatellitesManager -> NotifySatelliteCaptured: {0}");
 			}
 		  
-			if (pLosted)
+			if (underAttack)
 			{
 				foreach (var listener in _listenersOnSatelliteUnderAttack.ToList())
 				Catch.Error(() => { listener.Invoke(notif); }, "Exception while firing event SatellitesManager -> NotifySatelliteCaptured: {0}");
@@ -174,14 +174,14 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Core.Managers
 		{
 			// Friendly if the player owns the satellite or started its siege, or if the owner or
 			// besieger alliance is the player's own.
-			var isSused = (data.SiegeData != null && Map.Utils.MapUtility.IsPlayer(data.SiegeData.StartedBy.UserId)) || (data.Owner != null && Map.Utils.MapUtility.IsPlayer(data.Owner));
+			var ownedOrBesiegedByPlayer = (data.SiegeData != null && Map.Utils.MapUtility.IsPlayer(data.SiegeData.StartedBy.UserId)) || (data.Owner != null && Map.Utils.MapUtility.IsPlayer(data.Owner));
 
-			var isSused2 = false;
+			var besiegedByMyAlliance = false;
 			if (data.SiegeData != null && data.SiegeData.BesiegerAllianceId != null)
-				isSused2 = Game.State.AlliancesManager.IsMyAlliance(data.SiegeData.BesiegerAllianceId);
-			var isSused3 = data.OwnerAllianceId != null && Game.State.AlliancesManager.IsMyAlliance(data.OwnerAllianceId);
+				besiegedByMyAlliance = Game.State.AlliancesManager.IsMyAlliance(data.SiegeData.BesiegerAllianceId);
+			var ownedByMyAlliance = data.OwnerAllianceId != null && Game.State.AlliancesManager.IsMyAlliance(data.OwnerAllianceId);
 
-			return isSused2 || isSused3 || isSused;
+			return besiegedByMyAlliance || ownedByMyAlliance || ownedOrBesiegedByPlayer;
 		}
 
 		/// <summary>

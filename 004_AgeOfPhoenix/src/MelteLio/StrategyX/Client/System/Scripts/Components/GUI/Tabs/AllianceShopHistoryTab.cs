@@ -70,8 +70,8 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             if (itemType == 1)
                 obj = obj ?? Instantiate(_itemRemovePrefab.gameObject);
 
-            AllianceShopHistoryWidget list = obj.GetComponent<AllianceShopHistoryWidget>();
-            list.Init(_data[index]);
+            AllianceShopHistoryWidget widget = obj.GetComponent<AllianceShopHistoryWidget>();
+            widget.Init(_data[index]);
 
             return obj;
         }

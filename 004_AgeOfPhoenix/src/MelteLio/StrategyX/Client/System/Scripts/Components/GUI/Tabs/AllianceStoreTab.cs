@@ -199,9 +199,9 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             {
                 if (_selectedItem != null)
                 {
-                    var index1 = _data.FindIndex(i => i.ItemId == _selectedItem.ItemId);
-                    if (index1 >= 0)
-                        _data.RemoveAt(index1 + 1);
+                    var selectedIndex = _data.FindIndex(i => i.ItemId == _selectedItem.ItemId);
+                    if (selectedIndex >= 0)
+                        _data.RemoveAt(selectedIndex + 1);
                     else
                         _selectedItem = null;
                 }

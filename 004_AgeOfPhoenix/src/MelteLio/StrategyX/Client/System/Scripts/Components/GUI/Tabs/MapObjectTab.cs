@@ -91,7 +91,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             }
         }
 
-        private void OnCellObjectChanged(MapCell objs)
+        private void OnCellObjectChanged(MapCell changedCell)
         {
             // Grid updates can arrive after the tab has closed; they are dropped so that nothing
             // rebinds a dead tab.
@@ -100,7 +100,7 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
                 return;
             }
 
-            if (objs.X == _location.X && objs.Y == _location.Y)
+            if (changedCell.X == _location.X && changedCell.Y == _location.Y)
             {
                 if (ContainsCellData(_location))
                 {

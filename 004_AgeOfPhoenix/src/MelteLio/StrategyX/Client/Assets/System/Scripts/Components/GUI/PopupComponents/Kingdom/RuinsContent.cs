@@ -152,10 +152,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupCo
                 // A zero duration means no timer and also avoids a division by zero in the modulo.
                 if (Duration == 0)
                     return 0;
-                var now = Game.TimeSource.Now.Subtract(new LocalTicks(StartTime)).TotalSeconds;
+                var elapsed = Game.TimeSource.Now.Subtract(new LocalTicks(StartTime)).TotalSeconds;
                 // Time left in the current cycle, e.g. duration 600 and 1450 s elapsed gives 600 −
                 // 250 = 350.
-                return Duration - now%Duration;
+                return Duration - elapsed%Duration;
             }
         }
 
