@@ -345,7 +345,7 @@ namespace Map.Managers
                 {
                     var data = decompressor.Decompress(cell);
 
-                    if (data != null && data.ObjectType != 0)
+                    if (data != null && data.ObjectType != (int) KingdomCellObjectType.EmptyKingdomCell)
                     {
                         result.Add(new CellData
                         {

@@ -51,7 +51,7 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
         private bool HasInfluence
         {
             // Influence is shown only for targets of kind 1.
-            get { return _target.MarchTargetKind == 1; }
+            get { return _target.MarchTargetKind == (int) MarchTargetKind.UserTargetKind; }
         }
 
         [Bindable]
