@@ -112,17 +112,17 @@ namespace Map.View
 				var pool = _viewContext.TransformProvider;
 
 				var distance = Vector2.Distance(to, from);
-				// A z of 0 means the path is shorter than one arrow spacing, and no arrow is
+				// A stepCount of 0 means the path is shorter than one arrow spacing, and no arrow is
 				// drawn.
-				var z = (int)(distance / Size);
+				var stepCount = (int)(distance / Size);
 
-				if (z > 0)
+				if (stepCount > 0)
 				{
-					// With z of 1 the branch below places a single arrow at the midpoint.
-					if (z > 1)
+					// With stepCount of 1 the branch below places a single arrow at the midpoint.
+					if (stepCount > 1)
 					{
 						var angel = Mathf.Atan2(to.y - from.y, to.x - from.x);
-						var step = Vector2.Distance(from, Vector2.Lerp(from, to, 1f / z));
+						var step = Vector2.Distance(from, Vector2.Lerp(from, to, 1f / stepCount));
 
 						var vec3Start = resultLine.From.ToVector3ToXZ();
 						vec3Start.z = -vec3Start.z;
@@ -133,14 +133,14 @@ namespace Map.View
 						// stay at fixed points along the path and do not slide as the view
 						// scrolls. The start rounds down and the end rounds up, so the edge arrows
 						// are kept.
-						var intX = (int)(distanceStart / step);
+						var startStep = (int)(distanceStart / step);
 
-						var startPos = Math2.Polar(intX * step, angel);
+						var startPos = Math2.Polar(startStep * step, angel);
 
 						var distanceEnd = Vector2.Distance(vec3End.ToVector2FromXZ(), from);
-						var intY = Mathf.CeilToInt(distanceEnd / step);
-						var endPos = Math2.Polar(intY * step, angel);
-						var length = Math.Abs(intY - intX);
+						var endStep = Mathf.CeilToInt(distanceEnd / step);
+						var endPos = Math2.Polar(endStep * step, angel);
+						var length = Math.Abs(endStep - startStep);
 
 						var start = from + startPos;
 						var end = from + endPos;
