@@ -55,12 +55,12 @@ namespace MelteLio.StrategyX.Client.System.Scripts.Components.GUI.Tabs
             get { return (int)_filter - 1; }
             set
             {
-                CategoryKind f = (CategoryKind)(value + 1);
+                CategoryKind category = (CategoryKind)(value + 1);
                 // The list is refilled and scrolled to the top only when the category actually
                 // changes.
-                if (_filter != f)
+                if (_filter != category)
                 {
-                    _filter = f;
+                    _filter = category;
                     FillItemsList(true);
                 }
             }
