@@ -15,7 +15,7 @@ namespace Map.Converters
         {
             // Example: (3,2) gives (200, 0, -100).
             return new Vector3((point.x - 1) * Size, 0,
-                (point.y - 1) * (-100));
+                (point.y - 1) * (-Size));
         }
 
         public int CountFromWorldLine(float from, float to)
