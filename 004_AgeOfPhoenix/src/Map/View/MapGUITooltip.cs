@@ -53,11 +53,11 @@ namespace Map.View
             if (path != null)
             {
                 _prefab = context.Resources.GetPrefab(path);
-                _prefab.LoadAsync(_lifetime.Lifetime, obj =>
+                _prefab.LoadAsync(_lifetime.Lifetime, result =>
                 {
-                    if (obj.IsCompleted && !obj.IsError)
+                    if (result.IsCompleted && !result.IsError)
                     {
-                        _view = obj.Instantiate<MapGUICellTooltip>();
+                        _view = result.Instantiate<MapGUICellTooltip>();
                         _view.SetContent(data.Data, ownerType, allianceHallInfo);
                         _view.transform.SetParent(context.View.Canvas.transform, false);
                         _view.SetPosition(context.View.Canvas, context.View.Camera, topPosition, bottomPosition);

@@ -43,11 +43,11 @@ namespace Map.View.Cells
                     {
                         var healthBarTransform =  viewMonsterAnimationComponent.HealthBarTransform;
                         _prefab = context.Resources.GetPrefab(path);
-                        _prefab.LoadAsync(_lifetime.Lifetime, obj =>
+                        _prefab.LoadAsync(_lifetime.Lifetime, result =>
                         {
-                            if (obj.IsCompleted && !obj.IsError)
+                            if (result.IsCompleted && !result.IsError)
                             {
-                                _view = obj.Instantiate<MapGUIMonsterHealthbarTooltip>();
+                                _view = result.Instantiate<MapGUIMonsterHealthbarTooltip>();
                                 _view.SetContent(data.Data);
                                 _view.transform.SetParent(context.View.Canvas.transform, false);
                                 // The Y coordinate is pinned to 0.9 so the bar stays at a fixed
