@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class H_ItemsTests
+    public class ItemsTests
     {
         // A shop item in the game data, and as many of it at hand.
         private static Action<Server> Item(string id, string shop, ulong count)
@@ -25,7 +25,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H1_BrowseTheItemsByCategory()
+        public void BrowseTheItemsByCategory()
         {
             using (var client = new JobClient(server =>
             {
@@ -45,7 +45,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H2_UseAnItem()
+        public void UseAnItem()
         {
             var item = ItemKind.HeroSpeedCard.ToString();
             using (var client = new JobClient(server =>
@@ -64,7 +64,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H3_BuyAnItem()
+        public void BuyAnItem()
         {
             var item = ItemKind.HeroSpeedCard.ToString();
             using (var client = new JobClient(Item(item, "8_1", 0)))
@@ -77,7 +77,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H4_UseAResourceItemFromTheResourceShop()
+        public void UseAResourceItemFromTheResourceShop()
         {
             using (var client = new JobClient(Item("Food_1k", (int) ShopKind.Resources + ";", 1)))
             {
@@ -90,7 +90,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H5_BuyAndActivateACityBooster()
+        public void BuyAndActivateACityBooster()
         {
             using (var client = new JobClient(server =>
             {
@@ -109,7 +109,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H6_BuyTheCardAnActionNeeds()
+        public void BuyTheCardAnActionNeeds()
         {
             var card = ItemKind.CardDeleteBuilding.ToString();
             using (var client = new JobClient(server =>
@@ -132,7 +132,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H7_ActivateTheFreeShield()
+        public void ActivateTheFreeShield()
         {
             using (var client = new JobClient())
             {
@@ -144,7 +144,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H8_CheckInForTheDailyBonus()
+        public void CheckInForTheDailyBonus()
         {
             using (var client = new JobClient(server =>
             {
@@ -162,7 +162,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H9_SpinOpenAndClaimTheGachaChest()
+        public void SpinOpenAndClaimTheGachaChest()
         {
             using (var client = new JobClient(server => server.Answers.Gd.ChestSpinChars.Add(new ChestSpinChars { SpinNumber = 1,
                 ProbabilityList = { new ChestSpinProbability { RarityLevel = (int) ItemRarityKind.Rare, Probability = 1 } } })))
@@ -193,7 +193,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H11_OpenTheMaintenanceChest()
+        public void OpenTheMaintenanceChest()
         {
             using (var client = new JobClient(JobClient.WithFullState(state => state.MaintenancePrizeUtcEnd = DateTime.UtcNow.AddHours(1).Ticks)))
             {
@@ -205,7 +205,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void H12_ClaimACustomPrizeChest()
+        public void ClaimACustomPrizeChest()
         {
             using (var client = new JobClient())
             {

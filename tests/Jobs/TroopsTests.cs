@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class D_TroopsTests
+    public class TroopsTests
     {
         private static readonly CombatUnitType Infantry = new CombatUnitType(CombatUnitKind.Infantry, 1);
 
@@ -40,7 +40,7 @@ namespace Tests.Jobs
         private static void Trainable(Server server, CombatUnitType unit, BoostKind capacity, params BuildingWithCell[] buildings)
         {
             Unit(server, unit);
-            C_CityTests.City(server, buildings, state => state.Boosts.Boosts.Add(
+            CityTests.City(server, buildings, state => state.Boosts.Boosts.Add(
                 new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), capacity), 100)));
         }
 
@@ -56,7 +56,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D1_ViewMyTroops()
+        public void ViewMyTroops()
         {
             using (var client = new JobClient(InfantryInCity))
             {
@@ -72,7 +72,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D2_TrainUnits()
+        public void TrainUnits()
         {
             using (var client = new JobClient(server => Trainable(server, Infantry, BoostKind.TrainCapacityValue)))
             {
@@ -87,7 +87,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D3_DismissUnits()
+        public void DismissUnits()
         {
             using (var client = new JobClient(InfantryInCity))
             {
@@ -102,7 +102,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D4_ViewUnitStats()
+        public void ViewUnitStats()
         {
             using (var client = new JobClient(InfantryInCity))
             {
@@ -113,7 +113,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D5_ViewUnitSkin()
+        public void ViewUnitSkin()
         {
             using (var client = new JobClient(InfantryInCity))
             {
@@ -124,13 +124,13 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D6_TrainBeasts()
+        public void TrainBeasts()
         {
             var beast = new CombatUnitType(CombatUnitKind.Beasts, 1);
             using (var client = new JobClient(server =>
             {
-                C_CityTests.Descriptor(server, BuildingType.Menagerie, BuildingSlotKind.InsideCitadel);
-                Trainable(server, beast, BoostKind.BeastsTrainCapacityValue, C_CityTests.Cell(11, BuildingType.Menagerie, 1));
+                CityTests.Descriptor(server, BuildingType.Menagerie, BuildingSlotKind.InsideCitadel);
+                Trainable(server, beast, BoostKind.BeastsTrainCapacityValue, CityTests.Cell(11, BuildingType.Menagerie, 1));
             }))
             {
                 // The Menagerie's beasts tab; what the prefab's list binder does for each of Troops: a card set up by the tab
@@ -147,7 +147,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D9_ResurrectDeadUnits()
+        public void ResurrectDeadUnits()
         {
             using (var client = new JobClient(server =>
             {
@@ -181,7 +181,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D10_WatchTheHealingQueue()
+        public void WatchTheHealingQueue()
         {
             using (var client = new JobClient(server =>
             {
@@ -213,7 +213,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D12_ViewReinforcementsInMyCity()
+        public void ViewReinforcementsInMyCity()
         {
             using (var client = new JobClient(server =>
             {
@@ -232,7 +232,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D13_SendBackAnAllysReinforcements()
+        public void SendBackAnAllysReinforcements()
         {
             using (var client = new JobClient(Reinforcement))
             {
@@ -244,14 +244,14 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void D14_ViewMyTroopsGarrisonedElsewhere()
+        public void ViewMyTroopsGarrisonedElsewhere()
         {
             var march = Answers.Plain<MarchInfo>();
             march.MarchState = (int) MarchState.Reinforcing;
             using (var client = new JobClient(server =>
             {
-                C_CityTests.Descriptor(server, BuildingType.Staff, BuildingSlotKind.InsideCitadel);
-                C_CityTests.City(server, new[] { C_CityTests.Cell(2, BuildingType.Staff, 1) }, state => state.Marches.Add(march));
+                CityTests.Descriptor(server, BuildingType.Staff, BuildingSlotKind.InsideCitadel);
+                CityTests.City(server, new[] { CityTests.Cell(2, BuildingType.Staff, 1) }, state => state.Marches.Add(march));
             }))
             {
                 // MarchesGarrisonController.OpenStaffGarrisonTab, with the tab's list binder (its rows then ask

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class B_ProfileTests
+    public class ProfileTests
     {
         private static Citadel_ProfileTab Profile(JobClient client)
         {
@@ -19,7 +19,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B1_ViewOwnProfile()
+        public void ViewOwnProfile()
         {
             using (var client = new JobClient())
             {
@@ -30,7 +30,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B2_RenameThePlayer()
+        public void RenameThePlayer()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
                 state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangePlayerName.ToString(), 1)))))
@@ -48,7 +48,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B3_ChangeTheAvatar()
+        public void ChangeTheAvatar()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
                 state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangePlayerAvatar.ToString(), 1)))))
@@ -65,7 +65,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B4_RenameTheCity()
+        public void RenameTheCity()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
                 state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangeCityName.ToString(), 1)))))
@@ -80,7 +80,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B5_ViewOwnStatistics()
+        public void ViewOwnStatistics()
         {
             using (var client = new JobClient(JobClient.WithFullState(state => state.Hero.Level = 7)))
             {
@@ -124,7 +124,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B6_ViewAnotherPlayersProfile()
+        public void ViewAnotherPlayersProfile()
         {
             using (var client = ShowPlayer(Player(7)))
             {
@@ -133,7 +133,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B6_BackToAnotherPlayersHero()
+        public void BackToAnotherPlayersHero()
         {
             var first = Player(7);
             first.NameInfo.Name = "Brann";
@@ -162,9 +162,9 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B7_InviteAPlayerToMyAlliance()
+        public void InviteAPlayerToMyAlliance()
         {
-            using (var client = ShowPlayer(Player(7), J_AllianceTests.InAlliance(AllianceMemberRank.Chief)))
+            using (var client = ShowPlayer(Player(7), AllianceTests.InAlliance(AllianceMemberRank.Chief)))
             {
                 client.Tab<PlayerInfoTab>().SendInviteToAlliance();
 
@@ -173,7 +173,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B8_BlockAPlayer()
+        public void BlockAPlayer()
         {
             using (var client = ShowPlayer(Player(7)))
             {
@@ -189,7 +189,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void B10_OpenThePlayerMenu()
+        public void OpenThePlayerMenu()
         {
             using (var client = new JobClient())
             {

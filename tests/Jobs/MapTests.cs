@@ -20,7 +20,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class N_MapTests
+    public class MapTests
     {
         /// <summary>
         /// A "before" answering GetKingdomObjects with the object at (x, y), in rows packed by the server's compressor
@@ -157,8 +157,8 @@ namespace Tests.Jobs
                 var army = Answers.Plain<MarchArmyResponse>();
                 army.ArmyState = new ArmyState { Troops = { new Troop(Infantry, 10) } };
                 server.Answers.Set("GetArmyStateInMarch", army);
-                C_CityTests.Descriptor(server, BuildingType.Staff, BuildingSlotKind.UniqueSlot);
-                C_CityTests.City(server, new[] { C_CityTests.Cell(5, BuildingType.Staff, 1) }, state =>
+                CityTests.Descriptor(server, BuildingType.Staff, BuildingSlotKind.UniqueSlot);
+                CityTests.City(server, new[] { CityTests.Cell(5, BuildingType.Staff, 1) }, state =>
                 {
                     var march = Answers.Plain<MarchInfo>();
                     march.MarchId = UserMarch;
@@ -188,8 +188,8 @@ namespace Tests.Jobs
         /// </summary>
         private static void WithTownNearby(Server server)
         {
-            C_CityTests.Descriptor(server, BuildingType.Citadel, BuildingSlotKind.UniqueSlot);
-            C_CityTests.Descriptor(server, BuildingType.WatchTower, BuildingSlotKind.UniqueSlot);
+            CityTests.Descriptor(server, BuildingType.Citadel, BuildingSlotKind.UniqueSlot);
+            CityTests.Descriptor(server, BuildingType.WatchTower, BuildingSlotKind.UniqueSlot);
             var town = Answers.Plain<WatchTowerObject>();
             town.ObjectType = (int) KingdomCellObjectType.UserCity;
             town.Location = new KingdomLocation(200, 500);
@@ -205,7 +205,7 @@ namespace Tests.Jobs
         /// </summary>
         private static void Watchtower(UserFullState state)
         {
-            state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(0, BuildingType.Citadel, 1), C_CityTests.Cell(6, BuildingType.WatchTower, 1) } };
+            state.Buildings = new CityBuildings { Buildings = { CityTests.Cell(0, BuildingType.Citadel, 1), CityTests.Cell(6, BuildingType.WatchTower, 1) } };
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N1_PanTheMapAndLoadTheVisibleArea()
+        public void PanTheMapAndLoadTheVisibleArea()
         {
             using (var client = new JobClient())
             {
@@ -262,7 +262,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N1_LoadTheAreaAgainWhenTheServerInvalidatesTheMap()
+        public void LoadTheAreaAgainWhenTheServerInvalidatesTheMap()
         {
             using (var client = new JobClient())
             {
@@ -275,14 +275,14 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N1_DrawTheTerritoryOfMyAlliancesHall()
+        public void DrawTheTerritoryOfMyAlliancesHall()
         {
             // The hall's territory in the game data: columns 20 to 23, rows 20 to 22.
             var kind = Answers.Plain<AllianceHallKindDescriptor>();
             kind.Id = 4;
             kind.AllianceHallBonusKind = (int) AllianceHallBonusKind.BuildingBonusKind;
             kind.TeritoryBoundaries = new KingdomLocationPair { FirstPoint = new KingdomLocation(20, 20), SecondPoint = new KingdomLocation(23, 22) };
-            using (var client = new JobClient(K_AllianceHallTests.Halls(more: server => server.Answers.Gd.AHBonuses.Add(kind))))
+            using (var client = new JobClient(AllianceHallTests.Halls(more: server => server.Answers.Gd.AHBonuses.Add(kind))))
             {
                 OpenMap(client);
                 var border = Game.State.MapManager.View.TransformProvider.AllianceHallRegionTransform;
@@ -298,7 +298,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N2_TapACellAndSeeItsPopup()
+        public void TapACellAndSeeItsPopup()
         {
             var resource = Cell(KingdomCellObjectType.ResourceGenerator);
             resource.GeneratorKind = 1;
@@ -314,7 +314,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N3_JumpToCoordinates()
+        public void JumpToCoordinates()
         {
             using (var client = new JobClient())
             {
@@ -330,7 +330,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N6_GatherAResourceCell()
+        public void GatherAResourceCell()
         {
             var resource = Cell(KingdomCellObjectType.ResourceGenerator);
             resource.GeneratorKind = 1;
@@ -349,7 +349,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N5_ScoutACell()
+        public void ScoutACell()
         {
             var resource = Cell(KingdomCellObjectType.ResourceGenerator);
             resource.GeneratorKind = 1;
@@ -367,7 +367,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N7_ReinforceAnAlly()
+        public void ReinforceAnAlly()
         {
             var city = Cell(KingdomCellObjectType.UserCity);
             var info = Answers.Plain<KingdomCellInfo>();
@@ -391,7 +391,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N8_HeroAttacksAMonster()
+        public void HeroAttacksAMonster()
         {
             var monster = Cell(KingdomCellObjectType.Monster);
             monster.MonsterKindId = 1;
@@ -416,7 +416,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N22_CaptureASatelliteCity()
+        public void CaptureASatelliteCity()
         {
             var satellite = Cell(KingdomCellObjectType.SatelliteCity);
             satellite.SatelliteData = new SatelliteData { SatelliteId = 1 };
@@ -434,7 +434,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N23_SeeTheRuinsPhase()
+        public void SeeTheRuinsPhase()
         {
             var ruins = Cell(KingdomCellObjectType.PassiveRuins);
             ruins.RuinsData = Answers.Plain<PassiveRuinsData>();
@@ -454,7 +454,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N2_BackToTheCitadelsPopupOnceTheCitadelIsGone()
+        public void BackToTheCitadelsPopupOnceTheCitadelIsGone()
         {
             using (var client = new JobClient(WithObject(12, 11, Cell(KingdomCellObjectType.NpcCitadel))))
             {
@@ -481,7 +481,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N9_RecallAMarch()
+        public void RecallAMarch()
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardRecallMarch)))
             {
@@ -499,7 +499,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N10_SpeedUpAMarch()
+        public void SpeedUpAMarch()
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardMarchSpeed)))
             {
@@ -513,7 +513,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N11_ViewMyMarches()
+        public void ViewMyMarches()
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardMarchSpeed)))
             {
@@ -525,7 +525,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N11_AMarchsInfoStaysWhenAnotherMarchReturns()
+        public void AMarchsInfoStaysWhenAnotherMarchReturns()
         {
             using (var client = new JobClient(WithMarch(ItemKind.CardMarchSpeed)))
             {
@@ -552,7 +552,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N4_AttackACityFromTheWatchtower()
+        public void AttackACityFromTheWatchtower()
         {
             using (var client = new JobClient(WithArmy(WithTownNearby, Watchtower)))
             {
@@ -569,7 +569,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N12_SeeIncomingAttacks()
+        public void SeeIncomingAttacks()
         {
             var attack = Answers.Plain<IncomingAttackData>();
             attack.IncomingMarchId = MarchId.GetNewUserMarchId(new UserId { Id = 2 });
@@ -586,7 +586,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N14_RemoveABookmarkFromTheList()
+        public void RemoveABookmarkFromTheList()
         {
             var marker = Answers.Plain<KingdomMarker>();
             marker.Location = new KingdomLocation(12, 11);
@@ -606,7 +606,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N15_FilterTheWatchtowerNavigator()
+        public void FilterTheWatchtowerNavigator()
         {
             using (var client = new JobClient(server =>
             {
@@ -629,7 +629,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N16_SeeObjectsOnTheMinimap()
+        public void SeeObjectsOnTheMinimap()
         {
             using (var client = new JobClient(WithTownNearby))
             {
@@ -643,7 +643,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N17_MigrateToAnotherKingdom()
+        public void MigrateToAnotherKingdom()
         {
             var kingdom = Answers.Plain<KingdomInfoCropped>();
             kingdom.KingdomId = 2;
@@ -668,7 +668,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N21_CollectTheSatellitesGold()
+        public void CollectTheSatellitesGold()
         {
             var satellites = Answers.Plain<RpcSatelliteList>();
             satellites.List.Add(new RpcSatelliteData { SatelliteId = 3 });
@@ -683,7 +683,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N19_JoinAJointAttack()
+        public void JoinAJointAttack()
         {
             using (var client = new JobClient(WithArmy(server => WithJointAttack(server, 2), Chief)))
             {
@@ -699,7 +699,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N20_StartMyJointAttackNow()
+        public void StartMyJointAttackNow()
         {
             using (var client = new JobClient(server =>
             {
@@ -725,20 +725,20 @@ namespace Tests.Jobs
             return WithArmy(server =>
             {
                 WithObject(12, 11, resource)(server);
-                C_CityTests.Descriptor(server, BuildingType.ShrineOfWar, BuildingSlotKind.UniqueSlot);
+                CityTests.Descriptor(server, BuildingType.ShrineOfWar, BuildingSlotKind.UniqueSlot);
                 server.Answers.Gd.AllianceRoles.Add(new AllianceRolePermissions { MemberRole = (int) AllianceMemberRole.ChiefRole,
                     AllowedAction = { (int) AllianceManagementActionType.InitiateJointAttackAction } });
                 more?.Invoke(server);
             }, state =>
             {
                 Chief(state);
-                J_AllianceTests.Chief(state);
-                state.Buildings = new CityBuildings { Buildings = { C_CityTests.Cell(6, BuildingType.ShrineOfWar, 1) } };
+                AllianceTests.Chief(state);
+                state.Buildings = new CityBuildings { Buildings = { CityTests.Cell(6, BuildingType.ShrineOfWar, 1) } };
             });
         }
 
         [Fact]
-        public void N18_StartAJointAttack()
+        public void StartAJointAttack()
         {
             using (var client = new JobClient(JointAttackTarget()))
             {
@@ -762,7 +762,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N18_AJointAttackOnACellLeftEmptyAimsAtNoUser()
+        public void AJointAttackOnACellLeftEmptyAimsAtNoUser()
         {
             // The cell first with another user's (2) march on it, then left
             var occupied = Answers.Plain<KingdomCellInfo>();
@@ -793,9 +793,9 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void N24_SpendArmyOnACampaignNpc()
+        public void SpendArmyOnACampaignNpc()
         {
-            var campaign = O_QuestsTests.Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started);
+            var campaign = QuestsAndEventsTests.Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started);
             campaign.CurrentChapter.CurrentAct.ActiveQuests[0].Descriptor.QuestKind = (int) CampaignQuestKindEnum.Q_SendReinforcementToNpc;
             var npc = Answers.Plain<CampaignNpcLocationResponse>();
             npc.Location = new KingdomLocation(12, 11);

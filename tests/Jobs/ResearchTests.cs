@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class E_ResearchTests
+    public class ResearchTests
     {
         /// <summary>
         /// The user opens the academy's research tab, the economy tree and the research's card.
@@ -32,12 +32,12 @@ namespace Tests.Jobs
             {
                 ResearchId = "Research1", Icon = "", MaxLevel = 1, VisualGroup = ResearchVisualGroup.Economy, Levels = { level }
             });
-            C_CityTests.Descriptor(server, BuildingType.Academy, BuildingSlotKind.UniqueSlot);
-            C_CityTests.City(server, new[] { C_CityTests.Cell(2, BuildingType.Academy, 1) });
+            CityTests.Descriptor(server, BuildingType.Academy, BuildingSlotKind.UniqueSlot);
+            CityTests.City(server, new[] { CityTests.Cell(2, BuildingType.Academy, 1) });
         }
 
         [Fact]
-        public void E1_BrowseTheResearchTree()
+        public void BrowseTheResearchTree()
         {
             using (var client = new JobClient(Academy))
             {
@@ -46,7 +46,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void E2_StartAResearch()
+        public void StartAResearch()
         {
             using (var client = new JobClient(Academy))
             {

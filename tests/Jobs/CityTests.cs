@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class C_CityTests
+    public class CityTests
     {
         /// <summary>
         /// A two-level building in the game data (level 2 needs what is given), at gold 10 a level.
@@ -78,7 +78,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C1_TapABuildingToOpenItsWindow()
+        public void TapABuildingToOpenItsWindow()
         {
             using (var client = new JobClient(server => Farm(server, 1)))
             {
@@ -92,7 +92,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C2_ChooseABuildingForAnEmptyPlot()
+        public void ChooseABuildingForAnEmptyPlot()
         {
             using (var client = new JobClient(server => Farm(server, 0)))
             {
@@ -106,7 +106,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C3_BuildANewBuilding()
+        public void BuildANewBuilding()
         {
             using (var client = new JobClient(server => Farm(server, 0)))
             {
@@ -123,7 +123,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C4_UpgradeABuilding()
+        public void UpgradeABuilding()
         {
             using (var client = new JobClient(server => Farm(server, 1)))
             {
@@ -137,7 +137,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C5_JumpToARequiredBuilding()
+        public void JumpToARequiredBuilding()
         {
             using (var client = new JobClient(server =>
             {
@@ -160,7 +160,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C6_DemolishABuilding()
+        public void DemolishABuilding()
         {
             using (var client = new JobClient(server => Farm(server, 1)))
             {
@@ -185,7 +185,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C8_SpeedUpATimerWithAnItem()
+        public void SpeedUpATimerWithAnItem()
         {
             using (var client = new JobClient(UpgradingFarmAndATimeCard))
             {
@@ -201,7 +201,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C8_SpeedUpATimerTheServerRefuses()
+        public void SpeedUpATimerTheServerRefuses()
         {
             using (var client = new JobClient(server =>
             {
@@ -219,7 +219,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C9_FinishATimerFree()
+        public void FinishATimerFree()
         {
             using (var client = new JobClient(server => UpgradingFarm(server)))
             {
@@ -232,7 +232,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C11_WatchRunningTimersInTheHud()
+        public void WatchRunningTimersInTheHud()
         {
             using (var client = new JobClient(server => UpgradingFarm(server)))
             {
@@ -241,7 +241,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C12_FollowACounselorTask()
+        public void FollowACounselorTask()
         {
             using (var client = new JobClient())
             {
@@ -256,7 +256,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void C13_SwitchToTheWorldMapAndBack()
+        public void SwitchToTheWorldMapAndBack()
         {
             using (var client = new JobClient())
             {

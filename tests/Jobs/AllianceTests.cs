@@ -18,7 +18,7 @@ using Void = MelteLio.StrategyX.Common.Api.Void;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class J_AllianceTests
+    public class AllianceTests
     {
         /// <summary>
         /// The user in an alliance (the plain one the stand-in answers) at the rank, with more of the full state and
@@ -142,7 +142,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J1_OpenMyAlliance()
+        public void OpenMyAlliance()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior)))
             {
@@ -154,7 +154,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J2_CreateAnAlliance()
+        public void CreateAnAlliance()
         {
             using (var client = new JobClient())
             {
@@ -182,7 +182,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J3_SearchAndViewAlliances()
+        public void SearchAndViewAlliances()
         {
             var found = new AllianceList { TotalFound = 1 };
             found.List.Add(Alliance(5));
@@ -199,7 +199,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J4_AskToJoinAnAlliance()
+        public void AskToJoinAnAlliance()
         {
             using (var client = new JobClient())
             {
@@ -212,7 +212,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J5_AcceptAnInvitation()
+        public void AcceptAnInvitation()
         {
             var invites = new AllianceInvitesList();
             invites.IncomingRequests.Add(Answers.Plain<AllianceInvite>());
@@ -227,7 +227,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J6_WriteToTheLeader()
+        public void WriteToTheLeader()
         {
             var alliance = Alliance(5);
             alliance.AllianceChiefId.Id = 42;
@@ -242,7 +242,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J7_ViewMembers()
+        public void ViewMembers()
         {
             var warrior = Member(43, AllianceMemberRank.Warrior);
             warrior.UserName = "Spear";
@@ -254,7 +254,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J8_AcceptAJoinRequest()
+        public void AcceptAJoinRequest()
         {
             var requests = new AllianceSubmissionRequestList();
             requests.SubmissionRequests.Add(Answers.Plain<AllianceSubmissionRequest>());
@@ -270,7 +270,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J9_ChangeTheAdmissionType()
+        public void ChangeTheAdmissionType()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief)))
             {
@@ -285,7 +285,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J10_RenameTheAlliance()
+        public void RenameTheAlliance()
         {
             var card = ItemKind.CardChangeAllianceName.ToString();
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, server =>
@@ -302,7 +302,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J11_ChangeTheBanner()
+        public void ChangeTheBanner()
         {
             var card = ItemKind.CardChangeAllianceBanner.ToString();
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, server =>
@@ -323,7 +323,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J12_ChangeTheDescription()
+        public void ChangeTheDescription()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief)))
             {
@@ -342,7 +342,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J13_ChangeAMembersRank()
+        public void ChangeAMembersRank()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
             {
@@ -362,7 +362,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J13_ApplyAMembersRankUnchanged()
+        public void ApplyAMembersRankUnchanged()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
             {
@@ -376,7 +376,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J14_ExpelAMember()
+        public void ExpelAMember()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
             {
@@ -393,7 +393,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J15_TransferLeadership()
+        public void TransferLeadership()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief, Members(Member(42, AllianceMemberRank.General)))))
             {
@@ -406,7 +406,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J16_DisbandTheAlliance()
+        public void DisbandTheAlliance()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief)))
             {
@@ -422,7 +422,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J17_LeaveTheAlliance()
+        public void LeaveTheAlliance()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior)))
             {
@@ -437,7 +437,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J18_PostAndDeleteOnTheWall()
+        public void PostAndDeleteOnTheWall()
         {
             var wall = new AllianceWallMessagesList();
             wall.Descriptors.Add(Answers.Plain<AllianceWallMessageDescriptor>());
@@ -459,7 +459,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J19_MessageAllMembers()
+        public void MessageAllMembers()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Chief)))
             {
@@ -476,7 +476,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J20_AllianceStatistics()
+        public void AllianceStatistics()
         {
             var statistics = Answers.Plain<MyAllianceStatistics>();
             statistics.HelpStatistics.AskedHelps = 4;
@@ -497,7 +497,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J20_AllianceStatisticsWithNoHelpAsked()
+        public void AllianceStatisticsWithNoHelpAsked()
         {
             var statistics = Answers.Plain<MyAllianceStatistics>();
             statistics.HelpStatistics.ProvidedHelps = 3;
@@ -514,7 +514,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J21_ClansmensBattleReports()
+        public void ClansmensBattleReports()
         {
             // A first page of one field battle, a member against a stranger, with more to come.
             var battle = Answers.Plain<FieldBattleReport>();
@@ -546,7 +546,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J22_HelpAMember()
+        public void HelpAMember()
         {
             var helps = new AllianceHelpsList();
             helps.HelpRequests.Add(Answers.Plain<AllianceHelpEntry>());
@@ -562,7 +562,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J23_AskForHelpOnMyTimer()
+        public void AskForHelpOnMyTimer()
         {
             var timer = new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.BuildTimer);
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, server =>
@@ -603,7 +603,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J24_BuyInTheAllianceShop()
+        public void BuyInTheAllianceShop()
         {
             // A General without the chief's or the treasurer's role sees no store button.
             using (var client = new JobClient(InAlliance(AllianceMemberRank.General)))
@@ -628,7 +628,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J25_StockTheAllianceShop()
+        public void StockTheAllianceShop()
         {
             using (var client = new JobClient(Shop()))
             {
@@ -645,7 +645,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J26_AllianceShopHistory()
+        public void SeeTheAllianceShopHistory()
         {
             var history = new AllianceShopHistory();
             history.Events.Add(Answers.Plain<AllianceShopEvent>());
@@ -665,7 +665,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J27_SendResourcesToAMember()
+        public void SendResourcesToAMember()
         {
             using (var client = new JobClient(InAlliance(AllianceMemberRank.Warrior, Members(Member(42, AllianceMemberRank.General)), state =>
             {
@@ -690,7 +690,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J28_AllianceRankingInAnEvent()
+        public void AllianceRankingInAnEvent()
         {
             var ladder = Answers.Plain<MyLadderLeagueInfo>();
             ladder.LadderInfo.ParentLadderId.Id = 3;
@@ -720,7 +720,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void J29_AllianceOnslaughts()
+        public void AllianceOnslaughts()
         {
             var attacks = new JointAttacksList();
             attacks.Infos.Add(Answers.Plain<JointAttackInfo>());

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class F_HeroTests
+    public class HeroTests
     {
         private static Hero_DollTab Doll(JobClient client)
         {
@@ -59,7 +59,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F1_ViewTheHero()
+        public void ViewTheHero()
         {
             using (var client = new JobClient(server =>
             {
@@ -83,7 +83,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F2_RenameTheHero()
+        public void RenameTheHero()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
                 state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangeHeroName.ToString(), 1)))))
@@ -101,7 +101,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F3_ChangeTheHerosSkin()
+        public void ChangeTheHerosSkin()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
                 state.Inventory.Items.Add(new InventoryItem(ItemKind.CardChangeHero.ToString(), 1)))))
@@ -117,7 +117,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F4_UpgradeAHeroTalent()
+        public void UpgradeAHeroTalent()
         {
             // A second talent in the next tier, joined to the first from above.
             var next = Talent();
@@ -145,7 +145,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F5_ViewHeroBonuses()
+        public void ViewHeroBonuses()
         {
             using (var client = new JobClient(server =>
             {
@@ -164,7 +164,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F6_UseAHeroEnergyItem()
+        public void UseAHeroEnergyItem()
         {
             var item = ItemKind.CardHeroEnergy + "_50";
             using (var client = new JobClient(server =>
@@ -182,7 +182,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F7_CelebrateTheHerosLevelUp()
+        public void CelebrateTheHerosLevelUp()
         {
             using (var client = new JobClient(TwoHeroLevels))
             {
@@ -195,7 +195,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F7_CloseTheLevelUpWindowWithADoubleTap()
+        public void CloseTheLevelUpWindowWithADoubleTap()
         {
             using (var client = new JobClient(TwoHeroLevels))
             {
@@ -211,12 +211,12 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void F8_FillAnEmptyEquipmentSlot()
+        public void FillAnEmptyEquipmentSlot()
         {
             using (var client = new JobClient(server =>
             {
-                C_CityTests.Descriptor(server, BuildingType.Forge, BuildingSlotKind.UniqueSlot);
-                C_CityTests.City(server, new[] { C_CityTests.Cell(12, BuildingType.Forge, 1) });
+                CityTests.Descriptor(server, BuildingType.Forge, BuildingSlotKind.UniqueSlot);
+                CityTests.City(server, new[] { CityTests.Cell(12, BuildingType.Forge, 1) });
             }))
             {
                 // The weapon slot, empty

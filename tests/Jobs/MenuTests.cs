@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class Q_MenuTests
+    public class MenuTests
     {
         /// <summary>
         /// BottomPanel.OpenMenu: the main menu.
@@ -27,7 +27,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q1_TurnTheMusicOff()
+        public void TurnTheMusicOff()
         {
             using (var client = new JobClient())
             {
@@ -40,7 +40,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q2_ChooseTheGameLanguage()
+        public void ChooseTheGameLanguage()
         {
             using (var client = new JobClient())
             {
@@ -71,7 +71,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q3_NoPushesAtNight()
+        public void NoPushesAtNight()
         {
             var preferences = NotificationPreferences.GetDefault();
             preferences.SendAtNight = true;
@@ -89,7 +89,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q4_ReadTheTermsOfUse()
+        public void ReadTheTermsOfUse()
         {
             using (var client = new JobClient())
             {
@@ -102,7 +102,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q5_ReadAHelpArticle()
+        public void ReadAHelpArticle()
         {
             using (var client = new JobClient(server => server.Answers.Gd.HelpEntries.AddRange(new[]
             {
@@ -118,7 +118,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q6_MailTheSupport()
+        public void MailTheSupport()
         {
             using (var client = new JobClient())
             {
@@ -131,7 +131,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q7_AddSkillPointsWithACheat()
+        public void AddSkillPointsWithACheat()
         {
             using (var client = new JobClient(server =>
             {
@@ -151,7 +151,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q8_OpenTheMenuFromTheHud()
+        public void OpenTheMenuFromTheHud()
         {
             using (var client = new JobClient())
             {
@@ -162,7 +162,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void Q8_OpenTheMenuOnTheWorldMap()
+        public void OpenTheMenuOnTheWorldMap()
         {
             using (var client = new JobClient())
             {

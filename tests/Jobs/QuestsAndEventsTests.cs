@@ -11,10 +11,10 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class O_QuestsTests
+    public class QuestsAndEventsTests
     {
         [Fact]
-        public void O1_ViewTheCampaignAct()
+        public void ViewTheCampaignAct()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetCampaignState", Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started))))
             {
@@ -27,7 +27,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O2_DoACampaignQuestsAction()
+        public void DoACampaignQuestsAction()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetCampaignState", Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started))))
             {
@@ -38,7 +38,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O3_ClaimACampaignQuest()
+        public void ClaimACampaignQuest()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetCampaignState", Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Completed))))
             {
@@ -49,7 +49,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O4_ClaimACampaignAct()
+        public void ClaimACampaignAct()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetCampaignState", Campaign(CampaignItemStatus.CI_Completed, CampaignItemStatus.CI_Completed))))
             {
@@ -67,7 +67,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O5_ChooseACampaignChapter()
+        public void ChooseACampaignChapter()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetCampaignState", Campaign(CampaignItemStatus.CI_Started, CampaignItemStatus.CI_Started))))
             {
@@ -80,7 +80,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O6_ClaimACompletedSuggestedQuest()
+        public void ClaimACompletedSuggestedQuest()
         {
             var done = Answers.Plain<AllSuggestedQuests>();
             done.CompletedQuestIds.Add(SuggestedQuestId.GenerateId("SuggestedQuest3"));
@@ -102,7 +102,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O6_ClaimAQuestBesideOnesTheGameDataLacks()
+        public void ClaimAQuestBesideOnesTheGameDataLacks()
         {
             var done = Answers.Plain<AllSuggestedQuests>();
             done.CompletedQuestIds.Add(SuggestedQuestId.GenerateId("SuggestedQuest9"));
@@ -125,7 +125,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O7_StartADailyQuest()
+        public void StartADailyQuest()
         {
             var quest = Answers.Plain<DailyQuestInfo>();
             quest.QuestId = new DailyQuestId("dq1");
@@ -143,7 +143,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O8_ShowTheEventsAndAnEventsInfo()
+        public void ShowTheEventsAndAnEventsInfo()
         {
             var boost = Event(CalendarEventKind.KingdomEvent);
             boost.KingdomEventDerscriptor = Answers.Plain<KingdomEventDescriptor>();
@@ -172,7 +172,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O9_OpenMyLadderLeague()
+        public void OpenMyLadderLeague()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetCalendar", Calendar())))
             {
@@ -183,7 +183,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O10_ShowTheLadderRanking()
+        public void ShowTheLadderRanking()
         {
             var league = Answers.Plain<MyLadderLeagueInfo>();
             league.LadderInfo.ParentLadderId.Id = 4;
@@ -204,7 +204,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O11_ShowThePlayerRatings()
+        public void ShowThePlayerRatings()
         {
             using (var client = new JobClient())
             {
@@ -218,7 +218,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O12_ReadTheNews()
+        public void ReadTheNews()
         {
             var news = Answers.Plain<NewsList>();
             var entry = Answers.Plain<NewsEntry>();
@@ -234,7 +234,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void O13_AnswerASurvey()
+        public void AnswerASurvey()
         {
             var answer = Answers.Plain<SurveyQuestionAnswerEntry>();
             answer.Id = 5;

@@ -14,10 +14,10 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class A_LoginTests
+    public class LoginTests
     {
         [Fact]
-        public void A1_StartTheGame()
+        public void StartTheGame()
         {
             using (var client = new JobClient())
             {
@@ -39,7 +39,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A3_AcceptTheLicence()
+        public void AcceptTheLicence()
         {
             using (var client = new JobClient(NewerLicence, false))
             {
@@ -51,7 +51,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A3_DeclineTheLicenceQuits()
+        public void DeclineTheLicenceQuits()
         {
             using (var client = new JobClient(NewerLicence, false))
             {
@@ -63,7 +63,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A4_AskWhyTheLoginFailed()
+        public void AskWhyTheLoginFailed()
         {
             var banned = Answers.Plain<LoginResponse>();
             banned.LoginResult = new BoolAck(false, ErrorMessageId.UserIsBanned);
@@ -76,7 +76,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A5_ReconnectAfterTheConnectionDrops()
+        public void ReconnectAfterTheConnectionDrops()
         {
             using (var client = new JobClient())
             {
@@ -93,7 +93,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A6_DebugLoginWithATokenKeepsItInTheHistory()
+        public void DebugLoginWithATokenKeepsItInTheHistory()
         {
             string token = null;
             using (var client = new JobClient(server =>
@@ -154,7 +154,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A7_LinkGooglePlay()
+        public void LinkGooglePlay()
         {
             // The Google Play account is linked to no player yet
             var unlinked = Answers.Plain<LinkedUserResponse>();
@@ -170,7 +170,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A8_OverwriteOrRestoreALinkedFacebookAccount()
+        public void OverwriteOrRestoreALinkedFacebookAccount()
         {
             // The Facebook account is linked to another player
             var linked = Answers.Plain<LinkedUserResponse>();
@@ -193,7 +193,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A9_UnlinkAnAccount()
+        public void UnlinkAnAccount()
         {
             var linked = Answers.Plain<LinkedSocialAccounts>();
             linked.SocialAccsList.Add(new SocialLinkInfo { SocialLinkKindId = (int) SocialLinkKind.FB, SocialAccountId = "fb-1" });
@@ -208,7 +208,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A10_RestoreFromGooglePlay()
+        public void RestoreFromGooglePlay()
         {
             string restored = null;
             using (var client = new JobClient(server =>
@@ -230,7 +230,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A11_SeeTheLinkedAccounts()
+        public void SeeTheLinkedAccounts()
         {
             using (var client = new JobClient())
             {
@@ -243,7 +243,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A13_QuitTheGame()
+        public void QuitTheGame()
         {
             using (var client = new JobClient())
             {
@@ -256,7 +256,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void A14_SeeAServerMaintenanceNotice()
+        public void SeeAServerMaintenanceNotice()
         {
             using (var client = new JobClient())
             {

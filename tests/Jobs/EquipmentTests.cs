@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class G_EquipmentTests
+    public class EquipmentTests
     {
         // A "before" changing the game data and the full state together.
         private static Action<Server> With(Action<Server, UserFullState> change)
@@ -75,7 +75,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G1_CombineMaterials()
+        public void CombineMaterials()
         {
             using (var client = new JobClient(JobClient.WithFullState(state =>
                 state.Inventory.Items.Add(new InventoryItem("Material1_1", 4)))))
@@ -90,7 +90,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G2_BrowseCraftableEquipment()
+        public void BrowseCraftableEquipment()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -104,7 +104,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G3_CraftEquipmentOfTheChosenMaterialGrade()
+        public void CraftEquipmentOfTheChosenMaterialGrade()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -121,7 +121,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G4_ViewEquipmentSets()
+        public void ViewEquipmentSets()
         {
             using (var client = new JobClient(With((server, state) =>
             {
@@ -148,7 +148,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G5_ViewForgeStock()
+        public void ViewForgeStock()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -163,7 +163,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G5_SwitchTheForgeStockFilters()
+        public void SwitchTheForgeStockFilters()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -188,7 +188,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G6_EquipAnItem()
+        public void EquipAnItem()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -203,7 +203,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G6_EquipAnItemTheServerRefuses()
+        public void EquipAnItemTheServerRefuses()
         {
             using (var client = new JobClient(With((server, state) =>
             {
@@ -220,7 +220,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G7_DismantleAnItem()
+        public void DismantleAnItem()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -234,7 +234,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G8_PickEquipmentForGemInlay()
+        public void PickEquipmentForGemInlay()
         {
             using (var client = new JobClient(With((server, state) => Sword(server, state))))
             {
@@ -246,7 +246,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G9_InsertAGem()
+        public void InsertAGem()
         {
             using (var client = new JobClient(With((server, state) => { Sword(server, state); Gems(server, state, 1); })))
             {
@@ -262,7 +262,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G10_ExtractAGemWithAGemCutter()
+        public void ExtractAGemWithAGemCutter()
         {
             using (var client = new JobClient(With((server, state) =>
             {
@@ -284,7 +284,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G11_DestroyASocketedGem()
+        public void DestroyASocketedGem()
         {
             using (var client = new JobClient(With((server, state) => { Sword(server, state, "Gem1_1"); Gems(server, state, 0); })))
             {
@@ -299,7 +299,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G12_ViewGemInfoInTheGemCache()
+        public void ViewGemInfoInTheGemCache()
         {
             using (var client = new JobClient(With((server, state) => Gems(server, state, 1))))
             {
@@ -311,7 +311,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void G13_FuseGems()
+        public void FuseGems()
         {
             using (var client = new JobClient(With((server, state) =>
             {

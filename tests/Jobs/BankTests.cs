@@ -15,7 +15,7 @@ namespace Tests.Jobs
     /// purchase): these tests follow the client as the store refuses, and none pays.
     /// </summary>
     [Collection("Engine")]
-    public class I_BankTests
+    public class BankTests
     {
         // A gold pack of 100 gold at the first price tier, offered in the bank, or as the special offer.
         private static Action<Server> Offer(bool special = false)
@@ -39,7 +39,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void I1_BrowseAndRefreshTheBankOffers()
+        public void BrowseAndRefreshTheBankOffers()
         {
             using (var client = new JobClient(Offer()))
             {
@@ -54,7 +54,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void I2_BuyAGoldPackTheStoreRefuses()
+        public void BuyAGoldPackTheStoreRefuses()
         {
             using (var client = new JobClient(Offer()))
             {
@@ -70,7 +70,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void I3_BuyTheSpecialBundleTheStoreRefuses()
+        public void BuyTheSpecialBundleTheStoreRefuses()
         {
             using (var client = new JobClient(Offer(true)))
             {
@@ -85,7 +85,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void I4_ActivateVipWithAVipCard()
+        public void ActivateVipWithAVipCard()
         {
             var card = ItemKind.CardVipTime + "_1d";
             using (var client = new JobClient(server =>

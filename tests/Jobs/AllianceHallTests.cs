@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class K_AllianceHallTests
+    public class AllianceHallTests
     {
         /// <summary>
         /// The user, an alliance's chief with 100 infantry and one march, and the kingdom's one hall (id 4), held by
@@ -32,7 +32,7 @@ namespace Tests.Jobs
             hall.Info.CapturedBy = hall.Info.AllianceInfoCropped.AllianceId;
             var halls = new AllAllianceHalls();
             halls.Infos.Add(hall);
-            return J_AllianceTests.InAlliance(AllianceMemberRank.Chief, server =>
+            return AllianceTests.InAlliance(AllianceMemberRank.Chief, server =>
             {
                 server.Answers.Set("GetAllAllianceHalls", halls);
                 if (more != null)
@@ -41,7 +41,7 @@ namespace Tests.Jobs
                 }
             }, state =>
             {
-                J_AllianceTests.Chief(state);
+                AllianceTests.Chief(state);
                 state.UserArmy.CityTroops.Add(new Troop(new CombatUnitType(CombatUnitKind.Infantry, 1), 100));
                 state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(new BoostProviderId(BuildingType.Citadel, 0),
                     BoostKind.MarchesNumberValue), 1));
@@ -82,7 +82,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K1_ListTheAllianceHalls()
+        public void ListTheAllianceHalls()
         {
             using (var client = new JobClient(Halls()))
             {
@@ -91,7 +91,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K2_ViewAnAllianceHall()
+        public void ViewAnAllianceHall()
         {
             using (var client = new JobClient(Halls()))
             {
@@ -102,7 +102,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K3_SeeTheHallsResourcesAndSetItsTax()
+        public void SeeTheHallsResourcesAndSetItsTax()
         {
             using (var client = new JobClient(Halls(more: server =>
             {
@@ -131,14 +131,14 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K4_SendTheHallsResourcesToAMember()
+        public void SendTheHallsResourcesToAMember()
         {
             using (var client = new JobClient(Halls(more: server =>
             {
                 Const("AllianceHallResourceLimit", "1000")(server);
                 // A hall holding food and iron only.
                 Storing(new InventoryItem(ResourceType.Food.ToItemId(), 1000), new InventoryItem(ResourceType.Iron.ToItemId(), 1000))(server);
-                J_AllianceTests.Members(J_AllianceTests.Member(42, AllianceMemberRank.General))(server);
+                AllianceTests.Members(AllianceTests.Member(42, AllianceMemberRank.General))(server);
             })))
             {
                 HallRow(client).ShowInfo();
@@ -166,7 +166,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K5_ReinforceTheHall()
+        public void ReinforceTheHall()
         {
             using (var client = new JobClient(Halls()))
             {
@@ -181,7 +181,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void K6_AttackAHallFromTheMap()
+        public void AttackAHallFromTheMap()
         {
             using (var client = new JobClient(Halls(mine: false)))
             {

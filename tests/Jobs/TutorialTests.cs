@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class P_TutorialTests
+    public class TutorialTests
     {
         /// <summary>
         /// A "before" for a new player: no tutorial step done, and the campaign at its first act, whose tutorial is on
@@ -42,7 +42,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P1_FollowTheCampaignTutorial()
+        public void FollowTheCampaignTutorial()
         {
             using (var client = new JobClient(NewPlayer))
             {
@@ -59,7 +59,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P2_ChooseNameAndAvatarAtTheEnd()
+        public void ChooseNameAndAvatarAtTheEnd()
         {
             using (var client = new JobClient())
             {
@@ -74,12 +74,12 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P3_FollowTheForgeMiniTutorial()
+        public void FollowTheForgeMiniTutorial()
         {
             using (var client = new JobClient(server =>
             {
-                C_CityTests.Descriptor(server, BuildingType.Forge, BuildingSlotKind.UniqueSlot);
-                C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Forge, 1) },
+                CityTests.Descriptor(server, BuildingType.Forge, BuildingSlotKind.UniqueSlot);
+                CityTests.City(server, new[] { CityTests.Cell(8, BuildingType.Forge, 1) },
                     state => state.Inventory.Items.Add(new InventoryItem("Material1_1", 4)));
             }))
             {
@@ -102,8 +102,8 @@ namespace Tests.Jobs
         {
             var client = new JobClient(server =>
             {
-                C_CityTests.Descriptor(server, BuildingType.Workshop, BuildingSlotKind.UniqueSlot);
-                C_CityTests.City(server, new[] { C_CityTests.Cell(8, BuildingType.Workshop, 1) }, state => G_EquipmentTests.Sword(server, state));
+                CityTests.Descriptor(server, BuildingType.Workshop, BuildingSlotKind.UniqueSlot);
+                CityTests.City(server, new[] { CityTests.Cell(8, BuildingType.Workshop, 1) }, state => EquipmentTests.Sword(server, state));
             });
             client.Hud<BottomPanel>().OpenMenu();
             client.Tab<MenuTab>().ShowWorkShop();
@@ -112,7 +112,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P3_FollowTheWorkshopMiniTutorialToTheItem()
+        public void FollowTheWorkshopMiniTutorialToTheItem()
         {
             using (var client = WorkshopWithASword())
             {
@@ -138,7 +138,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P3_LeaveTheWorkshopMiniTutorialByGoingBackToTheInfoTwice()
+        public void LeaveTheWorkshopMiniTutorialByGoingBackToTheInfoTwice()
         {
             using (var client = WorkshopWithASword())
             {
@@ -171,11 +171,11 @@ namespace Tests.Jobs
             server.Answers.Gd.QuestsDescriptors.Add(new QuestDescriptor { Id = "SuggestedQuest1", LootContainerId = "Loot1",
                 TriggerAction = QuestTrigger.BuildTrigger, TriggerBuilding = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 } });
             server.Answers.Set("GetAllSuggestedQuests", quests);
-            C_CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
+            CityTests.Descriptor(server, BuildingType.Farm, BuildingSlotKind.OusideCitadel);
         }
 
         [Fact]
-        public void P4_FollowTheArrowToTheQuestsBuilding()
+        public void FollowTheArrowToTheQuestsBuilding()
         {
             using (var client = new JobClient(QuestToBuildAFarm))
             {
@@ -187,7 +187,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void P4_FollowTheArrowToTheQuestsBuildingOnceTheCampaignIsOver()
+        public void FollowTheArrowToTheQuestsBuildingOnceTheCampaignIsOver()
         {
             using (var client = new JobClient(server =>
             {

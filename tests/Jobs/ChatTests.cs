@@ -13,10 +13,10 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class L_ChatTests
+    public class ChatTests
     {
         [Fact]
-        public void L1_OpenTheChatAndLoadOlderMessages()
+        public void OpenTheChatAndLoadOlderMessages()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Hi")))))
             {
@@ -30,7 +30,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L2_PostAChatMessage()
+        public void PostAChatMessage()
         {
             using (var client = new JobClient())
             {
@@ -44,7 +44,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L3_AcceptTheChatRules()
+        public void AcceptTheChatRules()
         {
             using (var client = new JobClient())
             {
@@ -56,7 +56,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L4_ShareAMarkerInTheChat()
+        public void ShareAMarkerInTheChat()
         {
             var markers = Answers.Plain<KingdomMarkersList>();
             markers.Markers.Add(new KingdomMarker { Location = new KingdomLocation { X = 12, Y = 34 }, Type = KingdomMarkerType.Mark });
@@ -74,7 +74,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L5_ComplainAboutAChatMessage()
+        public void ComplainAboutAChatMessage()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetKingdomChat2", Chat(Message(2, "Other", "Rude")))))
             {
@@ -93,7 +93,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L5_BanTheAuthorOfAChatMessage()
+        public void BanTheAuthorOfAChatMessage()
         {
             using (var client = new JobClient(server =>
             {
@@ -115,7 +115,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L6_ModeratorRejectsABlame()
+        public void ModeratorRejectsABlame()
         {
             var blame = Answers.Plain<ChatBlame>();
             blame.UserInfo = User(2);
@@ -138,7 +138,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L7_WriteAPrivateMessage()
+        public void WriteAPrivateMessage()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetUserInfo", User(2))))
             {
@@ -156,7 +156,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L8_MakeAContactFavourite()
+        public void MakeAContactFavourite()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetUserInfo", User(2))))
             {
@@ -171,7 +171,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L9_OpenAConversationFromTheList()
+        public void OpenAConversationFromTheList()
         {
             var chat = Answers.Plain<PrivateMailList>();
             chat.SecondUserId = new UserId { Id = 2 };
@@ -198,7 +198,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L10_UnblockAUser()
+        public void UnblockAUser()
         {
             var banned = Answers.Plain<BannedUser>();
             banned.User.UserId = new UserId { Id = 2 };
@@ -216,7 +216,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L11_DeleteAllMyChatMessages()
+        public void DeleteAllMyChatMessages()
         {
             using (var client = new JobClient())
             {
@@ -229,11 +229,11 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void L12_ChooseTheChatTranslationLanguage()
+        public void ChooseTheChatTranslationLanguage()
         {
             using (var client = new JobClient())
             {
-                Q_MenuTests.Menu(client).ShowSettings();
+                MenuTests.Menu(client).ShowSettings();
                 var settings = client.Tab<SettingsUIController>();
                 settings.OnChatLanguageSelect();
                 var popup = client.Popup<ChatLanguageSelectorContent>();

@@ -10,10 +10,10 @@ using Xunit;
 namespace Tests.Jobs
 {
     [Collection("Engine")]
-    public class M_ReportsTests
+    public class ReportsTests
     {
         [Fact]
-        public void M1_ListMyReports()
+        public void ListMyReports()
         {
             using (var client = new JobClient())
             {
@@ -28,7 +28,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void M2_ReadAReport()
+        public void ReadAReport()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetReports", Reports(5))))
             {
@@ -40,12 +40,12 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void M2_ReadAMonsterReportWhoseFightRaisedTheHeroExactlyToTheNextLevel()
+        public void ReadAMonsterReportWhoseFightRaisedTheHeroExactlyToTheNextLevel()
         {
             using (var client = new JobClient(server =>
             {
                 // The hero had 50 XP and gained 50, so it reached level 2 (from 100 XP).
-                F_HeroTests.ThreeHeroLevels(server);
+                HeroTests.ThreeHeroLevels(server);
                 server.Answers.Gd.MonsterDescriptors.Add(new MonsterDescriptor { MonsterKindId = 1, MonsterKind = "Wolf", Level = 1, Health = 100, HitEnergy = 10 });
                 var reports = Reports(5);
                 var report = reports.Reports[0].Report;
@@ -72,7 +72,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void M3_DeleteAReport()
+        public void DeleteAReport()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetReports", Reports(5))))
             {
@@ -83,7 +83,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void M4_DeleteSelectedSystemReports()
+        public void DeleteSelectedSystemReports()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetSystemReports", Reports(7))))
             {
