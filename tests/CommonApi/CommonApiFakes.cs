@@ -97,8 +97,7 @@ namespace Tests.CommonApi
 
         public TestBoosts Set(BoostKind kind, ulong value, BoostProviderId provider = null)
         {
-            bool changed;
-            AddInternal(new BoostWithProvider(provider ?? BoostProviderId.GetDefaultBoostProviderId(), kind), value, out changed);
+            AddInternal(new BoostWithProvider(provider ?? BoostProviderId.GetDefaultBoostProviderId(), kind), value, out _);
             return this;
         }
     }
