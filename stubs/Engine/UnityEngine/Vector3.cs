@@ -46,8 +46,8 @@ namespace UnityEngine
 
         public static Vector3 Normalize(Vector3 value)
         {
-            float num = value.magnitude;
-            return num > 1E-05f ? value / num : zero;
+            float length = value.magnitude;
+            return length > 1E-05f ? value / length : zero;
         }
 
         public static float Dot(Vector3 lhs, Vector3 rhs)
