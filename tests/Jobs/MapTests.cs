@@ -308,8 +308,9 @@ namespace Tests.Jobs
                 Tap(12, 11);
 
                 Assert.IsType<MapObjectPopupContent>(client.Popup<MapObjectPopupContent>());
-                var info = client.Request<KingdomLocation>("GetKingdomCellInfo");
-                Assert.Equal(new[] { 12, 11 }, new[] { info.X, info.Y });
+                // The map asks for its own city's cell too, before or after the tapped one
+                client.RunUntil(() => client.Requests<KingdomLocation>("GetKingdomCellInfo").Any(info => info.X == 12 && info.Y == 11),
+                    "the tapped cell's info asked for");
             }
         }
 
@@ -784,6 +785,7 @@ namespace Tests.Jobs
                     tab.ChooseAll();
                     tab.Attack();
                     client.RunUntil(() => client.Requests<JointAttackRequest>("InitiateJointAttack").Length == attack, "joint attack " + attack);
+                    client.RunUntil(() => Game.UI.Manager.GetCurrentController() == null, "the UI closed after the attack");
                 }
 
                 var requests = client.Requests<JointAttackRequest>("InitiateJointAttack");
