@@ -90,7 +90,7 @@ namespace MelteLio.StrategyX.Common.Api {
                     IsLimited = item.LimitedQuantity.IsLimited,
                     ItemId = item.ItemId,
                     LoyaltyPointsPrice = gameDataStorage.GetLoyaltyPointsPriceForTheItem(new ItemId(item.ItemId)),
-                    PrestigePointsPrice = gameDataStorage.GetLoyaltyPointsPriceForTheItem(new ItemId(item.ItemId)),
+                    PrestigePointsPrice = gameDataStorage.GetPrestigePointsPriceForTheItem(new ItemId(item.ItemId)),
                     Quantity = item.LimitedQuantity.Quantity
                 });
             }
