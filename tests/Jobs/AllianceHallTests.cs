@@ -20,11 +20,12 @@ namespace Tests.Jobs
     {
         /// <summary>
         /// The user, an alliance's chief with 100 infantry and one march, and the kingdom's one hall (id 4), held by
-        /// the user's alliance (the plain one) unless by another's; more answers if given.
+        /// the user's alliance (the plain one) unless by another's, its shields up if asked; more answers if given.
         /// </summary>
-        internal static Action<Server> Halls(bool mine = true, Action<Server> more = null)
+        internal static Action<Server> Halls(bool mine = true, Action<Server> more = null, bool shieldsUp = false)
         {
             var hall = Answers.Plain<AllianceHallEssentialInfo>();
+            hall.AllianceHallKindState = shieldsUp ? (int) AllianceHallState.ShieldsUp : 0;
             hall.Info.HallId.KingdomId = 1;
             hall.Info.HallId.Id = 4;
             hall.Info.AllianceInfoCropped = Answers.Plain<AllianceInfoCropped>();
@@ -127,6 +128,26 @@ namespace Tests.Jobs
                 Assert.Equal(4, request.HallId.Id);
                 Assert.Equal(1, request.NewTaxPercent);
                 Assert.Empty(client.Errors);
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheTaxSliderMovesOnlyWhenTheTaxMayBeSet(bool shieldsUp)
+        {
+            // The chief, allowed to set the tax, which never changed (no cooldown left); the hall can act only with its
+            // shields up.
+            using (var client = new JobClient(Halls(shieldsUp: shieldsUp, more: server =>
+                server.Answers.Gd.AllianceRoles.Add(new AllianceRolePermissions { MemberRole = (int) AllianceMemberRole.ChiefRole,
+                    AllowedAction = { (int) AllianceManagementActionType.SetAHTaxAction } }))))
+            {
+                HallRow(client).ShowInfo();
+                client.Tab<AllianceHallInfoTab>();
+                var tab = client.SelectTab<AllianceHallResourcesTab>();
+
+                Assert.Equal(shieldsUp, (bool) JobClient.Bound(tab, "ShowSetTaxButton"));
+                Assert.Equal(shieldsUp, (bool) JobClient.Bound(tab, "IsSliderInteractable"));
             }
         }
 

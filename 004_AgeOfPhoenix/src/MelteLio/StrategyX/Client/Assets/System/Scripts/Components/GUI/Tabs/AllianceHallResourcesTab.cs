@@ -139,11 +139,11 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs
 		{
 			get
 			{
-				// The slider is interactable while any of these hold, so a member who may set the
-				// tax now gets true only when another condition also fails.
-				return !_isTaxTimerOver
-						|| !CanMakeResourcesAction
-						|| !Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.SetAHTaxAction);
+				// The slider is interactable only while the tax may be set: the cooldown is over,
+				// the hall can act and the member has the right.
+				return _isTaxTimerOver
+						&& CanMakeResourcesAction
+						&& Game.State.AlliancesManager.AllianceActionIsAllowed(AllianceManagementActionType.SetAHTaxAction);
 			}
 		}
 
