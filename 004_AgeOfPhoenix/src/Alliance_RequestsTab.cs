@@ -144,13 +144,14 @@ public class Alliance_RequestsTab : AnItemsTab
         // Items from the last fill are removed so switching tabs never mixes the two lists.
         ClearContainer(_itemsContainer);
 
-        // _invitesList is set only by OnAllianceRequestsChange, so switching tabs before the first
-        // reply arrives dereferences null.
-        this.FillItems(_itemPrefab, isIncoming ? _invitesList.IncomingRequests : _invitesList.OutcomingRequests,
-            (item, invite) => 
-            {
-                item.Initialize(invite, isIncoming, OnRejectInvite);
-            });
+        // _invitesList is set only by OnAllianceRequestsChange; before the first reply arrives the
+        // list stays empty, and that reply fills the side chosen by then.
+        if (_invitesList != null)
+            this.FillItems(_itemPrefab, isIncoming ? _invitesList.IncomingRequests : _invitesList.OutcomingRequests,
+                (item, invite) => 
+                {
+                    item.Initialize(invite, isIncoming, OnRejectInvite);
+                });
 
         RebindAll();
     }

@@ -227,6 +227,20 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void SwitchToTheSentRequestsBeforeTheInvitesArrive()
+        {
+            // GetAllianceInvites left unanswered.
+            using (var client = new JobClient(server => server.Answers.Set("GetAllianceInvites", null)))
+            {
+                var tab = OpenAllianceTab<Alliance_RequestsTab>(client);
+                // The header's toggle of the sent requests.
+                JobClient.Type(tab, "IsIncomingTab", false);
+
+                Assert.Equal(1, JobClient.Bound(tab, "RequestsTabIndex"));
+            }
+        }
+
+        [Fact]
         public void WriteToTheLeader()
         {
             var alliance = Alliance(5);
