@@ -197,8 +197,33 @@ namespace Tests.Jobs
                 Assert.Equal("10", client.Shown<TroopItem>(row).Count);
                 Assert.Equal("1", JobClient.Bound(tab, "InQueue"));
                 Assert.StartsWith("10 / ", (string) JobClient.Bound(tab, "HospitalCapacity"));
+
+                // A second heal starts; then both end and a third starts, in one change: each delta is applied
+                HealingQueueChange(client, Healing(HealingQueueChangeKind.HealingQueueAdded, "Heal2"));
+                client.RunUntil(() => Game.State.UserArmy.HealingQueue.Count == 2, "the second heal queued");
+                HealingQueueChange(client, Healing(HealingQueueChangeKind.HealingQueueRemoved, "Heal1"),
+                    Healing(HealingQueueChangeKind.HealingQueueRemoved, "Heal2"), Healing(HealingQueueChangeKind.HealingQueueAdded, "Heal3"));
+                client.RunUntil(() => Game.State.UserArmy.HealingQueue.All(q => q.TimerId.Id != "Heal1"), "the first heal ended");
+                Assert.Equal(new[] { "Heal3" }, Game.State.UserArmy.HealingQueue.Select(q => q.TimerId.Id));
+                Assert.Single(tab.GetComponentsInChildren<HealingQueueItem>());
+                Assert.Equal("1", JobClient.Bound(tab, "InQueue"));
                 Assert.Empty(client.Errors);
             }
+        }
+
+        private static HealingQueueDelta Healing(HealingQueueChangeKind kind, string timer)
+        {
+            return new HealingQueueDelta { ChangeKind = kind, AssociatedTimerId = new TimerId(timer), InProgress = new ArmyState { Troops = { new Troop(Infantry, 5) } } };
+        }
+
+        /// <summary>
+        /// The server's notification of a change of the army that holds only the healing queue deltas given.
+        /// </summary>
+        private static void HealingQueueChange(JobClient client, params HealingQueueDelta[] deltas)
+        {
+            var change = Answers.Plain<CityArmyChangedNotification>();
+            change.Delta.HealingQueuesDeltas.AddRange(deltas);
+            client.Server.Notify("CityArmyChanged", change);
         }
 
         /// <summary>

@@ -131,27 +131,26 @@ namespace AgeOfPhoenix.Client.Assets.System.Core
         }
         
         /// <summary>
-        /// Edits the source list in place when adding; a HealingQueueRemoved delta returns a new filtered list
-        /// at once, and later deltas in the same batch are not applied.
+        /// Applies the deltas in order, editing the source list in place: a HealingQueueRemoved delta removes its
+        /// timer's entry, any other adds one.
         /// </summary>
         private List<AutoHealArmyData> GetNewHealingQueues(List<AutoHealArmyData> source, List<HealingQueueDelta> deltaList) {
             var sourcesList = source;
             foreach (var delta in deltaList) {
                 if (delta.ChangeKind == HealingQueueChangeKind.HealingQueueRemoved) {
-                    return source.Where(s => !s.TimerId.Equals(delta.AssociatedTimerId)).ToList();
+                    sourcesList.RemoveAll(s => s.TimerId.Equals(delta.AssociatedTimerId));
+                    continue;
                 }
 
-                foreach (var queueDelta in deltaList) {
-                    var autoHealArmyData = sourcesList.FindAll(a => a.TimerId.Equals(queueDelta.AssociatedTimerId));
-                    // Timer ids already present are skipped, so duplicate deltas do not add
-                    // duplicate entries.
-                    if (autoHealArmyData.Count > 0) continue;
+                var autoHealArmyData = sourcesList.FindAll(a => a.TimerId.Equals(delta.AssociatedTimerId));
+                // Timer ids already present are skipped, so duplicate deltas do not add
+                // duplicate entries.
+                if (autoHealArmyData.Count > 0) continue;
 
-                    sourcesList.Add(new AutoHealArmyData {
-                        InProgress = queueDelta.InProgress,
-                        TimerId = queueDelta.AssociatedTimerId
-                    });
-                }
+                sourcesList.Add(new AutoHealArmyData {
+                    InProgress = delta.InProgress,
+                    TimerId = delta.AssociatedTimerId
+                });
             }
             return sourcesList;
         }
