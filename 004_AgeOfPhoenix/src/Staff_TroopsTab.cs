@@ -121,9 +121,9 @@ public class Staff_TroopsTab : AnItemsTab
                     }
                     else
                     {
-                        // The troop object itself is added, so a later merge adds to the Amount of
-                        // a troop that belongs to the first reinforcement's army.
-                        troopsList.Add(troop);
+                        // A copy is added, so a later merge leaves the reinforcement's own army as
+                        // it was.
+                        troopsList.Add(new Troop(troop.CombatUnitType, troop.Amount));
                     }
                 }
             }

@@ -256,6 +256,40 @@ namespace Tests.Jobs
             }
         }
 
+        /// <summary>
+        /// The reinforcement of 5 infantry an ally (the user of the id) stations in my city.
+        /// </summary>
+        private static ReinforcementEntry Infantry5From(long ally)
+        {
+            var entry = Answers.Plain<ReinforcementEntry>();
+            entry.ReinforcementId = MarchId.GetNewUserMarchId(new UserId { Id = ally });
+            entry.Army.Troops.Add(new Troop(Infantry, 5));
+            return entry;
+        }
+
+        [Fact]
+        public void ViewAlliesReinforcementsAmongMyTroops()
+        {
+            using (var client = new JobClient(server =>
+            {
+                InfantryInCity(server);
+                server.Answers.Set("GetStationedReinforcements", new ReinforcementsList { Reinforcements = { Infantry5From(2), Infantry5From(3) } });
+            }))
+            {
+                var tab = CityTroopRow(client).GetComponentInParent<Staff_TroopsTab>();
+                Assert.Equal("10", JobClient.Bound(tab, "TotalReinforcementsCountText"));
+
+                // A third ally arrives with the same unit: the list is drawn again, each ally's troops as they were
+                var third = Infantry5From(4);
+                client.Server.Notify("ReceivedReinforcementUpdated", new ReinforcementNotification
+                    { ReinforcementId = third.ReinforcementId, Action = ReinforcementUpdateActionKind.ReinforcementArrived, Data = third });
+                client.RunUntil(() => Game.State.ReinforcementManager.StationedReinforcementsList.Count == 3, "the third ally's reinforcement");
+                Assert.Equal("15", JobClient.Bound(tab, "TotalReinforcementsCountText"));
+                Assert.Equal(new ulong[] { 5, 5, 5 }, Game.State.ReinforcementManager.StationedReinforcementsList.Select(r => r.Army.Troops.Single().Amount));
+                Assert.Empty(client.Errors);
+            }
+        }
+
         [Fact]
         public void SendBackAnAllysReinforcements()
         {
