@@ -45,7 +45,7 @@ namespace Host
         /// <summary>
         /// Tabs whose class is named neither as their TabId nor as their prefab, or whose namesake is not the tab the
         /// prefab holds; the classes the callers open them as. HospitalHealingTab is Hospital_HealingTabNew, the
-        /// healing queue of HealingQueueItem rows (Hospital_HealingTab, its namesake, builds no rows).
+        /// healing queue of HealingQueueItem rows (Hospital_HealingTab, its namesake, lists the wounded to heal by hand).
         /// </summary>
         private static readonly Dictionary<TabId, string> TabClasses = new Dictionary<TabId, string>
         {

@@ -19,7 +19,7 @@ using UnityEngine.UI;
 public class Hospital_HealingTab : AnItemsTab
 {
     [SerializeField]
-    private HealingQueueItem _itemPrefab;
+    private Hospital_HealingTabItem _itemPrefab;
     [SerializeField]
     private TimerWidget _healingTimerProgressBar;
 
@@ -278,6 +278,7 @@ public class Hospital_HealingTab : AnItemsTab
                     Amount = (ulong)troops.Sum(troop => (int)troop.Amount)
                 }
             ).OrderBy(a => a.CombatUnitType.Kind).ThenBy(a => a.CombatUnitType.GetTier());
+        FillItems(_itemPrefab, union, OnContentItemInited);
     }
 
     void OnContentItemInited(Hospital_HealingTabItem item, Troop troop)

@@ -181,6 +181,53 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void HealWoundedUnits()
+        {
+            const string path = "UIPrefabs/Tabs/Hospital/HospitalHealingTab";
+            using (var client = new JobClient(server =>
+            {
+                Unit(server, Infantry);
+                JobClient.WithFullState(state =>
+                {
+                    state.UserArmy.WoundedTroops.Add(new Troop(Infantry, 10));
+                    state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), BoostKind.HospitalCapacityValue), 100));
+                })(server);
+            }))
+            {
+                // The hospital window's healing tab, as a prefab holding Hospital_HealingTab (the start program's holds
+                // Hospital_HealingTabNew, so its own comes back after)
+                var prefab = new GameObject("HospitalHealingTab", typeof(RectTransform));
+                prefab.SetActive(false);
+                Host.UIPrefabs.Fill(prefab.AddComponent<Hospital_HealingTab>(), 0);
+                Resources.Register(path, prefab);
+                Hospital_HealingTabItem row;
+                try
+                {
+                    var tab = client.Open<Hospital_HealingTab>(WindowId.Hospital, 1);
+                    row = client.Shown<Hospital_HealingTabItem>(tab);
+                    tab.SelectAll();
+                    tab.Heal();
+                }
+                finally
+                {
+                    Host.UIPrefabs.Build(path);
+                }
+
+                var troop = Assert.Single(client.Request<MultipleTroopsRequest>("HealUnits").Troops);
+                Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
+                Assert.Equal(10UL, troop.Amount);
+
+                // The row's kill button, to free the hospital's space
+                row.OnKillClick();
+                client.Popup<KillWoundedContent>().OnYesClick();
+                troop = Assert.Single(client.Request<MultipleTroopsRequest>("KillWoundedUnits").Troops);
+                Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
+                Assert.Equal(10UL, troop.Amount);
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        [Fact]
         public void WatchTheHealingQueue()
         {
             using (var client = new JobClient(server =>
