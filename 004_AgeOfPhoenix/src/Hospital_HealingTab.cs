@@ -270,7 +270,7 @@ public class Hospital_HealingTab : AnItemsTab
     {
         // Troops of the same unit type from both lists are merged into one row, ordered by kind
         // and then tier.
-        var union = wounded.Union(healing).GroupBy(
+        var union = wounded.Concat(healing).GroupBy(
                 item => item.CombatUnitType, 
                 (type, troops) => new Troop
                 {

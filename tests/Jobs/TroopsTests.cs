@@ -189,8 +189,8 @@ namespace Tests.Jobs
                 Unit(server, Infantry);
                 JobClient.WithFullState(state =>
                 {
-                    state.UserArmy.WoundedTroops.Add(new Troop(Infantry, 10));
-                    state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), BoostKind.HospitalCapacityValue), 100));
+                    state.UserArmy.WoundedTroops.Add(new Troop(Infantry, 20));
+                    state.Boosts.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(BoostProviderId.GetDefaultBoostProviderId(), BoostKind.HospitalCapacityValue), 10));
                 })(server);
             }))
             {
@@ -200,29 +200,40 @@ namespace Tests.Jobs
                 prefab.SetActive(false);
                 Host.UIPrefabs.Fill(prefab.AddComponent<Hospital_HealingTab>(), 0);
                 Resources.Register(path, prefab);
-                Hospital_HealingTabItem row;
+                Hospital_HealingTab tab;
                 try
                 {
-                    var tab = client.Open<Hospital_HealingTab>(WindowId.Hospital, 1);
-                    row = client.Shown<Hospital_HealingTabItem>(tab);
-                    tab.SelectAll();
-                    tab.Heal();
+                    tab = client.Open<Hospital_HealingTab>(WindowId.Hospital, 1);
                 }
                 finally
                 {
                     Host.UIPrefabs.Build(path);
                 }
-
-                var troop = Assert.Single(client.Request<MultipleTroopsRequest>("HealUnits").Troops);
-                Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
-                Assert.Equal(10UL, troop.Amount);
+                var row = client.Shown<Hospital_HealingTabItem>(tab);
 
                 // The row's kill button, to free the hospital's space
                 row.OnKillClick();
                 client.Popup<KillWoundedContent>().OnYesClick();
-                troop = Assert.Single(client.Request<MultipleTroopsRequest>("KillWoundedUnits").Troops);
+                var troop = Assert.Single(client.Request<MultipleTroopsRequest>("KillWoundedUnits").Troops);
+                Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
+                Assert.Equal(20UL, troop.Amount);
+
+                // Select all (as many as the hospital holds) and heal
+                tab.SelectAll();
+                tab.Heal();
+                troop = Assert.Single(client.Request<MultipleTroopsRequest>("HealUnits").Troops);
                 Assert.Equal(Infantry.Name, troop.CombatUnitType.Name);
                 Assert.Equal(10UL, troop.Amount);
+
+                // The server moves them from the wounded to the healing: the row counts both, the healing selected
+                var change = Answers.Plain<CityArmyChangedNotification>();
+                change.Delta.WoundedDelta.Add(new TroopDelta { CombatUnitType = Infantry, Delta = -10 });
+                change.Delta.HealingQueueDelta.Add(new TroopDelta { CombatUnitType = Infantry, Delta = 10 });
+                client.Server.Notify("CityArmyChanged", change);
+                client.RunUntil(() => tab.GetComponentInChildren<Hospital_HealingTabItem>() != row, "the rows built anew");
+                row = tab.GetComponentInChildren<Hospital_HealingTabItem>();
+                Assert.Equal(20UL, row.AmountToHeal);
+                Assert.Equal(10UL, row.SelectedToHeal);
                 Assert.Empty(client.Errors);
             }
         }
