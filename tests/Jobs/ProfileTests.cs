@@ -162,6 +162,25 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void ViewAPlayerTheServerAnswersWithAnother()
+        {
+            using (var client = new JobClient(server => server.Answers.Set("GetUserInfoEx", Player(8))))
+            {
+                // The page's main stats list, bound as its prefab binds it
+                var tab = Game.UI.GetTab<PlayerInfoTab>(WindowId.PlayerInfo);
+                var mainStats = TroopsTests.PushedValues.On(tab, "MainStats");
+                Player(7).UserInfo.ShowInfo();
+                client.Tab<PlayerInfoTab>();
+                client.Request<UserId>("GetUserInfoEx");
+                client.Step(10);
+
+                // No stats of another player, and nothing read from the stats not loaded
+                Assert.Null(mainStats.Last);
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        [Fact]
         public void InviteAPlayerToMyAlliance()
         {
             using (var client = ShowPlayer(Player(7), AllianceTests.InAlliance(AllianceMemberRank.Chief)))

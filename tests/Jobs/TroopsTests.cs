@@ -388,7 +388,7 @@ namespace Tests.Jobs
         /// <summary>
         /// A binder as a prefab holds one: the last value of the view's member pushed to it.
         /// </summary>
-        private class PushedValues : ABinder
+        internal class PushedValues : ABinder
         {
             private Func<object> _getter;
 

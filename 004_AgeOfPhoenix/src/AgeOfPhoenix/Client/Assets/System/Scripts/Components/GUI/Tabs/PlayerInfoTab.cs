@@ -121,18 +121,17 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
 
                 ParentWindow.SetLocalizedTitle(userInfo.UserInfo.UserName);
 
-                // Stats are kept only when the response matches the requested id; otherwise
-                // Loading stays true and the stat getters are not fed a mismatched profile.
+                // Stats are kept and bound only when the response matches the requested id;
+                // otherwise Loading stays true and the stat getters are not read.
                 if (userInfo.UserInfo.UserId.Equals(_userId))
                 {
                     _userStats = userInfo;
                     _userInfoWidget.Init(_userStats.UserInfo);
 
                     Loading = false;
-                }
 
-                // Rebinds even on a mismatch so bound values reflect the current state.
-                MakeBindReadyAndRebindAll();
+                    MakeBindReadyAndRebindAll();
+                }
             });
 
             // Tied to the tab's Lifetime, so the banned flag refreshes while the tab lives,
