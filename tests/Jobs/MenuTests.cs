@@ -113,7 +113,12 @@ namespace Tests.Jobs
                 Menu(client).ShowHowToPlay();
                 client.Shown<HelpItem>(client.Tab<HelpTab>()).OpenHelpInfoTab();
 
-                Assert.Equal("City", client.Tab<HelpInfoTab>().HeaderText);
+                var article = client.Tab<HelpInfoTab>();
+                Assert.Equal("City", article.HeaderText);
+                // Its <img=NAME/> tags, each picture showing the sprite it names
+                var pictures = article.ItemsContainer.GetComponentsInChildren<AsyncImage>().Select(image => (AsyncSprite) typeof(AsyncImage)
+                    .GetField("_sprite", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(image));
+                Assert.Equal(new[] { "0_hero", "1_hero", "2_hero" }, pictures.Select(sprite => sprite.Name));
             }
         }
 

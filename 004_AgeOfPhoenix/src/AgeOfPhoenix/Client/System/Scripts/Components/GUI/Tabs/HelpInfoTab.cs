@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Text.RegularExpressions;
 using System.Linq;
+using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.System.Core.Extensions;
 
 namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
@@ -70,6 +71,7 @@ namespace AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs
                     // Link items fall through the switch and produce no widget.
                     case HelpInfoType.Image:
                         Image imageItem = Instantiate(_imagePrefab, _itemsContainer);
+                        imageItem.Set(Game.ResourceProvider.GetSprite(o.value));
                         imageItem.gameObject.SetActive(true);
                         break;
                 }
