@@ -163,7 +163,8 @@ public class CityCellTypeBuilding : APropertyBindableBehaviour
 
 	public void OpenInfo()
 	{
-		// _buttonMode is never assigned in this class, so it keeps its default value.
+		// The mode follows the cell's state when tapped, as the ButtonState binding shows it.
+		_buttonMode = (ButtonType)ButtonState;
 		if (_buttonMode == ButtonType.Upgrade)
 		{
 			Game.UI.GetBuildingTab(_buildingType).Open(_cellId, -1);

@@ -3,13 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.State;
 using AgeOfPhoenix.Client.System.Core;
 using AgeOfPhoenix.Client.System.Scripts.Components;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
+using Assets.System.Scripts.Components.GUI.Tabs.CityTab;
 using GameServer;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Common.Api;
+using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
@@ -156,6 +159,24 @@ namespace Tests.Jobs
                 ((IPointerClickHandler) client.Shown<GenericBindableWidget>(requirements)).OnPointerClick(null);
 
                 client.RunUntil(() => client.Tab<GeneralInfoTab>().BuildingType == BuildingType.StoreHouse, "the storehouse's window");
+            }
+        }
+
+        [Fact]
+        public void OpenABuildingFromTheListByType()
+        {
+            using (var client = new JobClient(server => Farm(server, 1)))
+            {
+                // The farms' panel of the buildings' list, and its row for the farm, as the list binders make them
+                var panel = new GameObject("Panel").AddComponent<TypeBuildingsPanel>();
+                panel.Init(BuildingType.Farm, new BuildingData { Type = BuildingType.Farm, CellId = new CityCellId(26) });
+                var row = new GameObject("Row").AddComponent<CityCellTypeBuilding>();
+                Host.UIPrefabs.Fill(row, 0);
+                panel.SetupBuilding(row.gameObject, ((Binding.Collection) JobClient.Bound(panel, "BuildingCollection")).Cast<object>().First(), true);
+                // The row's info button
+                row.OpenInfo();
+
+                Assert.Equal(BuildingType.Farm, client.Tab<GeneralInfoTab>().BuildingType);
             }
         }
 
