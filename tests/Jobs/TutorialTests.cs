@@ -2,6 +2,7 @@ using System.Linq;
 using System.Reflection;
 using AgeOfPhoenix.Client.Assets.System.Core;
 using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI;
+using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using GameServer;
 using I2.Loc;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial;
@@ -30,6 +31,39 @@ namespace Tests.Jobs
             campaign.CurrentChapter = Answers.Plain<ChapterState>();
             campaign.CurrentChapter.CurrentAct = act;
             server.Answers.Set("GetCampaignState", campaign);
+        }
+
+        [Fact]
+        public void CloseTheCampaignWithNoQuestOfTheActLeft()
+        {
+            using (var client = new JobClient(server =>
+            {
+                // The campaign at its third act, its tutorial on: its one quest, to build a farm, done, the act not yet
+                var quest = Answers.Plain<CampaignQuestState>();
+                quest.Status = CampaignItemStatus.CI_Completed;
+                quest.Descriptor.Building = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 };
+                var act = Answers.Plain<CampaignActState>();
+                act.ActId = new CampaignActId("3");
+                act.Status = CampaignItemStatus.CI_Started;
+                act.ActiveQuests.Add(quest);
+                act.Descriptor = Answers.Plain<CampaignActDescriptor>();
+                act.Descriptor.ActId = act.ActId;
+                act.Descriptor.TutorialEnabled = true;
+                act.Descriptor.BuildingPlaces.Add(26);
+                var campaign = Answers.Plain<CampaignState>();
+                campaign.CurrentChapter = Answers.Plain<ChapterState>();
+                campaign.CurrentChapter.CurrentAct = act;
+                server.Answers.Set("GetCampaignState", campaign);
+            }))
+            {
+                client.Hud<TownTopUIPanel>().OpenCampaign();
+                client.Tab<CampaignActTab>();
+                Game.UI.Manager.CloseAll();
+                client.RunUntil(() => !Game.UI.Manager.HasActiveController, "the campaign closed");
+                client.Step(30);
+
+                Assert.Empty(client.Errors);
+            }
         }
 
         /// <summary>

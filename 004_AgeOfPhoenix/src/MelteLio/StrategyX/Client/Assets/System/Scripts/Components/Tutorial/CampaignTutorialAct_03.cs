@@ -154,8 +154,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 			{
 				if (Game.State.City.CheckQueueIsEmpty())
 				{
-					// Reached only when a quest is set; when the queue is empty and no quest is
-					// set, this dereferences null.
+					// With no quest active there is nothing to guide, so no popup shows.
+					if (_currentQuest == null)
+						return;
 					if (_currentQuest.Descriptor.Building.BuildingType == BuildingType.Citadel)
 						popup.ShowSmallLocale("CampaignTut13_Text", mainPopupPosition);
 					else
