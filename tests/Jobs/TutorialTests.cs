@@ -33,34 +33,65 @@ namespace Tests.Jobs
             server.Answers.Set("GetCampaignState", campaign);
         }
 
+        /// <summary>
+        /// A "before": the campaign at its third act, its tutorial on and the act not done, with one quest, to have the
+        /// building at the level, in the status.
+        /// </summary>
+        private static void ThirdAct(Server server, BuildingType building, int level, CampaignItemStatus status)
+        {
+            var quest = Answers.Plain<CampaignQuestState>();
+            quest.Status = status;
+            quest.Descriptor.Building = new BuildingWithLevel { BuildingType = building, Level = level };
+            var act = Answers.Plain<CampaignActState>();
+            act.ActId = new CampaignActId("3");
+            act.Status = CampaignItemStatus.CI_Started;
+            act.ActiveQuests.Add(quest);
+            act.Descriptor = Answers.Plain<CampaignActDescriptor>();
+            act.Descriptor.ActId = act.ActId;
+            act.Descriptor.TutorialEnabled = true;
+            act.Descriptor.BuildingPlaces.Add(26);
+            var campaign = Answers.Plain<CampaignState>();
+            campaign.CurrentChapter = Answers.Plain<ChapterState>();
+            campaign.CurrentChapter.CurrentAct = act;
+            server.Answers.Set("GetCampaignState", campaign);
+        }
+
+        /// <summary>
+        /// Opens the campaign and closes it, as the user does; the third act's tutorial picks its quest then.
+        /// </summary>
+        private static void OpenAndCloseTheCampaign(JobClient client)
+        {
+            client.Hud<TownTopUIPanel>().OpenCampaign();
+            client.Tab<CampaignActTab>();
+            Game.UI.Manager.CloseAll();
+            client.RunUntil(() => !Game.UI.Manager.HasActiveController, "the campaign closed");
+            client.Step(30);
+        }
+
         [Fact]
         public void CloseTheCampaignWithNoQuestOfTheActLeft()
         {
+            // The act's one quest, to build a farm, done
+            using (var client = new JobClient(server => ThirdAct(server, BuildingType.Farm, 1, CampaignItemStatus.CI_Completed)))
+            {
+                OpenAndCloseTheCampaign(client);
+
+                Assert.Empty(client.Errors);
+            }
+        }
+
+        [Fact]
+        public void CloseTheCampaignWithTheActsQuestToUpgradeABuildingThatStands()
+        {
+            // The staff (one to a city) standing at level 1, the act's quest to have it at level 2
             using (var client = new JobClient(server =>
             {
-                // The campaign at its third act, its tutorial on: its one quest, to build a farm, done, the act not yet
-                var quest = Answers.Plain<CampaignQuestState>();
-                quest.Status = CampaignItemStatus.CI_Completed;
-                quest.Descriptor.Building = new BuildingWithLevel { BuildingType = BuildingType.Farm, Level = 1 };
-                var act = Answers.Plain<CampaignActState>();
-                act.ActId = new CampaignActId("3");
-                act.Status = CampaignItemStatus.CI_Started;
-                act.ActiveQuests.Add(quest);
-                act.Descriptor = Answers.Plain<CampaignActDescriptor>();
-                act.Descriptor.ActId = act.ActId;
-                act.Descriptor.TutorialEnabled = true;
-                act.Descriptor.BuildingPlaces.Add(26);
-                var campaign = Answers.Plain<CampaignState>();
-                campaign.CurrentChapter = Answers.Plain<ChapterState>();
-                campaign.CurrentChapter.CurrentAct = act;
-                server.Answers.Set("GetCampaignState", campaign);
+                CityTests.Descriptor(server, BuildingType.Staff, BuildingSlotKind.UniqueSlot);
+                CityTests.City(server, new[] { CityTests.Cell(4, BuildingType.Staff, 1) });
+                ThirdAct(server, BuildingType.Staff, 2, CampaignItemStatus.CI_Started);
             }))
             {
-                client.Hud<TownTopUIPanel>().OpenCampaign();
-                client.Tab<CampaignActTab>();
-                Game.UI.Manager.CloseAll();
-                client.RunUntil(() => !Game.UI.Manager.HasActiveController, "the campaign closed");
-                client.Step(30);
+                OpenAndCloseTheCampaign(client);
 
                 Assert.Empty(client.Errors);
             }

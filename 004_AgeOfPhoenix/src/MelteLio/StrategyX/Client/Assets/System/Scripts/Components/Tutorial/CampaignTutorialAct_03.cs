@@ -213,9 +213,10 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.Tutorial
 			else
 			{
 				HighLightPlaces();
-				// The cell for the quest's building type is looked up; this assumes such a cell
-				// exists.
+				// The free cell for the quest's building type is looked up; when none is left
+				// (a one-to-a-city building already stands), nothing is pointed at.
 				var cell = Game.State.City.GetCellforBuilding(_currentQuest.Descriptor.Building.BuildingType);
+				if (cell == null) return;
 	
 				var places = new List<int>(){cell.Id};
 	
