@@ -31,7 +31,7 @@ public class Events_TaskInfoTab : AnItemsTab
 	{ get { return ScriptLocalization.Get(((LadderTimeKind)_ladder.LadderInfo.TimeKind).ToString()+"_Timer"); } }                    //Locales 
 	[Bindable]
 	private bool ShowTimer                                  
-	{ get { return _ladder.LadderInfo.TimeKind != (int)LadderTimeKind.UpcomingLadder; } }
+	{ get { return _ladder.LadderInfo.TimeKind == (int)LadderTimeKind.UpcomingLadder || _ladder.LadderInfo.TimeKind == (int)LadderTimeKind.ActiveLadder; } }
 	[Bindable]
 	private string TimerText 
 	{ get { return GetTimerText(); } }

@@ -183,6 +183,33 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void SeeTheCountdownToAScheduledLadder()
+        {
+            var calendar = Calendar();
+            var ladder = calendar.ActiveItems.Single();
+            ladder.StartTimeUtcTicks = System.DateTime.UtcNow.AddHours(2).Ticks;
+            calendar.ActiveItems.Clear();
+            calendar.UpcomingItems.Add(ladder);
+            var league = Answers.Plain<MyLadderLeagueInfo>();
+            league.LadderInfo.ParentLadderId.Id = 4;
+            league.LadderInfo.TimeKind = (int) LadderTimeKind.UpcomingLadder;
+            league.LadderInfo.UTCStartTicks = ladder.StartTimeUtcTicks;
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetCalendar", calendar);
+                server.Answers.Set("GetMyLadderLeague", league);
+            }))
+            {
+                OpenLadder(client);
+                var tab = client.Tab<Events_TaskInfoTab>();
+
+                // The details show the time left to the ladder's start
+                Assert.True((bool) JobClient.Bound(tab, "ShowTimer"));
+                Assert.StartsWith("1:59:", (string) JobClient.Bound(tab, "TimerText"));
+            }
+        }
+
+        [Fact]
         public void ShowTheLadderRanking()
         {
             var league = Answers.Plain<MyLadderLeagueInfo>();
