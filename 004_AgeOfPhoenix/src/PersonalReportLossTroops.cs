@@ -37,9 +37,9 @@ public class PersonalReportLossTroops : MonoBehaviour
 		// Deltas are summed as absolute values, so negative losses count as losses.
 		ulong lossTotal = (ulong)loss.Troops.Select(t => Mathf.Abs(t.Delta)).Sum();
 
-		// Sorts loss.Troops in place, descending by delta; trap rows below pair with losses by
-		// this sorted index.
-		loss.Troops.Sort((d1, d2) => d2.Delta.CompareTo(d1.Delta));
+		// A copy sorted descending by delta; loss.Troops keeps the report's order, in which trap
+		// rows below pair with losses by index.
+		var sortedLoss = loss.Troops.OrderByDescending(d => d.Delta).ToList();
 
         if (_lossGroup != null)
         {
@@ -83,7 +83,7 @@ public class PersonalReportLossTroops : MonoBehaviour
 			}
 			else
 			{
-				var buff = loss.Troops.Find(l => l.CombatUnitType.Equals(cType));
+				var buff = sortedLoss.Find(l => l.CombatUnitType.Equals(cType));
 				if (buff != null)
 				{
 					damage = (ulong)Mathf.Abs(buff.Delta);

@@ -72,6 +72,41 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void ReadTheTrapLossesOfASiegeOfMyCity()
+        {
+            using (var client = new JobClient(server =>
+            {
+                var reports = Reports(5);
+                var report = reports.Reports[0].Report;
+                report.ReportKind = (int) ReportKind.SiegeReportKind;
+                var siege = report.SiegeBattleReport = Answers.Plain<SiegeBattleReport>();
+                siege.BattleResult = BattleResult.AttackerWon;
+                siege.AttackerInfo = Answers.Plain<ReportInfoContainer>();
+                siege.AttackerInfo.UserReportInfo = Answers.Plain<UserReportInfo>();
+                siege.AttackerInfo.UserReportInfo.UserInfo.UserId = new UserId { Id = 2 };
+                siege.DefenderInfo = Answers.Plain<ReportInfoContainer>();
+                siege.DefenderInfo.UserReportInfo = Answers.Plain<UserReportInfo>();
+                siege.DefenderInfo.UserReportInfo.UserInfo.UserId = new UserId { Id = 1 };
+                // My two traps, 2 and 17 of them left, lost 8 and 3 of them
+                var trap1 = new CombatUnitType(CombatUnitKind.FooTraps, 1);
+                var trap2 = new CombatUnitType(CombatUnitKind.FooTraps, 2);
+                siege.SurvivedDefenderArmy.Troops.Add(new Troop(trap1, 2));
+                siege.SurvivedDefenderArmy.Troops.Add(new Troop(trap2, 17));
+                siege.DefenderLosses.Troops.Add(new TroopDelta { CombatUnitType = trap1, Delta = -8 });
+                siege.DefenderLosses.Troops.Add(new TroopDelta { CombatUnitType = trap2, Delta = -3 });
+                server.Answers.Set("GetReports", reports);
+            }))
+            {
+                var info = OpenReport(client);
+
+                // My block comes first: a row per trap, its losses of its total
+                var rows = info.GetComponentsInChildren<PersonalReportLossTroops>()[0].transform.FindChild("_itemsContainer").GetComponentsInChildren<PersonalReportTroopItem>();
+                Assert.Equal(new[] { "8/10", "3/20" }, rows.Select(r => System.Text.RegularExpressions.Regex.Replace(
+                    r.transform.FindChild("_textCount").GetComponent<Text>().text, "<[^>]*>", "")));
+            }
+        }
+
+        [Fact]
         public void DeleteAReport()
         {
             using (var client = new JobClient(server => server.Answers.Set("GetReports", Reports(5))))
