@@ -259,13 +259,14 @@ public class MailContactsManager : AClientManager
     public void PrivateMessageChanged(PrivateMailNotification notification)
     {
         // A conversation is keyed by the other party. If the local player sent the message, the
-        // key is the recipient; otherwise it is the sender.
+        // key is the recipient; otherwise it is the sender. The notification carries no recipient's
+        // name, so a conversation the player starts has none until it is loaded.
         var secondUserId = MapUtility.IsPlayer(notification.FromUserId) ? notification.ToUserId : notification.FromUserId;
         if (!_privateMessages.TryGetValue(secondUserId, out _))
         {
             _privateMessages.Add(secondUserId,
                 CreateNewMailList(secondUserId,
-                    MapUtility.IsPlayer(notification.FromUserId) ? State.PlayerName : notification.FromUserName));
+                    MapUtility.IsPlayer(notification.FromUserId) ? string.Empty : notification.FromUserName));
         }
 
         var entry = new PrivateMailEntry()

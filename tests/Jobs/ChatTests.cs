@@ -198,6 +198,27 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void SeeAConversationMyFirstMessageStarted()
+        {
+            using (var client = new JobClient())
+            {
+                var tab = client.Shown<Mails_PrivateChatsTab>(client.Open<MailContactsTab>(WindowId.Mail, 2));
+                // The server's echo of my first message to user 2, whose conversation the client hasn't loaded
+                client.Server.Notify("PrivateMailReceived", new PrivateMailNotification
+                {
+                    FromUserId = Game.State.StartUserInfo.UserId, FromUserName = Game.State.PlayerName, ToUserId = new UserId { Id = 2 }, Text = "Hello"
+                });
+                client.RunUntil(() => tab.Items.Cast<object>().Any(), "the conversation listed");
+                var row = new GameObject("Row").AddComponent<Mail_PrivateChatItem>();
+                tab.SetupItem(row.gameObject, tab.Items.Cast<object>().Single(), true);
+
+                // The conversation is with user 2, not named as me
+                Assert.Equal(2, row.UserId.Id);
+                Assert.NotEqual(Game.State.PlayerName, row.Name);
+            }
+        }
+
+        [Fact]
         public void UnblockAUser()
         {
             var banned = Answers.Plain<BannedUser>();
