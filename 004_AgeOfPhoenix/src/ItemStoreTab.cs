@@ -85,7 +85,7 @@ public class ItemStoreTab : ATab, IContentFiller
             else
             {
                 _toggleGroup.SwitchToDelayed(0);
-                var index = _data.FindIndex(item => item.Id == MaterialChestIds[0]);
+                var index = _data.FindIndex(item => item != null && item.Id == MaterialChestIds[0]);
                 _infiniteScroll.RefreshContent(index);
             }
 
@@ -247,7 +247,7 @@ public class ItemStoreTab : ATab, IContentFiller
             }
 
             // A chest change forces a rebuild only when chests are currently shown.
-            if (changedItem.Kind == ItemKind.Loot && _data.Any(i => new ItemId(i.Id).Kind == ItemKind.Loot))
+            if (changedItem.Kind == ItemKind.Loot && _data.Any(i => i != null && new ItemId(i.Id).Kind == ItemKind.Loot))
             {
                 FillItemsData();
                 _infiniteScroll.RefreshContent();
