@@ -84,8 +84,8 @@ public class DailyChestContent : PopupContent
         else
         {
             _visiblePanel = EVisiblePanel.timerPanel;
-            // The subscription lives for the whole game lifetime, not just this popup's lifetime.
-            Game.State.ChestManager.ListenScoutChestChange(Game.Lifetime, OnLokiChestChanged);
+            // The subscription ends when the popup closes or is covered; a later show subscribes again.
+            Game.State.ChestManager.ListenScoutChestChange(LifetimeDefinition.Lifetime, OnLokiChestChanged);
         }
 
         RebindAll();
