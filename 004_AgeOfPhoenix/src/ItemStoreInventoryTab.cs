@@ -135,9 +135,10 @@ public class ItemStoreInventoryTab : ATab, IContentFiller
         {
             _data.Add(item);
             // Keeps the selected chest expanded across refills by putting its panel row right
-            // after it.
+            // after it, and selects the refilled entry, which a change of the chest replaces.
             if (_selectedItem != null && item.Itemid == _selectedItem.Itemid)
             {
+                _selectedItem = item;
                 _data.Add(null);
             }
         }
