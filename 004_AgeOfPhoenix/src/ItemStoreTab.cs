@@ -212,12 +212,12 @@ public class ItemStoreTab : ATab, IContentFiller
         {
             return;
         }
-        // Selecting another chest first removes the old placeholder, which must happen before
-        // computing the new index so it does not shift by one; tapping the same chest again closes
-        // it.
+        // Selecting another chest first removes the old placeholder, if the old chest is listed,
+        // which must happen before computing the new index so it does not shift by one; tapping
+        // the same chest again closes it.
         if (_selectedItem != item)
         {
-            if (_selectedItem != null)
+            if (_selectedItem != null && _data.Contains(_selectedItem))
             {
                 _data.RemoveAt(_data.IndexOf(_selectedItem) + 1);
             }
