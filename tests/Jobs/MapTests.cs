@@ -9,6 +9,7 @@ using AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs;
 using AgeOfPhoenix.Client.System.Scripts.Components.GUI.Tabs;
 using GameServer;
 using Map.Utils;
+using MelteLio.StrategyX.Client.Api.Lifetimes;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.PopupComponents.Kingdom;
 using MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI.Tabs;
@@ -271,6 +272,24 @@ namespace Tests.Jobs
                 client.Server.Notify("KingdomMapInvalidated", new MelteLio.StrategyX.Common.Api.Void());
 
                 client.RunUntil(() => client.Requests<KingdomArea>("GetKingdomObjects").Length > asked, "the visible area requested again");
+            }
+        }
+
+        [Fact]
+        public void TheMapHearsTheConnectionClose()
+        {
+            using (var client = new JobClient())
+            {
+                var connection = Game.State.MapManager.Context.GameProvider.ConnectionProvider;
+                var closed = false;
+                var connected = false;
+                // For as long as the run (the drop restarts the game, ending the game's lifetime first)
+                connection.SubscribeOnClose(EternalLifetime.Instance, () => closed = true);
+                connection.SubscribeOnConnect(EternalLifetime.Instance, () => connected = true);
+                client.Server.Stop();
+
+                client.RunUntil(() => closed, "the close heard");
+                Assert.False(connected);
             }
         }
 

@@ -9,12 +9,12 @@ namespace Map.Providers
 
         public override void SubscribeOnClose(Lifetime lifetime, System.Action listener)
         {
-            ConnectionManager.RpcClient.OnConnected.Subscribe(lifetime, b => listener.Invoke());
+            ConnectionManager.RpcClient.OnClosed.Subscribe(lifetime, b => listener.Invoke());
         }
 
         public override void SubscribeOnConnect(Lifetime lifetime, System.Action listener)
         {
-            ConnectionManager.RpcClient.OnClosed.Subscribe(lifetime, b => listener.Invoke());
+            ConnectionManager.RpcClient.OnConnected.Subscribe(lifetime, b => listener.Invoke());
         }
     }
 }
