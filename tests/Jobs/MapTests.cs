@@ -454,6 +454,26 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void ASatelliteCellWithoutSatelliteDataChanges()
+        {
+            using (var client = new JobClient(WithObject(12, 11, Cell(KingdomCellObjectType.SatelliteCity))))
+            {
+                OpenMap(client, 12, 11);
+                client.Step(5);
+                var errors = client.Errors.Count;
+                var kingdom = Game.State.MapManager.Context.CurrentKingdom;
+                var changed = Cell(KingdomCellObjectType.SatelliteCity);
+                changed.ObjectLevel = 2;
+                client.Server.Notify("KingdomCellChanged", new KingomCellWithLocation { KingdomId = (int) kingdom.KingdomId,
+                    Location = new KingdomLocation(12, 11), Object = changed.ToRpcCell(1, null) });
+                client.RunUntil(() => kingdom.Grid.Get(12, 11).Data.ObjectLevel == 2, "the cell changed");
+                client.Step(5);
+
+                Assert.Empty(client.Errors.Skip(errors));
+            }
+        }
+
+        [Fact]
         public void SeeTheRuinsPhase()
         {
             var ruins = Cell(KingdomCellObjectType.PassiveRuins);

@@ -124,7 +124,8 @@ namespace Map.View.Controllers
 
         private void Update(MapCell cell)
         {
-            var satellite = _satelliteManager.GetRpcSatelliteDataById(cell.Data.SatelliteData.SatelliteId);
+            // A cell without satellite data counts as a satellite without an event.
+            var satellite = cell.Data.SatelliteData == null ? null : _satelliteManager.GetRpcSatelliteDataById(cell.Data.SatelliteData.SatelliteId);
             var hasMap = _map.ContainsKey(cell.Point);
             // Removes the view when the event ended and adds one when an event started; otherwise
             // the current state already matches.
