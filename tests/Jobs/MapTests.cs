@@ -723,6 +723,37 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void SeeTheCountdownOfAMarchBackFromALostSatellite()
+        {
+            var lost = Answers.Plain<LostSatellitesList>();
+            var entry = Answers.Plain<LostSatelliteLogData>();
+            entry.Location = new KingdomLocation(12, 11);
+            lost.Data.Add(entry);
+            using (var client = new JobClient(server =>
+            {
+                server.Answers.Set("GetLostSatellites", lost);
+                JobClient.WithFullState(state =>
+                {
+                    var march = Answers.Plain<MarchInfo>();
+                    march.MarchId = UserMarch;
+                    march.MarchState = (int) MarchState.MovingBackward;
+                    march.DestinationLocation = new KingdomLocation(12, 11);
+                    march.TimerInfo = new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.MarchTimer);
+                    state.Marches.Add(march);
+                })(server);
+            }))
+            {
+                client.Hud<BottomPanel>().OpenMenu();
+                client.Tab<MenuTab>().ShowSatellites();
+                var row = client.Shown<SatelliteLostedItem>(client.Tab<SatellitesTab>());
+                var timer = row.transform.FindChild("_textMarchTimer").GetComponent<UnityEngine.UI.Text>();
+
+                // The seconds left, as minutes and seconds
+                client.RunUntil(() => timer.text.Contains(":"), "the march's countdown shown");
+            }
+        }
+
+        [Fact]
         public void JoinAJointAttack()
         {
             using (var client = new JobClient(WithArmy(server => WithJointAttack(server, 2), Chief)))

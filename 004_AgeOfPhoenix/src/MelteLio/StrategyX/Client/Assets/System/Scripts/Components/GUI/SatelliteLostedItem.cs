@@ -208,9 +208,9 @@ namespace MelteLio.StrategyX.Client.Assets.System.Scripts.Components.GUI
 
         protected virtual void OnEnable()
         {
-            // The coroutine starts only if a march is already stored when the object is enabled.
-            if (_marchInfo !=null)
-                StartCoroutine("UpdateMarchTimer");
+            // The coroutine runs whether or not a march is stored yet, since Init and OnMarchUpdated
+            // may store one after the object is enabled.
+            StartCoroutine("UpdateMarchTimer");
         }
 
         protected virtual void OnDisable()
