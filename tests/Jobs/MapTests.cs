@@ -387,6 +387,44 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void AttackAgainAfterTheBeastsLimitFell()
+        {
+            var beasts = new CombatUnitType(CombatUnitKind.Beasts, 1);
+            var resource = Cell(KingdomCellObjectType.ResourceGenerator);
+            resource.GeneratorKind = 1;
+            using (var client = new JobClient(WithArmy(server =>
+            {
+                WithObject(12, 11, resource)(server);
+                var unit = Answers.Plain<CombatUnitDescriptor>();
+                unit.UnitType = beasts;
+                unit.Speed = unit.Capacity = unit.MiningSpeed = unit.Size = 1;
+                server.Answers.Gd.CombatUnitRequirements.Add(unit);
+            }, state =>
+            {
+                state.UserArmy.CityTroops.Add(new Troop(beasts, 20));
+                state.Researches.Researches.Add(new ResearchInfo { Research = new ResearchWithLevel("Tech100", 1), State = ResearchState.ResearchNormal });
+                Boost(state, BoostKind.BeastsMaxSizeInMarchValue, 10);
+            })))
+            {
+                OpenMap(client, 12, 11);
+                Tap(12, 11);
+                client.Shown<CaptureAction>(client.Popup<MapObjectPopupContent>()).Capture();
+                var tab = ArmyChooser(client);
+                tab.ChooseAll();
+                Assert.Equal(10UL, tab.BeastsHeadcount);
+                // The beasts limit falls to 5 while the chooser shows 10
+                var fallen = new ExtendedBoostList();
+                fallen.Boosts.Add(new BoostValueWithProvider(new BoostWithProvider(new BoostProviderId(BuildingType.Citadel, 0), BoostKind.BeastsMaxSizeInMarchValue), 5));
+                client.Server.Notify("BoostChanged", fallen);
+                client.RunUntil(() => tab.BeastsMaxHeadcount == 5, "the limit fallen");
+                tab.Attack();
+
+                // Refused for the beasts, the attack button stays on for the next try
+                Assert.True(tab.CanAttack);
+            }
+        }
+
+        [Fact]
         public void ReinforceAnAlly()
         {
             var city = Cell(KingdomCellObjectType.UserCity);

@@ -636,15 +636,14 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
 
         public void Attack()
         {
-            // This is set before the beast check, and that check returns without clearing it, so
-            // CanAttack stays false after the error.
-            _commandInProcess = true;
-            RaisePropertyChanged("CanAttack");
+            // This is set after the beast check, so CanAttack stays true after its error.
             if (BeastsHeadcount > BeastsMaxHeadcount)
             {
                 Game.UI.Manager.ShowError(ScriptLocalization.BeastMarchLimitReached);
                 return;
             }
+            _commandInProcess = true;
+            RaisePropertyChanged("CanAttack");
 
             // The target cell is fetched fresh so the shield decision uses the current owner and
             // march state rather than the cached _cellObj.
