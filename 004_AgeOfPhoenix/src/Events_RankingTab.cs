@@ -38,7 +38,7 @@ public class Events_RankingTab : AnItemsTab, IContentFiller
 
     [Bindable] private bool ShowTimer
     {
-        get { return _ladder.LadderInfo.TimeKind != (int)LadderTimeKind.UpcomingLadder; }
+        get { return _ladder.LadderInfo.TimeKind == (int)LadderTimeKind.UpcomingLadder || _ladder.LadderInfo.TimeKind == (int)LadderTimeKind.ActiveLadder; }
     }
 
     [Bindable] private string TimerText

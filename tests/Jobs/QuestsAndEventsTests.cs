@@ -206,6 +206,11 @@ namespace Tests.Jobs
                 // The details show the time left to the ladder's start
                 Assert.True((bool) JobClient.Bound(tab, "ShowTimer"));
                 Assert.StartsWith("1:59:", (string) JobClient.Bound(tab, "TimerText"));
+                // and so does the ranking
+                var ranking = Object.FindObjectsOfType<TabMarker>().Single(m => m.Tab is Events_RankingTab);
+                ranking.Toggle.isOn = true;
+                client.RunUntil(() => ranking.Tab.gameObject.activeInHierarchy, "the ranking shown");
+                Assert.True((bool) JobClient.Bound(ranking.Tab, "ShowTimer"));
             }
         }
 
