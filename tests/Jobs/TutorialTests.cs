@@ -22,8 +22,16 @@ namespace Tests.Jobs
         private static void NewPlayer(Server server)
         {
             JobClient.WithFullState(state => state.TutorialProgress.Progress = 0)(server);
+            CampaignAt(server, "1");
+        }
+
+        /// <summary>
+        /// The campaign at the act, whose tutorial is on; gives the act.
+        /// </summary>
+        private static CampaignActState CampaignAt(Server server, string actId)
+        {
             var act = Answers.Plain<CampaignActState>();
-            act.ActId = new CampaignActId("1");
+            act.ActId = new CampaignActId(actId);
             act.Descriptor = Answers.Plain<CampaignActDescriptor>();
             act.Descriptor.ActId = act.ActId;
             act.Descriptor.TutorialEnabled = true;
@@ -31,6 +39,7 @@ namespace Tests.Jobs
             campaign.CurrentChapter = Answers.Plain<ChapterState>();
             campaign.CurrentChapter.CurrentAct = act;
             server.Answers.Set("GetCampaignState", campaign);
+            return act;
         }
 
         /// <summary>
@@ -42,18 +51,10 @@ namespace Tests.Jobs
             var quest = Answers.Plain<CampaignQuestState>();
             quest.Status = status;
             quest.Descriptor.Building = new BuildingWithLevel { BuildingType = building, Level = level };
-            var act = Answers.Plain<CampaignActState>();
-            act.ActId = new CampaignActId("3");
+            var act = CampaignAt(server, "3");
             act.Status = CampaignItemStatus.CI_Started;
             act.ActiveQuests.Add(quest);
-            act.Descriptor = Answers.Plain<CampaignActDescriptor>();
-            act.Descriptor.ActId = act.ActId;
-            act.Descriptor.TutorialEnabled = true;
             act.Descriptor.BuildingPlaces.Add(26);
-            var campaign = Answers.Plain<CampaignState>();
-            campaign.CurrentChapter = Answers.Plain<ChapterState>();
-            campaign.CurrentChapter.CurrentAct = act;
-            server.Answers.Set("GetCampaignState", campaign);
         }
 
         /// <summary>
