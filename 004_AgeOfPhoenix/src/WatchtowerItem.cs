@@ -114,10 +114,9 @@ public abstract class WatchtowerItem : APropertyBindableBehaviour
 
     protected virtual void OnEnable()
 	{
-		// The timer coroutine starts only on enable, so a march picked up while already active
-		// does not start it until the row is re-enabled.
-		if (_marchInfo != null)
-			StartCoroutine("UpdateMarchTimer");
+		// The coroutine runs whether or not a march is stored yet, since Init and OnMarchUpdated
+		// may store one after the row is enabled.
+		StartCoroutine("UpdateMarchTimer");
 	}
 
 	protected virtual void OnDisable()

@@ -707,6 +707,35 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void SeeTheCountdownOfMyMarchBackFromAWatchtowerTown()
+        {
+            using (var client = new JobClient(server =>
+            {
+                WithTownNearby(server);
+                JobClient.WithFullState(state =>
+                {
+                    Watchtower(state);
+                    var march = Answers.Plain<MarchInfo>();
+                    march.MarchId = UserMarch;
+                    march.MarchKind = (int) MarchKind.ArmyMarch;
+                    march.MarchState = (int) MarchState.MovingBackward;
+                    march.DestinationLocation = new KingdomLocation(200, 500);
+                    march.TimerInfo = new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.MarchTimer);
+                    state.Marches.Add(march);
+                })(server);
+            }))
+            {
+                OpenMap(client);
+                client.Hud<NavigationUI>().OpenWatchtowerNavigation();
+                var row = client.Shown<WatchtowerItemCity>(client.Tab<Watchtower_NavigatorTab>().GetComponentInChildren<InfiniteScroll>());
+                var timer = row.transform.FindChild("_textMarchTimer").GetComponent<UnityEngine.UI.Text>();
+
+                // The seconds left, as minutes and seconds
+                client.RunUntil(() => timer.text.Contains(":"), "the march's countdown shown");
+            }
+        }
+
+        [Fact]
         public void SeeObjectsOnTheMinimap()
         {
             using (var client = new JobClient(WithTownNearby))
