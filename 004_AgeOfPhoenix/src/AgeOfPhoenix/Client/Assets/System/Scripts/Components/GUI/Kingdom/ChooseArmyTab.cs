@@ -698,8 +698,8 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Kingdom
                     break;
             }
 
-            // The popup's Yes button starts the march. If the player declines, _commandInProcess
-            // stays true from Attack, so CanAttack stays false.
+            // The popup's Yes button starts the march. If the player declines, closing the popup
+            // shows this tab again, and ActivateCore clears _commandInProcess.
             if (AgeOfPhoenix.Client.Assets.System.Core.Game.State.BoostsBag.IsShieldOn() && needAlert && isDefeat)
                 Game.UI.OpenPopup(PopupId.YesNoDialogPopUp, new YesNoContent.Data
                 {
