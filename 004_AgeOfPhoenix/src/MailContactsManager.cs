@@ -384,7 +384,8 @@ public class MailContactsManager : AClientManager
         return Rpc.MarkPrivateMailListAsRead(userId)
             .Then(response =>
             {
-                if (response.Result)
+                // A conversation no longer cached (removed meanwhile) has nothing to mark.
+                if (response.Result && _privateMessages.ContainsKey(userId))
                 {
                     _privateMessages[userId].UnreadMessages = 0;
                     PrivateChatChanged(_privateMessages[userId]);
@@ -401,10 +402,12 @@ public class MailContactsManager : AClientManager
             {
                 if (response.Result)
                 {
-                    foreach (var userId in ids)
+                    foreach (var userId in ids.Where(_privateMessages.ContainsKey))
                     {
                         _privateMessages[userId].UnreadMessages = 0;
                     }
+                    // Several conversations changed at once, so listeners are told with a null chat.
+                    PrivateChatChanged(null);
                 }
             });
     }

@@ -198,6 +198,40 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void MarkTheCheckedConversationsRead()
+        {
+            var mailbox = Answers.Plain<PrivateMailbox>();
+            foreach (var id in new long[] { 2, 3 })
+            {
+                var chat = Answers.Plain<PrivateMailList>();
+                chat.SecondUserId = new UserId { Id = id };
+                chat.UnreadMessages = 1;
+                chat.Messages.Add(Answers.Plain<PrivateMailEntry>());
+                mailbox.Inbox.Add(chat);
+            }
+            using (var client = new JobClient(server => server.Answers.Set("GetPrivateMailbox", mailbox)))
+            {
+                var tab = client.Shown<Mails_PrivateChatsTab>(client.Open<MailContactsTab>(WindowId.Mail, 2));
+                var rows = tab.Items.Cast<object>().ToDictionary(chat => new GameObject("Row").AddComponent<Mail_PrivateChatItem>());
+                foreach (var row in rows)
+                    tab.SetupItem(row.Key.gameObject, row.Value, true);
+                foreach (var row in rows)
+                    row.Key.Checked = true;
+                // The list binder's rebind after the checks
+                foreach (var row in rows)
+                    tab.SetupItem(row.Key.gameObject, row.Value, false);
+                // What the bottom panel's mail badge listens to
+                var told = 0;
+                Game.State.MailContactsManager.ListenPrivateChatCahnged(Game.Lifetime, chat => told++);
+                tab.MarkAsRead();
+
+                Assert.Equal(new[] { 2L, 3L }, client.Request<UserIds>("MarkPrivateMailListsAsRead").Ids.OrderBy(id => id));
+                client.RunUntil(() => told > 0, "the chats' listeners told");
+                Assert.Equal(0, Game.State.MailContactsManager.UnreadPrivateMessagesCount);
+            }
+        }
+
+        [Fact]
         public void SeeAConversationMyFirstMessageStarted()
         {
             using (var client = new JobClient())
