@@ -60,10 +60,9 @@ public class FreeShieldPopupContent : PopupContent
 
     protected override void Show(object data)
     {
-        // Both subscriptions are tied to the game lifetime, and each call to Show adds another
-        // one.
-        Game.State.FreeShieldManager.SubscribeOnFreeChestStateChanged(Game.Lifetime, RebindAll);
-        Game.State.Boosters.SubscribeMarkerChanged(Game.Lifetime, (boost) => RebindAll());
+        // Both subscriptions end when the popup closes or is covered; a later show subscribes again.
+        Game.State.FreeShieldManager.SubscribeOnFreeChestStateChanged(LifetimeDefinition.Lifetime, RebindAll);
+        Game.State.Boosters.SubscribeMarkerChanged(LifetimeDefinition.Lifetime, (boost) => RebindAll());
 
         MakeBindReadyAndRebindAll();
 
