@@ -22,6 +22,7 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
         private Bookmark _marker;
         private KingdomCellObjectRpc _markerCellObject;
         private Action<MapPoint> _onSelect;
+        private LifetimeDefinition _lifetimeDefinition;
 
         #endregion
 
@@ -70,6 +71,10 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             this._marker = marker;
             this.InSelectMode = selectMode;
             this._onSelect = onSelect;
+            // The row's subscriptions end with the tab's lifetime or when the tab destroys the
+            // row to rebuild its list, whichever comes first.
+            _lifetimeDefinition = lifetime.Define();
+            lifetime = _lifetimeDefinition.Lifetime;
 
             // Cells inside the current kingdom's subscribed area are read from the local grid;
             // others are requested from the server, so the icon and name arrive later.
@@ -96,6 +101,12 @@ namespace AgeOfPhoenix.Client.Assets.System.Scripts.Components.GUI.Tabs
             // read it.
             MakeBindReadyAndRebindAll();
             Game.State.MapManager.View.Context.CurrentKingdom.Grid.SubscribeOnCellChanged(lifetime, OnCellObjectChanged);
+        }
+
+        private void OnDestroy()
+        {
+            if (_lifetimeDefinition != null)
+                _lifetimeDefinition.Terminate();
         }
 
         private string GetComment()
