@@ -174,6 +174,20 @@ namespace Tests.Jobs
         }
 
         /// <summary>
+        /// The user's march on its way back from (x, y), with an hour left.
+        /// </summary>
+        private static void MarchBackFrom(UserFullState state, int x, int y)
+        {
+            var march = Answers.Plain<MarchInfo>();
+            march.MarchId = UserMarch;
+            march.MarchKind = (int) MarchKind.ArmyMarch;
+            march.MarchState = (int) MarchState.MovingBackward;
+            march.DestinationLocation = new KingdomLocation(x, y);
+            march.TimerInfo = new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.MarchTimer);
+            state.Marches.Add(march);
+        }
+
+        /// <summary>
         /// The menu's marches (the staff window's marches tab), and the row of the user's march.
         /// </summary>
         private static MarchItem Marches(JobClient client)
@@ -715,13 +729,7 @@ namespace Tests.Jobs
                 JobClient.WithFullState(state =>
                 {
                     Watchtower(state);
-                    var march = Answers.Plain<MarchInfo>();
-                    march.MarchId = UserMarch;
-                    march.MarchKind = (int) MarchKind.ArmyMarch;
-                    march.MarchState = (int) MarchState.MovingBackward;
-                    march.DestinationLocation = new KingdomLocation(200, 500);
-                    march.TimerInfo = new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.MarchTimer);
-                    state.Marches.Add(march);
+                    MarchBackFrom(state, 200, 500);
                 })(server);
             }))
             {
@@ -799,15 +807,7 @@ namespace Tests.Jobs
             using (var client = new JobClient(server =>
             {
                 server.Answers.Set("GetLostSatellites", lost);
-                JobClient.WithFullState(state =>
-                {
-                    var march = Answers.Plain<MarchInfo>();
-                    march.MarchId = UserMarch;
-                    march.MarchState = (int) MarchState.MovingBackward;
-                    march.DestinationLocation = new KingdomLocation(12, 11);
-                    march.TimerInfo = new TimerInfo("t1", DateTime.UtcNow.Ticks, DateTime.UtcNow.AddHours(1).Ticks, TimerKind.MarchTimer);
-                    state.Marches.Add(march);
-                })(server);
+                JobClient.WithFullState(state => MarchBackFrom(state, 12, 11))(server);
             }))
             {
                 client.Hud<BottomPanel>().OpenMenu();
